@@ -1,0 +1,30 @@
+namespace com.draravan.jopt.config.json.types
+{
+	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
+	using JsonSerialize = com.fasterxml.jackson.databind.annotation.JsonSerialize;
+	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
+	using Schema = io.swagger.v3.oas.annotations.media.Schema;
+
+	/// <summary>
+	/// Job creator setting.
+	/// </summary>
+	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(CreatorSetting)), JsonSerialize(@as : typeof(CreatorSetting))] public abstract class AbstractCreatorSetting : object
+	{
+
+	  /// <summary>
+	  /// The creator, the optimization was created for. This can be used ensure
+	  /// one job per creator.
+	  /// </summary>
+	  [Schema(description : "The creator", name : "creator", requiredMode : Schema.RequiredMode.NOT_REQUIRED)]
+	  public abstract string creator();
+
+	  /// <summary>
+	  /// The internal constructor limits subclasses to this assembly. Jackson always binds to
+	  /// CreatorSetting, and it ignores unknown properties in the input.
+	  /// </summary>
+	  internal AbstractCreatorSetting()
+	  {
+	  }
+
+	}
+}

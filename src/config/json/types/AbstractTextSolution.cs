@@ -1,0 +1,34 @@
+namespace com.draravan.jopt.config.json.types
+{
+	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
+	using JsonSerialize = com.fasterxml.jackson.databind.annotation.JsonSerialize;
+	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
+	using Schema = io.swagger.v3.oas.annotations.media.Schema;
+
+	/// <summary>
+	/// Textual solution used for UI elements.
+	/// </summary>
+	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(TextSolution)), JsonSerialize(@as : typeof(TextSolution))] public abstract class AbstractTextSolution : object
+	{
+
+	  /// <summary>
+	  /// The Optimization UI text solution.
+	  /// <para>
+	  /// Required field. Validation for values are build in.
+	  /// 
+	  /// </para>
+	  /// Returns: Returns the Optimization UI text solution.
+	  /// </summary>
+	  [Schema(description : "The textSolution", name : "textSolution", requiredMode : Schema.RequiredMode.REQUIRED)]
+	  public abstract string textSolution();
+
+	  /// <summary>
+	  /// Only types in this assembly can derive from this class. Jackson always binds to
+	  /// TextSolution and ignores unknown properties.
+	  /// </summary>
+	  internal AbstractTextSolution()
+	  {
+	  }
+
+	}
+}

@@ -1,0 +1,585 @@
+#pragma warning disable 109
+using System.Runtime.CompilerServices;
+namespace com.draravan.jopt.config.types
+{
+    [global::IKVM.Attributes.SourceFileAttribute(null), global::IKVM.Attributes.ConstantPoolAttribute(new object[] { (ushort)1010, (string)"Ljavax/annotation/Nullable;" }), global::javax.annotation.ParametersAreNonnullByDefaultAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/ParametersAreNonnullByDefault;" }), global::javax.annotation.CheckReturnValueAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/CheckReturnValue;" }), global::com.fasterxml.jackson.annotation.JsonIgnorePropertiesAttribute(new object[] { (byte)64, (string)"Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", (string)"ignoreUnknown", true })]
+    public sealed partial class Resource : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractResource
+    {
+        // Assigns every field directly from already-unwrapped values, with no null checks. The
+        // nullable parameters take null to mean "not set". Required values such as id, type,
+        // position, maxTime and maxDistance are taken as given, so callers must pass them non-null
+        // themselves.
+        [MethodImpl(MethodImplOptions.NoInlining), global::IKVM.Attributes.SignatureAttribute("(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Lcom/draravan/jopt/config/types/ResourceType;Lcom/draravan/jopt/config/types/Position;Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/WorkingHours;>;Ljava/time/Duration;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;Lcom/draravan/jopt/config/types/Position;Lcom/draravan/jopt/config/types/StayOutDefinition;Lcom/draravan/jopt/config/types/StayOutCycleDefinition;Ljava/time/Duration;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;Lcom/draravan/jopt/config/types/StartReductionTimeDefinition;Lcom/draravan/jopt/config/types/StartReductionTimePillarDefinition;Lcom/draravan/jopt/config/types/StartReductionTimeIncludeDefinition;Ljava/time/Duration;Ljava/time/Duration;ZLjava/time/Duration;Ljava/time/Duration;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;Ljava/time/Duration;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;DDDDLjava/time/Duration;ZZDLjava/time/Duration;Ljava/time/Duration;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;DLcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Qualification;>;Ljava/util/List<Lcom/draravan/jopt/config/types/Constraint;>;DLjava/lang/Double;Lcom/draravan/jopt/member/unit/pnd/depot/resource/IResourceDepot;D)V"), global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0 }), global::IKVM.Attributes.RuntimeVisibleTypeAnnotationsAttribute(new byte[] { (byte)0, (byte)20, (byte)22, (byte)1, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)2, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)3, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)9, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)10, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)11, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)12, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)13, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)18, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)19, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)20, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)21, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)22, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)24, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)25, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)26, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)27, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)28, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)45, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0, (byte)22, (byte)46, (byte)0, (byte)3, (byte)242, (byte)0, (byte)0 })]
+        private Resource(string id, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] string extraInfo, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] string locationId, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] string constraintAliasId, global::com.draravan.jopt.config.types.ResourceType type, global::com.draravan.jopt.config.types.Position position, global::com.google.common.collect.ImmutableList workingHours, global::java.time.Duration maxTime, global::javax.measure.Quantity maxDistance, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::com.draravan.jopt.config.types.Position destinationPosition, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::com.draravan.jopt.config.types.StayOutDefinition stayOutDefinition, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::com.draravan.jopt.config.types.StayOutCycleDefinition stayOutCycleDefinition, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::java.time.Duration stayOutPolicyTime, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::javax.measure.Quantity stayOutPolicyDistance, global::com.google.common.collect.ImmutableList capacity, global::com.google.common.collect.ImmutableList initialLoad, global::com.google.common.collect.ImmutableList minDegratedCapacity, global::com.google.common.collect.ImmutableList capacityDegPerStop, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::com.draravan.jopt.config.types.StartReductionTimeDefinition startReductionTimeDefinition, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition startReductionTimePillarDefinition, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition startReductionTimeIncludeDefinition, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::java.time.Duration flexTime, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::java.time.Duration postFlexTime, bool postFlexTimeOnlyOnOvertime, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::java.time.Duration maxPillarAfterHoursTime, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::java.time.Duration maxDriveTimeFirstNode, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::javax.measure.Quantity maxDriveDistanceFirstNode, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::java.time.Duration maxDriveTimeLastNode, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::javax.measure.Quantity maxDriveDistanceLastNode, double kilometerCost, double hourCost, double productionHourCost, double fixCost, global::java.time.Duration preWorkDrivingTime, bool isReductionTimeIncludedInTotalWorkingTime, bool isReductionTimeOnlyUsedForDriving, double skillEfficiencyFactor, global::java.time.Duration acceptableOvertime, global::java.time.Duration strictOvertime, global::javax.measure.Quantity acceptableOverdistance, global::javax.measure.Quantity strictOverdistance, double averageSpeed, global::com.google.common.collect.ImmutableList qualifications, global::java.util.List constraints, double connectionTimeEfficiencyFactor, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] java.lang.Double co2emissionFactor, [global::javax.annotation.NullableAttribute(new object[] { (byte)64, (string)"Ljavax/annotation/Nullable;" })] global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot resourceDepot, double overallVisitDurationEfficiency)
+        : base()
+        {
+            // The shim lives only for the length of the constructor. Values that may be defaulted
+            // or derived are staged in it and then read back, so a derived value such as
+            // workingHoursMap is computed from what has been set.
+            initShim = new global::com.draravan.jopt.config.types.Resource.InitShim(this, (global::com.draravan.jopt.config.types.Resource.InitShim)null);
+            // This full fence keeps the shim assignment ordered before any field writes. Later
+            // reads through initShim then see a fully built shim.
+            global::System.Threading.Thread.MemoryBarrier();
+            this.id = id;
+            this.extraInfo = extraInfo;
+            this.locationId = locationId;
+            this.constraintAliasId = constraintAliasId;
+            this.type = type;
+            this.position = position;
+            this.workingHours = workingHours;
+            this.maxTime = maxTime;
+            this.maxDistance = maxDistance;
+            this.destinationPosition = destinationPosition;
+            this.stayOutDefinition = stayOutDefinition;
+            this.stayOutCycleDefinition = stayOutCycleDefinition;
+            this.stayOutPolicyTime = stayOutPolicyTime;
+            this.stayOutPolicyDistance = stayOutPolicyDistance;
+            this.capacity = capacity;
+            this.initialLoad = initialLoad;
+            this.minDegratedCapacity = minDegratedCapacity;
+            this.capacityDegPerStop = capacityDegPerStop;
+            this.startReductionTimeDefinition = startReductionTimeDefinition;
+            this.startReductionTimePillarDefinition = startReductionTimePillarDefinition;
+            this.startReductionTimeIncludeDefinition = startReductionTimeIncludeDefinition;
+            this.flexTime = flexTime;
+            this.postFlexTime = postFlexTime;
+            // From here on, each value routed through initShim is stored with a setter and read
+            // back below. Plain fields are written straight to this. Setting every shim value
+            // before any getter call lets a getter that depends on another shim value see the
+            // caller's input and not a default.
+            initShim.postFlexTimeOnlyOnOvertime(postFlexTimeOnlyOnOvertime);
+            this.maxPillarAfterHoursTime = maxPillarAfterHoursTime;
+            this.maxDriveTimeFirstNode = maxDriveTimeFirstNode;
+            this.maxDriveDistanceFirstNode = maxDriveDistanceFirstNode;
+            this.maxDriveTimeLastNode = maxDriveTimeLastNode;
+            this.maxDriveDistanceLastNode = maxDriveDistanceLastNode;
+            initShim.kilometerCost(kilometerCost);
+            initShim.hourCost(hourCost);
+            initShim.productionHourCost(productionHourCost);
+            initShim.fixCost(fixCost);
+            initShim.preWorkDrivingTime(preWorkDrivingTime);
+            initShim.isReductionTimeIncludedInTotalWorkingTime(isReductionTimeIncludedInTotalWorkingTime);
+            initShim.isReductionTimeOnlyUsedForDriving(isReductionTimeOnlyUsedForDriving);
+            initShim.skillEfficiencyFactor(skillEfficiencyFactor);
+            initShim.acceptableOvertime(acceptableOvertime);
+            initShim.strictOvertime(strictOvertime);
+            initShim.acceptableOverdistance(acceptableOverdistance);
+            initShim.strictOverdistance(strictOverdistance);
+            initShim.averageSpeed(averageSpeed);
+            this.qualifications = qualifications;
+            initShim.constraints(constraints);
+            initShim.connectionTimeEfficiencyFactor(connectionTimeEfficiencyFactor);
+            this.co2emissionFactor = co2emissionFactor;
+            this.resourceDepot = resourceDepot;
+            initShim.overallVisitDurationEfficiency(overallVisitDurationEfficiency);
+            // Every shim setter above must run before this first getter. Reordering a getter ahead
+            // of its setter would store the default or derived value and drop the caller's
+            // argument.
+            this.postFlexTimeOnlyOnOvertime = initShim.postFlexTimeOnlyOnOvertime();
+            this.kilometerCost = initShim.kilometerCost();
+            this.hourCost = initShim.hourCost();
+            this.productionHourCost = initShim.productionHourCost();
+            this.fixCost = initShim.fixCost();
+            this.preWorkDrivingTime = initShim.preWorkDrivingTime();
+            this.isReductionTimeIncludedInTotalWorkingTime = initShim.isReductionTimeIncludedInTotalWorkingTime();
+            this.isReductionTimeOnlyUsedForDriving = initShim.isReductionTimeOnlyUsedForDriving();
+            this.skillEfficiencyFactor = initShim.skillEfficiencyFactor();
+            this.acceptableOvertime = initShim.acceptableOvertime();
+            this.strictOvertime = initShim.strictOvertime();
+            this.acceptableOverdistance = initShim.acceptableOverdistance();
+            this.strictOverdistance = initShim.strictOverdistance();
+            this.averageSpeed = initShim.averageSpeed();
+            this.constraints = initShim.constraints();
+            this.connectionTimeEfficiencyFactor = initShim.connectionTimeEfficiencyFactor();
+            // The shim never receives workingHoursMap. It is always obtained from the shim, so it
+            // is derived state rather than a constructor argument. It needs workingHours to be
+            // assigned first, which happens earlier in this constructor.
+            this.workingHoursMap = initShim.workingHoursMap();
+            this.overallVisitDurationEfficiency = initShim.overallVisitDurationEfficiency();
+            // Clearing the shim marks construction as finished. Any later read of the staged
+            // values has to use the fields.
+            initShim = null;
+            // This second fence orders all field writes and the shim reset before the constructor
+            // returns. Another thread that gets the reference therefore sees the finished fields.
+            global::System.Threading.Thread.MemoryBarrier();
+        }
+        
+        // Builds a resource from Optional and Iterable inputs. An empty Optional becomes a null
+        // field, and each Iterable becomes an immutable copy. Values that have no parameter here
+        // are never set on the shim: postFlexTimeOnlyOnOvertime, the costs, preWorkDrivingTime,
+        // the reduction flags, the efficiency factors, overtime, overdistance, averageSpeed,
+        // constraints and overallVisitDurationEfficiency. They come out of initShim with whatever
+        // it supplies when nothing was set.
+        [MethodImpl(MethodImplOptions.NoInlining), global::IKVM.Attributes.SignatureAttribute("(Ljava/lang/String;Ljava/util/Optional<Ljava/lang/String;>;Ljava/util/Optional<Ljava/lang/String;>;Ljava/util/Optional<Ljava/lang/String;>;Lcom/draravan/jopt/config/types/ResourceType;Lcom/draravan/jopt/config/types/Position;Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/WorkingHours;>;Ljava/time/Duration;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;Ljava/util/Optional<+Lcom/draravan/jopt/config/types/Position;>;Ljava/util/Optional<+Lcom/draravan/jopt/config/types/StayOutDefinition;>;Ljava/util/Optional<+Lcom/draravan/jopt/config/types/StayOutCycleDefinition;>;Ljava/util/Optional<+Ljava/time/Duration;>;Ljava/util/Optional<+Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;>;Ljava/lang/Iterable<Ljava/lang/Double;>;Ljava/lang/Iterable<Ljava/lang/Double;>;Ljava/lang/Iterable<Ljava/lang/Double;>;Ljava/lang/Iterable<Ljava/lang/Double;>;Ljava/util/Optional<+Lcom/draravan/jopt/config/types/StartReductionTimeDefinition;>;Ljava/util/Optional<+Lcom/draravan/jopt/config/types/StartReductionTimePillarDefinition;>;Ljava/util/Optional<+Lcom/draravan/jopt/config/types/StartReductionTimeIncludeDefinition;>;Ljava/util/Optional<+Ljava/time/Duration;>;Ljava/util/Optional<+Ljava/time/Duration;>;Ljava/util/Optional<+Ljava/time/Duration;>;Ljava/util/Optional<+Ljava/time/Duration;>;Ljava/util/Optional<+Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;>;Ljava/util/Optional<+Ljava/time/Duration;>;Ljava/util/Optional<+Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;>;Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/Qualification;>;Ljava/util/Optional<Ljava/lang/Double;>;Ljava/util/Optional<+Lcom/draravan/jopt/member/unit/pnd/depot/resource/IResourceDepot;>;)V"), global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0 })]
+        private Resource(string id, global::java.util.Optional extraInfo, global::java.util.Optional locationId, global::java.util.Optional constraintAliasId, global::com.draravan.jopt.config.types.ResourceType type, global::com.draravan.jopt.config.types.Position position, global::java.lang.Iterable workingHours, global::java.time.Duration maxTime, global::javax.measure.Quantity maxDistance, global::java.util.Optional destinationPosition, global::java.util.Optional stayOutDefinition, global::java.util.Optional stayOutCycleDefinition, global::java.util.Optional stayOutPolicyTime, global::java.util.Optional stayOutPolicyDistance, global::java.lang.Iterable capacity, global::java.lang.Iterable initialLoad, global::java.lang.Iterable minDegratedCapacity, global::java.lang.Iterable capacityDegPerStop, global::java.util.Optional startReductionTimeDefinition, global::java.util.Optional startReductionTimePillarDefinition, global::java.util.Optional startReductionTimeIncludeDefinition, global::java.util.Optional flexTime, global::java.util.Optional postFlexTime, global::java.util.Optional maxPillarAfterHoursTime, global::java.util.Optional maxDriveTimeFirstNode, global::java.util.Optional maxDriveDistanceFirstNode, global::java.util.Optional maxDriveTimeLastNode, global::java.util.Optional maxDriveDistanceLastNode, global::java.lang.Iterable qualifications, global::java.util.Optional co2emissionFactor, global::java.util.Optional resourceDepot)
+        : base()
+        {
+            // The same shim setup as the other constructor. Here no shim setter is called, so
+            // every shim getter below runs without caller input.
+            initShim = new global::com.draravan.jopt.config.types.Resource.InitShim(this, (global::com.draravan.jopt.config.types.Resource.InitShim)null);
+            global::System.Threading.Thread.MemoryBarrier();
+            // id, type, position, maxTime and maxDistance are required. A null value throws
+            // NullPointerException with the parameter name as its message, so construction fails
+            // before the object is usable.
+            this.id = (string)global::java.util.Objects.requireNonNull(id, "id");
+            // Optional.orElse(null) stores an absent value as null. For that reason equalTo
+            // compares these fields with Objects.equals rather than calling equals on them.
+            this.extraInfo = (string)extraInfo.orElse(null);
+            this.locationId = (string)locationId.orElse(null);
+            this.constraintAliasId = (string)constraintAliasId.orElse(null);
+            this.type = (global::com.draravan.jopt.config.types.ResourceType)global::java.util.Objects.requireNonNull(type, "type");
+            this.position = (global::com.draravan.jopt.config.types.Position)global::java.util.Objects.requireNonNull(position, "position");
+            // ImmutableList.copyOf takes a snapshot, so later changes to the caller's iterable do
+            // not reach this object. It throws NullPointerException if the iterable itself or any
+            // element is null, which means a list holding null cannot be stored. An empty iterable
+            // gives an empty list, not null.
+            this.workingHours = global::com.google.common.collect.ImmutableList.copyOf(workingHours);
+            this.maxTime = (global::java.time.Duration)global::java.util.Objects.requireNonNull(maxTime, "maxTime");
+            this.maxDistance = (global::javax.measure.Quantity)global::java.util.Objects.requireNonNull(maxDistance, "maxDistance");
+            this.destinationPosition = (com.draravan.jopt.config.types.Position)destinationPosition.orElse(null);
+            this.stayOutDefinition = (com.draravan.jopt.config.types.StayOutDefinition)stayOutDefinition.orElse(null);
+            this.stayOutCycleDefinition = (com.draravan.jopt.config.types.StayOutCycleDefinition)stayOutCycleDefinition.orElse(null);
+            this.stayOutPolicyTime = (java.time.Duration)stayOutPolicyTime.orElse(null);
+            this.stayOutPolicyDistance = (javax.measure.Quantity)stayOutPolicyDistance.orElse(null);
+            // capacity, initialLoad, minDegratedCapacity and capacityDegPerStop are copied
+            // independently. Nothing here checks that they have the same length.
+            this.capacity = global::com.google.common.collect.ImmutableList.copyOf(capacity);
+            this.initialLoad = global::com.google.common.collect.ImmutableList.copyOf(initialLoad);
+            this.minDegratedCapacity = global::com.google.common.collect.ImmutableList.copyOf(minDegratedCapacity);
+            this.capacityDegPerStop = global::com.google.common.collect.ImmutableList.copyOf(capacityDegPerStop);
+            this.startReductionTimeDefinition = (com.draravan.jopt.config.types.StartReductionTimeDefinition)startReductionTimeDefinition.orElse(null);
+            this.startReductionTimePillarDefinition = (com.draravan.jopt.config.types.StartReductionTimePillarDefinition)startReductionTimePillarDefinition.orElse(null);
+            this.startReductionTimeIncludeDefinition = (com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition)startReductionTimeIncludeDefinition.orElse(null);
+            this.flexTime = (java.time.Duration)flexTime.orElse(null);
+            this.postFlexTime = (java.time.Duration)postFlexTime.orElse(null);
+            this.maxPillarAfterHoursTime = (java.time.Duration)maxPillarAfterHoursTime.orElse(null);
+            this.maxDriveTimeFirstNode = (java.time.Duration)maxDriveTimeFirstNode.orElse(null);
+            this.maxDriveDistanceFirstNode = (javax.measure.Quantity)maxDriveDistanceFirstNode.orElse(null);
+            this.maxDriveTimeLastNode = (java.time.Duration)maxDriveTimeLastNode.orElse(null);
+            this.maxDriveDistanceLastNode = (javax.measure.Quantity)maxDriveDistanceLastNode.orElse(null);
+            this.qualifications = global::com.google.common.collect.ImmutableList.copyOf(qualifications);
+            // co2emissionFactor stays a boxed Double, so null can mean "not given". That is unlike
+            // the primitive double fields, which always hold a number.
+            this.co2emissionFactor = (java.lang.Double)co2emissionFactor.orElse(null);
+            this.resourceDepot = (com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot)resourceDepot.orElse(null);
+            // Every value from here down comes only from the shim, because this constructor sets
+            // none of them. workingHoursMap is read after workingHours was assigned above.
+            this.postFlexTimeOnlyOnOvertime = initShim.postFlexTimeOnlyOnOvertime();
+            this.kilometerCost = initShim.kilometerCost();
+            this.hourCost = initShim.hourCost();
+            this.productionHourCost = initShim.productionHourCost();
+            this.fixCost = initShim.fixCost();
+            this.preWorkDrivingTime = initShim.preWorkDrivingTime();
+            this.isReductionTimeIncludedInTotalWorkingTime = initShim.isReductionTimeIncludedInTotalWorkingTime();
+            this.isReductionTimeOnlyUsedForDriving = initShim.isReductionTimeOnlyUsedForDriving();
+            this.skillEfficiencyFactor = initShim.skillEfficiencyFactor();
+            this.acceptableOvertime = initShim.acceptableOvertime();
+            this.strictOvertime = initShim.strictOvertime();
+            this.acceptableOverdistance = initShim.acceptableOverdistance();
+            this.strictOverdistance = initShim.strictOverdistance();
+            this.averageSpeed = initShim.averageSpeed();
+            this.constraints = initShim.constraints();
+            this.connectionTimeEfficiencyFactor = initShim.connectionTimeEfficiencyFactor();
+            // workingHoursMap is derived inside the shim from this.workingHours. That is why
+            // workingHours must be assigned before this line in both constructors.
+            this.workingHoursMap = initShim.workingHoursMap();
+            this.overallVisitDurationEfficiency = initShim.overallVisitDurationEfficiency();
+            // Clearing the shim here ends the staged-value phase, just as in the other
+            // constructor.
+            initShim = null;
+            global::System.Threading.Thread.MemoryBarrier();
+        }
+        
+        // Field-by-field equality. It stops at the first field that differs and returns false; it
+        // returns true only if all fields match. The first parameter is not read. another must be
+        // non-null, and so must every required field on both sides, because those fields are
+        // compared by calling equals on them directly.
+        [MethodImpl(MethodImplOptions.NoInlining), global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { (global::IKVM.Attributes.Modifiers)0, (global::IKVM.Attributes.Modifiers)0 })]
+        private bool equalTo(int synthetic, global::com.draravan.jopt.config.types.Resource another)
+        {
+            bool result;
+            // id is compared with a direct String equals on this.id. A resource whose id is null,
+            // which only the unchecked constructor allows, throws here instead of returning false.
+            if ((!java.lang.String.instancehelper_equals(id, another.id)))
+            {
+                result = false;
+            }
+            else
+            {
+                // These nullable fields use Objects.equals. Two nulls count as equal, and a null
+                // on one side only counts as unequal without throwing.
+                if ((!global::java.util.Objects.equals(extraInfo, another.extraInfo)))
+                {
+                    result = false;
+                }
+                else
+                {
+                    if ((!global::java.util.Objects.equals(locationId, another.locationId)))
+                    {
+                        result = false;
+                    }
+                    else
+                    {
+                        if ((!global::java.util.Objects.equals(constraintAliasId, another.constraintAliasId)))
+                        {
+                            result = false;
+                        }
+                        else
+                        {
+                            // type, maxDistance, acceptableOverdistance and strictOverdistance are
+                            // compared with Object equals semantics on this side's value. This
+                            // side must therefore not be null.
+                            if ((!java.lang.Object.instancehelper_equals(type, another.type)))
+                            {
+                                result = false;
+                            }
+                            else
+                            {
+                                // position, workingHours, maxTime, the capacity lists,
+                                // preWorkDrivingTime, the overtime durations, qualifications,
+                                // constraints and workingHoursMap all call equals on this side's
+                                // field. They rely on the field being non-null.
+                                if ((!position.equals(another.position)))
+                                {
+                                    result = false;
+                                }
+                                else
+                                {
+                                    // List equality depends on order. The same working hours in a
+                                    // different order make two resources unequal.
+                                    if ((!workingHours.equals(another.workingHours)))
+                                    {
+                                        result = false;
+                                    }
+                                    else
+                                    {
+                                        if ((!maxTime.equals(another.maxTime)))
+                                        {
+                                            result = false;
+                                        }
+                                        else
+                                        {
+                                            if ((!java.lang.Object.instancehelper_equals(maxDistance, another.maxDistance)))
+                                            {
+                                                result = false;
+                                            }
+                                            else
+                                            {
+                                                if ((!global::java.util.Objects.equals(destinationPosition, another.destinationPosition)))
+                                                {
+                                                    result = false;
+                                                }
+                                                else
+                                                {
+                                                    if ((!global::java.util.Objects.equals(stayOutDefinition, another.stayOutDefinition)))
+                                                    {
+                                                        result = false;
+                                                    }
+                                                    else
+                                                    {
+                                                        if ((!global::java.util.Objects.equals(stayOutCycleDefinition, another.stayOutCycleDefinition)))
+                                                        {
+                                                            result = false;
+                                                        }
+                                                        else
+                                                        {
+                                                            if ((!global::java.util.Objects.equals(stayOutPolicyTime, another.stayOutPolicyTime)))
+                                                            {
+                                                                result = false;
+                                                            }
+                                                            else
+                                                            {
+                                                                if ((!global::java.util.Objects.equals(stayOutPolicyDistance, another.stayOutPolicyDistance)))
+                                                                {
+                                                                    result = false;
+                                                                }
+                                                                else
+                                                                {
+                                                                    // Capacity lists hold Double objects, so list equals
+                                                                    // compares elements with Double.equals. NaN equals
+                                                                    // NaN, and 0.0 differs from -0.0, the same as the
+                                                                    // primitive comparisons below.
+                                                                    if ((!capacity.equals(another.capacity)))
+                                                                    {
+                                                                        result = false;
+                                                                    }
+                                                                    else
+                                                                    {
+                                                                        if ((!initialLoad.equals(another.initialLoad)))
+                                                                        {
+                                                                            result = false;
+                                                                        }
+                                                                        else
+                                                                        {
+                                                                            if ((!minDegratedCapacity.equals(another.minDegratedCapacity)))
+                                                                            {
+                                                                                result = false;
+                                                                            }
+                                                                            else
+                                                                            {
+                                                                                if ((!capacityDegPerStop.equals(another.capacityDegPerStop)))
+                                                                                {
+                                                                                    result = false;
+                                                                                }
+                                                                                else
+                                                                                {
+                                                                                    if ((!global::java.util.Objects.equals(startReductionTimeDefinition, another.startReductionTimeDefinition)))
+                                                                                    {
+                                                                                        result = false;
+                                                                                    }
+                                                                                    else
+                                                                                    {
+                                                                                        if ((!global::java.util.Objects.equals(startReductionTimePillarDefinition, another.startReductionTimePillarDefinition)))
+                                                                                        {
+                                                                                            result = false;
+                                                                                        }
+                                                                                        else
+                                                                                        {
+                                                                                            if ((!global::java.util.Objects.equals(startReductionTimeIncludeDefinition, another.startReductionTimeIncludeDefinition)))
+                                                                                            {
+                                                                                                result = false;
+                                                                                            }
+                                                                                            else
+                                                                                            {
+                                                                                                if ((!global::java.util.Objects.equals(flexTime, another.flexTime)))
+                                                                                                {
+                                                                                                    result = false;
+                                                                                                }
+                                                                                                else
+                                                                                                {
+                                                                                                    if ((!global::java.util.Objects.equals(postFlexTime, another.postFlexTime)))
+                                                                                                    {
+                                                                                                        result = false;
+                                                                                                    }
+                                                                                                    else
+                                                                                                    {
+                                                                                                        // Booleans are compared by value. The primitive
+                                                                                                        // fields always hold a value, so there is no null
+                                                                                                        // case to handle.
+                                                                                                        if (postFlexTimeOnlyOnOvertime != another.postFlexTimeOnlyOnOvertime)
+                                                                                                        {
+                                                                                                            result = false;
+                                                                                                        }
+                                                                                                        else
+                                                                                                        {
+                                                                                                            if ((!global::java.util.Objects.equals(maxPillarAfterHoursTime, another.maxPillarAfterHoursTime)))
+                                                                                                            {
+                                                                                                                result = false;
+                                                                                                            }
+                                                                                                            else
+                                                                                                            {
+                                                                                                                if ((!global::java.util.Objects.equals(maxDriveTimeFirstNode, another.maxDriveTimeFirstNode)))
+                                                                                                                {
+                                                                                                                    result = false;
+                                                                                                                }
+                                                                                                                else
+                                                                                                                {
+                                                                                                                    if ((!global::java.util.Objects.equals(maxDriveDistanceFirstNode, another.maxDriveDistanceFirstNode)))
+                                                                                                                    {
+                                                                                                                        result = false;
+                                                                                                                    }
+                                                                                                                    else
+                                                                                                                    {
+                                                                                                                        if ((!global::java.util.Objects.equals(maxDriveTimeLastNode, another.maxDriveTimeLastNode)))
+                                                                                                                        {
+                                                                                                                            result = false;
+                                                                                                                        }
+                                                                                                                        else
+                                                                                                                        {
+                                                                                                                            if ((!global::java.util.Objects.equals(maxDriveDistanceLastNode, another.maxDriveDistanceLastNode)))
+                                                                                                                            {
+                                                                                                                                result = false;
+                                                                                                                            }
+                                                                                                                            else
+                                                                                                                            {
+                                                                                                                                // Doubles are compared by their bit patterns, not
+                                                                                                                                // with ==. So NaN equals NaN, but 0.0 and -0.0 are
+                                                                                                                                // unequal. For example, a kilometerCost of 0.0
+                                                                                                                                // against -0.0 returns false. Any hashCode that goes
+                                                                                                                                // with this must use the same bits rule.
+                                                                                                                                if ((java.lang.Double.doubleToLongBits(kilometerCost) != java.lang.Double.doubleToLongBits(another.kilometerCost)))
+                                                                                                                                {
+                                                                                                                                    result = false;
+                                                                                                                                }
+                                                                                                                                else
+                                                                                                                                {
+                                                                                                                                    if ((java.lang.Double.doubleToLongBits(hourCost) != java.lang.Double.doubleToLongBits(another.hourCost)))
+                                                                                                                                    {
+                                                                                                                                        result = false;
+                                                                                                                                    }
+                                                                                                                                    else
+                                                                                                                                    {
+                                                                                                                                        if ((java.lang.Double.doubleToLongBits(productionHourCost) != java.lang.Double.doubleToLongBits(another.productionHourCost)))
+                                                                                                                                        {
+                                                                                                                                            result = false;
+                                                                                                                                        }
+                                                                                                                                        else
+                                                                                                                                        {
+                                                                                                                                            if ((java.lang.Double.doubleToLongBits(fixCost) != java.lang.Double.doubleToLongBits(another.fixCost)))
+                                                                                                                                            {
+                                                                                                                                                result = false;
+                                                                                                                                            }
+                                                                                                                                            else
+                                                                                                                                            {
+                                                                                                                                                if ((!preWorkDrivingTime.equals(another.preWorkDrivingTime)))
+                                                                                                                                                {
+                                                                                                                                                    result = false;
+                                                                                                                                                }
+                                                                                                                                                else
+                                                                                                                                                {
+                                                                                                                                                    if (isReductionTimeIncludedInTotalWorkingTime != another.isReductionTimeIncludedInTotalWorkingTime)
+                                                                                                                                                    {
+                                                                                                                                                        result = false;
+                                                                                                                                                    }
+                                                                                                                                                    else
+                                                                                                                                                    {
+                                                                                                                                                        if (isReductionTimeOnlyUsedForDriving != another.isReductionTimeOnlyUsedForDriving)
+                                                                                                                                                        {
+                                                                                                                                                            result = false;
+                                                                                                                                                        }
+                                                                                                                                                        else
+                                                                                                                                                        {
+                                                                                                                                                            if ((java.lang.Double.doubleToLongBits(skillEfficiencyFactor) != java.lang.Double.doubleToLongBits(another.skillEfficiencyFactor)))
+                                                                                                                                                            {
+                                                                                                                                                                result = false;
+                                                                                                                                                            }
+                                                                                                                                                            else
+                                                                                                                                                            {
+                                                                                                                                                                if ((!acceptableOvertime.equals(another.acceptableOvertime)))
+                                                                                                                                                                {
+                                                                                                                                                                    result = false;
+                                                                                                                                                                }
+                                                                                                                                                                else
+                                                                                                                                                                {
+                                                                                                                                                                    if ((!strictOvertime.equals(another.strictOvertime)))
+                                                                                                                                                                    {
+                                                                                                                                                                        result = false;
+                                                                                                                                                                    }
+                                                                                                                                                                    else
+                                                                                                                                                                    {
+                                                                                                                                                                        if ((!java.lang.Object.instancehelper_equals(acceptableOverdistance, another.acceptableOverdistance)))
+                                                                                                                                                                        {
+                                                                                                                                                                            result = false;
+                                                                                                                                                                        }
+                                                                                                                                                                        else
+                                                                                                                                                                        {
+                                                                                                                                                                            if ((!java.lang.Object.instancehelper_equals(strictOverdistance, another.strictOverdistance)))
+                                                                                                                                                                            {
+                                                                                                                                                                                result = false;
+                                                                                                                                                                            }
+                                                                                                                                                                            else
+                                                                                                                                                                            {
+                                                                                                                                                                                if ((java.lang.Double.doubleToLongBits(averageSpeed) != java.lang.Double.doubleToLongBits(another.averageSpeed)))
+                                                                                                                                                                                {
+                                                                                                                                                                                    result = false;
+                                                                                                                                                                                }
+                                                                                                                                                                                else
+                                                                                                                                                                                {
+                                                                                                                                                                                    if ((!qualifications.equals(another.qualifications)))
+                                                                                                                                                                                    {
+                                                                                                                                                                                        result = false;
+                                                                                                                                                                                    }
+                                                                                                                                                                                    else
+                                                                                                                                                                                    {
+                                                                                                                                                                                        // constraints is read from the shim in both
+                                                                                                                                                                                        // constructors. Its equality is whatever the list
+                                                                                                                                                                                        // returned there defines, compared in order.
+                                                                                                                                                                                        if ((!constraints.equals(another.constraints)))
+                                                                                                                                                                                        {
+                                                                                                                                                                                            result = false;
+                                                                                                                                                                                        }
+                                                                                                                                                                                        else
+                                                                                                                                                                                        {
+                                                                                                                                                                                            if ((java.lang.Double.doubleToLongBits(connectionTimeEfficiencyFactor) != java.lang.Double.doubleToLongBits(another.connectionTimeEfficiencyFactor)))
+                                                                                                                                                                                            {
+                                                                                                                                                                                                result = false;
+                                                                                                                                                                                            }
+                                                                                                                                                                                            else
+                                                                                                                                                                                            {
+                                                                                                                                                                                                // co2emissionFactor is a boxed Double and may be
+                                                                                                                                                                                                // null, so Objects.equals handles the null case.
+                                                                                                                                                                                                // When both are present, Double.equals uses the same
+                                                                                                                                                                                                // bit-pattern rule as the primitive fields.
+                                                                                                                                                                                                if ((!global::java.util.Objects.equals(co2emissionFactor, another.co2emissionFactor)))
+                                                                                                                                                                                                {
+                                                                                                                                                                                                    result = false;
+                                                                                                                                                                                                }
+                                                                                                                                                                                                else
+                                                                                                                                                                                                {
+                                                                                                                                                                                                    // workingHoursMap is derived, yet it is compared on
+                                                                                                                                                                                                    // its own as well. Two resources with equal
+                                                                                                                                                                                                    // workingHours are expected to produce equal maps,
+                                                                                                                                                                                                    // and a mismatch still returns false here.
+                                                                                                                                                                                                    if ((!workingHoursMap.equals(another.workingHoursMap)))
+                                                                                                                                                                                                    {
+                                                                                                                                                                                                        result = false;
+                                                                                                                                                                                                    }
+                                                                                                                                                                                                    else
+                                                                                                                                                                                                    {
+                                                                                                                                                                                                        // resourceDepot may be null and is compared through
+                                                                                                                                                                                                        // its own equals when present.
+                                                                                                                                                                                                        if ((!global::java.util.Objects.equals(resourceDepot, another.resourceDepot)))
+                                                                                                                                                                                                        {
+                                                                                                                                                                                                            result = false;
+                                                                                                                                                                                                        }
+                                                                                                                                                                                                        else
+                                                                                                                                                                                                        {
+                                                                                                                                                                                                            // The last field is compared with the same
+                                                                                                                                                                                                            // bit-pattern rule. Its result is the overall
+                                                                                                                                                                                                            // result, because every earlier field already
+                                                                                                                                                                                                            // matched.
+                                                                                                                                                                                                            result = (java.lang.Double.doubleToLongBits(overallVisitDurationEfficiency) == java.lang.Double.doubleToLongBits(another.overallVisitDurationEfficiency));
+                                                                                                                                                                                                        }
+                                                                                                                                                                                                    }
+                                                                                                                                                                                                }
+                                                                                                                                                                                            }
+                                                                                                                                                                                        }
+                                                                                                                                                                                    }
+                                                                                                                                                                                }
+                                                                                                                                                                            }
+                                                                                                                                                                        }
+                                                                                                                                                                    }
+                                                                                                                                                                }
+                                                                                                                                                            }
+                                                                                                                                                        }
+                                                                                                                                                    }
+                                                                                                                                                }
+                                                                                                                                            }
+                                                                                                                                        }
+                                                                                                                                    }
+                                                                                                                                }
+                                                                                                                            }
+                                                                                                                        }
+                                                                                                                    }
+                                                                                                                }
+                                                                                                            }
+                                                                                                        }
+                                                                                                    }
+                                                                                                }
+                                                                                            }
+                                                                                        }
+                                                                                    }
+                                                                                }
+                                                                            }
+                                                                        }
+                                                                    }
+                                                                }
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            // result is assigned on every path before this return.
+            return result;
+        }
+    }
+}
+#pragma warning restore 109

@@ -1,0 +1,21 @@
+using java.util;
+using com.draravan.jopt.config.convert;
+
+namespace com.draravan.jopt.config.types.ext
+{
+	/// <summary>
+	/// The descriptor of a pluggable extension module, used both to build its optimization and to
+	/// export it.
+	/// </summary>
+	public interface IConfigExtensionManifest
+	{
+		/// <summary>
+		/// Return an instance of the generic optimization class
+		/// </summary>
+		global::java.util.Optional newOptimization();
+
+		/// <summary>
+		/// Serialize the runtime extension with all necessary information so it can be exported</summary>
+		Result convertToConfig(ExportTarget target);
+	}
+}

@@ -1,0 +1,28 @@
+using com.fasterxml.jackson.annotation;
+using com.google.common.@base;
+using System.Runtime.CompilerServices;
+
+
+
+namespace com.draravan.jopt.framework.codedefinition
+{
+	/// <summary>
+	/// Abstract shape of the setting; the generated immutable subclass and the JSON delegate both
+	/// implement these two accessors, and unknown JSON properties are ignored.
+	/// </summary>
+	[JsonIgnoreProperties(ignoreUnknown = true)] public abstract class AbstractErrorCodeValidationSetting
+	{
+	  /// <summary>
+	  /// Whether the error code used in validation process is valid for error soft overtime (i.e., whether is existed in error
+	  /// registering table).
+	  /// </summary>
+	  [JsonProperty("validSoftOvertime")] public abstract bool validSoftOvertime();
+
+	  /// <summary>
+	  /// Whether the error code used in validation process is valid for error soft overdistance (i.e., whether is existed in error
+	  /// registering table).
+	  /// </summary>
+	  [JsonProperty("validSoftOverdistance")] public abstract bool validSoftOverdistance();
+	} // class
+
+} // namespace

@@ -1,0 +1,188 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace com.draravan.jopt.framework.firstentitycreation
+{
+	using IPropertyProvider = com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider;
+	using IEntityCostAssessor = com.draravan.jopt.assessment.costassessor.IEntityCostAssessor;
+	using INodeUnassigner = com.draravan.jopt.member.unit.unassign.INodeUnassigner;
+	using IOptimization = com.draravan.jopt.framework.body.IOptimization;
+	using IEntity = com.draravan.jopt.member.bucket.entity.IEntity;
+	using ILogicEntityRoute = com.draravan.jopt.member.bucket.route.ILogicEntityRoute;
+	using INode = com.draravan.jopt.member.unit.node.INode;
+	using IOptimizationElement = com.draravan.jopt.member.unit.IOptimizationElement;
+	using ResourceComparers = com.draravan.jopt.member.unit.resource.ResourceComparers;
+	using ArrayList = java.util.ArrayList;
+	using Collection = java.util.Collection;
+	using List = java.util.List;
+	using Optional = java.util.Optional;
+	using Set = java.util.Set;
+	using Function = java.util.function.Function;
+	using Predicate = java.util.function.Predicate;
+	using Consumer = java.util.function.Consumer;
+
+	/// <summary>
+	/// The default entity builder. It orders resources by resource order and gives no optional
+	/// first argument.
+	/// </summary>
+	[Serializable]
+	public class LinearEntityArranger : AbstractEntityArranger
+	{
+
+		private const long serialVersionUID = -7106802794299365171L;
+
+		/// <summary>
+		/// A filter ident that differs from the one in EntityConditionArranger.
+		/// </summary>
+		public const string FILTER_IDENT = "SYSTEM_HARD_VIOLATING_NODESPILLARS";
+
+		public LinearEntityArranger()
+		{
+		}
+
+		protected LinearEntityArranger(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		public override IEntity createEntity(IPropertyProvider pprovider, IEntityCostAssessor assessor, INodeUnassigner unassigner, IOptimization opti)
+		{
+			// Optional.empty() leaves that argument unset. Resources are ordered with
+			// ResourceComparers.ByResourceOrder.
+			return createEntity(pprovider, assessor, unassigner, Optional.empty(), Optional.of(ResourceComparers.ByResourceOrder), opti);
+		}
+
+		private List getNodeSetInListRepresentation(Set set)
+		{
+			// Copies the set into a new list, so changes to the list do not touch the set.
+			return new ArrayList((Collection) set);
+		}
+
+		private List getResSetInListRepresentation(Set set)
+		{
+			return new ArrayList((Collection) set);
+		}
+
+		private static INode toNode(IOptimizationElement element)
+		{
+			// An unchecked cast; it fails for any element that is not an INode.
+			return ((INode) element);
+		}
+
+		/// <summary>
+		/// Forces the route to be assessed again and clears its last lockdown stop time.
+		/// </summary>
+		private static void resetRoute(ILogicEntityRoute r2)
+		{
+			r2.setIsUnassessed(true);
+			r2.setLastLockdownStopTime(Optional.empty());
+		}
+
+		/// <summary>
+		/// A stream predicate that keeps only elements that are instances of the given Java class.
+		/// </summary>
+		private sealed class OptimizationElementTypeFilter : Predicate
+		{
+			private readonly java.lang.Class type;
+
+			internal OptimizationElementTypeFilter(java.lang.Class type)
+			{
+				this.type = type;
+			}
+
+			public bool test(object element)
+			{
+				// The cast throws for an element that is not an IOptimizationElement, even before
+				// the type test runs.
+				return type.isInstance((IOptimizationElement) element);
+			}
+
+			public Predicate @and(Predicate other)
+			{
+				return Predicate.__DefaultMethods.@and(this, other);
+			}
+
+			public Predicate negate()
+			{
+				return Predicate.__DefaultMethods.negate(this);
+			}
+
+			public Predicate @or(Predicate other)
+			{
+				return Predicate.__DefaultMethods.@or(this, other);
+			}
+		}
+
+		private sealed class ElementToNodeMapper : Function
+		{
+			internal ElementToNodeMapper()
+			{
+			}
+
+			public object apply(object element)
+			{
+				return toNode((IOptimizationElement) element);
+			}
+
+			public Function compose(Function before)
+			{
+				return Function.__DefaultMethods.compose(this, before);
+			}
+
+			public Function andThen(Function after)
+			{
+				return Function.__DefaultMethods.andThen(this, after);
+			}
+		}
+
+		/// <summary>
+		/// Keeps only nodes marked as optional.
+		/// </summary>
+		private sealed class OptionalNodeFilter : Predicate
+		{
+			internal OptionalNodeFilter()
+			{
+			}
+
+			public bool test(object node)
+			{
+				return ((INode) node).isOptional();
+			}
+
+			public Predicate @and(Predicate other)
+			{
+				return Predicate.__DefaultMethods.@and(this, other);
+			}
+
+			public Predicate negate()
+			{
+				return Predicate.__DefaultMethods.negate(this);
+			}
+
+			public Predicate @or(Predicate other)
+			{
+				return Predicate.__DefaultMethods.@or(this, other);
+			}
+		}
+
+		/// <summary>
+		/// Applies resetRoute to each route in a forEach call.
+		/// </summary>
+		private sealed class RouteResetConsumer : Consumer
+		{
+			internal RouteResetConsumer()
+			{
+			}
+
+			public void accept(object route)
+			{
+				resetRoute((ILogicEntityRoute) route);
+			}
+
+			public Consumer andThen(Consumer after)
+			{
+				return Consumer.__DefaultMethods.andThen(this, after);
+			}
+		}
+
+	}
+}

@@ -754,6 +754,28 @@ namespace com
 						{
 						}
 
+						/// <summary>
+						/// How much of the entity's working time its visits take: the base visit
+						/// durations of all its nodes over the duty hours of the resources of its
+						/// routes (see GetUtilization). Above 1 the visits alone do not fit.
+						/// </summary>
+						[MethodImpl(MethodImplOptions.NoInlining)]
+						public static double GetWorkingHoursQuotient(global::com.draravan.jopt.member.bucket.entity.IEntity en)
+						{
+							global::java.util.List ress = (global::java.util.List) (object)((global::java.util.Collection) en.getRoutes()).stream().map((global::java.util.function.Function) (object) new EntityRouteUtil.RouteResourceMapper()).distinct().collect(global::java.util.stream.Collectors.toList());
+							global::java.util.ArrayList nodes = new global::java.util.ArrayList();
+							global::java.util.Iterator it = en.getAllEntityElements().iterator();
+							while (it.hasNext())
+							{
+								object element = it.next();
+								if (element is global::com.draravan.jopt.member.unit.node.INode)
+								{
+									nodes.add(element);
+								}
+							}
+							return GetUtilization(nodes, ress, global::java.time.Duration.ZERO, global::java.time.Duration.ZERO);
+						}
+
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						[Signature("(Ljava/util/List<Lcom/draravan/jopt/member/unit/node/INode;>;Ljava/util/List<Lcom/draravan/jopt/member/unit/resource/IResource;>;Ljava/time/Duration;Ljava/time/Duration;)D")]
 						[MethodParameters(new Modifiers[] {0, 0, 0, 0})]
@@ -944,8 +966,8 @@ namespace com
 						[MethodParameters(new Modifiers[] {0})]
 						public EntityRouteUtil(int maxNum)
 						{
-							// groupCount is always 6, whatever maxNum is passed.
-							groupCount = 6;
+							// maxNum is the number of groups the pairs are distributed over.
+							groupCount = maxNum;
 						}
 
 						[MethodImpl(MethodImplOptions.NoInlining)]

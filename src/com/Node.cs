@@ -75,7 +75,7 @@ using javax.validation.constraints;
         [NotNull] BuildFinal visitDuration(Duration visitDuration);
     }
 
-    [System.Obsolete, Deprecated, JsonDeserialize, JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.NONE)] internal sealed partial class Json : AbstractOptimizationConfig.AbstractNode
+    internal sealed partial class Json : AbstractOptimizationConfig.AbstractNode
     {
         /// <summary>
         /// Optional fields start empty and list fields start as empty immutable lists, so a JSON
@@ -83,18 +83,18 @@ using javax.validation.constraints;
         /// </summary>
         internal Json()
         {
-            extraInfo = Optional.empty();
-            locationId = Optional.empty();
-            constraintAliasId = Optional.empty();
-            openingHours = ImmutableList.of();
-            listAttribute2 = ImmutableList.of();
-            optionalAttribute4 = Optional.empty();
-            optionalAttribute5 = Optional.empty();
-            listAttribute3 = ImmutableList.of();
-            listAttribute4 = ImmutableList.of();
-            optionalAttribute6 = Optional.empty();
-            optionalAttribute7 = Optional.empty();
-            optionalAttribute8 = Optional.empty();
+            extraInfoValue = Optional.empty();
+            locationIdValue = Optional.empty();
+            constraintAliasIdValue = Optional.empty();
+            openingHoursValue = ImmutableList.of();
+            constraintsValue = ImmutableList.of();
+            offeredNodeValue = Optional.empty();
+            loadDimensionValue = Optional.empty();
+            loadValue = ImmutableList.of();
+            qualificationsValue = ImmutableList.of();
+            lockdownTimeValue = Optional.empty();
+            nodeDepotValue = Optional.empty();
+            returnStartDurationValue = Optional.empty();
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ using javax.validation.constraints;
         [JsonProperty("id")]
         public void setId(string id)
         {
-            this.id = id;
+            this.idValue = id;
         }
 
         /// <summary>
@@ -115,21 +115,21 @@ using javax.validation.constraints;
         [JsonProperty("extraInfo")]
         public void setExtraInfo(Optional extraInfo)
         {
-            this.extraInfo = extraInfo;
+            this.extraInfoValue = extraInfo;
             this.extraInfoIsSet = extraInfo != null;
         }
 
         [JsonProperty("locationId")]
         public void setLocationId(Optional locationId)
         {
-            this.locationId = locationId;
+            this.locationIdValue = locationId;
             this.locationIdIsSet = locationId != null;
         }
 
         [JsonProperty("constraintAliasId")]
         public void setConstraintAliasId(Optional constraintAliasId)
         {
-            this.constraintAliasId = constraintAliasId;
+            this.constraintAliasIdValue = constraintAliasId;
             this.constraintAliasIdIsSet = constraintAliasId != null;
         }
 
@@ -140,7 +140,7 @@ using javax.validation.constraints;
         [JsonProperty("type")]
         public void setType(NodeType type)
         {
-            this.type = type;
+            this.typeValue = type;
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ using javax.validation.constraints;
         [JsonProperty("openingHours")]
         public void setOpeningHours(List openingHours)
         {
-            this.openingHours = openingHours;
+            this.openingHoursValue = openingHours;
         }
     }
 

@@ -20,7 +20,7 @@ namespace com.draravan.jopt.config
             [CheckReturnValue]
             [ParametersAreNonnullByDefault]
             [JsonIgnoreProperties(ignoreUnknown = true)]
-            public sealed class CreatorSetting : AbstractJSONConfig.AbstractCreatorSetting
+            public sealed class CreatorSetting : global::com.draravan.jopt.config.json.types.AbstractCreatorSetting
             {
                 /// <summary>
                 /// Never null once built: every public creation path rejects null with
@@ -141,7 +141,7 @@ namespace com.draravan.jopt.config
                 /// An existing CreatorSetting is returned as is, with no copy, since it cannot
                 /// change; any other implementation is rebuilt from its creator() value.
                 /// </summary>
-                internal static CreatorSetting copyOf(AbstractJSONConfig.AbstractCreatorSetting instance)
+                internal static CreatorSetting copyOf(global::com.draravan.jopt.config.json.types.AbstractCreatorSetting instance)
                 {
                     if (instance is CreatorSetting)
                     {
@@ -243,7 +243,7 @@ namespace com.draravan.jopt.config
                 [Deprecated]
                 [JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
                 [JsonDeserialize]
-                internal sealed class Json : AbstractJSONConfig.AbstractCreatorSetting
+                internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractCreatorSetting
                 {
                     internal Json()
                     {

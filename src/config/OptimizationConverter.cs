@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Security;
 using System.Security.Permissions;
-using java = global::java;
 
 namespace com.draravan.jopt.config
 {

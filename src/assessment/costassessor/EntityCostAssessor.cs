@@ -90,7 +90,7 @@ namespace com.draravan.jopt.assessment.costassessor
                 nodeRestrictions.add((object)new global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.NodeLevelCostRestriction(propertyProvider));
                 nodeRestrictions.add((object)new global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.NodeLevelEntityCostRestriction(propertyProvider));
                 nodeRestrictions.add((object)new global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.a.NodeLevelRestriction(propertyProvider));
-                nodeRestrictions.add((object)new global::com.draravan.jopt.assessment.costassessorrestriction.a.AutoFilterRestriction(propertyProvider, nodeConnector));
+                nodeRestrictions.add((object)new global::com.draravan.jopt.assessment.costassessorrestriction.autofilter.AutoFilterRestriction(propertyProvider, nodeConnector));
                 nodeRestrictions.add((object)new global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.NodeResourceRadiusRestriction(propertyProvider));
             }
             if (routeRestrictionsOptional.isPresent())
@@ -163,7 +163,7 @@ namespace com.draravan.jopt.assessment.costassessor
             global::java.util.Iterator iterator = multiRouteRestrictions.iterator();
             while (iterator.hasNext())
             {
-                global::java.util.List restrictionResults = ((global::com.draravan.jopt.assessment.costassessorrestriction.WorkingHours2.IEntityLevelRestriction)iterator.next()).AssessRoutes(en, resultRequested);
+                global::java.util.List restrictionResults = ((global::com.draravan.jopt.assessment.costassessorrestriction.WorkingHours2.IEntityLevelRestriction)iterator.next()).InvokeRestrictions(en, resultRequested);
                 // Multi-route restrictions always run so that their costs are set. Their results
                 // are merged only when requested.
                 if (resultRequested)
@@ -395,7 +395,7 @@ namespace com.draravan.jopt.assessment.costassessor
             // call, whether or not violations were requested.
             if (getPropertyProvider().getInvalidNodeBucket() != null)
             {
-                getPropertyProvider().getInvalidNodeBucket().a(result.getInvalidNodes());
+                getPropertyProvider().getInvalidNodeBucket().addUnassignedNodes(result.getInvalidNodes());
             }
             if (isViolationRequested)
             {
@@ -549,7 +549,7 @@ namespace com.draravan.jopt.assessment.costassessor
                         // With pillars on the route, the node data builder decides whether a
                         // pillar must be visited before curElement, based on timing from the last
                         // holder and the last geo element.
-                        nextElement = (global::com.draravan.jopt.member.unit.IOptimizationElement)(object)nodeDataBuilder.a(getPropertyProvider(), curRoute, getNodeConnector(), getEntityCostAssessorHelper(), curElement, lastGeoElement, remainingPillars, prevElement, lastHolder, propertyProvider.getPropertyProviderHelper().isUnlocatedIdleTime(), isFirstNode, isResultRequested, delayedElements).getNode();
+                        nextElement = (global::com.draravan.jopt.member.unit.IOptimizationElement)(object)nodeDataBuilder.EvaluateNextElement(getPropertyProvider(), curRoute, getNodeConnector(), getEntityCostAssessorHelper(), curElement, lastGeoElement, remainingPillars, prevElement, lastHolder, propertyProvider.getPropertyProviderHelper().isUnlocatedIdleTime(), isFirstNode, isResultRequested, delayedElements).getNode();
                     }
                     else
                     {
@@ -884,6 +884,15 @@ namespace com.draravan.jopt.assessment.costassessor
             route.getJoinedDetailController().addCurAbsoluteClockTime(transitTime + whispaceIdleTime + idleTime + flexTimeUse + productiveTime + clockOffsetMillis);
         }
 
+        /// <summary>
+        /// Calling it runs the static initializer (logger and aggregators) ahead of first use.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.SpecialName]
+        public static void InitializeStatics()
+        {
+        }
+
         static EntityCostAssessor()
         {
             logger = global::org.apache.logging.log4j.LogManager.getLogger(global::ikvm.@internal.ClassLiteral<EntityCostAssessor>.Value);
@@ -941,6 +950,47 @@ namespace com.draravan.jopt.assessment.costassessor
             routeRestrictions.add((object)routeLevelRestrition);
         }
 
+        /// <summary>
+        /// Runs every job restriction on the entity. Violations are merged only when requested;
+        /// invalid nodes are always collected, because the caller hands them to the invalid-node
+        /// bucket on every call.
+        /// </summary>
+        private global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult AssessJobRestrictions(global::com.draravan.jopt.member.bucket.entity.IEntity en, bool resultRequested)
+        {
+            global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult result = new global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult();
+            global::java.util.Iterator iterator = jobRestrictions.iterator();
+            while (iterator.hasNext())
+            {
+                global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult jobResult = ((global::com.draravan.jopt.assessment.costassessorrestriction.joblevel.IEntityCostAssessorJobRestriction)iterator.next()).invokeRestriction(en, resultRequested);
+                if (jobResult == null)
+                {
+                    continue;
+                }
+                if (resultRequested)
+                {
+                    MergeViolations(result, jobResult);
+                }
+                ((global::java.util.Collection)jobResult.getInvalidNodes()).stream().forEach(new InvalidNodeCollector(result));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Sorts a combined list of restrictions back into the four levels, keeping their order.
+        /// A restriction implementing several level interfaces lands in each of those levels.
+        /// </summary>
+        private void ApplyRestrictions(global::java.util.List restrictions)
+        {
+            global::java.lang.Class nodeClass = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.IEntityCostAssesorNodeRestriction>.Value;
+            global::java.lang.Class routeClass = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.IEntityCostAssessorRouteRestriction>.Value;
+            global::java.lang.Class multiRouteClass = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.assessment.costassessorrestriction.WorkingHours2.IEntityLevelRestriction>.Value;
+            global::java.lang.Class jobClass = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.assessment.costassessorrestriction.joblevel.IEntityCostAssessorJobRestriction>.Value;
+            nodeRestrictions = new global::java.util.ArrayList((global::java.util.Collection)((global::java.util.Collection)restrictions).stream().filter(new RestrictionInstancePredicate(nodeClass)).map(new NodeRestrictionCast(nodeClass)).collect(global::java.util.stream.Collectors.toList()));
+            routeRestrictions = new global::java.util.ArrayList((global::java.util.Collection)((global::java.util.Collection)restrictions).stream().filter(new RestrictionClassPredicate(routeClass)).map(new RouteRestrictionCast(routeClass)).collect(global::java.util.stream.Collectors.toList()));
+            multiRouteRestrictions = new global::java.util.ArrayList((global::java.util.Collection)((global::java.util.Collection)restrictions).stream().filter(new RestrictionTypeFilter(multiRouteClass)).map(new MultiRouteRestrictionCast(multiRouteClass)).collect(global::java.util.stream.Collectors.toList()));
+            jobRestrictions = new global::java.util.ArrayList((global::java.util.Collection)((global::java.util.Collection)restrictions).stream().filter(new RestrictionKindFilter(jobClass)).map(new JobRestrictionCast(jobClass)).collect(global::java.util.stream.Collectors.toList()));
+        }
+
         private global::com.draravan.jopt.framework.Filters.IElementFilter GetRestrictionFilter()
         {
             return restrictionFilter;
@@ -955,7 +1005,7 @@ namespace com.draravan.jopt.assessment.costassessor
             global::java.util.List restrictions = GetAllRestrictions();
             global::java.util.List obsoleteRestrictions = restrictionFilter.FilterByEntity((global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor)this, baseEntity, restrictions);
             restrictions.removeAll((global::java.util.Collection)obsoleteRestrictions);
-            global::java.util.List missingRestrictions = restrictionFilter.b((global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor)this, baseEntity, restrictions);
+            global::java.util.List missingRestrictions = restrictionFilter.SelectByEntity((global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor)this, baseEntity, restrictions);
             restrictions.addAll((global::java.util.Collection)missingRestrictions);
             ApplyRestrictions(restrictions);
         }
@@ -966,7 +1016,7 @@ namespace com.draravan.jopt.assessment.costassessor
         public virtual void addMissingRestrictions(global::java.util.List elements)
         {
             global::java.util.List restrictions = GetAllRestrictions();
-            elements = restrictionFilter.b((global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor)this, elements, restrictions);
+            elements = restrictionFilter.SelectByElements((global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor)this, elements, restrictions);
             restrictions.addAll((global::java.util.Collection)elements);
             ApplyRestrictions(restrictions);
         }

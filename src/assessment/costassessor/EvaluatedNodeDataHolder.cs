@@ -310,6 +310,57 @@ evaluatedNodeDataHolder.setIsDelocatedIdleTime(isDelocatedIdleTime);
 return helper.CalculateNodeTiming(pp, curRoute, distanceMeter, timeMillis, prevElement, prevHolder, (INode)testElement, evaluatedNodeDataHolder, curRoute.getJoinedDetailController().getCurAbsoluteClockTime(), isFirstNode, isResultRequested, true);
 }
 /// <summary>
+/// Decides which element is visited next on a route with pillars, and returns its evaluated data:
+/// either curElement, or a remaining pillar that must come before it. A pillar recorded in
+/// delayedElements under curLastGeoLocationElement (it arrived late on an earlier pass) is placed
+/// right away; a pillar that overwrites the route start is placed at the first node; any other
+/// pillar (except one overwriting the route start or termination, which goes last) is placed
+/// before curElement when visiting curElement first would make it later than visiting it now.
+/// The route clock is left as it was found.
+/// </summary>
+[MethodImpl(MethodImplOptions.NoInlining)]
+public EvaluatedNodeDataHolder EvaluateNextElement(IPropertyProvider pp, ILogicEntityRoute curRoute, INodeEdgeConnector nodeConnector, IEntityCostAssessorHelper helper, IOptimizationElement curElement, IOptimizationElement curLastGeoLocationElement, List remainingPillars, IOptimizationElement prevElement, EvaluatedNodeDataHolder prevHolder, bool isDelocatedIdleTime, bool isFirstNode, bool isResultRequested, Map delayedElements) {
+if (!remainingPillars.isEmpty() && delayedElements.containsKey(curLastGeoLocationElement)) {
+Optional delayedPillar = ((Collection)remainingPillars).stream().filter(new PillarNodeListPredicate((List)delayedElements.get(curLastGeoLocationElement))).findFirst();
+if (delayedPillar.isPresent()) {
+return EvaluateNode(pp, curRoute, nodeConnector, helper, (IOptimizationElement)delayedPillar.get(), curLastGeoLocationElement, prevElement, prevHolder, isDelocatedIdleTime, isFirstNode, isResultRequested);
+}
+}
+IOptimizationElement routeStart = curRoute.getRouteStart();
+if (isFirstNode && routeStart is IPillarNode && remainingPillars.contains(routeStart)) {
+return EvaluateNode(pp, curRoute, nodeConnector, helper, routeStart, curLastGeoLocationElement, prevElement, prevHolder, isDelocatedIdleTime, isFirstNode, isResultRequested);
+}
+EvaluatedNodeDataHolder curHolder = EvaluateNode(pp, curRoute, nodeConnector, helper, curElement, curLastGeoLocationElement, prevElement, prevHolder, isDelocatedIdleTime, isFirstNode, isResultRequested);
+// After curElement, the next leg starts from curElement if it has a location, else from the
+// same last located element.
+IOptimizationElement geoAfterCur = curElement.hasRealGeoLocation() ? curElement : curLastGeoLocationElement;
+long clockTime = curRoute.getJoinedDetailController().getCurAbsoluteClockTime();
+Iterator iterator = remainingPillars.iterator();
+while (iterator.hasNext()) {
+IOptimizationElement pillar = (IOptimizationElement)iterator.next();
+if ((object)pillar == curElement || ((IPillarNode)pillar).isOverwritingRouteStartOrTermination()) {
+continue;
+}
+// The pillar after curElement: the route clock is moved to curElement's departure for the
+// trial and set back afterwards.
+curRoute.getJoinedDetailController().setCurAbsoluteClockTime(curHolder.getDepartureTime());
+EvaluatedNodeDataHolder afterHolder;
+try {
+afterHolder = EvaluateNode(pp, curRoute, nodeConnector, helper, pillar, geoAfterCur, curElement, curHolder, isDelocatedIdleTime, false, isResultRequested);
+} finally {
+curRoute.getJoinedDetailController().setCurAbsoluteClockTime(clockTime);
+}
+if (!afterHolder.isLate()) {
+continue;
+}
+EvaluatedNodeDataHolder nowHolder = EvaluateNode(pp, curRoute, nodeConnector, helper, pillar, curLastGeoLocationElement, prevElement, prevHolder, isDelocatedIdleTime, isFirstNode, isResultRequested);
+if (!nowHolder.isLate() || nowHolder.getLateDeviation() < afterHolder.getLateDeviation()) {
+return nowHolder;
+}
+}
+return curHolder;
+}
+/// <summary>
 /// This Predicate matches an element when the captured list contains it. The list is kept by
 /// reference, so later changes to it change what the predicate accepts.
 /// </summary>

@@ -22,6 +22,8 @@ namespace com.draravan.jopt.assessment.costassessorrestriction
 		global::java.util.List CreateClusters(IEntityCostAssessor ca, ClusterInfo allResClusterCOG, ClusterInfo allNodeClusterCOG, global::java.util.List resources, global::java.util.List nodes, global::java.util.List pillars);
 		
 		
+		// The elements the clustering could not assign to any cluster (the builders keep them as
+		// their orphaned elements; callers hand them to the unassigner).
 		[SignatureAttribute("()Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;")]
 		global::java.util.List GetElements();
 		

@@ -16,7 +16,7 @@ namespace com.draravan.jopt.config.convert
 		private java.util.Map inner;
 
 		[Signature("()Ljava/util/Map<TK;TV;>;")]
-		protected internal override global::java.util.Map @delegate()
+		protected override global::java.util.Map @delegate()
 		{
 			return inner;
 		}

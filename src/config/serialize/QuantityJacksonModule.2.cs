@@ -19,7 +19,6 @@ using com.fasterxml.jackson.databind.deser.std;
 
 namespace com.draravan.jopt.config.serialize
 {
-	[Serializable]
 	[SourceFile(null)]
 	public partial class QuantityJacksonModule : global::com.fasterxml.jackson.databind.module.SimpleModule
 	{

@@ -7,6 +7,7 @@ using IKVM.Attributes;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 #pragma warning disable 109
 
@@ -17,6 +18,9 @@ namespace com.draravan.jopt.config.types
 	[CheckReturnValue]
 	public sealed partial class AbsoluteNodeColorMultiRouteConstraint : AbstractOptimizationConfig.AbstractAbsoluteNodeColorMultiRouteConstraint
 	{
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "AbsoluteNodeColorMultiRouteConstraint";
+
 		private readonly IntegerMultiConstraintHelperItem mirrorItemValue;
 
 		private readonly ImmutableList absoluteNodeColorCapacitiesValue;
@@ -281,7 +285,7 @@ namespace com.draravan.jopt.config.types
 
 		[Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/AbsoluteNodeColorCapacity;>;")]
 		[JsonProperty("absoluteNodeColorCapacities")]
-		public ImmutableList absoluteNodeColorCapacities()
+		public override ImmutableList absoluteNodeColorCapacities()
 		{
 			return absoluteNodeColorCapacitiesValue;
 		}

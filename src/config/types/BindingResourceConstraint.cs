@@ -47,7 +47,7 @@ namespace com.draravan.jopt.config.types
 
 		[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ResourceWithPriority;>;")]
 		[com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "resources" })]
-		public ImmutableList resources()
+		public override ImmutableList resources()
 		{
 			return resourcesValue;
 		}

@@ -4,6 +4,7 @@ using com.google.common.@base;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 using com.fasterxml.jackson.annotation;
 using com.fasterxml.jackson.databind.annotation;
 using ConnectionType = com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint.ConnectionType;
@@ -25,6 +26,9 @@ namespace com.draravan.jopt.config.types
     (byte)64, "Ljavax/annotation/CheckReturnValue;"})]
 public sealed class ConnectedConstraint : AbstractOptimizationConfig.AbstractConnectedConstraint
 {
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "ConnectedConstraint";
+
     [Modifiers(Modifiers.Private | Modifiers.Final)]
     private readonly Constraint firstConstraint;
 

@@ -9,6 +9,11 @@ namespace com.draravan.jopt.config.types
     [global::javax.annotation.CheckReturnValue(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
     public sealed partial class ConnectionByTime : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractConnectionByTime
     {
+		// Fields (declared nowhere else).
+		private double[] distanceMetersArray;
+		private long[] timeMillisArray;
+		private global::com.google.common.collect.ImmutableList timeDefinitionList;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "distanceMeters" })]
         public sealed override double[] distanceMeters()
@@ -21,7 +26,7 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/member/unit/nodeedge/time/DateDef;>" +
             ";")]
         [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "timeDefinitions" })]
-        public global::com.google.common.collect.ImmutableList timeDefinitions()
+        public override global::com.google.common.collect.ImmutableList timeDefinitions()
         {
             return timeDefinitionList;
         }

@@ -7,6 +7,7 @@ using java.lang;
 using java.util;
 using IKVM.Attributes;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 using MoreObjects = com.google.common.@base.MoreObjects;
 
 namespace com.draravan.jopt.config.types
@@ -136,7 +137,7 @@ namespace com.draravan.jopt.config.types
     // values that were present are applied, so a document missing either property makes build
     // throw IllegalStateException listing it.
     [MethodImpl(MethodImplOptions.NoInlining)]
-    [JsonCreator(Mode = Mode.DELEGATING)]
+    [JsonCreator(Mode = JsonCreator.Mode.__Enum.DELEGATING)]
     [Obsolete]
     [Deprecated]
     internal static Constraint fromJson(
@@ -262,7 +263,7 @@ namespace com.draravan.jopt.config.types
     // Mutable holder that Jackson fills through the annotated setters; it only carries values into
     // fromJson.
     [SourceFile((string) null)]
-    [JsonAutoDetect(FieldVisibility = Visibility.NONE)]
+    [JsonAutoDetect(FieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
     [JsonDeserialize]
     [Deprecated]
     [Obsolete]

@@ -14,8 +14,11 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue(new object[] { (byte) 64, "Ljavax/annotation/CheckReturnValue;" })]
     public sealed partial class CoreBuildOptions : AbstractOptimizationConfig.AbstractCoreBuildOptions
     {
+		// Fields (declared nowhere else).
+		private global::com.google.common.collect.ImmutableMap coreProperties;
+
         [JsonProperty(new object[] { (byte) 64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "buildCoreProperties" })]
-        public ImmutableMap buildCoreProperties()
+        public override ImmutableMap buildCoreProperties()
         {
             return coreProperties;
         }

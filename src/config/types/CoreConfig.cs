@@ -5,6 +5,7 @@ using com.fasterxml.jackson.databind.annotation;
 using java.lang;
 using IKVM.Attributes;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.config.types
 {
@@ -71,7 +72,7 @@ namespace com.draravan.jopt.config.types
 
     // The JSON content is not read; unknown properties are ignored by the class annotation, so any
     // object maps to the shared instance.
-    [JsonCreator(Mode = Mode.DELEGATING)]
+    [JsonCreator(Mode = JsonCreator.Mode.__Enum.DELEGATING)]
     [Deprecated]
     [Obsolete]
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -114,7 +115,7 @@ namespace com.draravan.jopt.config.types
       }
     }
 
-    [JsonAutoDetect(FieldVisibility = Visibility.NONE)]
+    [JsonAutoDetect(FieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
     [JsonDeserialize]
     [Deprecated]
     [Obsolete]

@@ -7,6 +7,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using java.lang;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 
 namespace com.draravan.jopt.config.types

@@ -5,6 +5,7 @@ using com.google.common.@base;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.config.types
 {

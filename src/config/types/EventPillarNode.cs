@@ -57,11 +57,11 @@ namespace com.draravan.jopt.config.types
         // default that calls back into a getter during construction goes through the shim's
         // cycle-checked resolution instead of reading a field that is still unset. It is nulled at
         // the end of every constructor, so a finished instance always reads its plain fields.
-        [System.NonSerialized]
+        [global::System.NonSerialized]
         private volatile com.draravan.jopt.config.types.EventPillarNode.InitShim initShim;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [System.Runtime.CompilerServices.SpecialName]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.SpecialName]
         public static void TriggerStaticInit()
         {
         }
@@ -72,7 +72,7 @@ namespace com.draravan.jopt.config.types
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
         private static com.draravan.jopt.config.types.EventPillarNode INSTANCE;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "attachedResourceId" })]
         public sealed override java.util.Optional attachedResourceId()
@@ -80,7 +80,7 @@ namespace com.draravan.jopt.config.types
             return java.util.Optional.ofNullable((object)attachedResourceIdValue);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isExtendableEnd" })]
         public sealed override bool isExtendableEnd()
         {
@@ -95,7 +95,7 @@ namespace com.draravan.jopt.config.types
             return extendableEndValue;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isOverwritingRouteTermination" })]
         public sealed override bool isOverwritingRouteTermination()
         {
@@ -108,7 +108,7 @@ namespace com.draravan.jopt.config.types
             return overwritingRouteTerminationValue;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isSchedulableAfterWorkingHours" })]
         public sealed override bool isSchedulableAfterWorkingHours()
         {
@@ -121,7 +121,7 @@ namespace com.draravan.jopt.config.types
             return schedulableAfterValue;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isSchedulableBeforeWorkingHours" })]
         public sealed override bool isSchedulableBeforeWorkingHours()
         {
@@ -134,7 +134,7 @@ namespace com.draravan.jopt.config.types
             return schedulableBeforeValue;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isTimeAdjustableAnchor" })]
         public sealed override bool isTimeAdjustableAnchor()
         {
@@ -147,7 +147,7 @@ namespace com.draravan.jopt.config.types
             return timeAdjustableAnchorValue;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "onlyScheduledInCompany" })]
         public sealed override bool onlyScheduledInCompany()
         {
@@ -160,7 +160,7 @@ namespace com.draravan.jopt.config.types
             return onlyScheduledInCompanyValue;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/EventPillarNode;")]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public static com.draravan.jopt.config.types.EventPillarNode of(java.util.Optional attachedResourceId)
@@ -172,7 +172,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsExtendableEnd(bool value)
         {
@@ -189,7 +189,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsOverwritingRouteTermination(bool value)
         {
@@ -202,7 +202,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsSchedulableAfterWorkingHours(bool value)
         {
@@ -215,7 +215,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsSchedulableBeforeWorkingHours(bool value)
         {
@@ -228,7 +228,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsTimeAdjustableAnchor(bool value)
         {
@@ -241,7 +241,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withOnlyScheduledInCompany(bool value)
         {
@@ -254,7 +254,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static com.draravan.jopt.config.types.EventPillarNode.Builder builder()
         {
             // Each call returns a fresh, strict builder. Each attribute may be set at most once,
@@ -262,26 +262,26 @@ namespace com.draravan.jopt.config.types
             return new EventPillarNode.Builder((com.draravan.jopt.config.types.EventPillarNode.Builder)null);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Synthetic)]
         internal EventPillarNode(com.draravan.jopt.config.types.EventPillarNode.Builder builder, com.draravan.jopt.config.types.EventPillarNode unused) : this(builder)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static com.draravan.jopt.config.types.EventPillarNode Canonicalize(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return validate(node);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private EventPillarNode()
         {
             initShim = new EventPillarNode.InitShim(this, (com.draravan.jopt.config.types.EventPillarNode.InitShim)null);
             // The barrier publishes the shim before any default is evaluated, so a getter called
             // from a base-class default sees the shim and not the unset field.
-            System.Threading.Thread.MemoryBarrier();
+            global::System.Threading.Thread.MemoryBarrier();
             attachedResourceIdValue = null;
             // Each flag is pulled through the shim, which calls the base-class default the first
             // time and records the stage. A default that reads another flag is resolved in turn,
@@ -295,15 +295,15 @@ namespace com.draravan.jopt.config.types
             // Clearing the shim makes the getters read the fields from now on. The barrier after
             // it publishes both the fields and the cleared shim together.
             initShim = null;
-            System.Threading.Thread.MemoryBarrier();
+            global::System.Threading.Thread.MemoryBarrier();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         private EventPillarNode(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
         {
             initShim = new EventPillarNode.InitShim(this, (com.draravan.jopt.config.types.EventPillarNode.InitShim)null);
-            System.Threading.Thread.MemoryBarrier();
+            global::System.Threading.Thread.MemoryBarrier();
             // The builder's id is copied as is, so it is null when it was never set or was set
             // from an empty Optional.
             attachedResourceIdValue = EventPillarNode.Builder.ReadAttachedResourceId(builder);
@@ -350,10 +350,10 @@ namespace com.draravan.jopt.config.types
             overwritingRouteTerminationValue = initShim.isOverwritingRouteTermination();
             timeAdjustableAnchorValue = initShim.isTimeAdjustableAnchor();
             initShim = null;
-            System.Threading.Thread.MemoryBarrier();
+            global::System.Threading.Thread.MemoryBarrier();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0 })]
         [RuntimeVisibleTypeAnnotations(new byte[] { (byte)0, (byte)1, (byte)22, (byte)0, (byte)0, (byte)0, (byte)246, (byte)0, (byte)0 })]
         private EventPillarNode([Nullable(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })] string attachedResourceId, bool onlyScheduledInCompany, bool isExtendableEnd, bool isSchedulableBeforeWorkingHours, bool isSchedulableAfterWorkingHours, bool isOverwritingRouteTermination, bool isTimeAdjustableAnchor)
@@ -368,16 +368,16 @@ namespace com.draravan.jopt.config.types
             timeAdjustableAnchorValue = isTimeAdjustableAnchor;
             // The shim is cleared right away, since no getter is called during this constructor.
             initShim = null;
-            System.Threading.Thread.MemoryBarrier();
+            global::System.Threading.Thread.MemoryBarrier();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         private EventPillarNode(java.util.Optional attachedResourceId)
         {
             initShim = new EventPillarNode.InitShim(this, (com.draravan.jopt.config.types.EventPillarNode.InitShim)null);
-            System.Threading.Thread.MemoryBarrier();
+            global::System.Threading.Thread.MemoryBarrier();
             // An empty Optional is stored as null, which is the form attachedResourceId turns back
             // into an empty Optional. The Optional itself must not be null, because orElse is
             // called on it.
@@ -389,10 +389,10 @@ namespace com.draravan.jopt.config.types
             overwritingRouteTerminationValue = initShim.isOverwritingRouteTermination();
             timeAdjustableAnchorValue = initShim.isTimeAdjustableAnchor();
             initShim = null;
-            System.Threading.Thread.MemoryBarrier();
+            global::System.Threading.Thread.MemoryBarrier();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0, (Modifiers)0 })]
         private bool equalTo(int synthetic, EventPillarNode another)
         {
@@ -404,7 +404,7 @@ namespace com.draravan.jopt.config.types
             return false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         private static com.draravan.jopt.config.types.EventPillarNode validate(com.draravan.jopt.config.types.EventPillarNode instance)
         {
@@ -425,7 +425,7 @@ namespace com.draravan.jopt.config.types
             INSTANCE = validate(new EventPillarNode());
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withAttachedResourceId(string value)
         {
@@ -441,7 +441,7 @@ namespace com.draravan.jopt.config.types
             return validate(new com.draravan.jopt.config.types.EventPillarNode(value, onlyScheduledInCompanyValue, extendableEndValue, schedulableBeforeValue, schedulableAfterValue, overwritingRouteTerminationValue, timeAdjustableAnchorValue));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/EventPillarNode;")]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withAttachedResourceId(java.util.Optional optional)
@@ -457,7 +457,7 @@ namespace com.draravan.jopt.config.types
             return validate(new com.draravan.jopt.config.types.EventPillarNode(value, onlyScheduledInCompanyValue, extendableEndValue, schedulableBeforeValue, schedulableAfterValue, overwritingRouteTerminationValue, timeAdjustableAnchorValue));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         [RuntimeVisibleTypeAnnotations(new byte[] { (byte)0, (byte)1, (byte)22, (byte)0, (byte)0, (byte)0, (byte)246, (byte)0, (byte)0 })]
         public sealed override bool equals([Nullable(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })] object another)
@@ -478,7 +478,7 @@ namespace com.draravan.jopt.config.types
             return false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public sealed override int hashCode()
         {
             // This is a djb2-style hash: each step sets h to h*33 plus the next field's hash, and
@@ -497,7 +497,7 @@ namespace com.draravan.jopt.config.types
             return h;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public sealed override string toString()
         {
             // omitNullValues leaves out attachedResourceId when it is absent. The six flags are
@@ -505,8 +505,8 @@ namespace com.draravan.jopt.config.types
             return com.google.common.@base.MoreObjects.toStringHelper("EventPillarNode").omitNullValues().@add("attachedResourceId", (object)attachedResourceIdValue).@add("onlyScheduledInCompany", onlyScheduledInCompanyValue).@add("isExtendableEnd", extendableEndValue).@add("isSchedulableBeforeWorkingHours", schedulableBeforeValue).@add("isSchedulableAfterWorkingHours", schedulableAfterValue).@add("isOverwritingRouteTermination", overwritingRouteTerminationValue).@add("isTimeAdjustableAnchor", timeAdjustableAnchorValue).toString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [System.Obsolete]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Obsolete]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         [Deprecated(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
         [JsonCreator(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonCreator;", "mode", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonCreator+Mode, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "DELEGATING" } })]
@@ -561,7 +561,7 @@ namespace com.draravan.jopt.config.types
             return INSTANCE;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         internal static com.draravan.jopt.config.types.EventPillarNode copyOf(com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractEventPillarNode instance)
         {
@@ -577,7 +577,7 @@ namespace com.draravan.jopt.config.types
             return builder().attachedResourceId(instance.attachedResourceId()).onlyScheduledInCompany(instance.onlyScheduledInCompany()).isExtendableEnd(instance.isExtendableEnd()).isSchedulableBeforeWorkingHours(instance.isSchedulableBeforeWorkingHours()).isSchedulableAfterWorkingHours(instance.isSchedulableAfterWorkingHours()).isOverwritingRouteTermination(instance.isOverwritingRouteTermination()).isTimeAdjustableAnchor(instance.isTimeAdjustableAnchor()).build();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadOnlyScheduledInCompany(com.draravan.jopt.config.types.EventPillarNode node)
         {
@@ -586,35 +586,35 @@ namespace com.draravan.jopt.config.types
             return node.BaseOnlyScheduledInCompany();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadExtendableEnd(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return node.BaseExtendableEnd();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadSchedulableBeforeWorkingHours(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return node.BaseSchedulableBeforeWorkingHours();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadSchedulableAfterWorkingHours(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return node.BaseSchedulableAfterWorkingHours();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadOverwritingRouteTermination(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return node.BaseOverwritingRouteTermination();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadTimeAdjustableAnchor(com.draravan.jopt.config.types.EventPillarNode node)
         {
@@ -698,7 +698,7 @@ namespace com.draravan.jopt.config.types
 
             private bool timeAdjustableAnchorValue;
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/EventPillarNode$Builder;")]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "attachedResourceId" })]
@@ -714,7 +714,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public com.draravan.jopt.config.types.EventPillarNode build()
             {
                 // A new node is built from this builder's current state each time, so build may be
@@ -722,7 +722,7 @@ namespace com.draravan.jopt.config.types
                 return EventPillarNode.Canonicalize(new EventPillarNode(this, (com.draravan.jopt.config.types.EventPillarNode)null));
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private Builder()
             {
             }
@@ -737,7 +737,7 @@ namespace com.draravan.jopt.config.types
                 return false;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0, (Modifiers)0 })]
             private static void checkNotIsSet(bool isSet, string name)
             {
@@ -810,7 +810,7 @@ namespace com.draravan.jopt.config.types
                 return false;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder attachedResourceId(string attachedResourceId)
             {
@@ -822,7 +822,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "onlyScheduledInCompany" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder onlyScheduledInCompany(bool onlyScheduledInCompany)
@@ -833,7 +833,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isExtendableEnd" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isExtendableEnd(bool isExtendableEnd)
@@ -844,7 +844,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isSchedulableBeforeWorkingHours" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isSchedulableBeforeWorkingHours(bool isSchedulableBeforeWorkingHours)
@@ -855,7 +855,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isSchedulableAfterWorkingHours" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isSchedulableAfterWorkingHours(bool isSchedulableAfterWorkingHours)
@@ -866,7 +866,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isOverwritingRouteTermination" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isOverwritingRouteTermination(bool isOverwritingRouteTermination)
@@ -877,7 +877,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isTimeAdjustableAnchor" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isTimeAdjustableAnchor(bool isTimeAdjustableAnchor)
@@ -895,7 +895,7 @@ namespace com.draravan.jopt.config.types
                 return builder.attachedResourceIdValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadOnlyScheduledInCompanyIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -908,7 +908,7 @@ namespace com.draravan.jopt.config.types
                 return builder.onlyScheduledInCompanyValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadExtendableEndIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -921,7 +921,7 @@ namespace com.draravan.jopt.config.types
                 return builder.extendableEndValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadSchedulableBeforeWorkingHoursIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -934,7 +934,7 @@ namespace com.draravan.jopt.config.types
                 return builder.schedulableBeforeValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadSchedulableAfterWorkingHoursIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -947,7 +947,7 @@ namespace com.draravan.jopt.config.types
                 return builder.schedulableAfterValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadOverwritingRouteTerminationIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -960,7 +960,7 @@ namespace com.draravan.jopt.config.types
                 return builder.overwritingRouteTerminationValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadTimeAdjustableAnchorIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -973,7 +973,7 @@ namespace com.draravan.jopt.config.types
                 return builder.timeAdjustableAnchorValue;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Synthetic)]
             internal Builder(com.draravan.jopt.config.types.EventPillarNode.Builder unused) : this()
             {
@@ -1018,13 +1018,13 @@ namespace com.draravan.jopt.config.types
             [Modifiers(Modifiers.Final | Modifiers.Synthetic)]
             internal EventPillarNode owner;
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Synthetic)]
             internal InitShim(EventPillarNode owner, com.draravan.jopt.config.types.EventPillarNode.InitShim unused) : this(owner)
             {
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isExtendableEnd()
             {
                 // Reaching this attribute again while its own default is still being computed
@@ -1059,7 +1059,7 @@ namespace com.draravan.jopt.config.types
                 isExtendableEndBuildStage = STAGE_INITIALIZED;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isOverwritingRouteTermination()
             {
                 if (isOverwritingRouteTerminationBuildStage == STAGE_INITIALIZING)
@@ -1085,7 +1085,7 @@ namespace com.draravan.jopt.config.types
                 isOverwritingRouteTerminationBuildStage = STAGE_INITIALIZED;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isSchedulableAfterWorkingHours()
             {
                 if (isSchedulableAfterWorkingHoursBuildStage == STAGE_INITIALIZING)
@@ -1111,7 +1111,7 @@ namespace com.draravan.jopt.config.types
                 isSchedulableAfterWorkingHoursBuildStage = STAGE_INITIALIZED;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isSchedulableBeforeWorkingHours()
             {
                 if (isSchedulableBeforeWorkingHoursBuildStage == STAGE_INITIALIZING)
@@ -1137,7 +1137,7 @@ namespace com.draravan.jopt.config.types
                 isSchedulableBeforeWorkingHoursBuildStage = STAGE_INITIALIZED;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isTimeAdjustableAnchor()
             {
                 if (isTimeAdjustableAnchorBuildStage == STAGE_INITIALIZING)
@@ -1163,7 +1163,7 @@ namespace com.draravan.jopt.config.types
                 isTimeAdjustableAnchorBuildStage = STAGE_INITIALIZED;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool onlyScheduledInCompany()
             {
                 if (onlyScheduledInCompanyBuildStage == STAGE_INITIALIZING)
@@ -1189,7 +1189,7 @@ namespace com.draravan.jopt.config.types
                 onlyScheduledInCompanyBuildStage = STAGE_INITIALIZED;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { Modifiers.Final | Modifiers.Synthetic })]
             private InitShim(EventPillarNode owner)
             {
@@ -1204,7 +1204,7 @@ namespace com.draravan.jopt.config.types
                 isTimeAdjustableAnchorBuildStage = STAGE_UNINITIALIZED;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private string formatInitCycleMessage()
             {
                 // Every attribute still in the initializing stage is part of the current chain of
@@ -1248,7 +1248,7 @@ namespace com.draravan.jopt.config.types
         // Mutable holder that Jackson fills by setter before fromJson turns it into a node. Field
         // auto-detection is off, so only the annotated setters bind. Each value has an IsSet flag
         // so that a missing property is not confused with false.
-        [System.Obsolete]
+        [global::System.Obsolete]
         [SourceFile((string)null)]
         [Deprecated(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
         [JsonDeserialize(new object[] { (byte)64, "Lcom/fasterxml/jackson/databind/annotation/JsonDeserialize;" })]
@@ -1285,7 +1285,7 @@ namespace com.draravan.jopt.config.types
 
             internal bool isTimeAdjustableAnchorIsSet;
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Json()
             {
                 // The id starts out as an empty Optional, but fromJson reads it only when
@@ -1353,7 +1353,7 @@ namespace com.draravan.jopt.config.types
                 isTimeAdjustableAnchorIsSet = true;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
             public sealed override java.util.Optional attachedResourceId()
             {
@@ -1362,37 +1362,37 @@ namespace com.draravan.jopt.config.types
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool onlyScheduledInCompany()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isExtendableEnd()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isSchedulableBeforeWorkingHours()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isSchedulableAfterWorkingHours()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isOverwritingRouteTermination()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isTimeAdjustableAnchor()
             {
                 throw new java.lang.UnsupportedOperationException();

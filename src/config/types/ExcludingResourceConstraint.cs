@@ -20,13 +20,17 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue(new object[] {(byte) 64, "Ljavax/annotation/CheckReturnValue;"})]
     public sealed partial class ExcludingResourceConstraint : AbstractOptimizationConfig.AbstractExcludingResourceConstraint
     {
+		// Fields (declared nowhere else).
+		private global::com.google.common.collect.ImmutableList resourceList;
+		private string typeNameValue;
+
         /// <summary>
         /// Ordered list of resources to check.
         /// </summary>
         /// <returns> the value of the {@code resources} attribute </returns>
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ResourceWithPriority;>;")]
         [JsonProperty(new object[] {(byte) 64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "resources"})]
-        public ImmutableList resources()
+        public override ImmutableList resources()
         {
             return resourceList;
         }
@@ -338,6 +342,10 @@ namespace com.draravan.jopt.config.types
         /// </summary>
         public sealed partial class Builder : java.lang.Object
         {
+			// Fields (declared nowhere else).
+			internal long optBits;
+			internal string typeNameValue;
+
             private Builder()
             {
                 // Starts each builder with an empty list builder, so build with no elements gives
@@ -493,6 +501,11 @@ namespace com.draravan.jopt.config.types
         [Obsolete]
         internal sealed partial class Json : AbstractOptimizationConfig.AbstractExcludingResourceConstraint
         {
+			// Fields (declared nowhere else).
+			internal global::java.util.List resourceList;
+			internal bool typeNameIsSet;
+			internal string typeNameValue;
+
             internal Json()
             {
                 // Starts with an empty list so a document with no resources property still gives a

@@ -16,7 +16,7 @@ namespace com.draravan.jopt.config.types
 		(byte)64, 
 		"Ljavax/annotation/CheckReturnValue;"
 	})]
-	public sealed partial class IntegerMultiConstraintHelperItem : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem
+	public sealed partial class IntegerMultiConstraintHelperItem : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem
 	{
 		[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[]
 		{
@@ -26,7 +26,7 @@ namespace com.draravan.jopt.config.types
 			"pairs"
 		})]
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/StringIntegerPair;>;")]
-		public global::com.google.common.collect.ImmutableList pairs()
+		public override global::com.google.common.collect.ImmutableList pairs()
 		{
 			// The stored list is immutable, so returning it directly cannot expose the item to
 			// change.
@@ -238,7 +238,7 @@ namespace com.draravan.jopt.config.types
 		{
 			(global::IKVM.Attributes.Modifiers)0
 		})]
-		internal static global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem copyOf(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem instance)
+		internal static global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem instance)
 		{
 			// Instances of this class are immutable, so an existing one is returned as is. Any
 			// other subtype is rebuilt from its pairs, and that rebuild copies them and rejects
@@ -288,7 +288,7 @@ namespace com.draravan.jopt.config.types
 			{
 				(global::IKVM.Attributes.Modifiers)0
 			})]
-			internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem.Builder @from(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem instance)
+			internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem.Builder @from(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem instance)
 			{
 				// A null instance fails here with the message "instance", before any pairs are
 				// added.
@@ -308,7 +308,7 @@ namespace com.draravan.jopt.config.types
 			{
 				// This overload forwards to the abstract-type version, so both share the null
 				// check and append behaviour.
-				return this.@from((global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem)instance);
+				return this.@from((global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem)instance);
 			}
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -398,7 +398,7 @@ namespace com.draravan.jopt.config.types
 			}
 		})]
 		[global::System.Obsolete]
-		internal sealed partial class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem
+		internal sealed partial class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal Json()

@@ -98,7 +98,7 @@ namespace com.draravan.jopt.config.types
 			}
 		}
 
-		[System.Obsolete]
+		[global::System.Obsolete]
 		[Deprecated]
 		[JsonDeserialize]
 		[JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
@@ -238,7 +238,7 @@ namespace com.draravan.jopt.config.types
 		/// "left" or "right" fails in build() with the named attribute rather than yielding a pair
 		/// holding null.
 		/// </summary>
-		[System.Obsolete]
+		[global::System.Obsolete]
 		[Deprecated]
 		[JsonCreator(mode = JsonCreator.Mode.__Enum.DELEGATING)]
 		internal static LongLongPair fromJson(LongLongPair.Json json)

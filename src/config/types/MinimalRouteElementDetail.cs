@@ -6,6 +6,7 @@ using java.lang;
 using java.time;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.config.types {
     [SourceFile(null)]

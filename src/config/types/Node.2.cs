@@ -36,13 +36,13 @@ namespace com.draravan.jopt.config.types
             initShim = new InitShim(this, (InitShim)null);
             // A full fence publishes the shim reference before the field writes below begin.
             global::System.Threading.Thread.MemoryBarrier();
-            _id = com.draravan.jopt.config.types.Node.Builder.GetExtraInfo(builder);
-            _extraInfo = com.draravan.jopt.config.types.Node.Builder.GetLocationId(builder);
-            _locationId = com.draravan.jopt.config.types.Node.Builder.GetConstraintAliasId(builder);
-            _constraintAliasId = com.draravan.jopt.config.types.Node.Builder.GetStringField(builder);
+            _id = com.draravan.jopt.config.types.Node.Builder.GetId(builder);
+            _extraInfo = com.draravan.jopt.config.types.Node.Builder.GetExtraInfo(builder);
+            _locationId = com.draravan.jopt.config.types.Node.Builder.GetLocationId(builder);
+            _constraintAliasId = com.draravan.jopt.config.types.Node.Builder.GetConstraintAliasId(builder);
             _type = com.draravan.jopt.config.types.Node.Builder.GetNodeType(builder);
             _openingHours = com.draravan.jopt.config.types.Node.Builder.GetOpeningHours(builder).build();
-            _visitDuration = com.draravan.jopt.config.types.Node.Builder.GetDurationField(builder);
+            _visitDuration = com.draravan.jopt.config.types.Node.Builder.GetVisitDuration(builder);
             _constraints = com.draravan.jopt.config.types.Node.Builder.GetConstraints(builder).build();
             _offeredNode = com.draravan.jopt.config.types.Node.Builder.GetOfferedNode(builder);
             _loadDimension = com.draravan.jopt.config.types.Node.Builder.GetLoadDimension(builder);

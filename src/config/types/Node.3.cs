@@ -31,7 +31,7 @@ namespace com.draravan.jopt.config.types {
             // type (ten bools in a row, several ints and Durations). Swapping two of them still
             // compiles, so keep this order exactly in line with the constructor in every with
             // method.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, @this, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, @this, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Iterable overload. It skips work only when the caller passes back this node's own stored
@@ -45,13 +45,13 @@ namespace com.draravan.jopt.config.types {
             // This is a reference comparison, not element equality. A node's own constraints list
             // fed back in, as in node.withConstraints(node.constraints), returns the same node
             // without revalidating it.
-            if ((((object)(this.constraints)) == ((object)(elements)))) {
+            if ((((object)(this._constraints)) == ((object)(elements)))) {
                 return this;
             }
             // A null iterable or a null element makes Guava throw here, before a copy exists. When
             // the input is already an ImmutableList, Guava may reuse it instead of copying.
             global::com.google.common.collect.ImmutableList @this = com.google.common.collect.ImmutableList.copyOf(elements);
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, @this, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, @this, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // The required form of the setter. Null is rejected with a message naming offeredNode, so
@@ -64,10 +64,10 @@ namespace com.draravan.jopt.config.types {
             // when the stored offeredNode is null too, instead of returning this.
             value = ((global::com.draravan.jopt.config.types.OfferedNode)(global::java.util.Objects.requireNonNull(((object)(value)), "offeredNode")));
             // Identity, not equals: an equal but distinct OfferedNode still makes a new node.
-            if ((((object)(this.offeredNode)) == ((object)(value)))) {
+            if ((((object)(this._offeredNode)) == ((object)(value)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, value, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, value, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Optional form. An empty Optional stores null, which is the only way shown to clear
@@ -83,10 +83,10 @@ namespace com.draravan.jopt.config.types {
             global::com.draravan.jopt.config.types.OfferedNode @this = ((global::com.draravan.jopt.config.types.OfferedNode)(optional.orElse(null)));
             // Reference check. An empty Optional on a node whose offeredNode is already null
             // returns this unchanged.
-            if ((((object)(this.offeredNode)) == ((object)(@this)))) {
+            if ((((object)(this._offeredNode)) == ((object)(@this)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, @this, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, @this, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Required form. A null LoadDimension is rejected with a message naming loadDimension. Use
@@ -98,10 +98,10 @@ namespace com.draravan.jopt.config.types {
             // The null check comes first, so a null argument throws even when loadDimension is
             // currently null.
             value = ((global::com.draravan.jopt.config.types.LoadDimension)(global::java.util.Objects.requireNonNull(((object)(value)), "loadDimension")));
-            if ((((object)(this.loadDimension)) == ((object)(value)))) {
+            if ((((object)(this._loadDimension)) == ((object)(value)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, value, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, value, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Optional form. An empty Optional clears loadDimension to null, and a null Optional
@@ -116,10 +116,10 @@ namespace com.draravan.jopt.config.types {
             global::com.draravan.jopt.config.types.LoadDimension @this = ((global::com.draravan.jopt.config.types.LoadDimension)(optional.orElse(null)));
             // Identity comparison. An equal but distinct LoadDimension instance still yields a new
             // node.
-            if ((((object)(this.loadDimension)) == ((object)(@this)))) {
+            if ((((object)(this._loadDimension)) == ((object)(@this)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, @this, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, @this, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Array overload with no early return: every call creates and validates a new node. With
@@ -132,7 +132,7 @@ namespace com.draravan.jopt.config.types {
             // detaches it, so later edits to the caller's array are not seen. Example:
             // withLoad(2.0, 5.5) stores the immutable list [2.0, 5.5].
             global::com.google.common.collect.ImmutableList @this = com.google.common.collect.ImmutableList.copyOf(((global::java.util.Collection)(com.google.common.primitives.Doubles.asList(elements))));
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, @this, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, @this, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Iterable overload of the load setter. It returns early only for the very list object
@@ -144,13 +144,13 @@ namespace com.draravan.jopt.config.types {
         public global::com.draravan.jopt.config.types.Node withLoad(global::java.lang.Iterable elements) {
             // Reference check. An equal list of the same values in a new collection still builds a
             // copy.
-            if ((((object)(this.load)) == ((object)(elements)))) {
+            if ((((object)(this._load)) == ((object)(elements)))) {
                 return this;
             }
             // Guava throws on a null iterable or a null Double element, so a load list can never
             // hold null entries.
             global::com.google.common.collect.ImmutableList @this = com.google.common.collect.ImmutableList.copyOf(elements);
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, @this, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, @this, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Array overload with no identity shortcut. It always validates a fresh node, and an empty
@@ -162,7 +162,7 @@ namespace com.draravan.jopt.config.types {
             // This copy decouples the node from the caller's array. Guava rejects null elements
             // here.
             global::com.google.common.collect.ImmutableList @this = com.google.common.collect.ImmutableList.copyOf(((object[])(elements)));
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, @this, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, @this, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Iterable overload. It returns this only when handed the identical stored qualifications
@@ -174,12 +174,12 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withQualifications(global::java.lang.Iterable elements) {
             // Compares references only. An equal but separate collection produces a new node.
-            if ((((object)(this.qualifications)) == ((object)(elements)))) {
+            if ((((object)(this._qualifications)) == ((object)(elements)))) {
                 return this;
             }
             // Guava throws on null input or null elements before the node is built.
             global::com.google.common.collect.ImmutableList @this = com.google.common.collect.ImmutableList.copyOf(elements);
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, @this, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, @this, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Primitive overload. The value is boxed so it can be compared and stored like the
@@ -194,10 +194,10 @@ namespace com.draravan.jopt.config.types {
             global::java.lang.Long @this = global::java.lang.Long.valueOf(value);
             // Objects.equals is null-safe, so this also works when lockdownTime is currently null.
             // In that case any primitive value differs and produces a copy.
-            if (global::java.util.Objects.equals(((object)(this.lockdownTime)), ((object)(@this)))) {
+            if (global::java.util.Objects.equals(((object)(this._lockdownTime)), ((object)(@this)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, @this, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, @this, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Optional form. An empty Optional clears lockdownTime to null, and a null Optional throws
@@ -211,10 +211,10 @@ namespace com.draravan.jopt.config.types {
             global::java.lang.Long @this = ((global::java.lang.Long)(optional.orElse(null)));
             // Value comparison of boxed Longs, which is null-safe on both sides. Both null, or
             // equal numbers, return this.
-            if (global::java.util.Objects.equals(((object)(this.lockdownTime)), ((object)(@this)))) {
+            if (global::java.util.Objects.equals(((object)(this._lockdownTime)), ((object)(@this)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, @this, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, @this, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Takes a boxed Double. Null is rejected with a message naming fixCost, so fixCost is
@@ -229,10 +229,10 @@ namespace com.draravan.jopt.config.types {
             // Double.equals compares bit patterns. NaN equals NaN, so setting NaN twice returns
             // this. 0.0 and -0.0 differ, so switching between them makes a copy. The call is on
             // the stored fixCost, which must be non-null here.
-            if (this.fixCost.equals(((object)(value)))) {
+            if (this._fixCost.equals(((object)(value)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, value, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, value, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Plain int comparison. The same priority returns this, and any other value, negative or
@@ -242,10 +242,10 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withPriority(int value) {
             // Unchanged value: no copy and no revalidation.
-            if ((this.priority == value)) {
+            if ((this._priority == value)) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, value, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, value, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Same pattern as withPriority. Only an actual change of priorityFirst triggers a new
@@ -254,10 +254,10 @@ namespace com.draravan.jopt.config.types {
         [global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withPriorityFirst(int value) {
-            if ((this.priorityFirst == value)) {
+            if ((this._priorityFirst == value)) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, value, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, value, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Same pattern as withPriority. Only an actual change of priorityLast triggers a new
@@ -266,10 +266,10 @@ namespace com.draravan.jopt.config.types {
         [global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withPriorityLast(int value) {
-            if ((this.priorityLast == value)) {
+            if ((this._priorityLast == value)) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, value, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, value, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter. The bool is mapped to 0 or 1 for the comparison and mapped back with != 0
@@ -282,12 +282,12 @@ namespace com.draravan.jopt.config.types {
             int @this = (value ? 1 : 0);
             // Setting the flag to its current value returns this, so no copy is made and validate
             // is not run.
-            if (((this.isStayNode ? 1 : 0) == @this)) {
+            if (((this._isStayNode ? 1 : 0) == @this)) {
                 return this;
             }
             // The new flag sits in the isStayNode slot, between priorityLast and isWorkNode. The
             // surrounding bools carry over unchanged.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, @this != 0, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, @this != 0, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter following the same 0/1 mapping. Only a real change to isWorkNode yields a
@@ -297,11 +297,11 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withIsWorkNode(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.isWorkNode ? 1 : 0) == @this)) {
+            if (((this._isWorkNode ? 1 : 0) == @this)) {
                 return this;
             }
             // The new value goes into the isWorkNode slot, right after isStayNode.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, @this != 0, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, @this != 0, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for isUnassigned. An unchanged value returns this.
@@ -310,11 +310,11 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withIsUnassigned(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.isUnassigned ? 1 : 0) == @this)) {
+            if (((this._isUnassigned ? 1 : 0) == @this)) {
                 return this;
             }
             // The new value goes into the isUnassigned slot, right after isWorkNode.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, @this != 0, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, @this != 0, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for isWaitOnEarlyArrival. An unchanged value returns this.
@@ -323,12 +323,12 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withIsWaitOnEarlyArrival(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.isWaitOnEarlyArrival ? 1 : 0) == @this)) {
+            if (((this._isWaitOnEarlyArrival ? 1 : 0) == @this)) {
                 return this;
             }
             // The value fills the isWaitOnEarlyArrival slot, not the neighbouring
             // isWaitOnEarlyArrivalFirstNode. The two are easy to confuse.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, @this != 0, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, @this != 0, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for isWaitOnEarlyArrivalFirstNode. This is a separate flag from
@@ -338,11 +338,11 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withIsWaitOnEarlyArrivalFirstNode(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.isWaitOnEarlyArrivalFirstNode ? 1 : 0) == @this)) {
+            if (((this._isWaitOnEarlyArrivalFirstNode ? 1 : 0) == @this)) {
                 return this;
             }
             // The value goes into the slot right after isWaitOnEarlyArrival.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, @this != 0, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, @this != 0, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for isOpeningHoursIncludesDuration. An unchanged value returns this.
@@ -351,12 +351,12 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withIsOpeningHoursIncludesDuration(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.isOpeningHoursIncludesDuration ? 1 : 0) == @this)) {
+            if (((this._isOpeningHoursIncludesDuration ? 1 : 0) == @this)) {
                 return this;
             }
             // The value goes into the isOpeningHoursIncludesDuration slot, right after
             // isWaitOnEarlyArrivalFirstNode.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, @this != 0, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, @this != 0, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for isOptional. An unchanged value returns this.
@@ -365,12 +365,12 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withIsOptional(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.isOptional ? 1 : 0) == @this)) {
+            if (((this._isOptional ? 1 : 0) == @this)) {
                 return this;
             }
             // The value goes into the isOptional slot, between isOpeningHoursIncludesDuration and
             // isCausingIdleTimeCost.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, @this != 0, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, @this != 0, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for isCausingIdleTimeCost. An unchanged value returns this.
@@ -379,11 +379,11 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withIsCausingIdleTimeCost(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.isCausingIdleTimeCost ? 1 : 0) == @this)) {
+            if (((this._isCausingIdleTimeCost ? 1 : 0) == @this)) {
                 return this;
             }
             // The value goes into the isCausingIdleTimeCost slot, right after isOptional.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, @this != 0, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, @this != 0, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for isOptimizable. An unchanged value returns this.
@@ -392,11 +392,11 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withIsOptimizable(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.isOptimizable ? 1 : 0) == @this)) {
+            if (((this._isOptimizable ? 1 : 0) == @this)) {
                 return this;
             }
             // The value goes into the isOptimizable slot, just before nodeColor.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, @this != 0, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, @this != 0, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // NodeColor setter. The identity check comes before the null check here.
@@ -405,12 +405,12 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withNodeColor(global::com.draravan.jopt.config.types.NodeColor value) {
             // Reference comparison. The same instance returns this without a copy.
-            if ((((object)(this.nodeColor)) == ((object)(value)))) {
+            if ((((object)(this._nodeColor)) == ((object)(value)))) {
                 return this;
             }
             // A differing value must be non-null. The message names nodeColor.
             value = ((global::com.draravan.jopt.config.types.NodeColor)(global::java.util.Objects.requireNonNull(((object)(value)), "nodeColor")));
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, value, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, value, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Plain int comparison. Only a changed count makes a validated copy. Negative values are
@@ -419,10 +419,10 @@ namespace com.draravan.jopt.config.types {
         [global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withMinAutoFilterProtectedExecutions(int value) {
-            if ((this.minAutoFilterProtectedExecutions == value)) {
+            if ((this._minAutoFilterProtectedExecutions == value)) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, value, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, value, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Required form. A null depot is rejected with a message naming nodeDepot. Use the
@@ -435,10 +435,10 @@ namespace com.draravan.jopt.config.types {
             value = ((global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot)(global::java.util.Objects.requireNonNull(((object)(value)), "nodeDepot")));
             // Identity comparison on the depot reference. An equal but distinct depot still
             // creates a new node.
-            if ((((object)(this.nodeDepot)) == ((object)(value)))) {
+            if ((((object)(this._nodeDepot)) == ((object)(value)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, value, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, value, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Optional form. An empty Optional clears nodeDepot to null, and a null Optional throws on
@@ -452,10 +452,10 @@ namespace com.draravan.jopt.config.types {
             // An empty Optional becomes a null depot reference.
             global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot @this = ((global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot)(optional.orElse(null)));
             // Reference check. Clearing an already-null depot returns this unchanged.
-            if ((((object)(this.nodeDepot)) == ((object)(@this)))) {
+            if ((((object)(this._nodeDepot)) == ((object)(@this)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, @this, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, @this, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for routeDependentVisitDuration, using the same 0/1 mapping as the other
@@ -465,11 +465,11 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withRouteDependentVisitDuration(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.routeDependentVisitDuration ? 1 : 0) == @this)) {
+            if (((this._routeDependentVisitDuration ? 1 : 0) == @this)) {
                 return this;
             }
             // The value goes into the slot right after nodeDepot.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, @this != 0, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, @this != 0, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Flag setter for allowMoveToReduceFlexTime. An unchanged value returns this.
@@ -478,11 +478,11 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withAllowMoveToReduceFlexTime(bool value) {
             int @this = (value ? 1 : 0);
-            if (((this.allowMoveToReduceFlexTime ? 1 : 0) == @this)) {
+            if (((this._allowMoveToReduceFlexTime ? 1 : 0) == @this)) {
                 return this;
             }
             // The value goes into the slot right after routeDependentVisitDuration.
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, @this != 0, this.minVisitDuration, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, @this != 0, this._minVisitDuration, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Duration setter. The identity check comes before the null check, so only a differing
@@ -493,12 +493,12 @@ namespace com.draravan.jopt.config.types {
         public global::com.draravan.jopt.config.types.Node withMinVisitDuration(global::java.time.Duration value) {
             // Identity, not Duration.equals. Two equal durations built separately, such as two
             // calls to Duration.ofMinutes(5), still produce a new node.
-            if ((((object)(this.minVisitDuration)) == ((object)(value)))) {
+            if ((((object)(this._minVisitDuration)) == ((object)(value)))) {
                 return this;
             }
             // A differing value must be non-null. The message names minVisitDuration.
             value = ((global::java.time.Duration)(global::java.util.Objects.requireNonNull(((object)(value)), "minVisitDuration")));
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, value, this.jointVisitDuration, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, value, this._jointVisitDuration, this._returnStartDuration));
         }
         
         // Same shape as withMinVisitDuration: identity check first, then null rejection.
@@ -507,12 +507,12 @@ namespace com.draravan.jopt.config.types {
                 ((global::IKVM.Attributes.Modifiers)(0))})]
         public global::com.draravan.jopt.config.types.Node withJointVisitDuration(global::java.time.Duration value) {
             // Reference comparison. Equal but distinct Duration objects make a copy.
-            if ((((object)(this.jointVisitDuration)) == ((object)(value)))) {
+            if ((((object)(this._jointVisitDuration)) == ((object)(value)))) {
                 return this;
             }
             // A differing value must be non-null. The message names jointVisitDuration.
             value = ((global::java.time.Duration)(global::java.util.Objects.requireNonNull(((object)(value)), "jointVisitDuration")));
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, value, this.returnStartDuration));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, value, this._returnStartDuration));
         }
         
         // Required form. Null is rejected with a message naming returnStartDuration. Use the
@@ -525,10 +525,10 @@ namespace com.draravan.jopt.config.types {
             // null.
             value = ((global::java.time.Duration)(global::java.util.Objects.requireNonNull(((object)(value)), "returnStartDuration")));
             // Identity comparison. An equal Duration from another source still creates a new node.
-            if ((((object)(this.returnStartDuration)) == ((object)(value)))) {
+            if ((((object)(this._returnStartDuration)) == ((object)(value)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, value));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, value));
         }
         
         // Optional form. An empty Optional clears returnStartDuration to null, and a null Optional
@@ -541,10 +541,10 @@ namespace com.draravan.jopt.config.types {
             // An empty Optional yields a null Duration, which is stored as is.
             global::java.time.Duration @this = ((global::java.time.Duration)(optional.orElse(null)));
             // Reference check. An empty Optional on an already-null field returns this.
-            if ((((object)(this.returnStartDuration)) == ((object)(@this)))) {
+            if ((((object)(this._returnStartDuration)) == ((object)(@this)))) {
                 return this;
             }
-            return this.validate(new com.draravan.jopt.config.types.Node(this.field1, this.field2, this.field3, this.field4, this.field5, this.field6, this.field7, this.constraints, this.offeredNode, this.loadDimension, this.load, this.qualifications, this.lockdownTime, this.fixCost, this.priority, this.priorityFirst, this.priorityLast, this.isStayNode, this.isWorkNode, this.isUnassigned, this.isWaitOnEarlyArrival, this.isWaitOnEarlyArrivalFirstNode, this.isOpeningHoursIncludesDuration, this.isOptional, this.isCausingIdleTimeCost, this.isOptimizable, this.nodeColor, this.minAutoFilterProtectedExecutions, this.nodeDepot, this.routeDependentVisitDuration, this.allowMoveToReduceFlexTime, this.minVisitDuration, this.jointVisitDuration, @this));
+            return validate(new com.draravan.jopt.config.types.Node(this._id, this._extraInfo, this._locationId, this._constraintAliasId, this._type, this._openingHours, this._visitDuration, this._constraints, this._offeredNode, this._loadDimension, this._load, this._qualifications, this._lockdownTime, this._fixCost, this._priority, this._priorityFirst, this._priorityLast, this._isStayNode, this._isWorkNode, this._isUnassigned, this._isWaitOnEarlyArrival, this._isWaitOnEarlyArrivalFirstNode, this._isOpeningHoursIncludesDuration, this._isOptional, this._isCausingIdleTimeCost, this._isOptimizable, this._nodeColor, this._minAutoFilterProtectedExecutions, this._nodeDepot, this._routeDependentVisitDuration, this._allowMoveToReduceFlexTime, this._minVisitDuration, this._jointVisitDuration, @this));
         }
         
         // Java-style equality. It holds for the same reference, or for another Node for which

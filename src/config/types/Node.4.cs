@@ -30,7 +30,7 @@ namespace com.draravan.jopt.config.types
 																// is 5381 << 5, so this line equals 5381 * 33 +
 																// hash(id), which is 177573 + hash(id). The id is
 																// hashed directly, so it must not be null here.
-																int hash = 5381 + (172192 + java.lang.String.instancehelper_hashCode(idValue));
+																int hash = 5381 + (172192 + java.lang.String.instancehelper_hashCode(_id));
 																// Each step reads the running hash into h before
 																// adding. Int overflow wraps silently in the default
 																// unchecked context, and the wrapped value is what
@@ -39,80 +39,80 @@ namespace com.draravan.jopt.config.types
 																// The Optional-like fields go through
 																// Objects.hashCode, which gives 0 for null, so these
 																// may be null without throwing.
-																hash += (h << 5) + java.util.Objects.hashCode(extraInfoValue);
+																hash += (h << 5) + java.util.Objects.hashCode(_extraInfo);
 																h = hash;
-																hash += (h << 5) + java.util.Objects.hashCode(locationIdValue);
+																hash += (h << 5) + java.util.Objects.hashCode(_locationId);
 																h = hash;
-																hash += (h << 5) + java.util.Objects.hashCode(constraintAliasIdValue);
+																hash += (h << 5) + java.util.Objects.hashCode(_constraintAliasId);
 																h = hash;
-																hash += (h << 5) + java.lang.Object.instancehelper_hashCode(typeValue);
+																hash += (h << 5) + java.lang.Object.instancehelper_hashCode(_type);
 																h = hash;
 																// The list and duration fields are called directly.
 																// They must be non-null, which the builder ensures
 																// by always creating the list builders.
-																hash += (h << 5) + openingHoursValue.hashCode();
+																hash += (h << 5) + _openingHours.hashCode();
 																h = hash;
-																hash += (h << 5) + visitDurationValue.hashCode();
+																hash += (h << 5) + _visitDuration.hashCode();
 																h = hash;
-																hash += (h << 5) + constraintsValue.hashCode();
+																hash += (h << 5) + _constraints.hashCode();
 																h = hash;
-																hash += (h << 5) + java.util.Objects.hashCode(offeredNodeValue);
+																hash += (h << 5) + java.util.Objects.hashCode(_offeredNode);
 																h = hash;
-																hash += (h << 5) + java.util.Objects.hashCode(loadDimensionValue);
+																hash += (h << 5) + java.util.Objects.hashCode(_loadDimension);
 																h = hash;
-																hash += (h << 5) + loadValue.hashCode();
+																hash += (h << 5) + _load.hashCode();
 																h = hash;
-																hash += (h << 5) + qualificationsValue.hashCode();
+																hash += (h << 5) + _qualifications.hashCode();
 																h = hash;
-																hash += (h << 5) + java.util.Objects.hashCode(lockdownTimeValue);
+																hash += (h << 5) + java.util.Objects.hashCode(_lockdownTime);
 																h = hash;
-																hash += (h << 5) + fixCostValue.hashCode();
+																hash += (h << 5) + _fixCost.hashCode();
 																h = hash;
 																// The int priorities are added as their raw values.
 																// For example, a running hash of 10 followed by
 																// priority 2 gives 10 + 320 + 2 = 332.
-																hash += (h << 5) + priorityValue;
+																hash += (h << 5) + _priority;
 																h = hash;
-																hash += (h << 5) + priorityFirstValue;
+																hash += (h << 5) + _priorityFirst;
 																h = hash;
-																hash += (h << 5) + priorityLastValue;
+																hash += (h << 5) + _priorityLast;
 																h = hash;
 																// Booleans.hashCode maps true to 1231 and false to
 																// 1237, so a flag always changes the hash, whichever
 																// value it has.
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isStayNodeValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isStayNode);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isWorkNodeValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isWorkNode);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isUnassignedValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isUnassigned);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isWaitOnEarlyArrivalValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isWaitOnEarlyArrival);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isWaitOnEarlyArrivalFirstNodeValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isWaitOnEarlyArrivalFirstNode);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isOpeningHoursIncludesDurationValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isOpeningHoursIncludesDuration);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isOptionalValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isOptional);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isCausingIdleTimeCostValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isCausingIdleTimeCost);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(isOptimizableValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_isOptimizable);
 																h = hash;
-																hash += (h << 5) + nodeColorValue.hashCode();
+																hash += (h << 5) + _nodeColor.hashCode();
 																h = hash;
-																hash += (h << 5) + minAutoFilterProtectedExecutionsValue;
+																hash += (h << 5) + _minAutoFilterProtectedExecutions;
 																h = hash;
-																hash += (h << 5) + java.util.Objects.hashCode(nodeDepotValue);
+																hash += (h << 5) + java.util.Objects.hashCode(_nodeDepot);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(routeDependentVisitDurationValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_routeDependentVisitDuration);
 																h = hash;
-																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(allowMoveToReduceFlexTimeValue);
+																hash += (h << 5) + com.google.common.primitives.Booleans.hashCode(_allowMoveToReduceFlexTime);
 																h = hash;
-																hash += (h << 5) + minVisitDurationValue.hashCode();
+																hash += (h << 5) + _minVisitDuration.hashCode();
 																h = hash;
-																hash += (h << 5) + jointVisitDurationValue.hashCode();
+																hash += (h << 5) + _jointVisitDuration.hashCode();
 																h = hash;
-																hash += (h << 5) + java.util.Objects.hashCode(returnStartDurationValue);
+																hash += (h << 5) + java.util.Objects.hashCode(_returnStartDuration);
 																return hash;
 												}
 		
@@ -124,14 +124,14 @@ namespace com.draravan.jopt.config.types
 																// omitNullValues drops null attributes from the
 																// text. An unset optional therefore does not appear
 																// at all, rather than appearing as "null".
-																return com.google.common.@base.MoreObjects.toStringHelper("Node").omitNullValues().add("id", idValue).add("extraInfo", extraInfoValue).add("locationId", locationIdValue).add("constraintAliasId", constraintAliasIdValue).add("type", typeValue).add("openingHours", openingHoursValue).add("visitDuration", visitDurationValue).add("constraints", constraintsValue).add("offeredNode", offeredNodeValue).add("loadDimension", loadDimensionValue).add("load", loadValue).add("qualifications", qualificationsValue).add("lockdownTime", lockdownTimeValue).add("fixCost", fixCostValue).add("priority", priorityValue).add("priorityFirst", priorityFirstValue).add("priorityLast", priorityLastValue).add("isStayNode", isStayNodeValue).add("isWorkNode", isWorkNodeValue).add("isUnassigned", isUnassignedValue).add("isWaitOnEarlyArrival", isWaitOnEarlyArrivalValue).add("isWaitOnEarlyArrivalFirstNode", isWaitOnEarlyArrivalFirstNodeValue).add("isOpeningHoursIncludesDuration", isOpeningHoursIncludesDurationValue).add("isOptional", isOptionalValue).add("isCausingIdleTimeCost", isCausingIdleTimeCostValue).add("isOptimizable", isOptimizableValue).add("nodeColor", nodeColorValue).add("minAutoFilterProtectedExecutions", minAutoFilterProtectedExecutionsValue).add("nodeDepot", nodeDepotValue).add("routeDependentVisitDuration", routeDependentVisitDurationValue).add("allowMoveToReduceFlexTime", allowMoveToReduceFlexTimeValue).add("minVisitDuration", minVisitDurationValue).add("jointVisitDuration", jointVisitDurationValue).add("returnStartDuration", returnStartDurationValue).toString();
+																return com.google.common.@base.MoreObjects.toStringHelper("Node").omitNullValues().add("id", _id).add("extraInfo", _extraInfo).add("locationId", _locationId).add("constraintAliasId", _constraintAliasId).add("type", _type).add("openingHours", _openingHours).add("visitDuration", _visitDuration).add("constraints", _constraints).add("offeredNode", _offeredNode).add("loadDimension", _loadDimension).add("load", _load).add("qualifications", _qualifications).add("lockdownTime", _lockdownTime).add("fixCost", _fixCost).add("priority", _priority).add("priorityFirst", _priorityFirst).add("priorityLast", _priorityLast).add("isStayNode", _isStayNode).add("isWorkNode", _isWorkNode).add("isUnassigned", _isUnassigned).add("isWaitOnEarlyArrival", _isWaitOnEarlyArrival).add("isWaitOnEarlyArrivalFirstNode", _isWaitOnEarlyArrivalFirstNode).add("isOpeningHoursIncludesDuration", _isOpeningHoursIncludesDuration).add("isOptional", _isOptional).add("isCausingIdleTimeCost", _isCausingIdleTimeCost).add("isOptimizable", _isOptimizable).add("nodeColor", _nodeColor).add("minAutoFilterProtectedExecutions", _minAutoFilterProtectedExecutions).add("nodeDepot", _nodeDepot).add("routeDependentVisitDuration", _routeDependentVisitDuration).add("allowMoveToReduceFlexTime", _allowMoveToReduceFlexTime).add("minVisitDuration", _minVisitDuration).add("jointVisitDuration", _jointVisitDuration).add("returnStartDuration", _returnStartDuration).toString();
 												}
 		
 												/// <summary>
 												/// Construct a new immutable {@code Node} instance.
 												/// </summary>
 												/// <returns> An immutable Node instance </returns>
-												[Obsolete][JsonCreator(mode = JsonCreator.Mode.__Enum.DELEGATING)] internal static Node fromJson(Json json) {
+												[global::System.Obsolete][JsonCreator(mode = JsonCreator.Mode.__Enum.DELEGATING)] internal static Node fromJson(Json json) {
 																// Copies only the values that JSON actually
 																// supplied. An attribute whose IsSet flag is false
 																// is not passed on, so the builder's default

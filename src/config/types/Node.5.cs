@@ -139,11 +139,11 @@ namespace com.draravan.jopt.config.types
 				{
 					arrayList.add("id");
 				}
-				if (!typeIsSet())
+				if (!TypeIsSet())
 				{
 					arrayList.add("type");
 				}
-				if (!visitDurationIsSet())
+				if (!VisitDurationIsSet())
 				{
 					arrayList.add("visitDuration");
 				}

@@ -36,7 +36,7 @@ namespace com.draravan.jopt.config.types
 				checkNotIsSet(MinVisitDurationIsSet(), "minVisitDuration");
 				// Null is rejected here; the bit below is only set once a non-null value is
 				// stored.
-				this.minVisitDuration_Renamed = (Duration)Objects.requireNonNull(minVisitDuration, "minVisitDuration");
+				this.minVisitDurationValue = (Duration)Objects.requireNonNull(minVisitDuration, "minVisitDuration");
 				// Marks the optional attribute as supplied; the bit is never cleared, so each
 				// setter works once per builder.
 				optBits |= OPT_BIT_MIN_VISIT_DURATION;
@@ -63,7 +63,7 @@ namespace com.draravan.jopt.config.types
 			{
 				// A repeated nodeColor call throws before the stored colour is touched.
 				checkNotIsSet(NodeColorIsSet(), "nodeColor");
-				this.nodeColor_Renamed = (NodeColor)Objects.requireNonNull(nodeColor, "nodeColor");
+				this.nodeColorValue = (NodeColor)Objects.requireNonNull(nodeColor, "nodeColor");
 				optBits |= OPT_BIT_NODE_COLOR;
 				return this;
 			}
@@ -83,7 +83,7 @@ namespace com.draravan.jopt.config.types
 				// Both nodeDepot overloads share one bit, so mixing them also counts as setting
 				// the value twice.
 				checkNotIsSet(NodeDepotIsSet(), "nodeDepot");
-				this.nodeDepot_Renamed = (INodeDepot)Objects.requireNonNull(nodeDepot, "nodeDepot");
+				this.nodeDepotValue = (INodeDepot)Objects.requireNonNull(nodeDepot, "nodeDepot");
 				optBits |= OPT_BIT_NODE_DEPOT;
 				return this;
 			}
@@ -99,7 +99,7 @@ namespace com.draravan.jopt.config.types
 				// An empty Optional stores null but still sets the bit, so the attribute counts as
 				// supplied and a later call to either overload throws rather than replacing the
 				// null.
-				this.nodeDepot_Renamed = (INodeDepot)nodeDepot.orElse(null);
+				this.nodeDepotValue = (INodeDepot)nodeDepot.orElse(null);
 				optBits |= OPT_BIT_NODE_DEPOT;
 				return this;
 			}
@@ -119,7 +119,7 @@ namespace com.draravan.jopt.config.types
 				// Shares its set-bit with the Optional overload below, so only one of the two may
 				// be called.
 				checkNotIsSet(OfferedNodeIsSet(), "offeredNode");
-				this.offeredNode_Renamed = (OfferedNode)Objects.requireNonNull(offeredNode, "offeredNode");
+				this.offeredNodeValue = (OfferedNode)Objects.requireNonNull(offeredNode, "offeredNode");
 				// Bit 8 is written as a literal here, in the Optional overload and in
 				// OfferedNodeIsSet; all three must use the same value and it must not overlap any
 				// OPT_BIT_ constant.
@@ -137,7 +137,7 @@ namespace com.draravan.jopt.config.types
 				checkNotIsSet(OfferedNodeIsSet(), "offeredNode");
 				// Same rule as nodeDepot: an empty Optional leaves null and still marks
 				// offeredNode as set.
-				this.offeredNode_Renamed = (OfferedNode)offeredNode.orElse(null);
+				this.offeredNodeValue = (OfferedNode)offeredNode.orElse(null);
 				optBits |= 8L;
 				return this;
 			}
@@ -157,7 +157,7 @@ namespace com.draravan.jopt.config.types
 				// An int cannot be null, so only the duplicate check applies; any value, including
 				// zero or negatives, is stored as given.
 				checkNotIsSet(PriorityIsSet(), "priority");
-				this.priority_Renamed = priority;
+				this.priorityValue = priority;
 				optBits |= OPT_BIT_PRIORITY;
 				return this;
 			}
@@ -171,7 +171,7 @@ namespace com.draravan.jopt.config.types
 			{
 				// Like priority, any int is accepted; only a second call is refused.
 				checkNotIsSet(PriorityFirstIsSet(), "priorityFirst");
-				this.priorityFirst_Renamed = priorityFirst;
+				this.priorityFirstValue = priorityFirst;
 				optBits |= OPT_BIT_PRIORITY_FIRST;
 				return this;
 			}
@@ -195,7 +195,7 @@ namespace com.draravan.jopt.config.types
 			{
 				// Like priority, any int is accepted; only a second call is refused.
 				checkNotIsSet(PriorityLastIsSet(), "priorityLast");
-				this.priorityLast_Renamed = priorityLast;
+				this.priorityLastValue = priorityLast;
 				optBits |= OPT_BIT_PRIORITY_LAST;
 				return this;
 			}
@@ -215,7 +215,7 @@ namespace com.draravan.jopt.config.types
 				// Both returnStartDuration overloads share one bit, so only one of them may be
 				// called once.
 				checkNotIsSet(ReturnStartDurationIsSet(), "returnStartDuration");
-				this.returnStartDuration_Renamed = (Duration)Objects.requireNonNull(returnStartDuration, "returnStartDuration");
+				this.returnStartDurationValue = (Duration)Objects.requireNonNull(returnStartDuration, "returnStartDuration");
 				optBits |= OPT_BIT_RETURN_START_DURATION;
 				return this;
 			}
@@ -231,7 +231,7 @@ namespace com.draravan.jopt.config.types
 				checkNotIsSet(ReturnStartDurationIsSet(), "returnStartDuration");
 				// An empty Optional gives a null duration that is still marked as set, so it
 				// cannot be overwritten later.
-				this.returnStartDuration_Renamed = (Duration)returnStartDuration.orElse(null);
+				this.returnStartDurationValue = (Duration)returnStartDuration.orElse(null);
 				optBits |= OPT_BIT_RETURN_START_DURATION;
 				return this;
 			}
@@ -253,7 +253,7 @@ namespace com.draravan.jopt.config.types
 				// as using the parameter directly.
 				bool booleanValue = routeDependentVisitDuration;
 				checkNotIsSet(RouteDependentVisitDurationIsSet(), "routeDependentVisitDuration");
-				this.routeDependentVisitDuration_Renamed = booleanValue;
+				this.routeDependentVisitDurationValue = booleanValue;
 				optBits |= OPT_BIT_ROUTE_DEPENDENT_VISIT_DURATION;
 				return this;
 			}
@@ -273,7 +273,7 @@ namespace com.draravan.jopt.config.types
 				// Null is rejected after the duplicate check, so a null type leaves the attribute
 				// still missing for build.
 				checkNotIsSet(TypeIsSet(), "type");
-				this.type_Renamed = (NodeType)Objects.requireNonNull(type, "type");
+				this.typeValue = (NodeType)Objects.requireNonNull(type, "type");
 				// Required attributes work the other way round from optional ones: their bit in
 				// initBits starts set and is cleared here, so a cleared bit 2 means "type is
 				// present" and the required-attribute check before build can report it as missing
@@ -299,7 +299,7 @@ namespace com.draravan.jopt.config.types
 				// A null duration throws and leaves visitDuration unset, so build still reports it
 				// as missing.
 				checkNotIsSet(VisitDurationIsSet(), "visitDuration");
-				this.visitDuration_Renamed = (Duration)Objects.requireNonNull(visitDuration, "visitDuration");
+				this.visitDurationValue = (Duration)Objects.requireNonNull(visitDuration, "visitDuration");
 				// Clears bit 4 of initBits; this bit must stay distinct from the type bit 2, or
 				// setting one would count as setting the other.
 				initBits &= ~4L;

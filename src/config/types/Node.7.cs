@@ -1,5 +1,10 @@
 using System;
 using System.Runtime.CompilerServices;
+using com.fasterxml.jackson.annotation;
+using com.fasterxml.jackson.databind.annotation;
+using IKVM.Attributes;
+using javax.annotation;
+using DeprecatedAttribute = java.lang.DeprecatedAttribute;
 
 namespace com.draravan.jopt.config.types
 {

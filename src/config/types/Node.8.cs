@@ -1,11 +1,7 @@
 #nullable disable
 using com.draravan.jopt.config;
-using com.draravan.jopt.config.adapt.member.unit.pnd.depot.node;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.pnd.depot.node;
-using com.draravan.jopt.member.unit.pnd.depot.node.type;
-using com.draravan.jopt.member.unit.route.dependency;
-using com.draravan.jopt.moc.slc;
 using com.fasterxml.jackson.annotation;
 using com.fasterxml.jackson.databind;
 using com.fasterxml.jackson.databind.annotation;
@@ -27,17 +23,12 @@ namespace com.draravan.jopt.config.types
     [SourceFile(null)]
     [JsonIgnoreProperties(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", "ignoreUnknown", true })]
     [ConstantPool(new object[] { (ushort)788, "Ljavax/annotation/Nullable;" })]
-    public sealed class Node : AbstractOptimizationConfig.AbstractNode
+    public sealed partial class Node : AbstractOptimizationConfig.AbstractNode
     {
         // Placeholder type used only while reading JSON. Field auto-detection is turned off, so
         // only explicitly annotated members take part in binding. It is marked obsolete so
         // ordinary code does not pick it up.
-        [JsonAutoDetect(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
-        [Deprecated(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
-        [JsonDeserialize(new object[] { (byte)64, "Lcom/fasterxml/jackson/databind/annotation/JsonDeserialize;" })]
-        [SourceFile(null)]
-        [System.Obsolete]
-        internal sealed class Json : AbstractOptimizationConfig.AbstractNode
+        internal sealed partial class Json : AbstractOptimizationConfig.AbstractNode
         {
             // Every accessor on this placeholder throws. Read values through the finished Node,
             // never through this type; a call that reaches here means the JSON placeholder escaped

@@ -49,7 +49,7 @@ namespace com.draravan.jopt.config.types {
             }
             // This field is only reached when no shim is attached. Any edit to this property has
             // to keep the shim path and this field returning the same value.
-            return this.iip;
+            return this._allowMoveToReduceFlexTime;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -62,7 +62,7 @@ namespace com.draravan.jopt.config.types {
         public sealed override global::java.util.Optional constraintAliasId() {
             // A null field becomes an empty Optional, so callers never get null here. An unset
             // constraint alias and an absent one look the same.
-            return global::java.util.Optional.ofNullable(this.ihn);
+            return global::java.util.Optional.ofNullable(this._constraintAliasId);
         }
         
         [global::IKVM.Attributes.SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Constraint" +
@@ -72,10 +72,10 @@ namespace com.draravan.jopt.config.types {
                 "Lcom/fasterxml/jackson/annotation/JsonProperty;",
                 "value",
                 "constraints"})]
-        public com.google.common.collect.ImmutableList constraints() {
+        public override com.google.common.collect.ImmutableList constraints() {
             // The list is returned as stored, without a copy. ImmutableList prevents changes to
             // the list itself, but the elements inside are shared with every other caller.
-            return this.ihr;
+            return this._constraints;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -87,7 +87,7 @@ namespace com.draravan.jopt.config.types {
                 "extraInfo"})]
         public sealed override global::java.util.Optional extraInfo() {
             // A null field gives an empty Optional rather than null.
-            return global::java.util.Optional.ofNullable(this.ihl);
+            return global::java.util.Optional.ofNullable(this._extraInfo);
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -105,7 +105,7 @@ namespace com.draravan.jopt.config.types {
             }
             // This is only reached once the shim is gone, so it must hold the same value the shim
             // would have given.
-            return this.ihx;
+            return this._fixCost;
         }
         
         [global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] {
@@ -116,7 +116,7 @@ namespace com.draravan.jopt.config.types {
         public sealed override string id() {
             // The id is read straight from the field with no shim check, so it has to be set
             // before any shim-backed getter can run.
-            return this.ihk;
+            return this._id;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -147,7 +147,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isCausingIdleTimeCost();
             }
-            return this.iij;
+            return this._isCausingIdleTimeCost;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -177,7 +177,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isOpeningHoursIncludesDuration();
             }
-            return this.iih;
+            return this._isOpeningHoursIncludesDuration;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -207,7 +207,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isOptimizable();
             }
-            return this.iik;
+            return this._isOptimizable;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -222,7 +222,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isOptional();
             }
-            return this.iii;
+            return this._isOptional;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -237,7 +237,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isStayNode();
             }
-            return this.iic;
+            return this._isStayNode;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -252,7 +252,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isUnassigned();
             }
-            return this.iie;
+            return this._isUnassigned;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -282,7 +282,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isWaitOnEarlyArrival();
             }
-            return this.iif;
+            return this._isWaitOnEarlyArrival;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -312,7 +312,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isWaitOnEarlyArrivalFirstNode();
             }
-            return this.iig;
+            return this._isWaitOnEarlyArrivalFirstNode;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -341,7 +341,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.isWorkNode();
             }
-            return this.iid;
+            return this._isWorkNode;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -380,7 +380,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.jointVisitDuration();
             }
-            return this.iir;
+            return this._jointVisitDuration;
         }
         
         [global::IKVM.Attributes.SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Ljava/lang/Double;>;")]
@@ -389,10 +389,10 @@ namespace com.draravan.jopt.config.types {
                 "Lcom/fasterxml/jackson/annotation/JsonProperty;",
                 "value",
                 "load"})]
-        public com.google.common.collect.ImmutableList load() {
+        public override com.google.common.collect.ImmutableList load() {
             // The list is returned as stored and is shared. Its Double elements are boxed and may
             // be null unless the constructing code excludes that.
-            return this.ihu;
+            return this._load;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -404,7 +404,7 @@ namespace com.draravan.jopt.config.types {
                 "loadDimension"})]
         public sealed override global::java.util.Optional loadDimension() {
             // A null field gives an empty Optional.
-            return global::java.util.Optional.ofNullable(this.iht);
+            return global::java.util.Optional.ofNullable(this._loadDimension);
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -416,7 +416,7 @@ namespace com.draravan.jopt.config.types {
                 "locationId"})]
         public sealed override global::java.util.Optional locationId() {
             // A null field gives an empty Optional.
-            return global::java.util.Optional.ofNullable(this.ihm);
+            return global::java.util.Optional.ofNullable(this._locationId);
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -428,7 +428,7 @@ namespace com.draravan.jopt.config.types {
                 "lockdownTime"})]
         public sealed override global::java.util.Optional lockdownTime() {
             // The value is held as a boxed Long. A null field gives an empty Optional.
-            return global::java.util.Optional.ofNullable(this.ihw);
+            return global::java.util.Optional.ofNullable(this._lockdownTime);
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -444,7 +444,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.minAutoFilterProtectedExecutions();
             }
-            return this.iim;
+            return this._minAutoFilterProtectedExecutions;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -483,7 +483,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.minVisitDuration();
             }
-            return this.iiq;
+            return this._minVisitDuration;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -512,7 +512,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.nodeColor();
             }
-            return this.iil;
+            return this._nodeColor;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -525,7 +525,7 @@ namespace com.draravan.jopt.config.types {
         public sealed override global::java.util.Optional nodeDepot() {
             // A null depot gives an empty Optional, so "no depot" is always reported as empty and
             // never as null.
-            return global::java.util.Optional.ofNullable(this.iin);
+            return global::java.util.Optional.ofNullable(this._nodeDepot);
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -537,7 +537,7 @@ namespace com.draravan.jopt.config.types {
                 "offeredNode"})]
         public sealed override global::java.util.Optional offeredNode() {
             // A null field gives an empty Optional.
-            return global::java.util.Optional.ofNullable(this.ihs);
+            return global::java.util.Optional.ofNullable(this._offeredNode);
         }
         
         [global::IKVM.Attributes.SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/OpeningHour" +
@@ -547,9 +547,9 @@ namespace com.draravan.jopt.config.types {
                 "Lcom/fasterxml/jackson/annotation/JsonProperty;",
                 "value",
                 "openingHours"})]
-        public com.google.common.collect.ImmutableList openingHours() {
+        public override com.google.common.collect.ImmutableList openingHours() {
             // The list is returned as stored, with no copy and no shim check.
-            return this.ihp;
+            return this._openingHours;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -565,7 +565,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.priority();
             }
-            return this.ihy;
+            return this._priority;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -580,7 +580,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.priorityFirst();
             }
-            return this.ihz;
+            return this._priorityFirst;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -595,7 +595,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.priorityLast();
             }
-            return this.iib;
+            return this._priorityLast;
         }
         
         [global::IKVM.Attributes.SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Qualificatio" +
@@ -605,9 +605,9 @@ namespace com.draravan.jopt.config.types {
                 "Lcom/fasterxml/jackson/annotation/JsonProperty;",
                 "value",
                 "qualifications"})]
-        public com.google.common.collect.ImmutableList qualifications() {
+        public override com.google.common.collect.ImmutableList qualifications() {
             // The list is returned as stored, with no copy.
-            return this.ihv;
+            return this._qualifications;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -629,7 +629,7 @@ namespace com.draravan.jopt.config.types {
         public sealed override global::java.util.Optional returnStartDuration() {
             // An absent value gives an empty Optional. A present one is written as a string
             // Duration.
-            return global::java.util.Optional.ofNullable(this.iis);
+            return global::java.util.Optional.ofNullable(this._returnStartDuration);
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -658,7 +658,7 @@ namespace com.draravan.jopt.config.types {
             if ((null != (shim = this.initShim))) {
                 return shim.routeDependentVisitDuration();
             }
-            return this.iio;
+            return this._routeDependentVisitDuration;
         }
         
         [global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] {
@@ -669,7 +669,7 @@ namespace com.draravan.jopt.config.types {
         public sealed override com.draravan.jopt.config.types.NodeType type() {
             // The type is read straight from the field with no shim and no Optional, so a null
             // stored value would reach callers as null.
-            return this.iho;
+            return this._type;
         }
         
         [global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] {
@@ -689,7 +689,7 @@ namespace com.draravan.jopt.config.types {
         public sealed override global::java.time.Duration visitDuration() {
             // The visitDuration value has no shim and no inclusion filter. It is always written,
             // as a string.
-            return this.ihq;
+            return this._visitDuration;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

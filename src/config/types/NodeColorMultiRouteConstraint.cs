@@ -10,6 +10,12 @@ namespace com.draravan.jopt.config.types
 	[global::javax.annotation.CheckReturnValue(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
 	public sealed partial class NodeColorMultiRouteConstraint : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractNodeColorMultiRouteConstraint
 	{
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "NodeColorMultiRouteConstraint";
+		private global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItemValue;
+		private global::com.google.common.collect.ImmutableList nodeColorCapacityList;
+		private string typeNameValue;
+
 		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "mirrorItem" })]
 		public sealed override global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItem()
 		{
@@ -18,7 +24,7 @@ namespace com.draravan.jopt.config.types
 
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/NodeColorCapacity;>;")]
 		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "nodeColorCapacities" })]
-		public global::com.google.common.collect.ImmutableList nodeColorCapacities()
+		public override global::com.google.common.collect.ImmutableList nodeColorCapacities()
 		{
 			return nodeColorCapacityList;
 		}
@@ -289,6 +295,12 @@ namespace com.draravan.jopt.config.types
 		})]
 		public sealed partial class Builder : global::java.lang.Object, global::com.draravan.jopt.config.types.NodeColorMultiRouteConstraint.BuildFinal, global::com.draravan.jopt.config.types.NodeColorMultiRouteConstraint.MirrorItemBuildStage
 		{
+			// Fields (declared nowhere else).
+			internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem builtMirrorItem;
+			internal long initBits;
+			internal long optBits;
+			internal string requestedTypeName;
+
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			private Builder()
 			{
@@ -541,6 +553,12 @@ namespace com.draravan.jopt.config.types
 		})]
 		internal sealed partial class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractNodeColorMultiRouteConstraint
 		{
+			// Fields (declared nowhere else).
+			internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem jsonMirrorItem;
+			internal global::java.util.List jsonNodeColorCapacities;
+			internal string jsonTypeName;
+			internal bool typeNameIsSet;
+
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal Json()
 			{

@@ -8,6 +8,7 @@ using com.google.common.collect;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 using IKVM.Attributes;
 
 namespace com.draravan.jopt.config.types
@@ -44,7 +45,7 @@ namespace com.draravan.jopt.config.types
 		[JsonFormat(with = new JsonFormat.Feature[] {
 			JsonFormat.Feature.ACCEPT_SINGLE_VALUE_AS_ARRAY
 		})]
-		public ImmutableList relatedNodeIds()
+		public override ImmutableList relatedNodeIds()
 		{
 			return this.mrelatedNodeIds;
 		}

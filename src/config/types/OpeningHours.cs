@@ -9,6 +9,7 @@ using com.google.common.primitives;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 using SourceFile = IKVM.Attributes.SourceFileAttribute;
 using ConstantPool = IKVM.Attributes.ConstantPoolAttribute;
 using RuntimeVisibleTypeAnnotations = IKVM.Attributes.RuntimeVisibleTypeAnnotationsAttribute;

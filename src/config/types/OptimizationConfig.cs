@@ -6,6 +6,24 @@ namespace com.draravan.jopt.config.types {
 [IKVM.Attributes.Signature("<EXT:Ljava/lang/Object;>Lcom/draravan/jopt/config/types/AbstractOptimizationConfig<TEXT;>;")]
 [IKVM.Attributes.SourceFile("OptimizationConfig.java")]
 public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.AbstractOptimizationConfig {
+		// Fields (declared nowhere else).
+		private volatile OptimizationConfig.InitShim initShim;
+		private global::com.draravan.jopt.config.types.OptimizationStatus isx;
+		private string isy;
+		private global::java.lang.Long isz;
+		private string ita;
+		private string itb;
+		private global::com.google.common.collect.ImmutableList itc;
+		private global::com.google.common.collect.ImmutableList itd;
+		private global::com.google.common.collect.ImmutableList ite;
+		private global::com.google.common.collect.ImmutableList itf;
+		private global::com.draravan.jopt.config.types.OptimizationOptions itg;
+		private global::com.draravan.jopt.config.types.CoreBuildOptions ith;
+		private global::com.draravan.jopt.config.types.Solution iti;
+		private object itj;
+		private global::com.google.common.collect.ImmutableMap itk;
+		private global::com.google.common.collect.ImmutableMap itl;
+
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[com.fasterxml.jackson.annotation.JsonProperty("solution")]
@@ -47,7 +65,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 
 	[com.fasterxml.jackson.annotation.JsonProperty("elementConnections")]
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ElementConnection;>;")]
-	public com.google.common.collect.ImmutableList elementConnections() {
+	public override com.google.common.collect.ImmutableList elementConnections() {
 		return itf;
 	}
 
@@ -60,13 +78,13 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 
 	[com.fasterxml.jackson.annotation.JsonProperty("nodeRelations")]
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/NodeRelation;>;")]
-	public com.google.common.collect.ImmutableList nodeRelations() {
+	public override com.google.common.collect.ImmutableList nodeRelations() {
 		return ite;
 	}
 
 	[com.fasterxml.jackson.annotation.JsonProperty("nodes")]
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Node;>;")]
-	public com.google.common.collect.ImmutableList nodes() {
+	public override com.google.common.collect.ImmutableList nodes() {
 		return itc;
 	}
 
@@ -79,7 +97,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 
 	[com.fasterxml.jackson.annotation.JsonProperty("resources")]
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Resource;>;")]
-	public com.google.common.collect.ImmutableList resources() {
+	public override com.google.common.collect.ImmutableList resources() {
 		return itd;
 	}
 
@@ -710,6 +728,23 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	[IKVM.Attributes.Signature("<EXT:Ljava/lang/Object;>Ljava/lang/Object;")]
 	[IKVM.Attributes.SourceFile("OptimizationConfig.java")]
 	public sealed partial class Builder : java.lang.Object {
+			// Fields (declared nowhere else).
+			private const long OPT_BIT_IDENT = 0x10L;
+			private const long OPT_BIT_OPTIMIZATION_OPTIONS = 0x20L;
+			private const long OPT_BIT_CORE_BUILD_OPTIONS = 0x40L;
+			private const long OPT_BIT_SOLUTION = 0x80L;
+			private const long OPT_BIT_EXTENSION = 0x100L;
+			internal long optBits;
+			internal global::com.draravan.jopt.config.types.OptimizationStatus itq;
+			internal string its;
+			internal global::java.lang.Long itt;
+			internal string itu;
+			internal string itv;
+			internal global::com.draravan.jopt.config.types.OptimizationOptions itw;
+			internal global::com.draravan.jopt.config.types.CoreBuildOptions itx;
+			internal global::com.draravan.jopt.config.types.Solution ity;
+			internal object itz;
+
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/ElementConnection;>;)Lcom/draravan/jopt/config/types/OptimizationConfig$Builder<TEXT;>;")]
@@ -1091,6 +1126,13 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	[IKVM.Attributes.InnerClass(null, IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)]
 	[IKVM.Attributes.SourceFile("OptimizationConfig.java")]
 	internal sealed partial class InitShim : java.lang.Object {
+			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableMap iua;
+			internal global::com.google.common.collect.ImmutableMap iub;
+			internal OptimizationConfig iuc;
+			internal byte nodesMapBuildStage;
+			internal byte resourcesMapBuildStage;
+
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableMap<Ljava/lang/String;Lcom/draravan/jopt/config/types/Node;>;")]
@@ -1173,6 +1215,30 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	[java.lang.Deprecated]
 	[IKVM.Attributes.SourceFile("OptimizationConfig.java")]
 	internal sealed partial class Json : com.draravan.jopt.config.types.AbstractOptimizationConfig {
+			// Fields (declared nowhere else).
+			internal bool optimizationStatusIsSet;
+			internal bool idIsSet;
+			internal bool createdTimeStampIsSet;
+			internal bool creatorIsSet;
+			internal bool identIsSet;
+			internal bool optimizationOptionsIsSet;
+			internal bool coreBuildOptionsIsSet;
+			internal bool solutionIsSet;
+			internal bool extensionIsSet;
+			internal global::java.util.Optional iud;
+			internal global::java.util.Optional iue;
+			internal global::java.util.Optional iuf;
+			internal global::java.util.Optional iug;
+			internal global::java.util.Optional iuh;
+			internal global::java.util.Optional ium;
+			internal global::java.util.Optional iun;
+			internal global::java.util.Optional iuo;
+			internal global::java.util.Optional iup;
+			internal global::java.util.List iui;
+			internal global::java.util.List iuj;
+			internal global::java.util.List iuk;
+			internal global::java.util.List iul;
+
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal Json() {

@@ -5,6 +5,7 @@ using com.google.common.@base;
 using IKVM.Attributes;
 using java.lang;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.config.types
 {

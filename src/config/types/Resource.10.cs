@@ -14,7 +14,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.maxPillarAfterHoursTime(global::java.util.Optional maxPillarAfterHoursTime)
 			{
-				return WithMaxPillarAfterHoursTime(maxPillarAfterHoursTime);
+				return maxPillarAfterHoursTime(maxPillarAfterHoursTime);
 			}
 
 			/// <summary>
@@ -24,107 +24,107 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeFirstNode(global::java.time.Duration maxDriveTimeFirstNode)
 			{
-				return WithMaxDriveTimeFirstNode(maxDriveTimeFirstNode);
+				return maxDriveTimeFirstNode(maxDriveTimeFirstNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeFirstNode(global::java.util.Optional maxDriveTimeFirstNode)
 			{
-				return WithMaxDriveTimeFirstNode(maxDriveTimeFirstNode);
+				return maxDriveTimeFirstNode(maxDriveTimeFirstNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceFirstNode(global::javax.measure.Quantity maxDriveDistanceFirstNode)
 			{
-				return WithMaxDriveDistanceFirstNode(maxDriveDistanceFirstNode);
+				return maxDriveDistanceFirstNode(maxDriveDistanceFirstNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceFirstNode(global::java.util.Optional maxDriveDistanceFirstNode)
 			{
-				return WithMaxDriveDistanceFirstNode(maxDriveDistanceFirstNode);
+				return maxDriveDistanceFirstNode(maxDriveDistanceFirstNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeLastNode(global::java.time.Duration maxDriveTimeLastNode)
 			{
-				return WithMaxDriveTimeLastNode(maxDriveTimeLastNode);
+				return maxDriveTimeLastNode(maxDriveTimeLastNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeLastNode(global::java.util.Optional maxDriveTimeLastNode)
 			{
-				return WithMaxDriveTimeLastNode(maxDriveTimeLastNode);
+				return maxDriveTimeLastNode(maxDriveTimeLastNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceLastNode(global::javax.measure.Quantity maxDriveDistanceLastNode)
 			{
-				return WithMaxDriveDistanceLastNode(maxDriveDistanceLastNode);
+				return maxDriveDistanceLastNode(maxDriveDistanceLastNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceLastNode(global::java.util.Optional maxDriveDistanceLastNode)
 			{
-				return WithMaxDriveDistanceLastNode(maxDriveDistanceLastNode);
+				return maxDriveDistanceLastNode(maxDriveDistanceLastNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.kilometerCost(double kilometerCost)
 			{
-				return WithKilometerCost(kilometerCost);
+				return kilometerCost(kilometerCost);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.hourCost(double hourCost)
 			{
-				return WithHourCost(hourCost);
+				return hourCost(hourCost);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.productionHourCost(double productionHourCost)
 			{
-				return WithProductionHourCost(productionHourCost);
+				return productionHourCost(productionHourCost);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.fixCost(double fixCost)
 			{
-				return WithFixCost(fixCost);
+				return fixCost(fixCost);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.preWorkDrivingTime(global::java.time.Duration preWorkDrivingTime)
 			{
-				return WithPreWorkDrivingTime(preWorkDrivingTime);
+				return preWorkDrivingTime(preWorkDrivingTime);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.isReductionTimeIncludedInTotalWorkingTime(bool isReductionTimeIncludedInTotalWorkingTime)
 			{
-				return WithReductionTimeIncludedInTotalWorkingTime(isReductionTimeIncludedInTotalWorkingTime);
+				return reductionTimeIncludedInTotalWorkingTime(isReductionTimeIncludedInTotalWorkingTime);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.isReductionTimeOnlyUsedForDriving(bool isReductionTimeOnlyUsedForDriving)
 			{
-				return WithReductionTimeOnlyUsedForDriving(isReductionTimeOnlyUsedForDriving);
+				return reductionTimeOnlyUsedForDriving(isReductionTimeOnlyUsedForDriving);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.skillEfficiencyFactor(double skillEfficiencyFactor)
 			{
-				return WithSkillEfficiencyFactor(skillEfficiencyFactor);
+				return skillEfficiencyFactor(skillEfficiencyFactor);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.acceptableOvertime(global::java.time.Duration acceptableOvertime)
 			{
-				return WithAcceptableOvertime(acceptableOvertime);
+				return acceptableOvertime(acceptableOvertime);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.strictOvertime(global::java.time.Duration strictOvertime)
 			{
-				return WithStrictOvertime(strictOvertime);
+				return strictOvertime(strictOvertime);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.acceptableOverdistance(global::javax.measure.Quantity acceptableOverdistance)
 			{
-				return WithAcceptableOverdistance(acceptableOverdistance);
+				return acceptableOverdistance(acceptableOverdistance);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.strictOverdistance(global::javax.measure.Quantity strictOverdistance)
 			{
-				return WithStrictOverdistance(strictOverdistance);
+				return strictOverdistance(strictOverdistance);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.averageSpeed(double averageSpeed)
 			{
-				return WithAverageSpeed(averageSpeed);
+				return averageSpeed(averageSpeed);
 			}
 
 			/// <summary>
@@ -134,52 +134,52 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.addQualifications(Qualification qualification)
 			{
-				return WithQualifications(qualification);
+				return qualifications(qualification);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.addQualifications(Qualification[] qualifications)
 			{
-				return WithQualifications(qualifications);
+				return qualifications(qualifications);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.addAllQualifications(global::java.lang.Iterable qualifications)
 			{
-				return WithAllQualifications(qualifications);
+				return allQualifications(qualifications);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.constraints(global::java.util.List constraints)
 			{
-				return WithConstraints(constraints);
+				return constraints(constraints);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.connectionTimeEfficiencyFactor(double connectionTimeEfficiencyFactor)
 			{
-				return WithConnectionTimeEfficiencyFactor(connectionTimeEfficiencyFactor);
+				return connectionTimeEfficiencyFactor(connectionTimeEfficiencyFactor);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.co2emissionFactor(double co2emissionFactor)
 			{
-				return WithCo2EmissionFactor(co2emissionFactor);
+				return co2EmissionFactor(co2emissionFactor);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.co2emissionFactor(global::java.util.Optional co2emissionFactor)
 			{
-				return WithCo2EmissionFactor(co2emissionFactor);
+				return co2EmissionFactor(co2emissionFactor);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.resourceDepot(global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot resourceDepot)
 			{
-				return WithResourceDepot(resourceDepot);
+				return resourceDepot(resourceDepot);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.resourceDepot(global::java.util.Optional resourceDepot)
 			{
-				return WithResourceDepot(resourceDepot);
+				return resourceDepot(resourceDepot);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.overallVisitDurationEfficiency(double overallVisitDurationEfficiency)
 			{
-				return WithOverallVisitDurationEfficiency(overallVisitDurationEfficiency);
+				return overallVisitDurationEfficiency(overallVisitDurationEfficiency);
 			}
 
 			/// <summary>
@@ -187,7 +187,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.TypeBuildStage Resource.IdBuildStage.id(string id)
 			{
-				return WithId(id);
+				return id(id);
 			}
 
 			/// <summary>
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.MaxDistanceBuildStage.maxDistance(global::javax.measure.Quantity maxDistance)
 			{
-				return WithMaxDistance(maxDistance);
+				return maxDistance(maxDistance);
 			}
 
 			/// <summary>
@@ -205,17 +205,17 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.MaxDistanceBuildStage Resource.MaxTimeBuildStage.maxTime(global::java.time.Duration maxTime)
 			{
-				return WithMaxTime(maxTime);
+				return maxTime(maxTime);
 			}
 
 			Resource.MaxTimeBuildStage Resource.PositionBuildStage.position(Position position)
 			{
-				return WithPosition(position);
+				return position(position);
 			}
 
 			Resource.PositionBuildStage Resource.TypeBuildStage.type(ResourceType type)
 			{
-				return WithType(type);
+				return type(type);
 			}
 		}
 

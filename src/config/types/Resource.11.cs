@@ -122,34 +122,34 @@ namespace com.draravan.jopt.config.types
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Json()
             {
-                this.extraInfo = java.util.Optional.empty();
-                this.locationId = java.util.Optional.empty();
-                this.constraintAliasId = java.util.Optional.empty();
+                this.extraInfoValue = java.util.Optional.empty();
+                this.locationIdValue = java.util.Optional.empty();
+                this.constraintAliasIdValue = java.util.Optional.empty();
                 // The list defaults are immutable, so code that tries to add to them without a
                 // setter having replaced them will throw.
-                this.workingHours = global::com.google.common.collect.ImmutableList.of();
-                this.destinationPosition = java.util.Optional.empty();
-                this.stayOutDefinition = java.util.Optional.empty();
-                this.stayOutCycleDefinition = java.util.Optional.empty();
-                this.stayOutPolicyTime = java.util.Optional.empty();
-                this.stayOutPolicyDistance = java.util.Optional.empty();
-                this.capacity = global::com.google.common.collect.ImmutableList.of();
-                this.initialLoad = global::com.google.common.collect.ImmutableList.of();
-                this.minDegratedCapacity = global::com.google.common.collect.ImmutableList.of();
-                this.capacityDegPerStop = global::com.google.common.collect.ImmutableList.of();
-                this.startReductionTimeDefinition = java.util.Optional.empty();
-                this.startReductionTimePillarDefinition = java.util.Optional.empty();
-                this.startReductionTimeIncludeDefinition = java.util.Optional.empty();
-                this.flexTime = java.util.Optional.empty();
-                this.postFlexTime = java.util.Optional.empty();
-                this.maxPillarAfterHoursTime = java.util.Optional.empty();
-                this.maxDriveTimeFirstNode = java.util.Optional.empty();
-                this.maxDriveDistanceFirstNode = java.util.Optional.empty();
-                this.maxDriveTimeLastNode = java.util.Optional.empty();
-                this.maxDriveDistanceLastNode = java.util.Optional.empty();
-                this.constraints = global::com.google.common.collect.ImmutableList.of();
-                this.overallVisitDurationEfficiency = java.util.Optional.empty();
-                this.connectionTimeEfficiencyFactor = java.util.Optional.empty();
+                this.workingHoursValue = global::com.google.common.collect.ImmutableList.of();
+                this.destinationPositionValue = java.util.Optional.empty();
+                this.stayOutDefinitionValue = java.util.Optional.empty();
+                this.stayOutCycleDefinitionValue = java.util.Optional.empty();
+                this.stayOutPolicyTimeValue = java.util.Optional.empty();
+                this.stayOutPolicyDistanceValue = java.util.Optional.empty();
+                this.capacityValue = global::com.google.common.collect.ImmutableList.of();
+                this.initialLoadValue = global::com.google.common.collect.ImmutableList.of();
+                this.minDegratedCapacityValue = global::com.google.common.collect.ImmutableList.of();
+                this.capacityDegPerStopValue = global::com.google.common.collect.ImmutableList.of();
+                this.startReductionTimeDefinitionValue = java.util.Optional.empty();
+                this.startReductionTimePillarDefinitionValue = java.util.Optional.empty();
+                this.startReductionTimeIncludeDefinitionValue = java.util.Optional.empty();
+                this.flexTimeValue = java.util.Optional.empty();
+                this.postFlexTimeValue = java.util.Optional.empty();
+                this.maxPillarAfterHoursTimeValue = java.util.Optional.empty();
+                this.maxDriveTimeFirstNodeValue = java.util.Optional.empty();
+                this.maxDriveDistanceFirstNodeValue = java.util.Optional.empty();
+                this.maxDriveTimeLastNodeValue = java.util.Optional.empty();
+                this.maxDriveDistanceLastNodeValue = java.util.Optional.empty();
+                this.constraintsValue = global::com.google.common.collect.ImmutableList.of();
+                this.overallVisitDurationEfficiencyValue = java.util.Optional.empty();
+                this.connectionTimeEfficiencyFactorValue = java.util.Optional.empty();
             }
 
             // Plain fields such as id, type and position get no IsSet flag. Whether they were
@@ -159,7 +159,7 @@ namespace com.draravan.jopt.config.types
             public void setId(global::System.String id)
             {
                 // Stores the reference as given. A null argument leaves id null.
-                this.id = id;
+                this.idValue = id;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
@@ -171,7 +171,7 @@ namespace com.draravan.jopt.config.types
                 // when it is null, which replaces the empty default. The IsSet flag becomes true
                 // only for a non-null Optional, so an Optional.empty() argument still counts as
                 // set.
-                this.extraInfo = extraInfo;
+                this.extraInfoValue = extraInfo;
                 // Example: setExtraInfo(Optional.empty()) sets the flag to true.
                 // setExtraInfo(null) stores null and sets the flag to false.
                 extraInfoIsSet = ((object)extraInfo == null ? 0 : 1) != 0;
@@ -182,7 +182,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "locationId" })]
             public void setLocationId(global::java.util.Optional locationId)
             {
-                this.locationId = locationId;
+                this.locationIdValue = locationId;
                 // Same rule as for extraInfo: the flag records that a non-null Optional was given,
                 // not that it holds a value.
                 locationIdIsSet = ((object)locationId == null ? 0 : 1) != 0;
@@ -193,7 +193,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "constraintAliasId" })]
             public void setConstraintAliasId(global::java.util.Optional constraintAliasId)
             {
-                this.constraintAliasId = constraintAliasId;
+                this.constraintAliasIdValue = constraintAliasId;
                 // Same rule as for extraInfo: the flag follows the argument reference, not whether
                 // the Optional holds a value.
                 constraintAliasIdIsSet = ((object)constraintAliasId == null ? 0 : 1) != 0;
@@ -203,14 +203,14 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "type" })]
             public void setType(com.draravan.jopt.config.types.ResourceType type)
             {
-                this.type = type;
+                this.typeValue = type;
             }
 
             [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { (global::IKVM.Attributes.Modifiers)0 })]
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "position" })]
             public void setPosition(global::com.draravan.jopt.config.types.Position position)
             {
-                this.position = position;
+                this.positionValue = position;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/WorkingHours;>;)V")]
@@ -220,7 +220,7 @@ namespace com.draravan.jopt.config.types
             {
                 // List setters keep no IsSet flag. A null argument replaces the empty default with
                 // null, and the given list is stored as is, so it may be mutable.
-                this.workingHours = workingHours;
+                this.workingHoursValue = workingHours;
             }
 
             // With the STRING shape, the duration is expected to be written as text in the JSON.
@@ -231,7 +231,7 @@ namespace com.draravan.jopt.config.types
             {
                 // No flag is kept here, so an absent maxTime and an explicit one can only be told
                 // apart by the value.
-                this.maxTime = maxTime;
+                this.maxTimeValue = maxTime;
             }
 
             [global::IKVM.Attributes.Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
@@ -241,7 +241,7 @@ namespace com.draravan.jopt.config.types
             {
                 // Stores a length quantity in whatever unit the JSON gave. No conversion happens
                 // here.
-                this.maxDistance = maxDistance;
+                this.maxDistanceValue = maxDistance;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/Position;>;)V")]
@@ -249,7 +249,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "destinationPosition" })]
             public void setDestinationPosition(global::java.util.Optional destinationPosition)
             {
-                this.destinationPosition = destinationPosition;
+                this.destinationPositionValue = destinationPosition;
                 // Same rule as for extraInfo: a null argument clears the flag, and any non-null
                 // Optional sets it.
                 destinationPositionIsSet = ((object)destinationPosition == null ? 0 : 1) != 0;
@@ -260,7 +260,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "stayOutDefinition" })]
             public void setStayOutDefinition(global::java.util.Optional stayOutDefinition)
             {
-                this.stayOutDefinition = stayOutDefinition;
+                this.stayOutDefinitionValue = stayOutDefinition;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 stayOutDefinitionIsSet = ((object)stayOutDefinition == null ? 0 : 1) != 0;
             }
@@ -270,7 +270,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "stayOutCycleDefinition" })]
             public void setStayOutCycleDefinition(global::java.util.Optional stayOutCycleDefinition)
             {
-                this.stayOutCycleDefinition = stayOutCycleDefinition;
+                this.stayOutCycleDefinitionValue = stayOutCycleDefinition;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 stayOutCycleDefinitionIsSet = ((object)stayOutCycleDefinition == null ? 0 : 1) != 0;
             }
@@ -283,7 +283,7 @@ namespace com.draravan.jopt.config.types
             {
                 // Same rule as for extraInfo. The STRING shape on this setter applies to the
                 // duration inside the Optional.
-                this.stayOutPolicyTime = stayOutPolicyTime;
+                this.stayOutPolicyTimeValue = stayOutPolicyTime;
                 stayOutPolicyTimeIsSet = ((object)stayOutPolicyTime == null ? 0 : 1) != 0;
             }
 
@@ -292,7 +292,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "stayOutPolicyDistance" })]
             public void setStayOutPolicyDistance(global::java.util.Optional stayOutPolicyDistance)
             {
-                this.stayOutPolicyDistance = stayOutPolicyDistance;
+                this.stayOutPolicyDistanceValue = stayOutPolicyDistance;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 stayOutPolicyDistanceIsSet = ((object)stayOutPolicyDistance == null ? 0 : 1) != 0;
             }
@@ -304,7 +304,7 @@ namespace com.draravan.jopt.config.types
             {
                 // Capacity, initialLoad, minDegratedCapacity and capacityDegPerStop are each
                 // stored on their own. Nothing here checks that the lists have matching lengths.
-                this.capacity = capacity;
+                this.capacityValue = capacity;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
@@ -312,7 +312,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "initialLoad" })]
             public void setInitialLoad(global::java.util.List initialLoad)
             {
-                this.initialLoad = initialLoad;
+                this.initialLoadValue = initialLoad;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
@@ -320,7 +320,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "minDegratedCapacity" })]
             public void setMinDegratedCapacity(global::java.util.List minDegratedCapacity)
             {
-                this.minDegratedCapacity = minDegratedCapacity;
+                this.minDegratedCapacityValue = minDegratedCapacity;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
@@ -328,7 +328,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "capacityDegPerStop" })]
             public void setCapacityDegPerStop(global::java.util.List capacityDegPerStop)
             {
-                this.capacityDegPerStop = capacityDegPerStop;
+                this.capacityDegPerStopValue = capacityDegPerStop;
             }
 
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/StartReductionTimeDefinition;>;)V")]
@@ -339,7 +339,7 @@ namespace com.draravan.jopt.config.types
             {
                 // The JsonInclude filter on this setter governs how the value is written out.
                 // Setting it here always follows the same flag rule as extraInfo.
-                this.startReductionTimeDefinition = startReductionTimeDefinition;
+                this.startReductionTimeDefinitionValue = startReductionTimeDefinition;
                 startReductionTimeDefinitionIsSet = ((object)startReductionTimeDefinition == null ? 0 : 1) != 0;
             }
 
@@ -348,7 +348,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "startReductionTimePillarDefinition" })]
             public void setStartReductionTimePillarDefinition(global::java.util.Optional startReductionTimePillarDefinition)
             {
-                this.startReductionTimePillarDefinition = startReductionTimePillarDefinition;
+                this.startReductionTimePillarDefinitionValue = startReductionTimePillarDefinition;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 startReductionTimePillarDefinitionIsSet = ((object)startReductionTimePillarDefinition == null ? 0 : 1) != 0;
             }
@@ -359,7 +359,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonInclude(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonInclude;", "value", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonInclude$Include;", "CUSTOM" }, "valueFilter", new object[] { (byte)99, "Lcom/draravan/jopt/config/types/InlcusionFilter$DefaultStartReductionTimeIncludeDefinitionFilter;" } })]
             public void setStartReductionTimeIncludeDefinition(global::java.util.Optional startReductionTimeIncludeDefinition)
             {
-                this.startReductionTimeIncludeDefinition = startReductionTimeIncludeDefinition;
+                this.startReductionTimeIncludeDefinitionValue = startReductionTimeIncludeDefinition;
                 // Same rule as for extraInfo, with its own JsonInclude filter, as on
                 // startReductionTimeDefinition.
                 startReductionTimeIncludeDefinitionIsSet = ((object)startReductionTimeIncludeDefinition == null ? 0 : 1) != 0;
@@ -371,7 +371,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat$Shape;", "STRING" } })]
             public void setFlexTime(global::java.util.Optional flexTime)
             {
-                this.flexTime = flexTime;
+                this.flexTimeValue = flexTime;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 flexTimeIsSet = ((object)flexTime == null ? 0 : 1) != 0;
             }
@@ -382,7 +382,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat$Shape;", "STRING" } })]
             public void setPostFlexTime(global::java.util.Optional postFlexTime)
             {
-                this.postFlexTime = postFlexTime;
+                this.postFlexTimeValue = postFlexTime;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 postFlexTimeIsSet = ((object)postFlexTime == null ? 0 : 1) != 0;
             }
@@ -396,7 +396,7 @@ namespace com.draravan.jopt.config.types
                 // attribute as set. A resource that explicitly gives false can therefore be told
                 // apart from one that omits the property.
                 var flag = postFlexTimeOnlyOnOvertime ? 1 : 0;
-                this.postFlexTimeOnlyOnOvertime = ((flag) != 0);
+                this.postFlexTimeOnlyOnOvertimeValue = ((flag) != 0);
                 // Always true here, unlike the Optional setters, whose flag depends on a null
                 // check.
                 postFlexTimeOnlyOnOvertimeIsSet = true;
@@ -408,7 +408,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat$Shape;", "STRING" } })]
             public void setMaxPillarAfterHoursTime(global::java.util.Optional maxPillarAfterHoursTime)
             {
-                this.maxPillarAfterHoursTime = maxPillarAfterHoursTime;
+                this.maxPillarAfterHoursTimeValue = maxPillarAfterHoursTime;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 maxPillarAfterHoursTimeIsSet = ((object)maxPillarAfterHoursTime == null ? 0 : 1) != 0;
             }
@@ -419,7 +419,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat$Shape;", "STRING" } })]
             public void setMaxDriveTimeFirstNode(global::java.util.Optional maxDriveTimeFirstNode)
             {
-                this.maxDriveTimeFirstNode = maxDriveTimeFirstNode;
+                this.maxDriveTimeFirstNodeValue = maxDriveTimeFirstNode;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 maxDriveTimeFirstNodeIsSet = ((object)maxDriveTimeFirstNode == null ? 0 : 1) != 0;
             }
@@ -429,7 +429,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "maxDriveDistanceFirstNode" })]
             public void setMaxDriveDistanceFirstNode(global::java.util.Optional maxDriveDistanceFirstNode)
             {
-                this.maxDriveDistanceFirstNode = maxDriveDistanceFirstNode;
+                this.maxDriveDistanceFirstNodeValue = maxDriveDistanceFirstNode;
                 // Same rule as for extraInfo: the flag follows the argument reference. No unit
                 // conversion is done on the length.
                 maxDriveDistanceFirstNodeIsSet = ((object)maxDriveDistanceFirstNode == null ? 0 : 1) != 0;
@@ -441,7 +441,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonFormat(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonFormat;", "shape", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonFormat$Shape;", "STRING" } })]
             public void setMaxDriveTimeLastNode(global::java.util.Optional maxDriveTimeLastNode)
             {
-                this.maxDriveTimeLastNode = maxDriveTimeLastNode;
+                this.maxDriveTimeLastNodeValue = maxDriveTimeLastNode;
                 // Same rule as for extraInfo: the flag follows the argument reference.
                 maxDriveTimeLastNodeIsSet = ((object)maxDriveTimeLastNode == null ? 0 : 1) != 0;
             }
@@ -451,7 +451,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "maxDriveDistanceLastNode" })]
             public void setMaxDriveDistanceLastNode(global::java.util.Optional maxDriveDistanceLastNode)
             {
-                this.maxDriveDistanceLastNode = maxDriveDistanceLastNode;
+                this.maxDriveDistanceLastNodeValue = maxDriveDistanceLastNode;
                 // Same rule as for extraInfo: the flag follows the argument reference. No unit
                 // conversion is done on the length.
                 maxDriveDistanceLastNodeIsSet = ((object)maxDriveDistanceLastNode == null ? 0 : 1) != 0;

@@ -13,9 +13,6 @@ namespace com.draravan.jopt.config.types
     [JsonIgnoreProperties(ignoreUnknown = true)]
     public sealed partial class Resource : AbstractOptimizationConfig.AbstractResource
     {
-        [System.Obsolete]
-        [JsonDeserialize]
-        [JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.NONE)]
         internal sealed partial class Json : AbstractOptimizationConfig.AbstractResource
         {
             [JsonProperty("kilometerCost")]

@@ -24,7 +24,7 @@ namespace com.draravan.jopt.config.types
         {
             // The field may hold null; callers always get an Optional, empty when no depot was
             // given.
-            return Optional.ofNullable(this._resourceDepot);
+            return Optional.ofNullable(this.resourceDepotValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -40,49 +40,49 @@ namespace com.draravan.jopt.config.types
             }
 
             // Reached only once construction has finished and the shim is cleared.
-            return this._skillEfficiencyFactor;
+            return this.skillEfficiencyFactorValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [JsonProperty("startReductionTimeDefinition"), JsonInclude(JsonInclude.Include.CUSTOM, valueFilter = typeof(InlcusionFilter.DefaultStartReductionTimeDefinitionFilter))]
         public sealed override Optional startReductionTimeDefinition()
         {
-            return Optional.ofNullable(this._startReductionTimeDefinition);
+            return Optional.ofNullable(this.startReductionTimeDefinitionValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [JsonProperty("startReductionTimeIncludeDefinition"), JsonInclude(JsonInclude.Include.CUSTOM, valueFilter = typeof(InlcusionFilter.DefaultStartReductionTimeIncludeDefinitionFilter))]
         public sealed override Optional startReductionTimeIncludeDefinition()
         {
-            return Optional.ofNullable(this._startReductionTimeIncludeDefinition);
+            return Optional.ofNullable(this.startReductionTimeIncludeDefinitionValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [JsonProperty("startReductionTimePillarDefinition")]
         public sealed override Optional startReductionTimePillarDefinition()
         {
-            return Optional.ofNullable(this._startReductionTimePillarDefinition);
+            return Optional.ofNullable(this.startReductionTimePillarDefinitionValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [JsonProperty("stayOutCycleDefinition")]
         public sealed override Optional stayOutCycleDefinition()
         {
-            return Optional.ofNullable(this._stayOutCycleDefinition);
+            return Optional.ofNullable(this.stayOutCycleDefinitionValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [JsonProperty("stayOutDefinition")]
         public sealed override Optional stayOutDefinition()
         {
-            return Optional.ofNullable(this._stayOutDefinition);
+            return Optional.ofNullable(this.stayOutDefinitionValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [JsonProperty("stayOutPolicyDistance")]
         public sealed override Optional stayOutPolicyDistance()
         {
-            return Optional.ofNullable(this._stayOutPolicyDistance);
+            return Optional.ofNullable(this.stayOutPolicyDistanceValue);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace com.draravan.jopt.config.types
         [JsonProperty("stayOutPolicyTime"), JsonFormat(shape = com.fasterxml.jackson.annotation.JsonFormat.Shape.STRING)]
         public sealed override Optional stayOutPolicyTime()
         {
-            return Optional.ofNullable(this._stayOutPolicyTime);
+            return Optional.ofNullable(this.stayOutPolicyTimeValue);
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace com.draravan.jopt.config.types
                 return init.strictOverdistance();
             }
 
-            return this._strictOverdistance;
+            return this.strictOverdistanceValue;
         }
 
         /// <summary>
@@ -126,22 +126,22 @@ namespace com.draravan.jopt.config.types
                 return init.strictOvertime();
             }
 
-            return this._strictOvertime;
+            return this.strictOvertimeValue;
         }
 
         [JsonProperty("type")]
         public sealed override ResourceType type()
         {
-            return this._type;
+            return this.typeValue;
         }
 
         /// <summary>
         /// Holds the list built from the builder at construction.
         /// </summary>
         [JsonProperty("workingHours")]
-        public ImmutableList workingHours()
+        public override ImmutableList workingHours()
         {
-            return this._workingHours;
+            return this.workingHoursValue;
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace com.draravan.jopt.config.types
                 return init.workingHoursMap();
             }
 
-            return this._workingHoursMap;
+            return this.workingHoursMapValue;
         }
 
         /// <summary>
@@ -188,6 +188,10 @@ namespace com.draravan.jopt.config.types
             return validate(value);
         }
 
+#if RESOURCE_OTHER_VERSION
+        // This constructor belongs to another version of Resource: the builder getters it reads
+        // (getDeviceName, getDriverName, ...) and most of its fields exist in no piece of this one.
+        // It stays out of the build; Resource(Builder) is in Resource.Fields.cs.
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Resource(Builder builder)
         {
@@ -199,41 +203,41 @@ namespace com.draravan.jopt.config.types
             // below, so a getter called during construction sees the shim rather than unset
             // fields.
             Thread.MemoryBarrier();
-            this._deviceName = Builder.getDeviceName(builder);
-            this._id = Builder.getId(builder);
-            this._description = Builder.getDescription(builder);
-            this._driverName = Builder.getDriverName(builder);
-            this._type = Builder.getType(builder);
-            this._vehicleName = Builder.getVehicleName(builder);
+            this.deviceNameValue = Builder.getDeviceName(builder);
+            this.idValue = Builder.getId(builder);
+            this.descriptionValue = Builder.getDescription(builder);
+            this.driverNameValue = Builder.getDriverName(builder);
+            this.typeValue = Builder.getType(builder);
+            this.vehicleNameValue = Builder.getVehicleName(builder);
             // Collection builders are turned into immutable lists here, so later changes to the
             // builder do not alter this instance.
-            this._workingHours = Builder.getWorkingHours(builder).build();
-            this._dynamicAttributes = Builder.getDynamicAttributes(builder);
-            this._staticCustomAttributes = Builder.getStaticCustomAttributes(builder);
-            this._shiftIds = Builder.getShiftIds(builder);
-            this._stayOutDefinition = Builder.getStayOutDefinition(builder);
-            this._stayOutCycleDefinition = Builder.getStayOutCycleDefinition(builder);
-            this._stayOutPolicyTime = Builder.getStayOutPolicyTime(builder);
-            this._stayOutPolicyDistance = Builder.getStayOutPolicyDistance(builder);
+            this.workingHoursValue = Builder.getWorkingHours(builder).build();
+            this.dynamicAttributesValue = Builder.getDynamicAttributes(builder);
+            this.staticCustomAttributesValue = Builder.getStaticCustomAttributes(builder);
+            this.shiftIdsValue = Builder.getShiftIds(builder);
+            this.stayOutDefinitionValue = Builder.getStayOutDefinition(builder);
+            this.stayOutCycleDefinitionValue = Builder.getStayOutCycleDefinition(builder);
+            this.stayOutPolicyTimeValue = Builder.getStayOutPolicyTime(builder);
+            this.stayOutPolicyDistanceValue = Builder.getStayOutPolicyDistance(builder);
             // Like the working hours, these collections are frozen at construction.
-            this._connectionTimes = Builder.getConnectionTimes(builder).build();
-            this._compatibilityGroups = Builder.getCompatibilityGroups(builder).build();
-            this._trailers = Builder.getTrailers(builder).build();
-            this._accessAttributes = Builder.getAccessAttributes(builder).build();
-            this._startReductionTimeDefinition = Builder.getStartReductionTimeDefinition(builder);
-            this._startReductionTimePillarDefinition = Builder.getStartReductionTimePillarDefinition(builder);
-            this._startReductionTimeIncludeDefinition = Builder.getStartReductionTimeIncludeDefinition(builder);
-            this._workingShifts = Builder.getWorkingShifts(builder);
-            this._workingShiftKind = Builder.getWorkingShiftKind(builder);
-            this._serviceShift = Builder.getServiceShift(builder);
-            this._serviceShiftId = Builder.getServiceShiftId(builder);
-            this._capacity = Builder.getCapacity(builder);
-            this._initialLoad = Builder.getInitialLoad(builder);
-            this._location = Builder.getLocation(builder);
+            this.connectionTimesValue = Builder.getConnectionTimes(builder).build();
+            this.compatibilityGroupsValue = Builder.getCompatibilityGroups(builder).build();
+            this.trailersValue = Builder.getTrailers(builder).build();
+            this.accessAttributesValue = Builder.getAccessAttributes(builder).build();
+            this.startReductionTimeDefinitionValue = Builder.getStartReductionTimeDefinition(builder);
+            this.startReductionTimePillarDefinitionValue = Builder.getStartReductionTimePillarDefinition(builder);
+            this.startReductionTimeIncludeDefinitionValue = Builder.getStartReductionTimeIncludeDefinition(builder);
+            this.workingShiftsValue = Builder.getWorkingShifts(builder);
+            this.workingShiftKindValue = Builder.getWorkingShiftKind(builder);
+            this.serviceShiftValue = Builder.getServiceShift(builder);
+            this.serviceShiftIdValue = Builder.getServiceShiftId(builder);
+            this.capacityValue = Builder.getCapacity(builder);
+            this.initialLoadValue = Builder.getInitialLoad(builder);
+            this.locationValue = Builder.getLocation(builder);
             // Marker ids are frozen the same way as the other collections.
-            this._markerIds = Builder.getMarkerIds(builder).build();
-            this._maxVisits = Builder.getMaxVisits(builder);
-            this._resourceDepot = Builder.getResourceDepot(builder);
+            this.markerIdsValue = Builder.getMarkerIds(builder).build();
+            this.maxVisitsValue = Builder.getMaxVisits(builder);
+            this.resourceDepotValue = Builder.getResourceDepot(builder);
             // Each optional attribute is forwarded to the shim only when the builder marks it as
             // set; unset attributes stay unforwarded here, and the shim's own value for them is
             // read back below.
@@ -325,26 +329,26 @@ namespace com.draravan.jopt.config.types
             // Every shim value is copied into a field before the shim is dropped; after line 301
             // getters return these fields directly, so a value not copied here would read as the
             // field's unassigned value.
-            this._postFlexTimeOnlyOnOvertime = initShim.postFlexTimeOnlyOnOvertime();
-            this._kilometerCost = initShim.kilometerCost();
-            this._hourCost = initShim.hourCost();
-            this._productionHourCost = initShim.productionHourCost();
-            this._fixCost = initShim.fixCost();
-            this._preWorkDrivingTime = initShim.preWorkDrivingTime();
-            this._reductionTimeIncludedInTotalWorkingTime = initShim.isReductionTimeIncludedInTotalWorkingTime();
-            this._reductionTimeOnlyUsedForDriving = initShim.isReductionTimeOnlyUsedForDriving();
-            this._skillEfficiencyFactor = initShim.skillEfficiencyFactor();
-            this._acceptableOvertime = initShim.acceptableOvertime();
-            this._strictOvertime = initShim.strictOvertime();
-            this._acceptableOverdistance = initShim.acceptableOverdistance();
-            this._strictOverdistance = initShim.strictOverdistance();
-            this._averageSpeed = initShim.averageSpeed();
-            this._constraints = initShim.constraints();
-            this._connectionTimeEfficiencyFactor = initShim.connectionTimeEfficiencyFactor();
+            this.postFlexTimeOnlyOnOvertimeValue = initShim.postFlexTimeOnlyOnOvertime();
+            this.kilometerCostValue = initShim.kilometerCost();
+            this.hourCostValue = initShim.hourCost();
+            this.productionHourCostValue = initShim.productionHourCost();
+            this.fixCostValue = initShim.fixCost();
+            this.preWorkDrivingTimeValue = initShim.preWorkDrivingTime();
+            this.isReductionTimeIncludedInTotalWorkingTimeValue = initShim.isReductionTimeIncludedInTotalWorkingTime();
+            this.isReductionTimeOnlyUsedForDrivingValue = initShim.isReductionTimeOnlyUsedForDriving();
+            this.skillEfficiencyFactorValue = initShim.skillEfficiencyFactor();
+            this.acceptableOvertimeValue = initShim.acceptableOvertime();
+            this.strictOvertimeValue = initShim.strictOvertime();
+            this.acceptableOverdistanceValue = initShim.acceptableOverdistance();
+            this.strictOverdistanceValue = initShim.strictOverdistance();
+            this.averageSpeedValue = initShim.averageSpeed();
+            this.constraintsValue = initShim.constraints();
+            this.connectionTimeEfficiencyFactorValue = initShim.connectionTimeEfficiencyFactor();
             // workingHoursMap has no builder input and is taken only from the shim, so it must be
-            // read after _workingHours is assigned above.
-            this._workingHoursMap = initShim.workingHoursMap();
-            this._overallVisitDurationEfficiency = initShim.overallVisitDurationEfficiency();
+            // read after this.workingHoursValue is assigned above.
+            this.workingHoursMapValue = initShim.workingHoursMap();
+            this.overallVisitDurationEfficiencyValue = initShim.overallVisitDurationEfficiency();
             // Clearing the shim switches every getter from the shim to the stored fields; this
             // must stay the last assignment.
             this.initShim = null;
@@ -352,6 +356,7 @@ namespace com.draravan.jopt.config.types
             // so a reader that sees a null shim also sees the assigned fields.
             Thread.MemoryBarrier();
         }
+#endif
     }
 
 }

@@ -20,39 +20,39 @@ namespace com.draravan.jopt.config.types
             // This full fence keeps the shim assignment ordered before any field writes. Later
             // reads through initShim then see a fully built shim.
             global::System.Threading.Thread.MemoryBarrier();
-            this.id = id;
-            this.extraInfo = extraInfo;
-            this.locationId = locationId;
-            this.constraintAliasId = constraintAliasId;
-            this.type = type;
-            this.position = position;
-            this.workingHours = workingHours;
-            this.maxTime = maxTime;
-            this.maxDistance = maxDistance;
-            this.destinationPosition = destinationPosition;
-            this.stayOutDefinition = stayOutDefinition;
-            this.stayOutCycleDefinition = stayOutCycleDefinition;
-            this.stayOutPolicyTime = stayOutPolicyTime;
-            this.stayOutPolicyDistance = stayOutPolicyDistance;
-            this.capacity = capacity;
-            this.initialLoad = initialLoad;
-            this.minDegratedCapacity = minDegratedCapacity;
-            this.capacityDegPerStop = capacityDegPerStop;
-            this.startReductionTimeDefinition = startReductionTimeDefinition;
-            this.startReductionTimePillarDefinition = startReductionTimePillarDefinition;
-            this.startReductionTimeIncludeDefinition = startReductionTimeIncludeDefinition;
-            this.flexTime = flexTime;
-            this.postFlexTime = postFlexTime;
+            this.idValue = id;
+            this.extraInfoValue = extraInfo;
+            this.locationIdValue = locationId;
+            this.constraintAliasIdValue = constraintAliasId;
+            this.typeValue = type;
+            this.positionValue = position;
+            this.workingHoursValue = workingHours;
+            this.maxTimeValue = maxTime;
+            this.maxDistanceValue = maxDistance;
+            this.destinationPositionValue = destinationPosition;
+            this.stayOutDefinitionValue = stayOutDefinition;
+            this.stayOutCycleDefinitionValue = stayOutCycleDefinition;
+            this.stayOutPolicyTimeValue = stayOutPolicyTime;
+            this.stayOutPolicyDistanceValue = stayOutPolicyDistance;
+            this.capacityValue = capacity;
+            this.initialLoadValue = initialLoad;
+            this.minDegratedCapacityValue = minDegratedCapacity;
+            this.capacityDegPerStopValue = capacityDegPerStop;
+            this.startReductionTimeDefinitionValue = startReductionTimeDefinition;
+            this.startReductionTimePillarDefinitionValue = startReductionTimePillarDefinition;
+            this.startReductionTimeIncludeDefinitionValue = startReductionTimeIncludeDefinition;
+            this.flexTimeValue = flexTime;
+            this.postFlexTimeValue = postFlexTime;
             // From here on, each value routed through initShim is stored with a setter and read
             // back below. Plain fields are written straight to this. Setting every shim value
             // before any getter call lets a getter that depends on another shim value see the
             // caller's input and not a default.
             initShim.postFlexTimeOnlyOnOvertime(postFlexTimeOnlyOnOvertime);
-            this.maxPillarAfterHoursTime = maxPillarAfterHoursTime;
-            this.maxDriveTimeFirstNode = maxDriveTimeFirstNode;
-            this.maxDriveDistanceFirstNode = maxDriveDistanceFirstNode;
-            this.maxDriveTimeLastNode = maxDriveTimeLastNode;
-            this.maxDriveDistanceLastNode = maxDriveDistanceLastNode;
+            this.maxPillarAfterHoursTimeValue = maxPillarAfterHoursTime;
+            this.maxDriveTimeFirstNodeValue = maxDriveTimeFirstNode;
+            this.maxDriveDistanceFirstNodeValue = maxDriveDistanceFirstNode;
+            this.maxDriveTimeLastNodeValue = maxDriveTimeLastNode;
+            this.maxDriveDistanceLastNodeValue = maxDriveDistanceLastNode;
             initShim.kilometerCost(kilometerCost);
             initShim.hourCost(hourCost);
             initShim.productionHourCost(productionHourCost);
@@ -66,36 +66,36 @@ namespace com.draravan.jopt.config.types
             initShim.acceptableOverdistance(acceptableOverdistance);
             initShim.strictOverdistance(strictOverdistance);
             initShim.averageSpeed(averageSpeed);
-            this.qualifications = qualifications;
+            this.qualificationsValue = qualifications;
             initShim.constraints(constraints);
             initShim.connectionTimeEfficiencyFactor(connectionTimeEfficiencyFactor);
-            this.co2emissionFactor = co2emissionFactor;
-            this.resourceDepot = resourceDepot;
+            this.co2emissionFactorValue = co2emissionFactor;
+            this.resourceDepotValue = resourceDepot;
             initShim.overallVisitDurationEfficiency(overallVisitDurationEfficiency);
             // Every shim setter above must run before this first getter. Reordering a getter ahead
             // of its setter would store the default or derived value and drop the caller's
             // argument.
-            this.postFlexTimeOnlyOnOvertime = initShim.postFlexTimeOnlyOnOvertime();
-            this.kilometerCost = initShim.kilometerCost();
-            this.hourCost = initShim.hourCost();
-            this.productionHourCost = initShim.productionHourCost();
-            this.fixCost = initShim.fixCost();
-            this.preWorkDrivingTime = initShim.preWorkDrivingTime();
-            this.isReductionTimeIncludedInTotalWorkingTime = initShim.isReductionTimeIncludedInTotalWorkingTime();
-            this.isReductionTimeOnlyUsedForDriving = initShim.isReductionTimeOnlyUsedForDriving();
-            this.skillEfficiencyFactor = initShim.skillEfficiencyFactor();
-            this.acceptableOvertime = initShim.acceptableOvertime();
-            this.strictOvertime = initShim.strictOvertime();
-            this.acceptableOverdistance = initShim.acceptableOverdistance();
-            this.strictOverdistance = initShim.strictOverdistance();
-            this.averageSpeed = initShim.averageSpeed();
-            this.constraints = initShim.constraints();
-            this.connectionTimeEfficiencyFactor = initShim.connectionTimeEfficiencyFactor();
+            this.postFlexTimeOnlyOnOvertimeValue = initShim.postFlexTimeOnlyOnOvertime();
+            this.kilometerCostValue = initShim.kilometerCost();
+            this.hourCostValue = initShim.hourCost();
+            this.productionHourCostValue = initShim.productionHourCost();
+            this.fixCostValue = initShim.fixCost();
+            this.preWorkDrivingTimeValue = initShim.preWorkDrivingTime();
+            this.isReductionTimeIncludedInTotalWorkingTimeValue = initShim.isReductionTimeIncludedInTotalWorkingTime();
+            this.isReductionTimeOnlyUsedForDrivingValue = initShim.isReductionTimeOnlyUsedForDriving();
+            this.skillEfficiencyFactorValue = initShim.skillEfficiencyFactor();
+            this.acceptableOvertimeValue = initShim.acceptableOvertime();
+            this.strictOvertimeValue = initShim.strictOvertime();
+            this.acceptableOverdistanceValue = initShim.acceptableOverdistance();
+            this.strictOverdistanceValue = initShim.strictOverdistance();
+            this.averageSpeedValue = initShim.averageSpeed();
+            this.constraintsValue = initShim.constraints();
+            this.connectionTimeEfficiencyFactorValue = initShim.connectionTimeEfficiencyFactor();
             // The shim never receives workingHoursMap. It is always obtained from the shim, so it
             // is derived state rather than a constructor argument. It needs workingHours to be
             // assigned first, which happens earlier in this constructor.
-            this.workingHoursMap = initShim.workingHoursMap();
-            this.overallVisitDurationEfficiency = initShim.overallVisitDurationEfficiency();
+            this.workingHoursMapValue = initShim.workingHoursMap();
+            this.overallVisitDurationEfficiencyValue = initShim.overallVisitDurationEfficiency();
             // Clearing the shim marks construction as finished. Any later read of the staged
             // values has to use the fields.
             initShim = null;
@@ -121,69 +121,69 @@ namespace com.draravan.jopt.config.types
             // id, type, position, maxTime and maxDistance are required. A null value throws
             // NullPointerException with the parameter name as its message, so construction fails
             // before the object is usable.
-            this.id = (string)global::java.util.Objects.requireNonNull(id, "id");
+            this.idValue = (string)global::java.util.Objects.requireNonNull(id, "id");
             // Optional.orElse(null) stores an absent value as null. For that reason equalTo
             // compares these fields with Objects.equals rather than calling equals on them.
-            this.extraInfo = (string)extraInfo.orElse(null);
-            this.locationId = (string)locationId.orElse(null);
-            this.constraintAliasId = (string)constraintAliasId.orElse(null);
-            this.type = (global::com.draravan.jopt.config.types.ResourceType)global::java.util.Objects.requireNonNull(type, "type");
-            this.position = (global::com.draravan.jopt.config.types.Position)global::java.util.Objects.requireNonNull(position, "position");
+            this.extraInfoValue = (string)extraInfo.orElse(null);
+            this.locationIdValue = (string)locationId.orElse(null);
+            this.constraintAliasIdValue = (string)constraintAliasId.orElse(null);
+            this.typeValue = (global::com.draravan.jopt.config.types.ResourceType)global::java.util.Objects.requireNonNull(type, "type");
+            this.positionValue = (global::com.draravan.jopt.config.types.Position)global::java.util.Objects.requireNonNull(position, "position");
             // ImmutableList.copyOf takes a snapshot, so later changes to the caller's iterable do
             // not reach this object. It throws NullPointerException if the iterable itself or any
             // element is null, which means a list holding null cannot be stored. An empty iterable
             // gives an empty list, not null.
-            this.workingHours = global::com.google.common.collect.ImmutableList.copyOf(workingHours);
-            this.maxTime = (global::java.time.Duration)global::java.util.Objects.requireNonNull(maxTime, "maxTime");
-            this.maxDistance = (global::javax.measure.Quantity)global::java.util.Objects.requireNonNull(maxDistance, "maxDistance");
-            this.destinationPosition = (com.draravan.jopt.config.types.Position)destinationPosition.orElse(null);
-            this.stayOutDefinition = (com.draravan.jopt.config.types.StayOutDefinition)stayOutDefinition.orElse(null);
-            this.stayOutCycleDefinition = (com.draravan.jopt.config.types.StayOutCycleDefinition)stayOutCycleDefinition.orElse(null);
-            this.stayOutPolicyTime = (java.time.Duration)stayOutPolicyTime.orElse(null);
-            this.stayOutPolicyDistance = (javax.measure.Quantity)stayOutPolicyDistance.orElse(null);
+            this.workingHoursValue = global::com.google.common.collect.ImmutableList.copyOf(workingHours);
+            this.maxTimeValue = (global::java.time.Duration)global::java.util.Objects.requireNonNull(maxTime, "maxTime");
+            this.maxDistanceValue = (global::javax.measure.Quantity)global::java.util.Objects.requireNonNull(maxDistance, "maxDistance");
+            this.destinationPositionValue = (com.draravan.jopt.config.types.Position)destinationPosition.orElse(null);
+            this.stayOutDefinitionValue = (com.draravan.jopt.config.types.StayOutDefinition)stayOutDefinition.orElse(null);
+            this.stayOutCycleDefinitionValue = (com.draravan.jopt.config.types.StayOutCycleDefinition)stayOutCycleDefinition.orElse(null);
+            this.stayOutPolicyTimeValue = (java.time.Duration)stayOutPolicyTime.orElse(null);
+            this.stayOutPolicyDistanceValue = (javax.measure.Quantity)stayOutPolicyDistance.orElse(null);
             // capacity, initialLoad, minDegratedCapacity and capacityDegPerStop are copied
             // independently. Nothing here checks that they have the same length.
-            this.capacity = global::com.google.common.collect.ImmutableList.copyOf(capacity);
-            this.initialLoad = global::com.google.common.collect.ImmutableList.copyOf(initialLoad);
-            this.minDegratedCapacity = global::com.google.common.collect.ImmutableList.copyOf(minDegratedCapacity);
-            this.capacityDegPerStop = global::com.google.common.collect.ImmutableList.copyOf(capacityDegPerStop);
-            this.startReductionTimeDefinition = (com.draravan.jopt.config.types.StartReductionTimeDefinition)startReductionTimeDefinition.orElse(null);
-            this.startReductionTimePillarDefinition = (com.draravan.jopt.config.types.StartReductionTimePillarDefinition)startReductionTimePillarDefinition.orElse(null);
-            this.startReductionTimeIncludeDefinition = (com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition)startReductionTimeIncludeDefinition.orElse(null);
-            this.flexTime = (java.time.Duration)flexTime.orElse(null);
-            this.postFlexTime = (java.time.Duration)postFlexTime.orElse(null);
-            this.maxPillarAfterHoursTime = (java.time.Duration)maxPillarAfterHoursTime.orElse(null);
-            this.maxDriveTimeFirstNode = (java.time.Duration)maxDriveTimeFirstNode.orElse(null);
-            this.maxDriveDistanceFirstNode = (javax.measure.Quantity)maxDriveDistanceFirstNode.orElse(null);
-            this.maxDriveTimeLastNode = (java.time.Duration)maxDriveTimeLastNode.orElse(null);
-            this.maxDriveDistanceLastNode = (javax.measure.Quantity)maxDriveDistanceLastNode.orElse(null);
-            this.qualifications = global::com.google.common.collect.ImmutableList.copyOf(qualifications);
+            this.capacityValue = global::com.google.common.collect.ImmutableList.copyOf(capacity);
+            this.initialLoadValue = global::com.google.common.collect.ImmutableList.copyOf(initialLoad);
+            this.minDegratedCapacityValue = global::com.google.common.collect.ImmutableList.copyOf(minDegratedCapacity);
+            this.capacityDegPerStopValue = global::com.google.common.collect.ImmutableList.copyOf(capacityDegPerStop);
+            this.startReductionTimeDefinitionValue = (com.draravan.jopt.config.types.StartReductionTimeDefinition)startReductionTimeDefinition.orElse(null);
+            this.startReductionTimePillarDefinitionValue = (com.draravan.jopt.config.types.StartReductionTimePillarDefinition)startReductionTimePillarDefinition.orElse(null);
+            this.startReductionTimeIncludeDefinitionValue = (com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition)startReductionTimeIncludeDefinition.orElse(null);
+            this.flexTimeValue = (java.time.Duration)flexTime.orElse(null);
+            this.postFlexTimeValue = (java.time.Duration)postFlexTime.orElse(null);
+            this.maxPillarAfterHoursTimeValue = (java.time.Duration)maxPillarAfterHoursTime.orElse(null);
+            this.maxDriveTimeFirstNodeValue = (java.time.Duration)maxDriveTimeFirstNode.orElse(null);
+            this.maxDriveDistanceFirstNodeValue = (javax.measure.Quantity)maxDriveDistanceFirstNode.orElse(null);
+            this.maxDriveTimeLastNodeValue = (java.time.Duration)maxDriveTimeLastNode.orElse(null);
+            this.maxDriveDistanceLastNodeValue = (javax.measure.Quantity)maxDriveDistanceLastNode.orElse(null);
+            this.qualificationsValue = global::com.google.common.collect.ImmutableList.copyOf(qualifications);
             // co2emissionFactor stays a boxed Double, so null can mean "not given". That is unlike
             // the primitive double fields, which always hold a number.
-            this.co2emissionFactor = (java.lang.Double)co2emissionFactor.orElse(null);
-            this.resourceDepot = (com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot)resourceDepot.orElse(null);
+            this.co2emissionFactorValue = (java.lang.Double)co2emissionFactor.orElse(null);
+            this.resourceDepotValue = (com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot)resourceDepot.orElse(null);
             // Every value from here down comes only from the shim, because this constructor sets
             // none of them. workingHoursMap is read after workingHours was assigned above.
-            this.postFlexTimeOnlyOnOvertime = initShim.postFlexTimeOnlyOnOvertime();
-            this.kilometerCost = initShim.kilometerCost();
-            this.hourCost = initShim.hourCost();
-            this.productionHourCost = initShim.productionHourCost();
-            this.fixCost = initShim.fixCost();
-            this.preWorkDrivingTime = initShim.preWorkDrivingTime();
-            this.isReductionTimeIncludedInTotalWorkingTime = initShim.isReductionTimeIncludedInTotalWorkingTime();
-            this.isReductionTimeOnlyUsedForDriving = initShim.isReductionTimeOnlyUsedForDriving();
-            this.skillEfficiencyFactor = initShim.skillEfficiencyFactor();
-            this.acceptableOvertime = initShim.acceptableOvertime();
-            this.strictOvertime = initShim.strictOvertime();
-            this.acceptableOverdistance = initShim.acceptableOverdistance();
-            this.strictOverdistance = initShim.strictOverdistance();
-            this.averageSpeed = initShim.averageSpeed();
-            this.constraints = initShim.constraints();
-            this.connectionTimeEfficiencyFactor = initShim.connectionTimeEfficiencyFactor();
-            // workingHoursMap is derived inside the shim from this.workingHours. That is why
+            this.postFlexTimeOnlyOnOvertimeValue = initShim.postFlexTimeOnlyOnOvertime();
+            this.kilometerCostValue = initShim.kilometerCost();
+            this.hourCostValue = initShim.hourCost();
+            this.productionHourCostValue = initShim.productionHourCost();
+            this.fixCostValue = initShim.fixCost();
+            this.preWorkDrivingTimeValue = initShim.preWorkDrivingTime();
+            this.isReductionTimeIncludedInTotalWorkingTimeValue = initShim.isReductionTimeIncludedInTotalWorkingTime();
+            this.isReductionTimeOnlyUsedForDrivingValue = initShim.isReductionTimeOnlyUsedForDriving();
+            this.skillEfficiencyFactorValue = initShim.skillEfficiencyFactor();
+            this.acceptableOvertimeValue = initShim.acceptableOvertime();
+            this.strictOvertimeValue = initShim.strictOvertime();
+            this.acceptableOverdistanceValue = initShim.acceptableOverdistance();
+            this.strictOverdistanceValue = initShim.strictOverdistance();
+            this.averageSpeedValue = initShim.averageSpeed();
+            this.constraintsValue = initShim.constraints();
+            this.connectionTimeEfficiencyFactorValue = initShim.connectionTimeEfficiencyFactor();
+            // workingHoursMap is derived inside the shim from this.workingHoursValue. That is why
             // workingHours must be assigned before this line in both constructors.
-            this.workingHoursMap = initShim.workingHoursMap();
-            this.overallVisitDurationEfficiency = initShim.overallVisitDurationEfficiency();
+            this.workingHoursMapValue = initShim.workingHoursMap();
+            this.overallVisitDurationEfficiencyValue = initShim.overallVisitDurationEfficiency();
             // Clearing the shim here ends the staged-value phase, just as in the other
             // constructor.
             initShim = null;
@@ -198,7 +198,7 @@ namespace com.draravan.jopt.config.types
         private bool equalTo(int synthetic, global::com.draravan.jopt.config.types.Resource another)
         {
             bool result;
-            // id is compared with a direct String equals on this.id. A resource whose id is null,
+            // id is compared with a direct String equals on this.idValue. A resource whose id is null,
             // which only the unchecked constructor allows, throws here instead of returning false.
             if ((!java.lang.String.instancehelper_equals(id, another.id)))
             {

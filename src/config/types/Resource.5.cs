@@ -9,7 +9,7 @@ namespace com.draravan.jopt.config.types
 	ignoreUnknown=true
 	)]
 	
-	public sealed partial class Resource : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractResource
+	public sealed partial class Resource : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractResource
 	{
 		/// <summary>
 		/// Every "with" method rebuilds the object through the same 48-argument constructor and
@@ -30,14 +30,14 @@ namespace com.draravan.jopt.config.types
 			// Later writes to the caller's array do not reach the new Resource. An empty array
 			// gives an empty list.
 			global::com.google.common.collect.ImmutableList copy = global::com.google.common.collect.ImmutableList.copyOf((global::java.util.Collection)global::com.google.common.primitives.Doubles.asList(elements));
-			// The new list takes the iww position; the other 47 arguments are this object's
+			// The new list takes the this.capacityValue position; the other 47 arguments are this object's
 			// current values. The result goes through validate, so a rejected setting fails here
 			// and leaves this instance as it was.
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, copy, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, copy, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Replaces iww from any Iterable of Double. The Iterable is copied, never kept, so the new
+		/// Replaces this.capacityValue from any Iterable of Double. The Iterable is copied, never kept, so the new
 		/// Resource owns its list.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -52,7 +52,7 @@ namespace com.draravan.jopt.config.types
 			// This is a reference check, not equals(). Passing back the exact list this object
 			// holds returns this. An equal but separate Iterable always builds and validates a new
 			// Resource.
-			if (((global::java.lang.Object)iww == (global::java.lang.Object)elements))
+			if (((global::java.lang.Object)this.capacityValue == (global::java.lang.Object)elements))
 			{
 				return this;
 			}
@@ -60,12 +60,12 @@ namespace com.draravan.jopt.config.types
 			// [1.0, null] fails before validate runs. The copy also keeps later changes to the
 			// caller's collection out of this object.
 			global::com.google.common.collect.ImmutableList copy = global::com.google.common.collect.ImmutableList.copyOf(elements);
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, copy, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, copy, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
 		/// Same rules as the double[] withCapacity: a boxed snapshot of the array, always a new
-		/// validated Resource, and the result goes into the iwx position.
+		/// validated Resource, and the result goes into the this.initialLoadValue position.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.MethodParameters(
@@ -74,14 +74,14 @@ namespace com.draravan.jopt.config.types
 		)]
 		public global::com.draravan.jopt.config.types.Resource withInitialLoad(params double[] elements)
 		{
-			// The snapshot goes in the iwx slot, right after iww. Moving it by one position would
+			// The snapshot goes in the this.initialLoadValue slot, right after this.capacityValue. Moving it by one position would
 			// overwrite the capacity list instead.
 			global::com.google.common.collect.ImmutableList copy = global::com.google.common.collect.ImmutableList.copyOf((global::java.util.Collection)global::com.google.common.primitives.Doubles.asList(elements));
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, copy, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, copy, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Replaces iwx. The reference shortcut below returns this only for the very list already
+		/// Replaces this.initialLoadValue. The reference shortcut below returns this only for the very list already
 		/// held.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -95,17 +95,17 @@ namespace com.draravan.jopt.config.types
 		{
 			// The check is on identity only, so an equal list from elsewhere still triggers a
 			// rebuild and a validate call.
-			if (((global::java.lang.Object)iwx == (global::java.lang.Object)elements))
+			if (((global::java.lang.Object)this.initialLoadValue == (global::java.lang.Object)elements))
 			{
 				return this;
 			}
 			// Null elements make copyOf throw before the new object exists.
 			global::com.google.common.collect.ImmutableList copy = global::com.google.common.collect.ImmutableList.copyOf(elements);
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, copy, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, copy, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The double[] form for iwy: it always builds a new Resource, and the array is copied.
+		/// The double[] form for this.minDegratedCapacityValue: it always builds a new Resource, and the array is copied.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.MethodParameters(
@@ -116,11 +116,11 @@ namespace com.draravan.jopt.config.types
 		{
 			// The boxed copy keeps this object free of later writes to the caller's array.
 			global::com.google.common.collect.ImmutableList copy = global::com.google.common.collect.ImmutableList.copyOf((global::java.util.Collection)global::com.google.common.primitives.Doubles.asList(elements));
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, copy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, copy, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Iterable form for iwy. An Iterable is copied, never kept.
+		/// The Iterable form for this.minDegratedCapacityValue. An Iterable is copied, never kept.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/lang/Iterable<Ljava/lang/Double;>;)Lcom/draravan/jopt/config/types/Resource" +
@@ -133,16 +133,16 @@ namespace com.draravan.jopt.config.types
 		{
 			// Returns this only when the caller passes the list instance this Resource already
 			// holds.
-			if (((global::java.lang.Object)iwy == (global::java.lang.Object)elements))
+			if (((global::java.lang.Object)this.minDegratedCapacityValue == (global::java.lang.Object)elements))
 			{
 				return this;
 			}
 			global::com.google.common.collect.ImmutableList copy = global::com.google.common.collect.ImmutableList.copyOf(elements);
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, copy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, copy, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The double[] form for iwz. No shortcut applies, so even the same numbers give a new
+		/// The double[] form for this.capacityDegPerStopValue. No shortcut applies, so even the same numbers give a new
 		/// instance.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -155,11 +155,11 @@ namespace com.draravan.jopt.config.types
 			// An empty array is allowed here and gives an empty list. Any limits on its length are
 			// for validate to check.
 			global::com.google.common.collect.ImmutableList copy = global::com.google.common.collect.ImmutableList.copyOf((global::java.util.Collection)global::com.google.common.primitives.Doubles.asList(elements));
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, copy, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, copy, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Iterable form for iwz, with the same copy and null-element rules as the other list
+		/// The Iterable form for this.capacityDegPerStopValue, with the same copy and null-element rules as the other list
 		/// setters.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -172,12 +172,12 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withCapacityDegPerStop(global::java.lang.Iterable elements)
 		{
 			// A reference comparison against the stored list.
-			if (((global::java.lang.Object)iwz == (global::java.lang.Object)elements))
+			if (((global::java.lang.Object)this.capacityDegPerStopValue == (global::java.lang.Object)elements))
 			{
 				return this;
 			}
 			global::com.google.common.collect.ImmutableList copy = global::com.google.common.collect.ImmutableList.copyOf(elements);
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, copy, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, copy, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -192,15 +192,15 @@ namespace com.draravan.jopt.config.types
 			value = (global::com.draravan.jopt.config.types.StartReductionTimeDefinition)global::java.util.Objects.requireNonNull(value, "startReductionTimeDefinition");
 			// A reference comparison: an equal but separate definition object still produces a new
 			// copy.
-			if (((global::java.lang.Object)ixa == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.startReductionTimeDefinitionValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, value, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, value, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Optional form for ixa. An empty Optional stores null, and a present value is used as
+		/// The Optional form for this.startReductionTimeDefinitionValue. An empty Optional stores null, and a present value is used as
 		/// given. A null Optional reference fails at orElse.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -217,15 +217,15 @@ namespace com.draravan.jopt.config.types
 			// the setting is already null, an empty Optional matches it by reference and returns
 			// this unchanged.
 			global::com.draravan.jopt.config.types.StartReductionTimeDefinition newValue = (global::com.draravan.jopt.config.types.StartReductionTimeDefinition)optional.orElse(null);
-			if (((global::java.lang.Object)ixa == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.startReductionTimeDefinitionValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, newValue, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, newValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixb. The plain form requires a value; use the Optional form to clear it.
+		/// Sets this.startReductionTimePillarDefinitionValue. The plain form requires a value; use the Optional form to clear it.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.MethodParameters(
@@ -236,15 +236,15 @@ namespace com.draravan.jopt.config.types
 		{
 			// Fails fast with the setting name, so the error shows which setter got the null.
 			value = (global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition)global::java.util.Objects.requireNonNull(value, "startReductionTimePillarDefinition");
-			if (((global::java.lang.Object)ixb == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.startReductionTimePillarDefinitionValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, value, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, value, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// An empty Optional clears ixb to null, with no requireNonNull on this path.
+		/// An empty Optional clears this.startReductionTimePillarDefinitionValue to null, with no requireNonNull on this path.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/StartReductionTimePillarDef" +
@@ -258,15 +258,15 @@ namespace com.draravan.jopt.config.types
 			// orElse(null) is what allows clearing; the cast assumes the Optional holds a
 			// StartReductionTimePillarDefinition.
 			global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition newValue = (global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition)optional.orElse(null);
-			if (((global::java.lang.Object)ixb == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.startReductionTimePillarDefinitionValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, newValue, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, newValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixc. The value must be non-null; identity with the current value means no change.
+		/// Sets this.startReductionTimeIncludeDefinitionValue. The value must be non-null; identity with the current value means no change.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.MethodParameters(
@@ -276,15 +276,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withStartReductionTimeIncludeDefinition(global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition value)
 		{
 			value = (global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition)global::java.util.Objects.requireNonNull(value, "startReductionTimeIncludeDefinition");
-			if (((global::java.lang.Object)ixc == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.startReductionTimeIncludeDefinitionValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, value, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, value, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Optional form for ixc. Empty means null in the copy.
+		/// The Optional form for this.startReductionTimeIncludeDefinitionValue. Empty means null in the copy.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/StartReductionTimeIncludeDe" +
@@ -296,15 +296,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withStartReductionTimeIncludeDefinition(global::java.util.Optional optional)
 		{
 			global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition newValue = (global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition)optional.orElse(null);
-			if (((global::java.lang.Object)ixc == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.startReductionTimeIncludeDefinitionValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, newValue, ixd, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, newValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixd. A Duration is compared by reference, so an equal Duration from another call
+		/// Sets this.flexTimeValue. A Duration is compared by reference, so an equal Duration from another call
 		/// still rebuilds the object.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -316,15 +316,15 @@ namespace com.draravan.jopt.config.types
 		{
 			// Null is rejected here with the name flexTime, before any comparison.
 			value = (global::java.time.Duration)global::java.util.Objects.requireNonNull(value, "flexTime");
-			if (((global::java.lang.Object)ixd == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.flexTimeValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, value, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, value, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// An empty Optional clears ixd. A present Duration replaces it unless it is the same
+		/// An empty Optional clears this.flexTimeValue. A present Duration replaces it unless it is the same
 		/// instance.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -337,15 +337,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withFlexTime(global::java.util.Optional optional)
 		{
 			global::java.time.Duration newValue = (global::java.time.Duration)optional.orElse(null);
-			if (((global::java.lang.Object)ixd == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.flexTimeValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, newValue, ixe, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, newValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixe. The same null and identity rules as withFlexTime apply.
+		/// Sets this.postFlexTimeValue. The same null and identity rules as withFlexTime apply.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.MethodParameters(
@@ -355,15 +355,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withPostFlexTime(global::java.time.Duration value)
 		{
 			value = (global::java.time.Duration)global::java.util.Objects.requireNonNull(value, "postFlexTime");
-			if (((global::java.lang.Object)ixe == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.postFlexTimeValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, value, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, value, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Optional form for ixe. Empty means null.
+		/// The Optional form for this.postFlexTimeValue. Empty means null.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Ljava/time/Duration;>;)Lcom/draravan/jopt/config/types/Res" +
@@ -375,15 +375,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withPostFlexTime(global::java.util.Optional optional)
 		{
 			global::java.time.Duration newValue = (global::java.time.Duration)optional.orElse(null);
-			if (((global::java.lang.Object)ixe == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.postFlexTimeValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, newValue, ixf, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, newValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixf. Unlike the object-valued setters, there is no null case, and equality is by
+		/// Sets this.postFlexTimeOnlyOnOvertimeValue. Unlike the object-valued setters, there is no null case, and equality is by
 		/// value.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -395,15 +395,15 @@ namespace com.draravan.jopt.config.types
 		{
 			// A bool is compared by value, so setting the current flag again returns this with no
 			// rebuild and no validate call.
-			if (ixf == value)
+			if (this.postFlexTimeOnlyOnOvertimeValue == value)
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, value, ixg, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, value, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixg. Null is rejected; the same instance returns this.
+		/// Sets this.maxPillarAfterHoursTimeValue. Null is rejected; the same instance returns this.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.MethodParameters(
@@ -413,15 +413,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withMaxPillarAfterHoursTime(global::java.time.Duration value)
 		{
 			value = (global::java.time.Duration)global::java.util.Objects.requireNonNull(value, "maxPillarAfterHoursTime");
-			if (((global::java.lang.Object)ixg == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.maxPillarAfterHoursTimeValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, value, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, value, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Optional form for ixg. Empty clears it to null.
+		/// The Optional form for this.maxPillarAfterHoursTimeValue. Empty clears it to null.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Ljava/time/Duration;>;)Lcom/draravan/jopt/config/types/Res" +
@@ -433,15 +433,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withMaxPillarAfterHoursTime(global::java.util.Optional optional)
 		{
 			global::java.time.Duration newValue = (global::java.time.Duration)optional.orElse(null);
-			if (((global::java.lang.Object)ixg == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.maxPillarAfterHoursTimeValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, newValue, ixh, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, newValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixh. Null is rejected with the name maxDriveTimeFirstNode.
+		/// Sets this.maxDriveTimeFirstNodeValue. Null is rejected with the name maxDriveTimeFirstNode.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.MethodParameters(
@@ -451,15 +451,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withMaxDriveTimeFirstNode(global::java.time.Duration value)
 		{
 			value = (global::java.time.Duration)global::java.util.Objects.requireNonNull(value, "maxDriveTimeFirstNode");
-			if (((global::java.lang.Object)ixh == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.maxDriveTimeFirstNodeValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, value, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, value, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Optional form for ixh. Empty clears it.
+		/// The Optional form for this.maxDriveTimeFirstNodeValue. Empty clears it.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Ljava/time/Duration;>;)Lcom/draravan/jopt/config/types/Res" +
@@ -471,15 +471,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withMaxDriveTimeFirstNode(global::java.util.Optional optional)
 		{
 			global::java.time.Duration newValue = (global::java.time.Duration)optional.orElse(null);
-			if (((global::java.lang.Object)ixh == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.maxDriveTimeFirstNodeValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, newValue, ixi, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, newValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixi from a Length quantity. The generic bound exists only in the signature
+		/// Sets this.maxDriveDistanceFirstNodeValue from a Length quantity. The generic bound exists only in the signature
 		/// attribute, so the .NET signature accepts any Quantity, and the unit is not checked in
 		/// this method.
 		/// </summary>
@@ -495,15 +495,15 @@ namespace com.draravan.jopt.config.types
 			// A reference comparison again: the same length in another unit or another instance
 			// counts as a change.
 			value = (global::javax.measure.Quantity)global::java.util.Objects.requireNonNull(value, "maxDriveDistanceFirstNode");
-			if (((global::java.lang.Object)ixi == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.maxDriveDistanceFirstNodeValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, value, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, value, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Optional form for ixi. Empty clears it to null.
+		/// The Optional form for this.maxDriveDistanceFirstNodeValue. Empty clears it to null.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Ljavax/measure/Quantity<Ljavax/measure/quantity/Length" +
@@ -515,15 +515,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withMaxDriveDistanceFirstNode(global::java.util.Optional optional)
 		{
 			global::javax.measure.Quantity newValue = (global::javax.measure.Quantity)optional.orElse(null);
-			if (((global::java.lang.Object)ixi == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.maxDriveDistanceFirstNodeValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, newValue, ixj, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, newValue, this.maxDriveTimeLastNodeValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixj. Null is rejected; the same instance returns this.
+		/// Sets this.maxDriveTimeLastNodeValue. Null is rejected; the same instance returns this.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.MethodParameters(
@@ -533,15 +533,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withMaxDriveTimeLastNode(global::java.time.Duration value)
 		{
 			value = (global::java.time.Duration)global::java.util.Objects.requireNonNull(value, "maxDriveTimeLastNode");
-			if (((global::java.lang.Object)ixj == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.maxDriveTimeLastNodeValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, value, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, value, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// The Optional form for ixj. Empty clears it.
+		/// The Optional form for this.maxDriveTimeLastNodeValue. Empty clears it.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Ljava/time/Duration;>;)Lcom/draravan/jopt/config/types/Res" +
@@ -553,15 +553,15 @@ namespace com.draravan.jopt.config.types
 		public global::com.draravan.jopt.config.types.Resource withMaxDriveTimeLastNode(global::java.util.Optional optional)
 		{
 			global::java.time.Duration newValue = (global::java.time.Duration)optional.orElse(null);
-			if (((global::java.lang.Object)ixj == (global::java.lang.Object)newValue))
+			if (((global::java.lang.Object)this.maxDriveTimeLastNodeValue == (global::java.lang.Object)newValue))
 			{
 				return this;
 			}
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, newValue, ixk, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, newValue, this.maxDriveDistanceLastNodeValue, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 		
 		/// <summary>
-		/// Sets ixk from a Length quantity. The Java type parameter is not enforced by the .NET
+		/// Sets this.maxDriveDistanceLastNodeValue from a Length quantity. The Java type parameter is not enforced by the .NET
 		/// signature.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -575,13 +575,13 @@ namespace com.draravan.jopt.config.types
 		{
 			// Fails fast with the setting name before the identity check.
 			value = (global::javax.measure.Quantity)global::java.util.Objects.requireNonNull(value, "maxDriveDistanceLastNode");
-			if (((global::java.lang.Object)ixk == (global::java.lang.Object)value))
+			if (((global::java.lang.Object)this.maxDriveDistanceLastNodeValue == (global::java.lang.Object)value))
 			{
 				return this;
 			}
-			// The value goes in the ixk slot, the last one replaced in this file. The 37 arguments
+			// The value goes in the this.maxDriveDistanceLastNodeValue slot, the last one replaced in this file. The 37 arguments
 			// after it pass through unchanged.
-			return validate(new global::com.draravan.jopt.config.types.Resource(iwi, iwj, iwk, iwl, iwm, iwn, iwo, iwp, iwq, iwr, iws, iwt, iwu, iwv, iww, iwx, iwy, iwz, ixa, ixb, ixc, ixd, ixe, ixf, ixg, ixh, ixi, ixj, value, ixl, ixm, ixn, ixo, ixp, ixq, ixr, ixs, ixt, ixu, ixv, ixw, ixx, ixy, ixz, iya, iyb, iyd, iye));
+			return validate(new global::com.draravan.jopt.config.types.Resource(this.idValue, this.extraInfoValue, this.locationIdValue, this.constraintAliasIdValue, this.typeValue, this.positionValue, this.workingHoursValue, this.maxTimeValue, this.maxDistanceValue, this.destinationPositionValue, this.stayOutDefinitionValue, this.stayOutCycleDefinitionValue, this.stayOutPolicyTimeValue, this.stayOutPolicyDistanceValue, this.capacityValue, this.initialLoadValue, this.minDegratedCapacityValue, this.capacityDegPerStopValue, this.startReductionTimeDefinitionValue, this.startReductionTimePillarDefinitionValue, this.startReductionTimeIncludeDefinitionValue, this.flexTimeValue, this.postFlexTimeValue, this.postFlexTimeOnlyOnOvertimeValue, this.maxPillarAfterHoursTimeValue, this.maxDriveTimeFirstNodeValue, this.maxDriveDistanceFirstNodeValue, this.maxDriveTimeLastNodeValue, value, this.kilometerCostValue, this.hourCostValue, this.productionHourCostValue, this.fixCostValue, this.preWorkDrivingTimeValue, this.isReductionTimeIncludedInTotalWorkingTimeValue, this.isReductionTimeOnlyUsedForDrivingValue, this.skillEfficiencyFactorValue, this.acceptableOvertimeValue, this.strictOvertimeValue, this.acceptableOverdistanceValue, this.strictOverdistanceValue, this.averageSpeedValue, this.qualificationsValue, this.constraintsValue, this.connectionTimeEfficiencyFactorValue, this.co2emissionFactorValue, this.resourceDepotValue, this.overallVisitDurationEfficiencyValue));
 		}
 	}
 }

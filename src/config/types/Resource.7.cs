@@ -46,7 +46,7 @@ namespace com.draravan.jopt.config.types{
 		/// but instead used immediately to create instances.</em>
 		/// </remarks>
 		[Implements(new string[] {"com.draravan.jopt.config.types.Resource$BuildFinal", "com.draravan.jopt.config.types.Resource$IdBuildStage", "com.draravan.jopt.config.types.Resource$MaxDistanceBuildStage", "com.draravan.jopt.config.types.Resource$MaxTimeBuildStage", "com.draravan.jopt.config.types.Resource$PositionBuildStage", "com.draravan.jopt.config.types.Resource$TypeBuildStage"})]
-		public sealed partial class Builder : object {
+		public sealed partial class Builder : java.lang.Object {
 			
 			/// <summary>
 			/// Builder for <seealso cref="Resource#extraInfo"/> attribute.

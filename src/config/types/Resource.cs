@@ -194,7 +194,7 @@ namespace com.draravan.jopt.config.types
 			"value",
 			"capacity"
 		})]
-		public global::com.google.common.collect.ImmutableList capacity()
+		public override global::com.google.common.collect.ImmutableList capacity()
 		{
 			return this.capacityValue;
 		}
@@ -492,7 +492,7 @@ namespace com.draravan.jopt.config.types
 			"value",
 			"initialLoad"
 		})]
-		public global::com.google.common.collect.ImmutableList initialLoad()
+		public override global::com.google.common.collect.ImmutableList initialLoad()
 		{
 			return this.initialLoadValue;
 		}

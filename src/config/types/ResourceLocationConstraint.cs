@@ -7,6 +7,9 @@ namespace com.draravan.jopt.config.types {
     [javax.annotation.ParametersAreNonnullByDefault]
     [javax.annotation.CheckReturnValue]
     public sealed class ResourceLocationConstraint : AbstractOptimizationConfig.AbstractResourceLocationConstraint {
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "ResourceLocationConstraint";
+
         [com.fasterxml.jackson.annotation.JsonProperty(value: "maxRadiusDistance")]
         public sealed override java.util.Optional maxRadiusDistance() {
             return java.util.Optional.ofNullable(this.radiusDistance);

@@ -9,6 +9,7 @@ using com.fasterxml.jackson.databind.annotation;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 using Object = java.lang.Object;
 
 namespace com.draravan.jopt.config.types
@@ -54,7 +55,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[JsonProperty("elementConnections")]
-		public ImmutableList elementConnections()
+		public override ImmutableList elementConnections()
 		{
 			return this.elementConnectionsValue;
 		}
@@ -81,13 +82,13 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[JsonProperty("nodeRelations")]
-		public ImmutableList nodeRelations()
+		public override ImmutableList nodeRelations()
 		{
 			return this.nodeRelationsValue;
 		}
 
 		[JsonProperty("nodes")]
-		public ImmutableList nodes()
+		public override ImmutableList nodes()
 		{
 			return this.nodesValue;
 		}
@@ -115,7 +116,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[JsonProperty("resources")]
-		public ImmutableList resources()
+		public override ImmutableList resources()
 		{
 			return this.resourcesValue;
 		}
@@ -914,6 +915,13 @@ namespace com.draravan.jopt.config.types
 
 		public sealed partial class Builder : Object
 		{
+			// Fields (declared nowhere else).
+			private const long OPT_BIT_IDENT = 0x10L;
+			private const long OPT_BIT_OPTIMIZATION_OPTIONS = 0x20L;
+			private const long OPT_BIT_CORE_BUILD_OPTIONS = 0x40L;
+			private const long OPT_BIT_SOLUTION = 0x80L;
+			private const long OPT_BIT_EXTENSION = 0x100L;
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private Builder()
 			{

@@ -7,6 +7,30 @@ namespace com.draravan.jopt.config.types
 	[global::javax.annotation.ParametersAreNonnullByDefaultAttribute(), global::javax.annotation.CheckReturnValueAttribute()]
 	public sealed partial class Route : AbstractOptimizationConfig.AbstractRoute
 	{
+		// Fields (declared nowhere else).
+		private volatile Route.InitShim initShim;
+		private global::java.lang.Long additionalRouteStartOffsetValue;
+		private global::java.util.List allElementsIdsValue;
+		private global::com.google.common.collect.ImmutableList elementDetailsValue;
+		private string endElementIdValue;
+		private global::com.draravan.jopt.config.types.Position endPositionValue;
+		private global::java.util.List flagsValue;
+		private global::com.draravan.jopt.config.types.RouteHeader headerValue;
+		private int idValue;
+		private bool isFinalizedValue;
+		private bool isInactiveValue;
+		private bool isLockedDownValue;
+		private global::com.google.common.collect.ImmutableList nonOptimizableElementIdsValue;
+		private global::com.google.common.collect.ImmutableList optimizableElementIdsValue;
+		private global::com.google.common.collect.ImmutableList optionalOptimizableElementIdsValue;
+		private global::com.google.common.collect.ImmutableList pillarElementIdsValue;
+		private global::java.util.Map pillarLatestEffectiveArrivalOffsetMapValue;
+		private string resourceIdValue;
+		private global::com.draravan.jopt.config.types.RouteTrip routeTripValue;
+		private string startElementIdValue;
+		private global::com.draravan.jopt.config.types.Position startPositionValue;
+		private global::java.time.Instant startTimeValue;
+
 		[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"additionalRouteStartOffset")]
 		public sealed override global::java.util.Optional additionalRouteStartOffset()
 		{
@@ -15,7 +39,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"elementDetails")]
-		public global::com.google.common.collect.ImmutableList elementDetails()
+		public override global::com.google.common.collect.ImmutableList elementDetails()
 		{
 			return elementDetailsValue;
 		}
@@ -80,25 +104,25 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"nonOptimizableElementIds")]
-		public global::com.google.common.collect.ImmutableList nonOptimizableElementIds()
+		public override global::com.google.common.collect.ImmutableList nonOptimizableElementIds()
 		{
 			return nonOptimizableElementIdsValue;
 		}
 
 		[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"optimizableElementIds")]
-		public global::com.google.common.collect.ImmutableList optimizableElementIds()
+		public override global::com.google.common.collect.ImmutableList optimizableElementIds()
 		{
 			return optimizableElementIdsValue;
 		}
 
 		[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"optionalOptimizableElementIds")]
-		public global::com.google.common.collect.ImmutableList optionalOptimizableElementIds()
+		public override global::com.google.common.collect.ImmutableList optionalOptimizableElementIds()
 		{
 			return optionalOptimizableElementIdsValue;
 		}
 
 		[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"pillarElementIds")]
-		public global::com.google.common.collect.ImmutableList pillarElementIds()
+		public override global::com.google.common.collect.ImmutableList pillarElementIds()
 		{
 			return pillarElementIdsValue;
 		}
@@ -1021,6 +1045,15 @@ namespace com.draravan.jopt.config.types
 
 		public sealed partial class Builder : global::java.lang.Object, global::com.draravan.jopt.config.types.Route.BuildFinal, global::com.draravan.jopt.config.types.Route.EndElementIdBuildStage, global::com.draravan.jopt.config.types.Route.IdBuildStage, global::com.draravan.jopt.config.types.Route.ResourceIdBuildStage, global::com.draravan.jopt.config.types.Route.StartElementIdBuildStage, global::com.draravan.jopt.config.types.Route.StartTimeBuildStage
 		{
+			// Fields (declared nowhere else).
+			private const long OPT_BIT_FLAGS = 0x20L;
+			private const long OPT_BIT_IS_INACTIVE = 0x40L;
+			private const long OPT_BIT_IS_LOCKED_DOWN = 0x80L;
+			private const long OPT_BIT_PILLAR_LATEST_EFFECTIVE_ARRIVAL_OFFSET_MAP = 0x100L;
+			private const long OPT_BIT_ADDITIONAL_ROUTE_START_OFFSET = 0x200L;
+			internal long initBits;
+			internal long optBits;
+
 			/// <summary>
 			/// Explicit interface members let the staged interfaces reach the public setters
 			/// through the Step helpers. Each returns the stage that allows the next call.
@@ -2593,6 +2626,15 @@ namespace com.draravan.jopt.config.types
 
 		internal sealed partial class InitShim
 		{
+			// Fields (declared nowhere else).
+			internal Route parent;
+			internal int allElementsIdsBuildStage;
+			internal int flagsBuildStage;
+			internal int isFinalizedBuildStage;
+			internal int isInactiveBuildStage;
+			internal int isLockedDownBuildStage;
+			internal int pillarLatestEffectiveArrivalOffsetMapBuildStage;
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal InitShim(com.draravan.jopt.config.types.Route parent, com.draravan.jopt.config.types.Route.InitShim marker)
 				: this(parent)

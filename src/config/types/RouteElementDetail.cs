@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using java.lang;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit.pnd.depot.node;
 using com.fasterxml.jackson.annotation;

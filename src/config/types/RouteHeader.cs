@@ -79,7 +79,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[JsonProperty("routeViolations")]
-		public ImmutableList routeViolations()
+		public override ImmutableList routeViolations()
 		{
 			return this.routeViolationsValue;
 		}
@@ -392,6 +392,14 @@ namespace com.draravan.jopt.config.types
 
 		public sealed partial class Builder : java.lang.Object
 		{
+			// Fields (declared nowhere else).
+			private const long INIT_BIT_TRAN_TIME = 0x10L;
+			private const long INIT_BIT_TERMI_TIME = 0x20L;
+			private const long INIT_BIT_DISTANCE = 0x40L;
+			private const long INIT_BIT_TERMI_DISTANCE = 0x80L;
+			private const long INIT_BIT_IS_ALTERNATE_DESTINATION = 0x100L;
+			private const long INIT_BIT_IS_CLOSED = 0x200L;
+
 			public RouteHeader.Builder addAllRouteViolations(java.lang.Iterable elements)
 			{
 				this.routeViolationsBuilder.addAll(elements);

@@ -6,6 +6,9 @@ namespace com.draravan.jopt.config.types
     [IKVM.Attributes.ConstantPoolAttribute(new object[]{(byte)105, "Ljavax/annotation/Nullable;"})]
     public sealed partial class RouteTrip : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractRouteTrip
     {
+		// Fields (declared nowhere else).
+		private global::com.google.common.collect.ImmutableList tripList;
+
         // Forwards to the private two-argument constructor. The original argument is passed
         // through but is not read there.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -60,7 +63,7 @@ namespace com.draravan.jopt.config.types
 
         [com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "trips"})]
         [IKVM.Attributes.SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ResourceTrip;>;")]
-        public com.google.common.collect.ImmutableList trips()
+        public override com.google.common.collect.ImmutableList trips()
         {
             return tripList;
         }
@@ -234,6 +237,9 @@ namespace com.draravan.jopt.config.types
         [System.Obsolete]
         internal sealed partial class Json : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractRouteTrip
         {
+			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableList tripList;
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Json()
             {

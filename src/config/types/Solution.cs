@@ -37,7 +37,7 @@ namespace com.draravan.jopt.config.types
         /// changed.
         /// </summary>
         [JsonProperty("routes")]
-        public com.google.common.collect.ImmutableList routes()
+        public override com.google.common.collect.ImmutableList routes()
         {
             return @__routes;
         }

@@ -5,7 +5,7 @@ namespace com.draravan.jopt.config.types
     [global::javax.annotation.ParametersAreNonnullByDefault(new object[] { (byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;" })]
     [global::javax.annotation.CheckReturnValue(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
     [global::com.fasterxml.jackson.annotation.JsonIgnoreProperties(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", "ignoreUnknown", true })]
-    public sealed partial class StartReductionTimeDefinition : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition
+    public sealed partial class StartReductionTimeDefinition : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition
     {
         // Never null for a built instance: the two-argument constructor and every builder path run
         // it through requireNonNull.
@@ -232,7 +232,7 @@ namespace com.draravan.jopt.config.types
             0
         })]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::com.draravan.jopt.config.types.StartReductionTimeDefinition copyOf(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition instance)
+        internal static global::com.draravan.jopt.config.types.StartReductionTimeDefinition copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition instance)
         {
             if ((object)instance is global::com.draravan.jopt.config.types.StartReductionTimeDefinition)
             {
@@ -296,7 +296,7 @@ namespace com.draravan.jopt.config.types
                 0
             })]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal global::com.draravan.jopt.config.types.StartReductionTimeDefinition.Builder from(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition instance)
+            internal global::com.draravan.jopt.config.types.StartReductionTimeDefinition.Builder from(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition instance)
             {
                 global::java.util.Objects.requireNonNull((object)instance, "instance");
                 this.maxRouteStartReductionTime(instance.maxRouteStartReductionTime());
@@ -345,7 +345,7 @@ namespace com.draravan.jopt.config.types
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public global::com.draravan.jopt.config.types.StartReductionTimeDefinition.Builder from(global::com.draravan.jopt.config.types.StartReductionTimeDefinition instance)
             {
-                return this.from((global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition)instance);
+                return this.from((global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition)instance);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -379,7 +379,7 @@ namespace com.draravan.jopt.config.types
         [global::com.fasterxml.jackson.annotation.JsonAutoDetect(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] {
             (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE"
         } })]
-        internal sealed class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition
+        internal sealed class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeDefinition
         {
             [global::javax.annotation.Nullable(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })]
             internal global::java.time.Duration routeStartReductionLimit;

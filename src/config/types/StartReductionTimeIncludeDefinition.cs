@@ -4,7 +4,7 @@ namespace com.draravan.jopt.config.types
     [global::IKVM.Attributes.SourceFile(null)]
     [global::javax.annotation.ParametersAreNonnullByDefault(new object[] { (byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;" })]
     [global::javax.annotation.CheckReturnValue(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
-    public sealed partial class StartReductionTimeIncludeDefinition : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition
+    public sealed partial class StartReductionTimeIncludeDefinition : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition
     {
         // Single required flag; there is no nullable state, so a built instance is always
         // complete.
@@ -157,7 +157,7 @@ namespace com.draravan.jopt.config.types
             0
         })]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition copyOf(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition instance)
+        internal static global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition instance)
         {
             if ((object)instance is global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition)
             {
@@ -203,7 +203,7 @@ namespace com.draravan.jopt.config.types
                 0
             })]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition.Builder from(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition instance)
+            internal global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition.Builder from(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition instance)
             {
                 global::java.util.Objects.requireNonNull((object)instance, "instance");
                 this.isReductionTimeIncludedInWorkingTime(instance.isReductionTimeIncludedInWorkingTime());
@@ -229,7 +229,7 @@ namespace com.draravan.jopt.config.types
             })]
             public global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition.Builder from(global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition instance)
             {
-                return this.from((global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition)instance);
+                return this.from((global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition)instance);
             }
 
             /// <summary>
@@ -263,7 +263,7 @@ namespace com.draravan.jopt.config.types
         [global::com.fasterxml.jackson.annotation.JsonAutoDetect(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] {
             (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE"
         } })]
-        internal sealed class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition
+        internal sealed class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractStartReductionTimeIncludeDefinition
         {
             internal bool includedInWorkingTime;
             // Becomes true only when the setter runs, which marks the property as present in the

@@ -11,6 +11,7 @@ using com.fasterxml.jackson.databind.annotation;
 using com.google.common.@base;
 using com.google.common.primitives;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.config.types
 {

@@ -22,7 +22,7 @@ namespace com.draravan.jopt.config.types
     {
         [com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] { (byte) 64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typeNames" })]
         [Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
-        public com.google.common.collect.ImmutableList typeNames() => this.typeNameList;
+        public override com.google.common.collect.ImmutableList typeNames() => this.typeNameList;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("(Ljava/util/List<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/TypeConstraint;")]

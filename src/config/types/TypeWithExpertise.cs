@@ -15,7 +15,7 @@ namespace com.draravan.jopt.config.types
         "Ljavax/annotation/ParametersAreNonnullByDefault;"
     })]
     [global::javax.annotation.CheckReturnValue(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
-    public sealed partial class TypeWithExpertise : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractTypeWithExpertise
+    public sealed partial class TypeWithExpertise : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractTypeWithExpertise
     {
         // Immutable qualification made of a type name, an expertise level and a flag saying
         // whether the level is a minimum. All three fields are final, so every change produces a
@@ -53,7 +53,7 @@ namespace com.draravan.jopt.config.types
         // NullPointerException with the message "type". Level is not range-checked, so NaN or a
         // negative value is accepted.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[3])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0 })]
         public static TypeWithExpertise of(string type, double level, bool isMin)
         {
             int _ = isMin ? 1 : 0;
@@ -63,7 +63,7 @@ namespace com.draravan.jopt.config.types
         // Constructor used by the with* methods. It does not check for null itself, and the
         // callers check first. The original argument is not read.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[4])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0 })]
         private TypeWithExpertise(TypeWithExpertise original, string type, double level, bool isMin)
         {
             int _ = isMin ? 1 : 0;
@@ -75,7 +75,7 @@ namespace com.draravan.jopt.config.types
         // Constructor that checks its type argument is not null. Level and flag are stored exactly
         // as given.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[3])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0 })]
         private TypeWithExpertise(string type, double level, bool isMin)
         {
             int _ = isMin ? 1 : 0;
@@ -96,7 +96,7 @@ namespace com.draravan.jopt.config.types
         // but 0.0 and -0.0 count as different. This matches withLevel and Doubles.hashCode. The
         // int argument is not used.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0 })]
         private bool equalTo(int _, TypeWithExpertise another)
         {
             if (global::java.lang.String.instancehelper_equals(typeValue, (object)another.typeValue) && global::java.lang.Double.doubleToLongBits(levelValue) == global::java.lang.Double.doubleToLongBits(another.levelValue))
@@ -107,7 +107,7 @@ namespace com.draravan.jopt.config.types
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
         public TypeWithExpertise withType(string value)
         {
             // A null value is rejected before the comparison. Because of this, no new instance can
@@ -123,7 +123,7 @@ namespace com.draravan.jopt.config.types
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
         public TypeWithExpertise withLevel(double value)
         {
             // Uses the same bit-pattern equality as equalTo. Setting -0.0 over 0.0 therefore
@@ -136,7 +136,7 @@ namespace com.draravan.jopt.config.types
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
         public TypeWithExpertise withIsMin(bool value)
         {
             int _ = value ? 1 : 0;
@@ -149,7 +149,7 @@ namespace com.draravan.jopt.config.types
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
         [global::IKVM.Attributes.RuntimeVisibleTypeAnnotations(new byte[]
         {
             0,
@@ -206,7 +206,7 @@ namespace com.draravan.jopt.config.types
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Obsolete]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
         [global::java.lang.Deprecated(new object[]
         {
             (byte)64,
@@ -251,7 +251,7 @@ namespace com.draravan.jopt.config.types
         // implementation is read through its accessors. If those accessors throw, as Json's do,
         // the exception is passed on.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
         internal static TypeWithExpertise copyOf(AbstractOptimizationConfig.AbstractTypeWithExpertise instance)
         {
             if (instance is TypeWithExpertise)
@@ -300,7 +300,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0 })]
             private static void checkNotIsSet(bool isSet, string name)
             {
                 // The builder is strict: setting the same attribute a second time throws
@@ -346,7 +346,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[]
             {
                 (byte)64,
@@ -379,7 +379,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[]
             {
                 (byte)64,
@@ -406,7 +406,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[]
             {
                 (byte)64,
@@ -542,7 +542,7 @@ namespace com.draravan.jopt.config.types
             {
             }
 
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[]
             {
                 (byte)64,
@@ -555,7 +555,7 @@ namespace com.draravan.jopt.config.types
                 this.TypeValue = type;
             }
 
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[]
             {
                 (byte)64,
@@ -571,7 +571,7 @@ namespace com.draravan.jopt.config.types
                 this.levelIsSet = true;
             }
 
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             [global::com.fasterxml.jackson.annotation.JsonProperty(new object[]
             {
                 (byte)64,
@@ -617,7 +617,7 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile(null)]
         public interface IsMinBuildStage
         {
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             BuildFinal isMin(bool isMin);
         }
 
@@ -625,7 +625,7 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile(null)]
         public interface LevelBuildStage
         {
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             IsMinBuildStage level(double level);
         }
 
@@ -633,7 +633,7 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile(null)]
         public interface TypeBuildStage
         {
-            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+            [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
             LevelBuildStage type(string type);
         }
     }

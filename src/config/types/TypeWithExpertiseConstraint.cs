@@ -33,7 +33,7 @@ namespace com.draravan.jopt.config.types {
         [IKVM.Attributes.SignatureAttribute("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/TypeWithExpertise" +
             ";>;")]
         [JsonProperty("typesWithExpertise")]
-        public com.google.common.collect.ImmutableList typesWithExpertise() {
+        public override com.google.common.collect.ImmutableList typesWithExpertise() {
             return this.typesWithExpertiseValue;
         }
         

@@ -18,7 +18,7 @@ namespace com.draravan.jopt.config.types
 		private readonly string t_typeName;
 
 		[JsonProperty("typesWithExpertise")]
-		public ImmutableList typesWithExpertise()
+		public override ImmutableList typesWithExpertise()
 		{
 			return this.t_typesWithExpertise;
 		}

@@ -25,6 +25,9 @@ namespace com.draravan.jopt.config.types
     })]
     public sealed class UKPostCode : AbstractOptimizationConfig.AbstractUKPostCode
     {
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "UKPostCode";
+
         [Modifiers(Modifiers.Private | Modifiers.Final)]
         private readonly string areaIdentValue;
         [Modifiers(Modifiers.Private | Modifiers.Final)]

@@ -16,15 +16,18 @@ namespace com.draravan.jopt.config.types
     [global::IKVM.Attributes.ConstantPool(new object[] { (byte)138, "Ljavax/annotation/Nullable;" })]
     [global::javax.annotation.ParametersAreNonnullByDefaultAttribute(new object[] { (byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;" })]
     [global::javax.annotation.CheckReturnValueAttribute(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
-    public sealed class UKPostCodeConstraint : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCodeConstraint
+    public sealed class UKPostCodeConstraint : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeConstraint
     {
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "UKPostCodeConstraint";
+
         private readonly global::com.google.common.collect.ImmutableList zoneCodesValue;
 
         private readonly string typeNameValue;
 
         [global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/UKPostCode;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "zoneCodes" })]
-        public global::com.google.common.collect.ImmutableList zoneCodes()
+        public override global::com.google.common.collect.ImmutableList zoneCodes()
         {
             return zoneCodesValue;
         }
@@ -129,7 +132,7 @@ namespace com.draravan.jopt.config.types
         }
 
         /// <summary>
-        /// Copy the current immutable object with elements that replace the content of <seealso cref="com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCodeConstraint.zoneCodes()"/>.
+        /// Copy the current immutable object with elements that replace the content of <seealso cref="com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeConstraint.zoneCodes()"/>.
         /// </summary>
         /// <param name="elements">The elements to set</param>
         /// <returns>A modified copy of the {@code this} object</returns>
@@ -142,7 +145,7 @@ namespace com.draravan.jopt.config.types
         }
 
         /// <summary>
-        /// Copy the current immutable object with elements that replace the content of <seealso cref="com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCodeConstraint.zoneCodes()"/>.
+        /// Copy the current immutable object with elements that replace the content of <seealso cref="com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeConstraint.zoneCodes()"/>.
         /// A shallow reference equality check is used to prevent copying of the same value by returning {@code this}.
         /// </summary>
         /// <param name="elements">An iterable of zoneCodes elements to set</param>
@@ -162,7 +165,7 @@ namespace com.draravan.jopt.config.types
         }
 
         /// <summary>
-        /// Copy the current immutable object by setting a <emphasis>non-null</emphasis> value for the <seealso cref="com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCodeConstraint.typeName()"/> attribute.
+        /// Copy the current immutable object by setting a <emphasis>non-null</emphasis> value for the <seealso cref="com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeConstraint.typeName()"/> attribute.
         /// An equals check used to prevent copying of the same value by returning {@code this}.
         /// </summary>
         /// <param name="value">A new value for typeName</param>
@@ -262,7 +265,7 @@ namespace com.draravan.jopt.config.types
         /// <returns>A copied immutable UKPostCodeConstraint instance</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[]{ (global::IKVM.Attributes.Modifiers)0 })]
-        internal static global::com.draravan.jopt.config.types.UKPostCodeConstraint copyOf(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCodeConstraint instance)
+        internal static global::com.draravan.jopt.config.types.UKPostCodeConstraint copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeConstraint instance)
         {
             // Instances already of this immutable type are returned unchanged instead of being
             // copied, because they cannot change.
@@ -444,7 +447,7 @@ namespace com.draravan.jopt.config.types
         [global::com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/databind/annotation/JsonDeserialize;" })]
         [global::com.fasterxml.jackson.annotation.JsonTypeInfoAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeInfo;", "use", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonTypeInfo+Id, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
         [global::com.fasterxml.jackson.annotation.JsonAutoDetectAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
-        internal sealed class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCodeConstraint
+        internal sealed class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeConstraint
         {
             internal global::java.util.List zoneCodesValue;
 

@@ -7,6 +7,9 @@ namespace com.draravan.jopt.config.types
 	[global::javax.annotation.CheckReturnValue]
 	public sealed class UKPostCodeQualification : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeQualification
 	{
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "UKPostCodeQualification";
+
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
 		private global::com.draravan.jopt.config.types.UKPostCode primaryCode;
 
@@ -62,7 +65,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		private UKPostCodeQualification(global::com.draravan.jopt.config.types.UKPostCode myCode)
 		{
 			// This constructor sets no optional value on the shim, so both optional attributes
@@ -80,7 +83,7 @@ namespace com.draravan.jopt.config.types
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/config/types/UKPostCode;Ljava/util/List<Lcom/draravan/jopt/config/types/UKPostCode;>;Ljava/lang/String;)V")]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[3])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0 })]
 		private UKPostCodeQualification(global::com.draravan.jopt.config.types.UKPostCode myCode, global::java.util.List myExtraCodes, string typeName)
 		{
 			// All three values are given here, so nothing is computed through the shim; it exists
@@ -96,7 +99,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		private UKPostCodeQualification(global::com.draravan.jopt.config.types.UKPostCodeQualification.Builder builder)
 		{
 			// The shim goes in before any field is read, so a base-class default that calls
@@ -126,7 +129,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0 })]
 		private bool equalTo(int synthetic, com.draravan.jopt.config.types.UKPostCodeQualification another)
 		{
 			// The caller must pass a non-null argument. primaryCode, extraCodes and typeNameValue
@@ -151,7 +154,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		public global::com.draravan.jopt.config.types.UKPostCodeQualification withMyCode(global::com.draravan.jopt.config.types.UKPostCode value)
 		{
 			// This is a reference check only. An equal but distinct code still builds a new
@@ -166,7 +169,7 @@ namespace com.draravan.jopt.config.types
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/UKPostCode;>;)Lcom/draravan/jopt/config/types/UKPostCodeQualification;")]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		public global::com.draravan.jopt.config.types.UKPostCodeQualification withMyExtraCodes(global::java.util.List value)
 		{
 			// As with withMyCode, only the same list instance returns this; the list is stored as
@@ -180,7 +183,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		public global::com.draravan.jopt.config.types.UKPostCodeQualification withTypeName(string value)
 		{
 			// The null check comes first here, unlike the other withers, because the equality test
@@ -194,7 +197,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		[global::IKVM.Attributes.RuntimeVisibleTypeAnnotations(new byte[]
 		{
 			0,
@@ -249,7 +252,7 @@ namespace com.draravan.jopt.config.types
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Obsolete]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		[global::java.lang.Deprecated]
 		[global::com.fasterxml.jackson.annotation.JsonCreator(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonCreator;", "mode", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonCreator+Mode, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "DELEGATING" } })]
 		internal static global::com.draravan.jopt.config.types.UKPostCodeQualification fromJson(global::com.draravan.jopt.config.types.UKPostCodeQualification.Json json)
@@ -275,7 +278,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		public static global::com.draravan.jopt.config.types.UKPostCodeQualification of(global::com.draravan.jopt.config.types.UKPostCode myCode)
 		{
 			// Only myCode is given; both optional attributes take the base-class defaults through
@@ -284,7 +287,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 		internal static global::com.draravan.jopt.config.types.UKPostCodeQualification copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeQualification instance)
 		{
 			// An existing instance is returned as is, because it is immutable. Any other subtype
@@ -380,7 +383,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0 })]
 			private static void checkNotIsSet(bool isSet, string name)
 			{
 				// The builder is strict: giving any attribute a second time throws, and the first
@@ -420,7 +423,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "myCode" })]
 			public global::com.draravan.jopt.config.types.UKPostCodeQualification.Builder myCode(global::com.draravan.jopt.config.types.UKPostCode myCode)
 			{
@@ -443,7 +446,7 @@ namespace com.draravan.jopt.config.types
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/UKPostCode;>;)Lcom/draravan/jopt/config/types/UKPostCodeQualification$Builder;")]
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "myExtraCodes" })]
 			public UKPostCodeQualification.Builder myExtraCodes(global::java.util.List myExtraCodes)
 			{
@@ -464,7 +467,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typeName" })]
 			public global::com.draravan.jopt.config.types.UKPostCodeQualification.Builder typeName(string typeName)
 			{
@@ -621,7 +624,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/UKPostCode;>;)V")]
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			internal void myExtraCodes(global::java.util.List myExtraCodes)
 			{
 				// Setting a value directly marks it done, so no base default is requested for it
@@ -652,7 +655,7 @@ namespace com.draravan.jopt.config.types
 				return typeNameValue;
 			}
 
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			internal void typeName(string typeName)
 			{
 				typeNameValue = typeName;
@@ -716,7 +719,7 @@ namespace com.draravan.jopt.config.types
 			{
 			}
 
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "myCode" })]
 			public void setMyCode(global::com.draravan.jopt.config.types.UKPostCode myCode)
 			{
@@ -724,7 +727,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/UKPostCode;>;)V")]
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "myExtraCodes" })]
 			public void setMyExtraCodes(global::java.util.List myExtraCodes)
 			{
@@ -734,7 +737,7 @@ namespace com.draravan.jopt.config.types
 				myExtraCodesIsSet = ((object)myExtraCodes != null) ? true : false;
 			}
 
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typeName" })]
 			public void setTypeName(string typeName)
 			{
@@ -775,10 +778,10 @@ namespace com.draravan.jopt.config.types
 			global::com.draravan.jopt.config.types.UKPostCodeQualification build();
 
 			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/UKPostCode;>;)Lcom/draravan/jopt/config/types/UKPostCodeQualification$BuildFinal;")]
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			com.draravan.jopt.config.types.UKPostCodeQualification.BuildFinal myExtraCodes(global::java.util.List myExtraCodes);
 
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			com.draravan.jopt.config.types.UKPostCodeQualification.BuildFinal typeName(string typeName);
 		}
 
@@ -788,7 +791,7 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile(null)]
 		public interface MyCodeBuildStage
 		{
-			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+			[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0 })]
 			com.draravan.jopt.config.types.UKPostCodeQualification.BuildFinal myCode(global::com.draravan.jopt.config.types.UKPostCode myCode);
 		}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.config.types
 {

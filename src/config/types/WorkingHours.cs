@@ -16,6 +16,30 @@ namespace com.draravan.jopt.config.types
 	[ParametersAreNonnullByDefault]
 	public sealed partial class WorkingHours : AbstractOptimizationConfig.AbstractWorkingHours
 	{
+		// Fields (declared nowhere else).
+		private volatile WorkingHours.InitShim initShim;
+		private global::java.time.Instant beginValue;
+		private global::java.time.Instant endValue;
+		private global::java.time.ZoneId zoneIdValue;
+		private global::java.time.Duration maxTimeValue;
+		private global::javax.measure.Quantity maxDistanceValue;
+		private global::com.draravan.jopt.config.types.StayOutCycleDefinition stayOutCycleDefinitionValue;
+		private global::com.draravan.jopt.config.types.StartReductionTimeDefinition startReductionTimeDefinitionValue;
+		private global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition startReductionTimePillarDefinitionValue;
+		private global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition startReductionTimeIncludeDefinitionValue;
+		private global::java.time.Duration localFlexTimeValue;
+		private global::java.time.Duration localPostFlexTimeValue;
+		private bool localPostFlexTimeOnlyOnOvertimeValue;
+		private global::java.time.Duration maxLocalPillarAfterHoursTimeValue;
+		private global::java.util.List nodeColorCapacitiesValue;
+		private global::java.util.List workingHoursConstraintsValue;
+		private global::java.util.List multiWorkingHoursConstraintsValue;
+		private global::java.util.List qualificationsValue;
+		private bool isAvailableForStayValue;
+		private bool isClosedRouteValue;
+		private global::java.time.Duration routeStartTimeHookValue;
+		private global::com.google.common.collect.ImmutableList hookElementConnectionsValue;
+
 		/// <summary>
 		/// Serialized under "begin". Never null: every construction path either rejects null or
 		/// copies from a source that already rejected it.
@@ -33,7 +57,7 @@ namespace com.draravan.jopt.config.types
 		}
 		
 		[JsonProperty("hookElementConnections")]
-		public ImmutableList hookElementConnections()
+		public override ImmutableList hookElementConnections()
 		{
 			return hookElementConnectionsValue;
 		}
@@ -959,6 +983,10 @@ namespace com.draravan.jopt.config.types
 
 		public sealed partial class Builder : java.lang.Object, WorkingHours.BeginBuildStage, WorkingHours.EndBuildStage, WorkingHours.ZoneIdBuildStage, WorkingHours.BuildFinal
 		{
+			// Fields (declared nowhere else).
+			internal long initBits;
+			internal long optBits;
+
 			internal Builder(WorkingHours.Builder unused)
 				: this()
 			{
@@ -2044,6 +2072,15 @@ namespace com.draravan.jopt.config.types
 		
 		internal sealed partial class InitShim : java.lang.Object
 		{
+			// Fields (declared nowhere else).
+			internal WorkingHours outer;
+			internal byte isAvailableForStayBuildStage;
+			internal bool isAvailableForStayValue;
+			internal byte isClosedRouteBuildStage;
+			internal bool isClosedRouteValue;
+			internal byte localPostFlexTimeOnlyOnOvertimeBuildStage;
+			internal bool localPostFlexTimeOnlyOnOvertimeValue;
+
 			internal InitShim(WorkingHours outer, WorkingHours.InitShim unused)
 				: this(outer)
 			{
@@ -2155,6 +2192,40 @@ namespace com.draravan.jopt.config.types
 		[Obsolete, JsonDeserialize, JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.NONE)]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractWorkingHours
 		{
+			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableList hookElementConnectionsValue;
+			internal global::java.util.Optional localFlexTimeValue;
+			internal bool localFlexTimeIsSet;
+			internal global::java.util.Optional localPostFlexTimeValue;
+			internal bool localPostFlexTimeIsSet;
+			internal global::java.util.Optional maxDistanceValue;
+			internal bool maxDistanceIsSet;
+			internal global::java.util.Optional maxLocalPillarAfterHoursTimeValue;
+			internal bool maxLocalPillarAfterHoursTimeIsSet;
+			internal global::java.util.Optional maxTimeValue;
+			internal bool maxTimeIsSet;
+			internal global::java.util.Optional multiWorkingHoursConstraintsValue;
+			internal bool multiWorkingHoursConstraintsIsSet;
+			internal global::java.util.Optional nodeColorCapacitiesValue;
+			internal bool nodeColorCapacitiesIsSet;
+			internal global::java.util.Optional qualificationsValue;
+			internal bool qualificationsIsSet;
+			internal global::java.util.Optional routeStartTimeHookValue;
+			internal bool routeStartTimeHookIsSet;
+			internal global::java.util.Optional startReductionTimeDefinitionValue;
+			internal bool startReductionTimeDefinitionIsSet;
+			internal global::java.util.Optional startReductionTimeIncludeDefinitionValue;
+			internal bool startReductionTimeIncludeDefinitionIsSet;
+			internal global::java.util.Optional startReductionTimePillarDefinitionValue;
+			internal bool startReductionTimePillarDefinitionIsSet;
+			internal global::java.util.Optional stayOutCycleDefinitionValue;
+			internal bool stayOutCycleDefinitionIsSet;
+			internal global::java.util.Optional workingHoursConstraintsValue;
+			internal bool workingHoursConstraintsIsSet;
+			internal bool isAvailableForStayIsSet;
+			internal bool isClosedRouteIsSet;
+			internal bool localPostFlexTimeOnlyOnOvertimeIsSet;
+
 			internal Json()
 			{
 				// Starts every optional as empty and the connection list as empty. A field absent

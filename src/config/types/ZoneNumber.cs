@@ -2,14 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using com.google.common.@base;
-using AbstractOptimizationConfig = com.draravan.jopt.config.AbstractOptimizationConfig;
+using AbstractOptimizationConfig = com.draravan.jopt.config.types.AbstractOptimizationConfig;
 using ArrayList = java.util.ArrayList;
 using List = java.util.List;
 using Objects = java.util.Objects;
 
 namespace com.draravan.jopt.config.types {
 [IKVM.Attributes.SourceFile((string)null)] [IKVM.Attributes.ConstantPool(new object[]{(byte)117, "Ljavax/annotation/Nullable;"})] [javax.annotation.ParametersAreNonnullByDefault(new object[]{(byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;"})] [javax.annotation.CheckReturnValue(new object[]{(byte)64, "Ljavax/annotation/CheckReturnValue;"})]
-    public sealed class ZoneNumber : com.draravan.jopt.config.AbstractOptimizationConfig.AbstractZoneNumber
+    public sealed class ZoneNumber : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractZoneNumber
     {
         [IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)] private int zoneNumberValue;
         [IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)] private string typeNameValue;
@@ -336,7 +336,7 @@ namespace com.draravan.jopt.config.types {
         [com.fasterxml.jackson.databind.annotation.JsonDeserialize(new object[]{(byte)64, "Lcom/fasterxml/jackson/databind/annotation/JsonDeserialize;"})]
         [com.fasterxml.jackson.annotation.JsonAutoDetect(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[]{(byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect$Visibility;", "NONE"}})]
         [com.fasterxml.jackson.annotation.JsonTypeInfo(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeInfo;", "use", new object[]{(byte)101, "Lcom/fasterxml/jackson/annotation/JsonTypeInfo$Id;", "NONE"}})]
-        internal sealed class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractZoneNumber
+        internal sealed class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractZoneNumber
         {
             // Each value is paired with an IsSet flag, so fromJson can tell an absent property
             // apart from an explicit zero.

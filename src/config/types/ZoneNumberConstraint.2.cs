@@ -10,11 +10,14 @@ namespace com.draravan.jopt.config.types
 	[ConstantPool(new object[] { (byte)138, "Ljavax/annotation/Nullable;" })]
 	public sealed class ZoneNumberConstraint : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractZoneNumberConstraint
 	{
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "ZoneNumberConstraint";
+
 		private readonly global::com.google.common.collect.ImmutableList zoneCodesValue;
 		private readonly string typeNameValue;
 		[Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ZoneNumber;>;")]
 		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "zoneCodes" })]
-		public global::com.google.common.collect.ImmutableList zoneCodes() => zoneCodesValue;
+		public override global::com.google.common.collect.ImmutableList zoneCodes() => zoneCodesValue;
 
 		[Modifiers(Modifiers.Synthetic)]
 		internal ZoneNumberConstraint(global::com.draravan.jopt.config.types.ZoneNumberConstraint.Builder builder, global::com.draravan.jopt.config.types.ZoneNumberConstraint unused)

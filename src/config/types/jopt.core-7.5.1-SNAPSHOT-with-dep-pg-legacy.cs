@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using IKVM.Attributes;
 using com.draravan.jopt.member.unit.color;
-using com.draravan.jopt.time;
 namespace com.draravan.jopt.config.types
 {
 	[SourceFile(null)]

@@ -7,6 +7,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 
 

@@ -372,6 +372,20 @@ namespace com.draravan.jopt.revision.algorithm {
             op.setProbabilityScore(1);
         }
         
+        /// <summary>
+        /// Empty hook a subclass's static constructor calls, so this class's statics are set up
+        /// first.
+        /// </summary>
+        public static void DoNothing() {
+        }
+        
+        /// <summary>
+        /// True when every operator is a ProbabilisticOperator using the given assessor instance.
+        /// </summary>
+        public static bool allMatchAssessor(List operators, IEntityCostAssessor ca) {
+            return ((Collection)(operators)).stream().map(new AbstractOptimizationAlgorithm.OperatorCastFunction(ClassLiteral<ProbabilisticOperator>.Value)).allMatch(new AbstractOptimizationAlgorithm.SameAssessorPredicate(ca));
+        }
+        
         private static bool isSameAssessor(IEntityCostAssessor assessor, ProbabilisticOperator op) {
             if ((op.getAssessor() == assessor)) {
                 return true;
@@ -539,7 +553,7 @@ namespace com.draravan.jopt.revision.algorithm {
             if ((getOperatorSelector() != null)) {
                 List copieOperatorList = getOperatorSelector().getCopiedOperatorList();
                 ((Collection)(getOperatorPicker().FilterByEntity(getAssessor(), baseEntity, copieOperatorList))).stream().forEach(new AbstractOptimizationAlgorithm.ZeroProbabilityConsumer());
-                ((Collection)(getOperatorPicker().b(getAssessor(), baseEntity, copieOperatorList))).stream().forEach(new AbstractOptimizationAlgorithm.FullProbabilityConsumer());
+                ((Collection)(getOperatorPicker().SelectByEntity(getAssessor(), baseEntity, copieOperatorList))).stream().forEach(new AbstractOptimizationAlgorithm.FullProbabilityConsumer());
                 getOperatorSelector().update();
             }
         }
@@ -602,7 +616,7 @@ namespace com.draravan.jopt.revision.algorithm {
         public virtual void addMissingOperators(List elements) {
             if ((getOperatorSelector() != null)) {
                 List copieOperatorList = getOperatorSelector().getCopiedOperatorList();
-                ((Collection)(getOperatorPicker().b(getAssessor(), elements, copieOperatorList))).stream().forEach(new AbstractOptimizationAlgorithm.FullProbabilityOnAddConsumer());
+                ((Collection)(getOperatorPicker().SelectByElements(getAssessor(), elements, copieOperatorList))).stream().forEach(new AbstractOptimizationAlgorithm.FullProbabilityOnAddConsumer());
                 getOperatorSelector().update();
             }
         }

@@ -32,7 +32,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 			double val = this.propertyProvider.getPropertyProviderHelper().getjOptWeightUselessUnloadAll();
 			// Flat weight times node importance times the importance weight. The amount does not
 			// depend on how much load there was.
-			double cost = (double)(val * (double)((com.draravan.jopt.member.unit.IOptimizationElement)node).getImportance() * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance());
+			double cost = (double)(val * (double)node.getImportance() * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance());
 			return this.costAdjuster.getAdjustedCost(route, cost, 3);
 		}
 		private double GetOverloadCost(com.draravan.jopt.member.unit.node.INode node, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, double curDeltaResourceOverload)
@@ -41,13 +41,13 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 			// 2.5 with capacity weight 4 and importance 3 gives 30 × the importance weight before
 			// adjustment.
 			double weighted = global::System.Math.Abs(curDeltaResourceOverload) * this.propertyProvider.getPropertyProviderHelper().getjOptWeightCapacity();
-			double cost = (double)(weighted * (double)((com.draravan.jopt.member.unit.IOptimizationElement)node).getImportance() * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance());
+			double cost = (double)(weighted * (double)node.getImportance() * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance());
 			return this.costAdjuster.getAdjustedCost(route, cost, 3);
 		}
 		private double GetUnderloadCost(com.draravan.jopt.member.unit.node.INode node, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, double curDeltaResourceUnderload)
 		{
 			double weighted = global::System.Math.Abs(curDeltaResourceUnderload) * this.propertyProvider.getPropertyProviderHelper().getjOptWeightCapacity();
-			double cost = (double)(weighted * (double)((com.draravan.jopt.member.unit.IOptimizationElement)node).getImportance() * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance());
+			double cost = (double)(weighted * (double)node.getImportance() * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance());
 			return this.costAdjuster.getAdjustedCost(route, cost, 3);
 		}
 		private void SetPropertyProvider(com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider propertyProvider)

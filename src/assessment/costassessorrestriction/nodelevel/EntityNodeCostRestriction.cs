@@ -365,7 +365,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 			double flexCost = 0.0;
 			ArrayList violations = new ArrayList();
 			// Cluster bookkeeping must see the node before the costs are computed here.
-			route.getRouteClusterController().a(node, holder, propertyProvider);
+			route.getRouteClusterController().AddNode(node, holder, propertyProvider);
 			bool jointVisit = false;
 			// A joint visit within the radius skips the route-stop overrun charge at the end of
 			// this method.

@@ -7,7 +7,6 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 	using EntityRestrictionResult = com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult;
 	using IPropertyProvider = com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider;
 	using PropertyCatalog = com.draravan.jopt.framework.inputplausibility.properties.PropertyCatalog;
-	using Log = com.draravan.jopt.framework.logger.Log;
 	using ILogicEntityRoute = com.draravan.jopt.member.bucket.route.ILogicEntityRoute;
 	using IJoinedDetailController = com.draravan.jopt.member.bucket.shared.IJoinedDetailController;
 	using IResource = com.draravan.jopt.member.unit.resource.IResource;
@@ -87,7 +86,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 				violatedCapacity = java.lang.Math.abs(violationValueRouteCapacityViolation) * propertyProvider.getPropertyProviderHelper().getjOptWeightCapacity();
 				// Uses the adjuster created in the constructor, not the assessor passed in as a
 				// parameter.
-				violatedCapacity = this.ca.getAdjustedCost(route, violatedCapacity, com.draravan.jopt.assessment.costadjustment.ApplyTo.ROUTECOSTCAP);
+				violatedCapacity = this.ca.getAdjustedCost(route, violatedCapacity, EntityCostAdjuster.CAPACITY_UNLOADALL_VIO);
 
 				route.getRouteCostAndViolationController().setCostCapacity(route.getRouteCostAndViolationController().getCostCapacity() + violatedCapacity);
 			}

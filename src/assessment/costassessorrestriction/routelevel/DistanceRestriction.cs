@@ -2,13 +2,11 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 {
 	using EntityCostAdjuster = com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster;
 	using ICostAdjuster = com.draravan.jopt.assessment.costadjustment.ICostAdjuster;
-	using ApplyTo = com.draravan.jopt.assessment.costadjustment.ApplyTo;
 	using IEntityCostAssessor = com.draravan.jopt.assessment.costassessor.IEntityCostAssessor;
 	using IEntityRestrictionResult = com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult;
 	using EntityRestrictionResult = com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult;
 	using IPropertyProvider = com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider;
 	using PropertyCatalog = com.draravan.jopt.framework.inputplausibility.properties.PropertyCatalog;
-	using Log = com.draravan.jopt.framework.logger.Log;
 	using IViolation = com.draravan.jopt.member.unit.violation.IViolation;
 	using ViolationFactory = com.draravan.jopt.member.unit.violation.ViolationFactory;
 	using ILogicEntityRoute = com.draravan.jopt.member.bucket.route.ILogicEntityRoute;
@@ -74,7 +72,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 				routeDistanceMaxDistanceViolation = getMaxDistanceViolationCosts(route);
 				// The penalty and the base distance cost are each adjusted on their own, both
 				// under the distance category.
-				routeDistanceMaxDistanceViolation = this.ca.getAdjustedCost(route, routeDistanceMaxDistanceViolation, com.draravan.jopt.assessment.costadjustment.ApplyTo.ROUTECOSTDISTANCE);
+				routeDistanceMaxDistanceViolation = this.ca.getAdjustedCost(route, routeDistanceMaxDistanceViolation, EntityCostAdjuster.DISTANCE_UNIT_METER);
 
 				if (violationCount > 0)
 				{
@@ -86,7 +84,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 				}
 			}
 
-			routeDistanceCosts = this.ca.getAdjustedCost(route, routeDistanceCosts, com.draravan.jopt.assessment.costadjustment.ApplyTo.ROUTECOSTDISTANCE);
+			routeDistanceCosts = this.ca.getAdjustedCost(route, routeDistanceCosts, EntityCostAdjuster.DISTANCE_UNIT_METER);
 
 			EntityRestrictionResult res = new EntityRestrictionResult();
 			res.addViolation(violation);

@@ -7,7 +7,6 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 	using EntityRestrictionResult = com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult;
 	using IPropertyProvider = com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider;
 	using PropertyCatalog = com.draravan.jopt.framework.inputplausibility.properties.PropertyCatalog;
-	using Log = com.draravan.jopt.framework.logger.Log;
 	using ILogicEntityRoute = com.draravan.jopt.member.bucket.route.ILogicEntityRoute;
 	using IBasicResource = com.draravan.jopt.member.unit.resource.IBasicResource;
 

@@ -1,15 +1,12 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using com.draravan.jopt.algorithm.optimizationsize;
 using com.draravan.jopt.assessment.costadjustment;
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.assessment.costassessorrestriction.restrictionresult;
 using com.draravan.jopt.framework.inputplausibility.properties;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.bucket.route.controller.detail;
-using com.draravan.jopt.member.bucket.route.controller.validity;
-using com.draravan.jopt.member.bucket.route.meta;
 using com.draravan.jopt.member.bucket.shared;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.hours;
@@ -210,9 +207,8 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 			route.getRouteCostAndViolationController().setCostRouteTime(route.getRouteCostAndViolationController().getCostRouteTime() + timeCost + utilizationCost + unusedTimeCost);
 			if (!withinMaxTime)
 			{
-				// This adds the already accumulated max-route-time cost plus the new overtime to
-				// the total cost before that field is increased.
-				route.getRouteCostAndViolationController().addCost(route.getRouteCostAndViolationController().getCostMaxRouteTime() + overtimeCost);
+				// The overtime is added to the total cost and to the max-route-time cost.
+				route.getRouteCostAndViolationController().addCost(overtimeCost);
 				route.getRouteCostAndViolationController().setCostMaxRouteTime(route.getRouteCostAndViolationController().getCostMaxRouteTime() + overtimeCost);
 			}
 			this.lastResult = result;

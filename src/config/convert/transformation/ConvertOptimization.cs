@@ -2915,9 +2915,8 @@ namespace com.draravan.jopt.config.convert.transformation
         }
 
         /// <summary>
-        /// Always exported as soft. The type stays null when the subtype is unknown or no penalty
-        /// value is found. Such null results are later dropped by NonNullConstraintPredicate only
-        /// if Constraint.of returns null.
+        /// Always exported as soft. When the subtype is unknown or no penalty value is found the
+        /// result is null, and NonNullConstraintPredicate drops it.
         /// </summary>
         public static com.draravan.jopt.config.types.Constraint toWorkingHoursMultiConstraint(com.draravan.jopt.member.unit.condition.workinghour.MirrorSync.IWorkingHoursPenalty constraint)
         {
@@ -2950,7 +2949,9 @@ namespace com.draravan.jopt.config.convert.transformation
 
             bool flag = false;
 
-            return com.draravan.jopt.config.types.Constraint.of(flag, constL);
+            // Constraint.of rejects a null type, so an unknown subtype or a missing penalty value
+            // gives null here, which the caller's NonNullConstraintPredicate drops.
+            return constL == null ? null : com.draravan.jopt.config.types.Constraint.of(flag, constL);
         }
 
         static ConvertOptimization()

@@ -7,7 +7,6 @@ using com.draravan.jopt.config.json.framework;
 using com.draravan.jopt.config.json.types;
 using com.draravan.jopt.config.types;
 using com.draravan.jopt.config.types.ext;
-using java = global::java;
 
 namespace com.draravan.jopt.config.json.convert
 {

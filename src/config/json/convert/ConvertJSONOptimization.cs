@@ -9,7 +9,6 @@ using com.draravan.jopt.config.json.framework;
 using com.draravan.jopt.config.json.types;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.outcomewrapper;
-using java = global::java;
 
 namespace com.draravan.jopt.config.json.convert
 {

@@ -6,7 +6,7 @@ namespace com.draravan.jopt.config.json.io
 	/// <summary>
 	/// Wraps the JSON config I/O in compressed storage; the format itself is unchanged.
 	/// </summary>
-	public class BZip2JsonCloudOptimizationIO : CompressedOptimizationIO<IJSONOptimization>
+	public class BZip2JsonCloudOptimizationIO : CompressedOptimizationIO
 	{
 		public BZip2JsonCloudOptimizationIO() : 
 				base(new JsonCloudOptimizationIO())

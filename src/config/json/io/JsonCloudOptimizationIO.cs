@@ -8,10 +8,10 @@ namespace com.draravan.jopt.config.json.io
 	/// <summary>
 	/// Reads and writes optimizations as JSONConfig through the JSON config extension.
 	/// </summary>
-	public class JsonCloudOptimizationIO : ConfigOptimizationIO<IJSONOptimization, JSONConfig>
+	public class JsonCloudOptimizationIO : ConfigOptimizationIO
 	{
 		public JsonCloudOptimizationIO() : 
-				base(new JSONConfigExtension(), typeof(JSONConfig))
+				base(new JSONConfigExtension(), global::ikvm.@internal.ClassLiteral<JSONConfig>.Value)
 		{
 		}
 	}

@@ -1,14 +1,17 @@
 namespace com.draravan.jopt.config.json.types
 {
 	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
+	using JsonDeserializeAttribute = com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute;
 	using JsonSerialize = com.fasterxml.jackson.databind.annotation.JsonSerialize;
+	using JsonSerializeAttribute = com.fasterxml.jackson.databind.annotation.JsonSerializeAttribute;
 	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
-	using Schema = io.swagger.v3.oas.annotations.media.Schema;
+	using JsonIgnorePropertiesAttribute = com.fasterxml.jackson.annotation.JsonIgnorePropertiesAttribute;
+	using Schema = global::io.swagger.v3.oas.annotations.media.Schema;
 
 	/// <summary>
 	/// Job creator setting.
 	/// </summary>
-	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(CreatorSetting)), JsonSerialize(@as : typeof(CreatorSetting))] public abstract class AbstractCreatorSetting : object
+	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(CreatorSetting)), JsonSerialize(@as : typeof(CreatorSetting))] public abstract class AbstractCreatorSetting : global::java.lang.Object
 	{
 
 	  /// <summary>

@@ -1,17 +1,21 @@
 namespace com.draravan.jopt.config.json.types
 {
 	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
+	using JsonDeserializeAttribute = com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute;
 	using JsonSerialize = com.fasterxml.jackson.databind.annotation.JsonSerialize;
+	using JsonSerializeAttribute = com.fasterxml.jackson.databind.annotation.JsonSerializeAttribute;
 	using IOptimizationConfig = com.draravan.jopt.config.types.IOptimizationConfig;
 	using ICheckConfigExtension = com.draravan.jopt.config.types.ext.ICheckConfigExtension;
 	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
+	using JsonIgnorePropertiesAttribute = com.fasterxml.jackson.annotation.JsonIgnorePropertiesAttribute;
 	using JsonFormat = com.fasterxml.jackson.annotation.JsonFormat;
-	using Schema = io.swagger.v3.oas.annotations.media.Schema;
+	using JsonFormatAttribute = com.fasterxml.jackson.annotation.JsonFormatAttribute;
+	using Schema = global::io.swagger.v3.oas.annotations.media.Schema;
 
 	/// <summary>
 	/// This is the parent config bean. All config beans must be derivates of this.
 	/// </summary>
-	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(JSONConfig)), JsonSerialize(@as : typeof(JSONConfig))] public abstract class AbstractJSONConfig : object, ICheckConfigExtension
+	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(JSONConfig)), JsonSerialize(@as : typeof(JSONConfig))] public abstract class AbstractJSONConfig : global::java.lang.Object, ICheckConfigExtension
 	{
 
 	  /// <summary>

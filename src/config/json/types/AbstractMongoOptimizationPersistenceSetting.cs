@@ -1,16 +1,19 @@
 namespace com.draravan.jopt.config.json.types
 {
 	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
+	using JsonDeserializeAttribute = com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute;
 	using JsonSerialize = com.fasterxml.jackson.databind.annotation.JsonSerialize;
-	using MongoService = com.draravan.jopt.persistence.mongo.service.MongoService;
+	using JsonSerializeAttribute = com.fasterxml.jackson.databind.annotation.JsonSerializeAttribute;
 	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
+	using JsonIgnorePropertiesAttribute = com.fasterxml.jackson.annotation.JsonIgnorePropertiesAttribute;
 	using JsonFormat = com.fasterxml.jackson.annotation.JsonFormat;
-	using Schema = io.swagger.v3.oas.annotations.media.Schema;
+	using JsonFormatAttribute = com.fasterxml.jackson.annotation.JsonFormatAttribute;
+	using Schema = global::io.swagger.v3.oas.annotations.media.Schema;
 
 	/// <summary>
 	/// Mongo database.
 	/// </summary>
-	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(MongoOptimizationPersistenceSetting)), JsonSerialize(@as : typeof(MongoOptimizationPersistenceSetting))] public abstract class AbstractMongoOptimizationPersistenceSetting : object
+	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(MongoOptimizationPersistenceSetting)), JsonSerialize(@as : typeof(MongoOptimizationPersistenceSetting))] public abstract class AbstractMongoOptimizationPersistenceSetting : global::java.lang.Object
 	{
 
 	  /// <summary>

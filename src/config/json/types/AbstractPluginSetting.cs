@@ -3,18 +3,22 @@ using System;
 namespace com.draravan.jopt.config.json.types
 {
 	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
+	using JsonDeserializeAttribute = com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute;
 	using JsonSerialize = com.fasterxml.jackson.databind.annotation.JsonSerialize;
+	using JsonSerializeAttribute = com.fasterxml.jackson.databind.annotation.JsonSerializeAttribute;
 	using ConfigConditions = com.draravan.jopt.config.types.ConfigConditions;
 	using ObjectMapper = com.fasterxml.jackson.databind.ObjectMapper;
 	using JacksonException = com.fasterxml.jackson.core.JacksonException;
 	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
+	using JsonIgnorePropertiesAttribute = com.fasterxml.jackson.annotation.JsonIgnorePropertiesAttribute;
 	using JsonIgnore = com.fasterxml.jackson.annotation.JsonIgnore;
-	using Schema = io.swagger.v3.oas.annotations.media.Schema;
+	using JsonIgnoreAttribute = com.fasterxml.jackson.annotation.JsonIgnoreAttribute;
+	using Schema = global::io.swagger.v3.oas.annotations.media.Schema;
 
 	/// <summary>
 	/// Plugin setting.
 	/// </summary>
-	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(PluginSetting)), JsonSerialize(@as : typeof(PluginSetting))] public abstract class AbstractPluginSetting : object
+	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(PluginSetting)), JsonSerialize(@as : typeof(PluginSetting))] public abstract class AbstractPluginSetting : global::java.lang.Object
 	{
 
 	  /// <summary>

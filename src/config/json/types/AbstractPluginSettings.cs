@@ -1,16 +1,17 @@
 namespace com.draravan.jopt.config.json.types
 {
 	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
+	using JsonDeserializeAttribute = com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute;
 	using JsonSerialize = com.fasterxml.jackson.databind.annotation.JsonSerialize;
-	using DataConversion = com.draravan.jopt.common.util.DataConversion;
-	using Plugin = com.draravan.jopt.plugin.Plugin;
+	using JsonSerializeAttribute = com.fasterxml.jackson.databind.annotation.JsonSerializeAttribute;
 	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
-	using Schema = io.swagger.v3.oas.annotations.media.Schema;
+	using JsonIgnorePropertiesAttribute = com.fasterxml.jackson.annotation.JsonIgnorePropertiesAttribute;
+	using Schema = global::io.swagger.v3.oas.annotations.media.Schema;
 
 	/// <summary>
 	/// Plugin settings.
 	/// </summary>
-	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(PluginSettings)), JsonSerialize(@as : typeof(PluginSettings))] public abstract class AbstractPluginSettings : object
+	[JsonIgnoreProperties(ignoreUnknown : true), JsonDeserialize(@as : typeof(PluginSettings)), JsonSerialize(@as : typeof(PluginSettings))] public abstract class AbstractPluginSettings : global::java.lang.Object
 	{
 
 	  /// <summary>

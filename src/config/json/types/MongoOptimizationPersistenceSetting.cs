@@ -34,7 +34,7 @@ namespace com.draravan.jopt.config.json.types
         (byte)64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;", 
         "ignoreUnknown", true
     })]
-public sealed class MongoOptimizationPersistenceSetting : AbstractJSONConfig.AbstractMongoOptimizationPersistenceSetting
+public sealed class MongoOptimizationPersistenceSetting : global::com.draravan.jopt.config.json.types.AbstractMongoOptimizationPersistenceSetting
 {
 [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
 private bool enablePersistenceValue;
@@ -378,7 +378,7 @@ return result.build();
 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 [global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] {
     0})]
-internal static MongoOptimizationPersistenceSetting copyOf(AbstractJSONConfig.AbstractMongoOptimizationPersistenceSetting instance)
+internal static MongoOptimizationPersistenceSetting copyOf(global::com.draravan.jopt.config.json.types.AbstractMongoOptimizationPersistenceSetting instance)
 {
 // An instance of this class is returned as it is, with no copy, because it is already immutable.
 if ((object)instance is MongoOptimizationPersistenceSetting) {
@@ -944,7 +944,7 @@ return java.lang.String.instancehelper_concat("Cannot build MongoOptimizationPer
             "NONE"
         }
     })]
-internal sealed class Json : AbstractJSONConfig.AbstractMongoOptimizationPersistenceSetting
+internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractMongoOptimizationPersistenceSetting
 {
 internal bool enablePersistenceValue;
 // A separate flag, because false is both a valid value and the default of a bool field.

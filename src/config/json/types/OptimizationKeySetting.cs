@@ -24,7 +24,7 @@ namespace com.draravan.jopt.config.json.types {
             "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;",
             "ignoreUnknown",
             true})]
-    public sealed class OptimizationKeySetting : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractOptimizationKeySetting {
+    public sealed class OptimizationKeySetting : global::com.draravan.jopt.config.json.types.AbstractOptimizationKeySetting {
         
         // Never reassigned after construction, so instances are safe to share and reuse.
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Private)]
@@ -180,7 +180,7 @@ namespace com.draravan.jopt.config.json.types {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] {
                 global::IKVM.Attributes.Modifiers.None})]
-        internal static OptimizationKeySetting copyOf(global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractOptimizationKeySetting instance) {
+        internal static OptimizationKeySetting copyOf(global::com.draravan.jopt.config.json.types.AbstractOptimizationKeySetting instance) {
             if ((instance is com.draravan.jopt.config.json.types.OptimizationKeySetting)) {
                 return ((OptimizationKeySetting)(instance));
             }
@@ -324,7 +324,7 @@ namespace com.draravan.jopt.config.json.types {
                         "1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyTok" +
                         "en=null;",
                         "NONE"}})]
-        internal sealed class Json : AbstractJSONConfig.AbstractOptimizationKeySetting {
+        internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractOptimizationKeySetting {
             
             // Stays null when the property is absent from the JSON input.
             [global::javax.annotation.NullableAttribute(new object[] {

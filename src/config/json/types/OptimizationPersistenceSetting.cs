@@ -22,7 +22,7 @@ namespace com.draravan.jopt.config.json.types {
             "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;",
             "ignoreUnknown",
             true})]
-    public sealed class OptimizationPersistenceSetting : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractOptimizationPersistenceSetting {
+    public sealed class OptimizationPersistenceSetting : global::com.draravan.jopt.config.json.types.AbstractOptimizationPersistenceSetting {
         
         // Null means no mongo settings. The accessor exposes this as an empty Optional.
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Private)]
@@ -217,7 +217,7 @@ namespace com.draravan.jopt.config.json.types {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] {
                 global::IKVM.Attributes.Modifiers.None})]
-        internal static OptimizationPersistenceSetting copyOf(global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractOptimizationPersistenceSetting instance) {
+        internal static OptimizationPersistenceSetting copyOf(global::com.draravan.jopt.config.json.types.AbstractOptimizationPersistenceSetting instance) {
             if ((instance is com.draravan.jopt.config.json.types.OptimizationPersistenceSetting)) {
                 return ((OptimizationPersistenceSetting)(instance));
             }
@@ -344,7 +344,7 @@ namespace com.draravan.jopt.config.json.types {
                         "1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyTok" +
                         "en=null;",
                         "NONE"}})]
-        internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractOptimizationPersistenceSetting {
+        internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractOptimizationPersistenceSetting {
             
             // Starts as empty, so an absent property still holds a usable Optional.
             [global::IKVM.Attributes.SignatureAttribute("Ljava/util/Optional<Lcom/draravan/jopt/config/json/types/MongoOptimizationPersistenceSetting" +

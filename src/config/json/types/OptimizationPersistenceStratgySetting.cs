@@ -5,7 +5,7 @@ namespace com.draravan.jopt.config.json.types
 	[global::javax.annotation.ParametersAreNonnullByDefault]
 	[global::javax.annotation.CheckReturnValue]
 	[global::com.fasterxml.jackson.annotation.JsonIgnoreProperties(ignoreUnknown = true)]
-	public sealed class OptimizationPersistenceStratgySetting : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractOptimizationPersistenceStratgySetting
+	public sealed class OptimizationPersistenceStratgySetting : global::com.draravan.jopt.config.json.types.AbstractOptimizationPersistenceStratgySetting
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static global::com.draravan.jopt.config.json.types.OptimizationPersistenceStratgySetting.Builder builder()
@@ -86,7 +86,7 @@ namespace com.draravan.jopt.config.json.types
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static global::com.draravan.jopt.config.json.types.OptimizationPersistenceStratgySetting copyOf(global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractOptimizationPersistenceStratgySetting instance)
+		internal static global::com.draravan.jopt.config.json.types.OptimizationPersistenceStratgySetting copyOf(global::com.draravan.jopt.config.json.types.AbstractOptimizationPersistenceStratgySetting instance)
 		{
 			// An instance of this class is immutable, so it is returned as is instead of being
 			// copied.
@@ -434,7 +434,7 @@ namespace com.draravan.jopt.config.json.types
 		[global::java.lang.Deprecated]
 		[global::com.fasterxml.jackson.databind.annotation.JsonDeserialize]
 		[global::com.fasterxml.jackson.annotation.JsonAutoDetect(fieldVisibility = global::com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.__Enum.NONE)]
-		internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractOptimizationPersistenceStratgySetting
+		internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractOptimizationPersistenceStratgySetting
 		{
 			internal bool SaveOnlyResultValue;
 			

@@ -3,7 +3,7 @@ namespace com.draravan.jopt.config.json.types
 	[javax.annotation.ParametersAreNonnullByDefault]
 	[javax.annotation.CheckReturnValue]
 	[com.fasterxml.jackson.annotation.JsonIgnoreProperties(ignoreUnknown=true)]
-	public sealed class PluginSetting : com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractPluginSetting
+	public sealed class PluginSetting : com.draravan.jopt.config.json.types.AbstractPluginSetting
 	{
 		private readonly string pluginNameValue;
 
@@ -165,7 +165,7 @@ namespace com.draravan.jopt.config.json.types
 			return PluginSetting.validate(new PluginSetting(pluginName, jsonSetting));
 		}
 
-		internal static PluginSetting copyOf(global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractPluginSetting instance)
+		internal static PluginSetting copyOf(global::com.draravan.jopt.config.json.types.AbstractPluginSetting instance)
 		{
 			// An existing PluginSetting is already immutable and checked, so it is returned as is
 			// rather than copied.
@@ -391,7 +391,7 @@ namespace com.draravan.jopt.config.json.types
 		[com.fasterxml.jackson.annotation.JsonAutoDetect(fieldVisibility = com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.__Enum.NONE)]
 		[java.lang.Deprecated]
 		[System.Obsolete]
-		internal sealed class Json : com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractPluginSetting
+		internal sealed class Json : com.draravan.jopt.config.json.types.AbstractPluginSetting
 		{
 			[javax.annotation.Nullable]
 			internal string pluginNameValue;

@@ -31,8 +31,11 @@ namespace com.draravan.jopt.config.json.types
 	/* 0 */ (byte)64, "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;",
 	/* 2 */ "ignoreUnknown", true
 })]
-	public sealed partial class PluginSettings : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractPluginSettings
+	public sealed partial class PluginSettings : global::com.draravan.jopt.config.json.types.AbstractPluginSettings
 	{
+		// Fields (declared nowhere else).
+		private global::com.google.common.collect.ImmutableList hkv;
+
 		// Package-internal constructor used by Builder.build(); the trailing parameter is never
 		// read and only separates this overload from the private two-argument constructor.
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -202,7 +205,7 @@ namespace com.draravan.jopt.config.json.types
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[MethodParameters(new global::IKVM.Attributes.Modifiers[] { /* 0 */ (Modifiers)0x0/*|||||||||||||||||||*/ })]
-		internal static global::com.draravan.jopt.config.json.types.PluginSettings copyOf(global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractPluginSettings instance)
+		internal static global::com.draravan.jopt.config.json.types.PluginSettings copyOf(global::com.draravan.jopt.config.json.types.AbstractPluginSettings instance)
 		{
 			// An instance of this class is already immutable, so it is returned as is; any other
 			// AbstractPluginSettings is copied element by element through the builder.
@@ -282,7 +285,7 @@ namespace com.draravan.jopt.config.json.types
 	/* 2 */ "NONE"
 }
 })]
-			internal sealed partial class Json : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractPluginSettings
+			internal sealed partial class Json : global::com.draravan.jopt.config.json.types.AbstractPluginSettings
 			{
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				internal Json()

@@ -1,7 +1,7 @@
 namespace com.draravan.jopt.config.json.types
 {
     using System;
-    using System.Runtime.CompilerServices;
+    using global::System.Runtime.CompilerServices;
     using global::com.google.common.@base;
     using global::com.google.common.primitives;
     using global::java.lang;
@@ -27,7 +27,7 @@ namespace com.draravan.jopt.config.json.types
         "ignoreUnknown", 
         true
     })]
-    public sealed class StreamPersistenceStratgySetting : AbstractJSONConfig.AbstractStreamPersistenceStratgySetting
+    public sealed class StreamPersistenceStratgySetting : global::com.draravan.jopt.config.json.types.AbstractStreamPersistenceStratgySetting
     {
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
         private bool saveProgressValue;
@@ -405,7 +405,7 @@ namespace com.draravan.jopt.config.json.types
         [global::IKVM.Attributes.MethodParameters(new object[] {
             global::IKVM.Attributes.Modifiers.None
         })]
-        internal static StreamPersistenceStratgySetting copyOf(AbstractJSONConfig.AbstractStreamPersistenceStratgySetting instance)
+        internal static StreamPersistenceStratgySetting copyOf(global::com.draravan.jopt.config.json.types.AbstractStreamPersistenceStratgySetting instance)
         {
             // An instance that is already of this type is immutable, so it is returned as is
             // without copying.
@@ -1003,7 +1003,7 @@ namespace com.draravan.jopt.config.json.types
 
         // This class is only a mutable target for Jackson deserialization. The IsSet flags record
         // which keys appeared, so fromJson can leave the missing ones to their defaults.
-        [System.Obsolete]
+        [global::System.Obsolete]
         [IKVM.Attributes.SourceFile(null)]
         [Deprecated(new object[] {
             (byte)64, "Ljava/lang/Deprecated;"
@@ -1019,7 +1019,7 @@ namespace com.draravan.jopt.config.json.types
                 "NONE"
             }
         })]
-        internal sealed class Json : AbstractJSONConfig.AbstractStreamPersistenceStratgySetting
+        internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractStreamPersistenceStratgySetting
         {
             // Field auto-detection is turned off, so Jackson fills these only through the
             // annotated setters below, and every setter also raises its IsSet flag.

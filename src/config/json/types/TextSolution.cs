@@ -31,7 +31,7 @@ namespace com.draravan.jopt.config.json.types
         "ignoreUnknown", 
         true
     })]
-    public sealed class TextSolution : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractTextSolution
+    public sealed class TextSolution : global::com.draravan.jopt.config.json.types.AbstractTextSolution
     {
         // Set once in a constructor and never reassigned; every instance produced by the builder,
         // of() or withTextSolution holds a non-null value here.
@@ -115,7 +115,7 @@ namespace com.draravan.jopt.config.json.types
         }
 
         /// <summary>
-        /// Copy the current immutable object by setting a value for the <see cref="AbstractJSONConfig.AbstractTextSolution#textSolution() textSolution"/> attribute.
+        /// Copy the current immutable object by setting a value for the <see cref="global::com.draravan.jopt.config.json.types.AbstractTextSolution#textSolution() textSolution"/> attribute.
         /// A value strict equality check (equals and hashCode) is used to short-circuit copying and use this.
         /// </summary>
         /// <returns>A modified copy of the <code>this</code> object</returns>
@@ -246,7 +246,7 @@ namespace com.draravan.jopt.config.json.types
             return new com.draravan.jopt.config.json.types.TextSolution(textSolution);
         }
         /// <summary>
-        /// Creates an immutable copy of a {@link AbstractJSONConfig.AbstractTextSolution} value.
+        /// Creates an immutable copy of a {@link global::com.draravan.jopt.config.json.types.AbstractTextSolution} value.
         /// Uses accessors to get values to initialize the new immutable instance.
         /// If an instance is already immutable, it is returned as is.
         /// </summary>
@@ -256,7 +256,7 @@ namespace com.draravan.jopt.config.json.types
         [global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] {
             (global::IKVM.Attributes.Modifiers)0U
         })]
-        internal static com.draravan.jopt.config.json.types.TextSolution copyOf(com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractTextSolution instance) {
+        internal static com.draravan.jopt.config.json.types.TextSolution copyOf(com.draravan.jopt.config.json.types.AbstractTextSolution instance) {
             // Instances that are already TextSolution are returned as they are, with no copy.
             if (instance is com.draravan.jopt.config.json.types.TextSolution) {
                 return (com.draravan.jopt.config.json.types.TextSolution)(global::System.Object)instance;
@@ -421,7 +421,7 @@ namespace com.draravan.jopt.config.json.types
                 "NONE"
             }
         })]
-        internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractJSONConfig.AbstractTextSolution
+        internal sealed class Json : global::com.draravan.jopt.config.json.types.AbstractTextSolution
         {
             // Stays null until Jackson calls setTextSolution; fromJson relies on null to mean that
             // the property is missing.

@@ -156,7 +156,7 @@ namespace com.draravan.jopt.framework.body.@event
         /// Each consumer below binds one listener to one event stream. The cast in accept throws if
         /// a stream emits an object of a different type.
         /// </summary>
-        private sealed class ResultRequestedConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class ResultRequestedConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 
@@ -171,7 +171,7 @@ namespace com.draravan.jopt.framework.body.@event
             }
         }
 
-        private sealed class BeforeNodeFilteringResultConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class BeforeNodeFilteringResultConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 
@@ -186,7 +186,7 @@ namespace com.draravan.jopt.framework.body.@event
             }
         }
 
-        private sealed class AfterNodeFilteringResultConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class AfterNodeFilteringResultConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 
@@ -201,7 +201,7 @@ namespace com.draravan.jopt.framework.body.@event
             }
         }
 
-        private sealed class ProgressConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class ProgressConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 
@@ -216,7 +216,7 @@ namespace com.draravan.jopt.framework.body.@event
             }
         }
 
-        private sealed class ErrorConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class ErrorConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 
@@ -231,7 +231,7 @@ namespace com.draravan.jopt.framework.body.@event
             }
         }
 
-        private sealed class WarningConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class WarningConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 
@@ -246,7 +246,7 @@ namespace com.draravan.jopt.framework.body.@event
             }
         }
 
-        private sealed class StatusConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class StatusConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 
@@ -261,7 +261,7 @@ namespace com.draravan.jopt.framework.body.@event
             }
         }
 
-        private sealed class NodeFilteringConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class NodeFilteringConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 
@@ -276,7 +276,7 @@ namespace com.draravan.jopt.framework.body.@event
             }
         }
 
-        private sealed class RequestCodeExecutionDoneConsumer : io.reactivex.rxjava3.functions.Consumer
+        private sealed class RequestCodeExecutionDoneConsumer : global::io.reactivex.rxjava3.functions.Consumer
         {
             private readonly IOptimizationEventListener listener;
 

@@ -5,9 +5,9 @@ namespace com.draravan.jopt.framework.body.@event
 	using com.draravan.jopt.framework.codedefinition;
 	using com.draravan.jopt.framework.outcomewrapper;
 	using com.draravan.jopt.framework.stream.info.autofilter;
-	using io.reactivex.rxjava3.core;
-	using io.reactivex.rxjava3.functions;
-	using io.reactivex.rxjava3.subjects;
+	using global::io.reactivex.rxjava3.core;
+	using global::io.reactivex.rxjava3.functions;
+	using global::io.reactivex.rxjava3.subjects;
 	using System;
 	using System.Runtime.CompilerServices;
 	using IKVM.Attributes;
@@ -437,7 +437,7 @@ namespace com.draravan.jopt.framework.body.@event
 		}
 
 		[SpecialName]
-		private sealed class BoundingFilterConsumer : io.reactivex.rxjava3.functions.Consumer
+		private sealed class BoundingFilterConsumer : global::io.reactivex.rxjava3.functions.Consumer
 		{
 			private readonly java.util.function.Predicate predicate;
 

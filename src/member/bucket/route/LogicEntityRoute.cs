@@ -1072,6 +1072,35 @@ namespace com.draravan.jopt.member.bucket.route
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(Ljava/util/List<+Lcom/draravan/jopt/member/unit/IOptimizationElement;>;)Z")]
+		public virtual bool removeAllFromOptimizableElements(List removeList)
+		{
+			// True when at least one element was on the route.
+			return optimizableElements.removeIf((Predicate)new ListContainsPredicate(removeList));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;)Z")]
+		public virtual bool removeAllFromOptimizableElementsInlcudingSubsequentNodes(List removeList)
+		{
+			// The elements are taken off the route and also out of the subsequent slave node lists
+			// of the nodes that stay on it. The list of results is collected, not short-cut, so
+			// every node's list is cleaned.
+			bool removed = removeAllFromOptimizableElements(removeList);
+			List results = (List)((Collection)optimizableElements).stream().filter((Predicate)new InstanceOfPredicate(ClassLiteral<INode>.Value)).map((Function)new ClassCastFunction(ClassLiteral<INode>.Value)).map((Function)new SubsequentSlaveNodesFunction()).map((Function)new ListRemovalFunction(removeList))
+				.filter((Predicate)new TrueBooleanPredicate())
+				.collect(Collectors.toList());
+			return removed || !results.isEmpty();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(Ljava/util/List<Lcom/draravan/jopt/member/unit/node/IPillarNode;>;)V")]
+		public virtual void removeRoutePillars(List pillars)
+		{
+			routePillars.removeIf((Predicate)new PillarListContainsPredicate(pillars));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual IOptimizationElement removeOptimizableElement(IOptimizationElement element)
 		{
 			if (optimizableElements.remove((object)element))

@@ -250,9 +250,7 @@ namespace com.draravan.jopt.member.bucket.shared
 		})]
 		public virtual void addCurFlexTimeUsage(long flexTimeUse)
 		{
-			// Despite its name this replaces the stored flex usage instead of adding to it. It
-			// behaves exactly like setCurFlexTimeUsage.
-			this.flexTimeUse = flexTimeUse;
+			this.flexTimeUse += flexTimeUse;
 		}
 
 		[LineNumberTable(new byte[] {
@@ -278,9 +276,7 @@ namespace com.draravan.jopt.member.bucket.shared
 		})]
 		public virtual void addCurPostFlexTimeUsage(long postflexTimeUse)
 		{
-			// Replaces the stored post flex usage in the same way as setCurPostFlexTimeUsage,
-			// rather than summing.
-			this.postFlexTimeUse = postflexTimeUse;
+			this.postFlexTimeUse += postflexTimeUse;
 		}
 
 		[LineNumberTable(new byte[] {

@@ -162,7 +162,7 @@ namespace com.draravan.jopt.member.unit.EdgeConnectors
 			return marix[id1][id2];
 		}
 
-		public com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector a()
+		public com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector buildConnector()
 		{
 			return this.edgeConnector;
 		}
@@ -171,12 +171,12 @@ namespace com.draravan.jopt.member.unit.EdgeConnectors
 		{
 			global::IKVM.Attributes.Modifiers.None
 		})]
-		public void a(double[][] distanceMatrix)
+		public void setDistanceMatrix(double[][] distanceMatrix)
 		{
 			this.distanceMatrix = distanceMatrix;
 		}
 
-		public bool b()
+		public bool isBuildable()
 		{
 			if (this.distanceMatrix != null)
 			{
@@ -190,7 +190,7 @@ namespace com.draravan.jopt.member.unit.EdgeConnectors
 		{
 			global::IKVM.Attributes.Modifiers.None
 		})]
-		public void b(double[][] timeMatrix)
+		public void setTimeMatrix(double[][] timeMatrix)
 		{
 			this.timeMatrix = timeMatrix;
 		}
@@ -200,7 +200,7 @@ namespace com.draravan.jopt.member.unit.EdgeConnectors
 		{
 			global::IKVM.Attributes.Modifiers.None
 		})]
-		public void a(com.draravan.jopt.framework.firstentitycreation.IEntityArranger ena)
+		public void setEntityArranger(com.draravan.jopt.framework.firstentitycreation.IEntityArranger ena)
 		{
 			// Order of the combined list is resources, nodes, pillars. All three are linked to
 			// each other.
@@ -220,7 +220,7 @@ namespace com.draravan.jopt.member.unit.EdgeConnectors
 		{
 			global::IKVM.Attributes.Modifiers.None
 		})]
-		public void a(com.draravan.jopt.member.bucket.entity.IEntity en)
+		public void setEntity(com.draravan.jopt.member.bucket.entity.IEntity en)
 		{
 			int hasDistanceMatrix = 0;
 

@@ -54,21 +54,21 @@ namespace com.draravan.jopt.member.unit.Lockdown
 		/// be released. Note that the filter does release routes as a side effect while it tests
 		/// them.
 		/// </summary>
-		public virtual bool HasNoLockdownableEntities(List entities, int finalizeRouteIndex, IEntityCostAssessor ca, Optional curLockStopMillisOpt)
+		public virtual bool TryFinalizeRoute(List entities, int finalizeRouteIndex, IEntityCostAssessor ca, Optional curLockStopMillisOpt)
 		{
 			return ((List)entities.stream().distinct().filter(new LockdownEntityFilter(finalizeRouteIndex, ca, curLockStopMillisOpt)).collect(Collectors.toList())).isEmpty();
 		}
 
-		public virtual void LockdownEntityRoutes(List entities, ILogicEntityRoute targetRoute, IEntityCostAssessor ca, Optional lockdownTime, Optional prevLockdownTime, bool asLockdown)
+		public virtual void LockdownEntities(List entities, ILogicEntityRoute targetRoute, IEntityCostAssessor ca, Optional lockdownTime, Optional prevLockdownTime, bool asLockdown)
 		{
-			this.LockdownMasterRoute(GetMasterEntity(entities), entities, targetRoute, ca, prevLockdownTime, asLockdown);
+			this.LockdownSlaveEntities(GetMasterEntity(entities), entities, targetRoute, ca, lockdownTime, asLockdown);
 		}
 
 		/// <summary>
 		/// The first entity is taken as the master. The others get the master's route object at
 		/// this index, either by exchanging routes or by having their differences synced.
 		/// </summary>
-		public virtual void LockdownMasterRoute(IEntity masterEntity, List entities, ILogicEntityRoute targetRoute, IEntityCostAssessor ca, Optional lockdownTime, bool prevLockdownTime)
+		public virtual void LockdownSlaveEntities(IEntity masterEntity, List entities, ILogicEntityRoute targetRoute, IEntityCostAssessor ca, Optional lockdownTime, bool prevLockdownTime)
 		{
 			bool asLockdown = prevLockdownTime;
 			// The route index comes from the master, so every entity must keep the target route at
@@ -127,7 +127,7 @@ namespace com.draravan.jopt.member.unit.Lockdown
 		/// changed in place.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		public virtual void FinalizeRouteElements(List entities, ILogicEntityRoute targetRoute, List finalizeElements, List finalizePillars, Optional lockdownTime, Optional prevLockdownTime)
+		public virtual void FinalizeElements(List entities, ILogicEntityRoute targetRoute, List finalizeElements, List finalizePillars, Optional lockdownTime, Optional prevLockdownTime)
 		{
 			IEntity masterEntity;
 			int routeIndex = (masterEntity = GetMasterEntity(entities)).getRoutes().indexOf(targetRoute);

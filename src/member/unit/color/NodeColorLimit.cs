@@ -10,6 +10,14 @@ namespace com.draravan.jopt.member.unit.color
 	[global::IKVM.Attributes.SourceFile((string) null)]
 	public class NodeColorLimit : global::java.lang.Object
 	{
+		// Called before instances are created (e.g. by ConvertConfig); the call runs this class's
+		// static initialisation first, as the IKVM class initialisation hooks do.
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public static void InitStatics()
+		{
+		}
+
 		private global::com.draravan.jopt.member.unit.color.INodeColor color;
 		
 		private double maxJoinableUsage;

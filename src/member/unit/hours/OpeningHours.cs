@@ -105,7 +105,7 @@ namespace com.draravan.jopt.member.unit.hours
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual IOpeningHours copy()
+		public override IOpeningHours copy()
 		{
 			OpeningHours b = new OpeningHours(getTimeWindow().getBegin(), getTimeWindow().getEnd(), getTimeWindow().getZoneId());
 
@@ -232,7 +232,7 @@ namespace com.draravan.jopt.member.unit.hours
 		[Signature("(Lcom/google/common/collect/Range<Ljava/time/Instant;>;)V")]
 		[MethodParameters(new Modifiers[] { 0 })]
 		[Deprecated(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
-		public OpeningHours(Range interval) : base((Instant)interval.lowerEndpoint(), (Instant)interval.upperEndpoint())
+		public OpeningHours(com.google.common.collect.Range interval) : base((Instant)interval.lowerEndpoint(), (Instant)interval.upperEndpoint())
 		{
 			soloAccessFlag = false;
 			serviceHoursOffsets = new ArrayList();

@@ -270,7 +270,7 @@ namespace com.draravan.jopt.member.unit.hours
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual global::com.draravan.jopt.member.unit.hours.IWorkingHours copy()
+		public override global::com.draravan.jopt.member.unit.hours.IWorkingHours copy()
 		{
 			// This copies the time window; takeOverProperties then carries over the remaining
 			// settings onto the new instance.
@@ -376,6 +376,48 @@ namespace com.draravan.jopt.member.unit.hours
 		{
 			// Delegates with the flag true; the returned object is the target that was passed in.
 			return takeOverProperties(src, target, true);
+		}
+
+		// Carries every setting of src over to target (both WorkingHours); the time window is
+		// not touched. With includeConstraintsAndQualifications the working-hour constraints
+		// (shared, they hold no state) and a copy of the qualifications are carried over too.
+		// Connection hooks are copied into a new map; the resource depot and the colour limits
+		// are shared.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static global::com.draravan.jopt.member.unit.hours.IWorkingHours takeOverProperties(global::com.draravan.jopt.member.unit.hours.IWorkingHours src, global::com.draravan.jopt.member.unit.hours.IWorkingHours target, bool includeConstraintsAndQualifications)
+		{
+			WorkingHours from = (WorkingHours)src;
+			WorkingHours to = (WorkingHours)target;
+			to.isAvailableForStay = from.isAvailableForStay;
+			to.maxHours = from.maxHours;
+			to.maxDistance = from.maxDistance;
+			to.closedRoute = from.closedRoute;
+			to.localStayCycleOptional = from.localStayCycleOptional;
+			to.localStayCycleStartOptional = from.localStayCycleStartOptional;
+			to.localMaxStartReductionTime = from.localMaxStartReductionTime;
+			to.isOnlyUsedForDriving = from.isOnlyUsedForDriving;
+			to.localMaxStartReductionTimePillar = from.localMaxStartReductionTimePillar;
+			to.isOnlyUsedForDrivingPillar = from.isOnlyUsedForDrivingPillar;
+			to.isReductionTimeIncludedInTotalWorkingTime = from.isReductionTimeIncludedInTotalWorkingTime;
+			to.idleTimeReductionTime = from.idleTimeReductionTime;
+			to.maxPillarEndOverTime = from.maxPillarEndOverTime;
+			to.postTimeReductionTime = from.postTimeReductionTime;
+			to.postTimeReductionTimeOnlyOnOvertime = from.postTimeReductionTimeOnlyOnOvertime;
+			to.routeStartTimeHookDuration = from.routeStartTimeHookDuration;
+			to.toConnectionHooks = from.toConnectionHooks == null ? null : new global::java.util.HashMap(from.toConnectionHooks);
+			to.depot = from.depot;
+			((global::java.lang.Iterable)from.nodeColorCapacityMap.values()).forEach(new NodeColorConsumer(to));
+			if (includeConstraintsAndQualifications)
+			{
+				to.wohConstraints.addAll(from.wohConstraints);
+				to.wohMultiConstraints.addAll(from.wohMultiConstraints);
+				global::java.util.Iterator it = from.qualifications.values().iterator();
+				while (it.hasNext())
+				{
+					to.addQualification((global::com.draravan.jopt.member.unit.condition.IQualification)it.next());
+				}
+			}
+			return target;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -969,10 +1011,55 @@ namespace com.draravan.jopt.member.unit.hours
 			return global::java.util.Optional.ofNullable((global::com.draravan.jopt.member.unit.color.NodeColorLimit)this.nodeColorCapacityMap.get(global::java.lang.Integer.valueOf(colorCode)));
 		}
 
+		// Qualifications are keyed by their class. Types (with or without expertise) are merged
+		// into a qualification of the same class already held; otherwise a copy of the given one
+		// is stored, so later changes by the caller do not reach these hours.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void addQualification(global::com.draravan.jopt.member.unit.condition.IQualification qualification)
+		{
+			if (qualification == null)
+			{
+				return;
+			}
+			if (qualification is global::com.draravan.jopt.member.unit.condition.type.TypeQualification typeQualification)
+			{
+				global::java.lang.Class key = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.condition.type.TypeQualification>.Value;
+				global::com.draravan.jopt.member.unit.condition.type.TypeQualification existing = (global::com.draravan.jopt.member.unit.condition.type.TypeQualification)this.qualifications.get(key);
+				if (existing != null)
+				{
+					((global::java.lang.Iterable)typeQualification.getTypes()).forEach(new TypeConsumer(existing));
+				}
+				else
+				{
+					global::com.draravan.jopt.member.unit.condition.type.TypeQualification copy = new global::com.draravan.jopt.member.unit.condition.type.TypeQualification();
+					((global::java.lang.Iterable)typeQualification.getTypes()).forEach(new AddTypeConsumer(copy));
+					this.qualifications.put(key, copy);
+				}
+				return;
+			}
+			if (qualification is global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification expertiseQualification)
+			{
+				global::java.lang.Class key = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification>.Value;
+				global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification existing = (global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification)this.qualifications.get(key);
+				if (existing != null)
+				{
+					((global::java.lang.Iterable)expertiseQualification.getTypes()).forEach(new TypeWithExpertiseConsumer(existing));
+				}
+				else
+				{
+					global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification copy = new global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification();
+					((global::java.lang.Iterable)expertiseQualification.getTypes()).forEach(new TypeWithExpertiseAddConsumer(copy));
+					this.qualifications.put(key, copy);
+				}
+				return;
+			}
+			this.qualifications.put(global::java.lang.Object.instancehelper_getClass(qualification), qualification);
+		}
+
 		[global::IKVM.Attributes.Signature("()Ljava/util/Map<Ljava/lang/Class<+Lcom/draravan/jopt/member/unit/condition/IQualification;>;Lcom/draravan/jopt/member/unit/condition/IQualification;>;")]
 		public virtual global::java.util.Map getQualifications()
 		{
-			// Returns the live map; nothing in this class adds to it.
+			// Returns the live map, which addQualification fills.
 			return this.qualifications;
 		}
 

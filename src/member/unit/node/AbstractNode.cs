@@ -13,6 +13,13 @@ namespace com.draravan.jopt.member.unit.node
 	[Serializable]
 	public abstract class AbstractNode : AbstractOptimizationElement, INode, IOptimizationElement, java.io.Serializable.__Interface
 	{
+		// Serialization constructor: the fields of the whole class hierarchy are restored by the
+		// base class.
+		[global::IKVM.Attributes.HideFromJava]
+		protected AbstractNode(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		private const long serialVersionUID = -1846054444551810452L;
 
 		[Modifiers(Modifiers.Private
@@ -955,6 +962,20 @@ namespace com.draravan.jopt.member.unit.node
 					new RelationRemovalConsumer(this));
 				node2nodeRelation.clear();
 			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void detachResourceConstraints()
+		{
+			// Every hard resource constraint is removed, whichever resources it names; soft ones
+			// stay. The resource ids of the removed constraints are recorded afterwards.
+			java.util.List hardResourceConstraints = (java.util.List)((java.util.Collection)getConstraints()).stream()
+				.filter(new ConstraintTypePredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.condition.resource.IConstraintResource>.Value))
+				.map(new ResourceConstraintCastFunction(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.condition.resource.IConstraintResource>.Value))
+				.filter(new HardResourceConstraintPredicate())
+				.collect(java.util.stream.Collectors.toList());
+			getConstraints().removeAll((java.util.Collection)hardResourceConstraints);
+			invokeDetachedResourceConstraints(hardResourceConstraints);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

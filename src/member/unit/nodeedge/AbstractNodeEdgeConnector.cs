@@ -12,8 +12,28 @@ namespace com.draravan.jopt.member.unit.nodeedge
 	/// required backup connector and optional external and separated test providers.
 	/// </summary>
 	[Serializable]
-	public abstract class AbstractNodeEdgeConnector : java.lang.Object, INodeEdgeConnector, java.io.Serializable.__Interface
+	public abstract class AbstractNodeEdgeConnector : java.lang.Object, INodeEdgeConnector, java.io.Serializable.__Interface, global::System.Runtime.Serialization.ISerializable
 	{
+		// Java-style serialization bridged to .NET: every instance field of the class hierarchy is
+		// written and read back (ikvm.internal.Serialization), subclasses chain to the constructor.
+		[global::System.Security.SecurityCritical]
+		[global::IKVM.Attributes.HideFromJava]
+		protected virtual void GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+			global::ikvm.@internal.Serialization.writeObject(this, info);
+		}
+
+		void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+			GetObjectData(info, context);
+		}
+
+		[global::IKVM.Attributes.HideFromJava]
+		protected AbstractNodeEdgeConnector(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+			global::ikvm.@internal.Serialization.readObject(this, info);
+		}
+
 		private new const long serialVersionUID = -6261206588593844628L;
 
 		private com.google.common.collect.Table myTalbe;

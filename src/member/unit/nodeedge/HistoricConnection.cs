@@ -64,7 +64,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			return duration;
 		}
 
-		private static void AddSegmentToHours(int bucketIndex, int[] counts, double[] meterSums, long[] millisSums, TravelSegment segment)
+		private static void AddSegmentToHours(int bucketIndex, int[] counts, double[] meterSums, long[] millisSums, externalprovider.TravelSegment segment)
 		{
 			// Each bucket owns 24 consecutive slots, one per hour, starting at index*24.
 			int offset = bucketIndex * 24;
@@ -259,7 +259,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		private static void RecordInBucket(HistoricConnection connection, ConnectionCheck bucket)
 		{
 			// Only the time of day is kept. The date served only to pick the bucket.
-			bucket.GetConnections().add(new TravelSegment(connection.DateTime().toLocalTime(), connection.GetDistance(), connection.GetDuration()));
+			bucket.GetConnections().add(new externalprovider.TravelSegment(connection.DateTime().toLocalTime(), connection.GetDistance(), connection.GetDuration()));
 		}
 
 		private static double AverageMeters(java.util.List connections)
@@ -619,7 +619,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 
 			public void accept(object i)
 			{
-				AddSegmentToHours(bucketIndex, counts, meterSums, millisSums, (TravelSegment)i);
+				AddSegmentToHours(bucketIndex, counts, meterSums, millisSums, (externalprovider.TravelSegment)i);
 			}
 
 			public Consumer andThen(Consumer i)

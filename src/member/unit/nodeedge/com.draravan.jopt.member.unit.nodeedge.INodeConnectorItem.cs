@@ -7,7 +7,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 	/// </summary>
 	[global::IKVM.Attributes.SourceFile("src/main/java/com/draravan/jopt/member/unit/nodeedge/INodeConnectorItem.java")]
 	[global::IKVM.Attributes.Implements(new string[]{"java.io.Serializable", "java.lang.Cloneable"})]
-	public interface INodeConnectorItem : global::java.io.Serializable, global::java.lang.Cloneable
+	public interface INodeConnectorItem : global::java.io.Serializable.__Interface, global::java.lang.Cloneable.__Interface
 	{
 		// Time-dependent distance; the overload without a time gives the base distance.
 		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[]{(global::IKVM.Attributes.Modifiers) 0})]

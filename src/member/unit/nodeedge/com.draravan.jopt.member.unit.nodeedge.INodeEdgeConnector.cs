@@ -7,7 +7,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 	/// </summary>
 	[global::IKVM.Attributes.SourceFile("src/main/java/com/draravan/jopt/member/unit/nodeedge/INodeEdgeConnector.java")]
 	[global::IKVM.Attributes.Implements(new string[]{"java.io.Serializable"})]
-	public interface INodeEdgeConnector : global::java.io.Serializable
+	public interface INodeEdgeConnector : global::java.io.Serializable.__Interface
 	{
 		// Looks up the connection for a pair of elements within the context of a route; the
 		// overloads key the lookup on a visitor or on raw ids instead.

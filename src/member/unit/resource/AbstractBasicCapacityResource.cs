@@ -20,6 +20,9 @@ using tec.units.ri.quantity;
 using tec.units.ri.unit;
 using Double = java.lang.Double;
 using Long = java.lang.Long;
+using TypeWithExpertise = com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertise;
+using TypeWithExpertiseQualification = com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification;
+using WorkingHours = com.draravan.jopt.member.unit.hours.WorkingHours;
 
 namespace com.draravan.jopt.member.unit.resource
 {
@@ -82,6 +85,13 @@ namespace com.draravan.jopt.member.unit.resource
 		static AbstractBasicCapacityResource()
 		{
 			logger = LogManager.getLogger(ClassLiteral<AbstractBasicCapacityResource>.Value);
+		}
+
+		// Called from the static constructor of a subclass; the call runs this class's static
+		// constructor (the logger) first.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected internal static void Reserved()
+		{
 		}
 
 		protected internal AbstractBasicCapacityResource()
@@ -401,6 +411,51 @@ namespace com.draravan.jopt.member.unit.resource
 		public virtual bool isEmptyAtEndOfRoute()
 		{
 			return emptyAtEndOfRoute;
+		}
+
+		// Qualifications are keyed by their class. Types (with or without expertise) are merged
+		// into a qualification of the same class already held; otherwise a copy of the given one
+		// is stored, so later changes by the caller do not reach this resource.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void addQualification(IQualification qualification)
+		{
+			if (qualification == null)
+			{
+				return;
+			}
+			if (qualification is TypeQualification typeQualification)
+			{
+				java.lang.Class key = ClassLiteral<TypeQualification>.Value;
+				TypeQualification existing = (TypeQualification)qualifications.get(key);
+				if (existing != null)
+				{
+					((java.lang.Iterable)typeQualification.getTypes()).forEach(new TypeQualificationAdder(existing));
+				}
+				else
+				{
+					TypeQualification copy = new TypeQualification();
+					((java.lang.Iterable)typeQualification.getTypes()).forEach(new StringTypeAdder(copy));
+					qualifications.put(key, copy);
+				}
+				return;
+			}
+			if (qualification is TypeWithExpertiseQualification expertiseQualification)
+			{
+				java.lang.Class key = ClassLiteral<TypeWithExpertiseQualification>.Value;
+				TypeWithExpertiseQualification existing = (TypeWithExpertiseQualification)qualifications.get(key);
+				if (existing != null)
+				{
+					((java.lang.Iterable)expertiseQualification.getTypes()).forEach(new ExpertiseIfMissingAdder(existing));
+				}
+				else
+				{
+					TypeWithExpertiseQualification copy = new TypeWithExpertiseQualification();
+					((java.lang.Iterable)expertiseQualification.getTypes()).forEach(new ExpertiseAdder(copy));
+					qualifications.put(key, copy);
+				}
+				return;
+			}
+			qualifications.put(java.lang.Object.instancehelper_getClass(qualification), qualification);
 		}
 
 		[Signature("()Ljava/util/Map<Ljava/lang/Class<+Lcom/draravan/jopt/member/unit/condition/IQualification;>;Lcom/draravan/jopt/member/unit/condition/IQualification;>;")]

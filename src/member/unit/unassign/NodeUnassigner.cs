@@ -119,6 +119,23 @@ namespace com.draravan.jopt.member.unit.unassign
 			return alreadyExtractedNodes;
 		}
 
+		// The nodes connected through relations to the given elements (only nodes have
+		// relations; other elements are skipped), each once and without the given ones
+		// themselves.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;Z)Ljava/util/List<Lcom/draravan/jopt/member/unit/node/INode;>;")]
+		public static List extractConnectedNodes(List elements, bool respectOnlyStrongCoupling)
+		{
+			List nodes = (List)(object)((Collection)(object)elements).stream().filter((Predicate)(object)new ClassInstancePredicate(ikvm.@internal.ClassLiteral<INode>.Value))
+						.map((Function)(object)new CastToNodeFunction(ikvm.@internal.ClassLiteral<INode>.Value))
+						.collect(Collectors.toList());
+			return (List)(object)((Collection)(object)nodes).stream().map((Function)(object)new ConnectedNodesFromNewSetFunction(respectOnlyStrongCoupling))
+						.flatMap((Function)(object)new SetToStreamFunction())
+						.filter((Predicate)(object)new NotInListPredicate(nodes))
+						.distinct()
+						.collect(Collectors.toList());
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("()Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;")]
 		public virtual List getUnassignedNodes()

@@ -15,7 +15,7 @@ namespace com.draravan.jopt.member.unit.unassign {
         // Synchronized so concurrent callers can queue nodes without corrupting the set.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining | global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         [global::IKVM.Attributes.SignatureAttribute("(Ljava/util/Collection<Lcom/draravan/jopt/member/unit/node/INode;>;)V")]
-        public void AddPendingNodes(global::java.util.Collection nodes) {
+        public void addUnassignedNodes(global::java.util.Collection nodes) {
             pendingNodes.addAll(nodes);
         }
         

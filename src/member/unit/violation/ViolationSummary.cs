@@ -421,7 +421,7 @@ namespace com.draravan.jopt.member.unit.violation
 		private static string Describe(IViolationMetrics summary, double minValue)
 		{
 			StringBuilder builder = new StringBuilder();
-			AppendIfAbove(builder, "NumViolations: ", summary.GetNumViolations(), minValue);
+			AppendIfAbove(builder, "NumViolations: ", summary.IntMetric1(), minValue);
 			AppendIfAbove(builder, ",TWV: ", summary.IntMetric5(), minValue);
 			AppendIfAbove(builder, ",EARLY: ", summary.IntMetric6(), minValue);
 			// The early time is converted by dividing by 3600 before printing, so 5400 prints as
@@ -506,7 +506,7 @@ namespace com.draravan.jopt.member.unit.violation
 			return numViolationsRouteCapacity;
 		}
 
-		public int GetNumViolations()
+		public int IntMetric1()
 		{
 			return numViolations;
 		}
@@ -724,7 +724,7 @@ namespace com.draravan.jopt.member.unit.violation
 			ViolationSummary result = new ViolationSummary();
 			// Only these counts are carried over. The daily break, colour node capacity and
 			// after-end-anchor counts are not assigned here, so they stay zero in the result.
-			result.numViolations = first.GetNumViolations() + sign * second.GetNumViolations();
+			result.numViolations = first.IntMetric1() + sign * second.IntMetric1();
 			result.numViolationsNodeTimewindow = first.IntMetric5() + sign * second.IntMetric5();
 			result.numViolationsNodeTimewindowEarly = first.IntMetric6() + sign * second.IntMetric6();
 			result.totalEarlyTime = first.IntMetric15() + sign * second.IntMetric15();

@@ -56,6 +56,23 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment
 		{
 		}
 
+		/// <summary>
+		/// Hands the algorithm's current distinct solutions to the registered callbacks and then to
+		/// ProcessSolutions.
+		/// </summary>
+		protected internal override void ExecuteStep(IOptimizationAlgorithm optAlgo)
+		{
+			new SolutionDispatcher(this).Dispatch(optAlgo.getDistinctEntityWorkingList());
+		}
+
+		/// <summary>
+		/// Last stage of each step, after both callbacks have seen the solutions.
+		/// </summary>
+		protected internal virtual void ProcessSolutions(java.util.List currentSolutions)
+		{
+			_log.debug("post step processed " + currentSolutions.size() + " solutions");
+		}
+
 		internal IOptimization CurrentOptimization()
 		{
 			return base.getOptimization();

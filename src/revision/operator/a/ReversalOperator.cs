@@ -74,7 +74,7 @@ namespace com.draravan.jopt.revision.@operator.a {
         /// Works on a partial copy and swaps the improved route into curEntity only when the cost
         /// dropped. The threshold parameter is reused as the result flag.
         /// </summary>
-        public bool TryImproveRoute(IEntity curEntity, int routeIndex, int threshold) {
+        public bool CanMeetThreshold(IEntity curEntity, int routeIndex, int threshold) {
             if (threshold <= 0) {
                 return false;
             }

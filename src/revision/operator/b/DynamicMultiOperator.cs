@@ -169,7 +169,7 @@ namespace com.draravan.jopt.revision.@operator.b
 	using Modifiers = IKVM.Attributes.Modifiers;
 
 	[SourceFile(null)]
-	public sealed class RepeatedDynamicOperator : ScoredOperator
+	public sealed class RepeatedDynamicOperator : ProbabilisticOperator
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[MethodParametersAttribute(new Modifiers[]{default(Modifiers), default(Modifiers), default(Modifiers)})]

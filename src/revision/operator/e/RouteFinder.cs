@@ -34,7 +34,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[2])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0 })]
 		public static int RandomNonEmptyRouteIndex(com.draravan.jopt.member.bucket.entity.IEntity curEntity, int maxTries)
 		{
 			// Each try draws an index at random with replacement, so the same route can be tested
@@ -50,7 +50,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[3])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0 })]
 		public static int RandomOverlappingRouteIndex(com.draravan.jopt.member.bucket.entity.IEntity curEntity, com.draravan.jopt.member.unit.IOptimizationElement element, int maxTries)
 		{
 			com.draravan.jopt.member.unit.hours.TimeWindow elementWindow = com.draravan.jopt.util.RouteCopy.RouteCopier.MergeTimeWindows(element.getDutyHours());
@@ -68,7 +68,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Ljava/util/Optional<Ljava/util/function/Predicate<Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;>;>;I)I")]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[3])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0 })]
 		public static int RandomFilteredRouteIndex(com.draravan.jopt.member.bucket.entity.IEntity curEntity, java.util.Optional filterOpt, int maxTries)
 		{
 			int routeCount;
@@ -95,7 +95,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[5])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0, 0 })]
 		public static int FindVisitorOverlapIndex(com.draravan.jopt.member.bucket.entity.IEntity curEntity, com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem detail, com.draravan.jopt.member.unit.resource.IResource desiredVisitor, int maxMoves, int indexHint)
 		{
 			// Only the duty hours chosen for this detail, selected by getChosenOpeningHoursIndex,
@@ -132,7 +132,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[4])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0 })]
 		public static int RandomOtherVisitorRouteIndex(com.draravan.jopt.member.bucket.entity.IEntity curEntity, com.draravan.jopt.member.unit.IOptimizationElement element, com.draravan.jopt.member.unit.resource.IResource curVisitor, int maxTries)
 		{
 			com.draravan.jopt.member.unit.hours.TimeWindow elementWindow = com.draravan.jopt.util.RouteCopy.RouteCopier.MergeTimeWindows(element.getDutyHours());
@@ -154,7 +154,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Lcom/draravan/jopt/member/unit/IOptimizationElement;Lcom/draravan/jopt/member/unit/resource/IResource;IILjava/util/List<Ljava/lang/Integer;>;)I")]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[6])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0, 0, 0 })]
 		public static int FindOverlappingIndexExcluding(com.draravan.jopt.member.bucket.entity.IEntity curEntity, com.draravan.jopt.member.unit.IOptimizationElement element, com.draravan.jopt.member.unit.resource.IResource desiredVisitor, int maxMoves, int indexHint, java.util.List indexBlackList)
 		{
 			// All duty-hour windows of the element are first merged into one window. A route then
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Ljava/util/Optional<Ljava/util/function/Predicate<Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;>;>;II)Ljava/util/List<Ljava/lang/Integer;>;")]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[4])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0 })]
 		public static java.util.List RandomDistinctRoutes(com.draravan.jopt.member.bucket.entity.IEntity curEntity, java.util.Optional filterOpt, int numDesiredRoutes, int maxTries)
 		{
 			int routeCount;
@@ -239,7 +239,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Ljava/util/function/Predicate<Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;>;III)Ljava/util/List<Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;>;")]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[5])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0, 0 })]
 		public static java.util.List RandomNeighbourRoutes(com.draravan.jopt.member.bucket.entity.IEntity curEntity, java.util.function.Predicate filter, int numDesiredRoutes, int startIndex, int radius)
 		{
 			if (numDesiredRoutes <= 0) {
@@ -296,7 +296,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[3])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0 })]
 		public static int RandomRouteIndexOfVisitor(com.draravan.jopt.member.bucket.entity.IEntity curEntity, com.draravan.jopt.member.unit.resource.IResource visitor, com.draravan.jopt.member.unit.IOptimizationElement element)
 		{
 			// visitorRoutes must not be empty, because nextInt rejects a bound of 0. Exactly one
@@ -316,7 +316,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Ljava/util/function/Predicate<Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;>;II)I")]
-		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[4])]
+		[global::IKVM.Attributes.MethodParametersAttribute(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0 })]
 		public static int FindNearestMatchingIndex(com.draravan.jopt.member.bucket.entity.IEntity curEntity, java.util.function.Predicate filter, int startIndex, int radius)
 		{
 			int count = curEntity.getRouteCount();

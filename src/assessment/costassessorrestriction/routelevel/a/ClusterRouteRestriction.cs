@@ -54,7 +54,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel.a
 		{
 			// The cluster cost comes from the route's cluster controller, using this restriction's
 			// property provider.
-			double clusterCost = (double)route.getRouteClusterController().a(this.propertyProvider);
+			double clusterCost = (double)route.getRouteClusterController().CalculateCost(this.propertyProvider);
 			route.getRouteCostAndViolationController().addCost(clusterCost);
 			// Misc cost is increased by the same amount as the total, so the two stay consistent.
 			route.getRouteCostAndViolationController().setCostMisc(route.getRouteCostAndViolationController().getCostMisc() + clusterCost);

@@ -1,17 +1,13 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using com.draravan.jopt.algorithm.optimizationsize;
 using com.draravan.jopt.assessment.costadjustment;
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.assessment.costassessorrestriction.routelevel;
 using com.draravan.jopt.assessment.costassessorrestriction.restrictionresult;
 using com.draravan.jopt.framework.inputplausibility.properties;
 using com.draravan.jopt.member.bucket.route;
-using com.draravan.jopt.member.bucket.route.controller.cost;
 using com.draravan.jopt.member.bucket.route.controller.detail;
-using com.draravan.jopt.member.bucket.route.controller.validity;
-using com.draravan.jopt.member.bucket.route.meta;
 using com.draravan.jopt.member.bucket.shared;
 using com.draravan.jopt;
 using IKVM.Attributes;

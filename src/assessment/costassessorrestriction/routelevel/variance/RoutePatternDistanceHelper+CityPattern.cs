@@ -2,8 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
-using java = global::java;
-using ikvm =  global::ikvm;
 using cli =  global::System;
 
 namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel.variance

@@ -10,6 +10,7 @@ namespace com.draravan.jopt.cloud.touroptimizer.pluginservice.algorithm
     using java.lang;
     using java.util;
     using javax.annotation;
+    using NullableAttribute = javax.annotation.NullableAttribute;
     
     
     /// <summary>

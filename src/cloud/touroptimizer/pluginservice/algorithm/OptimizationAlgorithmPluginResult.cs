@@ -11,6 +11,7 @@ using IKVM.Runtime;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 using Object = System.Object;
 using String = System.String;
 

@@ -6,6 +6,7 @@ using IKVM.Attributes;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.framework.body.scheme.helper
 {

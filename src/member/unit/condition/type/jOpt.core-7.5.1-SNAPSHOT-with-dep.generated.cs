@@ -464,6 +464,20 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
 			return num;
 		}
 
+		// True when the demanded skill is not met: no qualification carries its type, or every
+		// qualification of its type breaks its minimum or maximum level bound.
+		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/unit/condition/typewithexpertise/TypeWithExpertise;>;Lcom/draravan/jopt/member/unit/condition/typewithexpertise/TypeWithExpertise;)Z")]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool hasViolation(global::java.util.List qualis, TypeWithExpertise con)
+		{
+			global::java.util.List matching = (global::java.util.List) ((global::java.util.Collection) qualis).stream().filter((global::java.util.function.Predicate) (object) new TypeWithExpertise.TypeNameMatchPredicate(con)).map((global::java.util.function.Function) (object) new TypeWithExpertise.ClassCastFunction(global::ikvm.@internal.ClassLiteral<TypeWithExpertise>.Value)).collect(global::java.util.stream.Collectors.toList());
+			if (matching.isEmpty())
+			{
+				return true;
+			}
+			return ((global::java.util.Collection) matching).stream().allMatch((global::java.util.function.Predicate) (object) new TypeWithExpertise.LevelOrderPredicate(con));
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		private static bool matchesTypeName(TypeWithExpertise reference, TypeWithExpertise candidate)

@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using com.draravan.jopt.config.types;
+using com.google.openlocationcode;
 
 namespace com.draravan.jopt.member.unit.converter.openlocation
 {

@@ -36,7 +36,7 @@ public sealed partial class AutoFilterHelper : java.lang.Object
 	/// copy, and a copy is kept as the base for the next step only when its group was removed.
 	/// </summary>
 	public static java.util.List ComputeRemovalChunks(java.util.List removeChunks, java.util.List alreadyFixedRemoveElements, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider pp, com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector connector){
-		com.draravan.jopt.revision.@operator.ProbabilisticOperator.ReversalOperator reversalOperator = new com.draravan.jopt.revision.@operator.ProbabilisticOperator.ReversalOperator(assessor);
+		com.draravan.jopt.revision.@operator.a.ReversalOperator reversalOperator = new com.draravan.jopt.revision.@operator.a.ReversalOperator(assessor);
 		// The index is looked up once on the given entity and then reused on every copy, so each
 		// partial copy must keep the route at that same index.
 		int routeIndex = en.getRoutes().indexOf(route);

@@ -10,7 +10,7 @@ namespace com.draravan.jopt.member.unit.filter.auto {
     using IWarningStreamer = com.draravan.jopt.framework.stream.info.IWarningStreamer;
     using StatusCode = com.draravan.jopt.framework.codedefinition.StatusCode;
     using WarningCode = com.draravan.jopt.framework.codedefinition.WarningCode;
-    using PostStepManagerBase = com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring.PostStepManagerBase;
+    using PostStepManagerBase = com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepManagerBase;
     using Pair = org.apache.commons.math3.util.Pair;
 
     public sealed partial class AutoFilterOptimizer : PostStepManagerBase, IAutoFilterPostStepManager, com.draravan.jopt.revision.algorithm.poststepmanagment.IPostStepManager {

@@ -20,6 +20,14 @@ namespace com.draravan.jopt.member.unit.node.@event
     [System.Serializable]
     public class PillarEventNode : EventNode, IPillarEventNode, IPillarNode, INode, IOptimizationElement, Serializable.__Interface
     {
+		// Called before instances are created (e.g. by ConvertConfig); the call runs this class's
+		// static initialisation first, as the IKVM class initialisation hooks do.
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public static void InitializeStatics2()
+		{
+		}
+
         /// <summary>
         /// Matches an existing hard binding constraint so attachResource can replace it instead of
         /// stacking a second one.

@@ -7,6 +7,14 @@ namespace com.draravan.jopt.member.unit.node.@event
     [System.Serializable]
     public class PillarExtenbdableEventNode : PillarEventNode, IPillarExtendableNode, IPillarNode, INode, IOptimizationElement, Serializable.__Interface
     {
+		// Called before instances are created (e.g. by ConvertConfig); the call runs this class's
+		// static initialisation first, as the IKVM class initialisation hooks do.
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public static void InitializeExtendableStatics()
+		{
+		}
+
         private const long serialVersionUID = -4500346258855327941L;
 
         public PillarExtenbdableEventNode(string? nodeId, IOpeningHours openingHour)

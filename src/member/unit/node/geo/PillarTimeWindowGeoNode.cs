@@ -4,7 +4,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 {
 	[global::IKVM.Attributes.SourceFile(null)]
 	[global::System.Serializable]
-	public class PillarTimeWindowGeoNode : global::com.draravan.jopt.member.unit.node.geo.TimeWindowGeoNode, global::com.draravan.jopt.member.unit.node.geo.IPillarTimeWindowGeoNode, global::com.draravan.jopt.member.unit.node.geo.IPillarNode, global::com.draravan.jopt.member.unit.node.geo.INode, global::com.draravan.jopt.member.unit.IOptimizationElement, global::java.io.Serializable.__Interface
+	public class PillarTimeWindowGeoNode : global::com.draravan.jopt.member.unit.node.geo.TimeWindowGeoNode, global::com.draravan.jopt.member.unit.node.geo.IPillarTimeWindowGeoNode, global::com.draravan.jopt.member.unit.node.IPillarNode, global::com.draravan.jopt.member.unit.node.INode, global::com.draravan.jopt.member.unit.IOptimizationElement, global::java.io.Serializable.__Interface
 	{
 		/// <summary>
 		/// These are Java functional interface adapters, so the constraint streams can take plain
@@ -211,7 +211,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 		private bool applyPartialLateMargin;
 
 		public PillarTimeWindowGeoNode(string nodeId, global::com.draravan.jopt.config.types.Position pos, global::com.draravan.jopt.member.unit.hours.IOpeningHours openingHour, global::java.time.Duration visitDuration, bool isDutyHoursIncludeVisitDuration)
-			: base(nodeId, pos, openingHour, visitDuration, 1)
+			: base(nodeId, pos, (global::java.util.List)new global::java.util.ArrayList((global::java.util.Collection)global::java.util.Collections.singletonList((object)openingHour)), visitDuration, 1)
 		{
 			// The flag is set before the check, so the error message reports the value that was
 			// passed in.
@@ -401,7 +401,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 		/// is needed.
 		/// </summary>
 		public PillarTimeWindowGeoNode(string nodeId, double latitude, double longitude, global::com.draravan.jopt.member.unit.hours.IOpeningHours openingHour)
-			: base(nodeId, latitude, longitude, openingHour, global::java.time.Duration.ofMillis(((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursEndInMillis() - ((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursBeginInMillis()), 1)
+			: base(nodeId, latitude, longitude, (global::java.util.List)new global::java.util.ArrayList((global::java.util.Collection)global::java.util.Collections.singletonList((object)openingHour)), global::java.time.Duration.ofMillis(((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursEndInMillis() - ((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursBeginInMillis()), 1)
 		{
 		}
 
@@ -410,12 +410,12 @@ namespace com.draravan.jopt.member.unit.node.geo
 		/// form.
 		/// </summary>
 		public PillarTimeWindowGeoNode(string nodeId, global::com.draravan.jopt.config.types.Position pos, global::com.draravan.jopt.member.unit.hours.IOpeningHours openingHour)
-			: base(nodeId, pos, openingHour, global::java.time.Duration.ofMillis(((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursEndInMillis() - ((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursBeginInMillis()), 1)
+			: base(nodeId, pos, (global::java.util.List)new global::java.util.ArrayList((global::java.util.Collection)global::java.util.Collections.singletonList((object)openingHour)), global::java.time.Duration.ofMillis(((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursEndInMillis() - ((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursBeginInMillis()), 1)
 		{
 		}
 
 		public PillarTimeWindowGeoNode(string nodeId, double latitude, double longitude, global::com.draravan.jopt.member.unit.hours.IOpeningHours openingHour, global::java.time.Duration visitDuration)
-			: base(nodeId, latitude, longitude, openingHour, visitDuration, 1)
+			: base(nodeId, latitude, longitude, (global::java.util.List)new global::java.util.ArrayList((global::java.util.Collection)global::java.util.Collections.singletonList((object)openingHour)), visitDuration, 1)
 		{
 			// Unlike the constructors that take the flag, this check runs whatever the include
 			// flag is.
@@ -427,7 +427,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 		}
 
 		public PillarTimeWindowGeoNode(string nodeId, global::com.draravan.jopt.config.types.Position pos, global::com.draravan.jopt.member.unit.hours.IOpeningHours openingHour, global::java.time.Duration visitDuration)
-			: base(nodeId, pos, openingHour, visitDuration, 1)
+			: base(nodeId, pos, (global::java.util.List)new global::java.util.ArrayList((global::java.util.Collection)global::java.util.Collections.singletonList((object)openingHour)), visitDuration, 1)
 		{
 			global::java.time.Duration maxVisitDuration = global::java.time.Duration.ofMillis(((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursEndInMillis() - ((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursBeginInMillis());
 			if (maxVisitDuration.minus(visitDuration).isNegative())
@@ -437,7 +437,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 		}
 
 		public PillarTimeWindowGeoNode(string nodeId, double latitude, double longitude, global::com.draravan.jopt.member.unit.hours.IOpeningHours openingHour, global::java.time.Duration visitDuration, bool isDutyHoursIncludeVisitDuration)
-			: base(nodeId, latitude, longitude, openingHour, visitDuration, 1)
+			: base(nodeId, latitude, longitude, (global::java.util.List)new global::java.util.ArrayList((global::java.util.Collection)global::java.util.Collections.singletonList((object)openingHour)), visitDuration, 1)
 		{
 			setIsDutyHoursIncludesVisitDuration(isDutyHoursIncludeVisitDuration);
 			global::java.time.Duration maxVisitDuration = global::java.time.Duration.ofMillis(((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursEndInMillis() - ((global::com.draravan.jopt.member.unit.hours.IDutyHours)openingHour).getTimeWindow().getHoursBeginInMillis());

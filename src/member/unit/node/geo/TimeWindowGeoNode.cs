@@ -14,6 +14,21 @@ namespace com.draravan.jopt.member.unit.node.geo
 	[Serializable]
 	public class TimeWindowGeoNode : AbstractNode
 	{
+		// Called before instances are created (e.g. by ConvertConfig); the call runs this class's
+		// static initialisation first, as the IKVM class initialisation hooks do.
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public static void InitializeClass()
+		{
+		}
+
+		// Serialization constructor: the fields of the whole class hierarchy are restored by the
+		// base class.
+		[global::IKVM.Attributes.HideFromJava]
+		protected TimeWindowGeoNode(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		 private new const long serialVersionUID = 8704727756548011760L;
 
 		 /// <summary>

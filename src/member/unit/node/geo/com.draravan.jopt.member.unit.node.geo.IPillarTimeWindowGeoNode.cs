@@ -7,7 +7,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 	/// </summary>
 	[global::IKVM.Attributes.SourceFile("src/main/java/com/draravan/jopt/member/unit/node/geo/IPillarTimeWindowGeoNode.java")]
 	[global::IKVM.Attributes.Implements(new string[]{"com.draravan.jopt.member.unit.node.IPillarNode"})]
-	public interface IPillarTimeWindowGeoNode : com.draravan.jopt.member.unit.node.IPillarNode, com.draravan.jopt.member.unit.node.INode, com.draravan.jopt.member.unit.IOptimizationElement, global::java.io.Serializable
+	public interface IPillarTimeWindowGeoNode : com.draravan.jopt.member.unit.node.IPillarNode, com.draravan.jopt.member.unit.node.INode, com.draravan.jopt.member.unit.IOptimizationElement, global::java.io.Serializable.__Interface
 	{
 		// Returns empty when no margin applies; otherwise the allowed lateness in milliseconds
 		// derived from the connection time passed in.

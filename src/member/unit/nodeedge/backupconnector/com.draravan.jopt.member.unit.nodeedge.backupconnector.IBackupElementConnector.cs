@@ -7,7 +7,7 @@ namespace com.draravan.jopt.member.unit.nodeedge.backupconnector
 	/// </summary>
 	[global::IKVM.Attributes.SourceFile("src/main/java/com/draravan/jopt/member/unit/nodeedge/backupconnector/IBackupElementConnector.java")]
 	[global::IKVM.Attributes.Implements(new string[]{"java.io.Serializable"})]
-	public interface IBackupElementConnector : global::java.io.Serializable
+	public interface IBackupElementConnector : global::java.io.Serializable.__Interface
 	{
 		// Note the parameter order: longitude before latitude.
 		[global::IKVM.Attributes.Signature("(Ljava/lang/String;DDLjava/lang/String;DDLcom/draravan/jopt/member/unit/resource/IResource;)Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]

@@ -15,7 +15,7 @@ namespace com.draravan.jopt.member.unit.nodeedge.reduced
 	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute;
 	using ParametersAreNonnullByDefault = javax.annotation.ParametersAreNonnullByDefaultAttribute;
 	using CheckReturnValue = javax.annotation.CheckReturnValueAttribute;
-	using Nullable = javax.annotation.NullableAttribute;
+	using NullableAttribute = javax.annotation.NullableAttribute;
 	using Deprecated = java.lang.Deprecated;
 	using Duration = java.time.Duration;
 	using ArrayList = java.util.ArrayList;

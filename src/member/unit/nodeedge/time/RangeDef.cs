@@ -90,10 +90,10 @@ namespace com.draravan.jopt.member.unit.nodeedge.time
 
 			public bool isOn(LocalDateTime time)
 			{
-				// Day and month are each compared on their own, not as one combined date. For a
-				// range from 10 March to 20 May, 15 April matches, but 5 April does not, because 5
-				// is less than 10.
-				if (from.day <= time.getDayOfMonth() && from.month <= time.getMonthValue() && to.day >= time.getDayOfMonth() && to.month >= time.getMonthValue())
+				// Month and day are compared as one date, month first. For a range from 10 March to
+				// 20 May, both 5 April and 15 April match.
+				int day = time.getMonthValue() * 100 + time.getDayOfMonth();
+				if (from.month * 100 + from.day <= day && day <= to.month * 100 + to.day)
 				{
 					return true;
 				}
@@ -149,9 +149,10 @@ namespace com.draravan.jopt.member.unit.nodeedge.time
 
 			public bool isOn(LocalDateTime time)
 			{
-				// Day, month and year are each checked separately against their own bound. A time
-				// matches only when all six comparisons hold.
-				if (from.day <= time.getDayOfMonth() && from.month <= time.getMonthValue() && from.year <= time.getYear() && to.day >= time.getDayOfMonth() && to.month >= time.getMonthValue() && to.year >= time.getYear())
+				// Year, month and day are compared as one date, so a range may span months and
+				// years (e.g. 20 Dec 2024 to 10 Jan 2025 holds 2 Jan 2025).
+				long day = (long)time.getYear() * 10000L + time.getMonthValue() * 100 + time.getDayOfMonth();
+				if ((long)from.year * 10000L + from.month * 100 + from.day <= day && day <= (long)to.year * 10000L + to.month * 100 + to.day)
 				{
 					return true;
 				}
@@ -273,18 +274,16 @@ namespace com.draravan.jopt.member.unit.nodeedge.time
 			return new WeekDay(from, to);
 		}
 
-		/// <returns> A weekday range from saturday to sunday.</returns>
+		/// <returns> A weekday range from monday to friday.</returns>
 		public static WeekDay weekDays()
 		{
-			// This builds the range from SATURDAY to SUNDAY, whatever the method name says.
-			return new WeekDay(DayDef.of(DayOfWeek.SATURDAY), DayDef.of(DayOfWeek.SUNDAY));
+			return new WeekDay(DayDef.of(DayOfWeek.MONDAY), DayDef.of(DayOfWeek.FRIDAY));
 		}
 
-		/// <returns> A weekday range from monday to friday.</returns>
+		/// <returns> A weekday range from saturday to sunday.</returns>
 		public static WeekDay weekEnd()
 		{
-			// This builds the range from MONDAY to FRIDAY, whatever the method name says.
-			return new WeekDay(DayDef.of(DayOfWeek.MONDAY), DayDef.of(DayOfWeek.FRIDAY));
+			return new WeekDay(DayDef.of(DayOfWeek.SATURDAY), DayDef.of(DayOfWeek.SUNDAY));
 		}
 
 		/// <summary>Creates a daymonth range for a given year</summary>

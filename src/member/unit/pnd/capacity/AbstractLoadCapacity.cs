@@ -40,7 +40,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity
 		// Rules enforced here: a non-empty id, a limit of 0 or more, and a current load no larger
 		// than the limit. Each break throws IllegalStateException.
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[MethodParameters(new Modifiers[3])]
+		[MethodParameters(new Modifiers[] { Modifiers.None, Modifiers.None, Modifiers.None })]
 		public AbstractLoadCapacity(string loadCapacityId, int maximalIndividualLoadCapacity, int currentLoad)
 		{
 			// These defaults stand if a check below throws before the real values are assigned.
@@ -69,7 +69,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity
 			this.currentLoad = currentLoad;
 		}
 
-		[MethodParameters(new Modifiers[1])]
+		[MethodParameters(new Modifiers[] { Modifiers.None })]
 		public virtual void setLoadPickupTime(long loadPickupTimeMillis)
 		{
 			this.loadPickupTimeMillis = loadPickupTimeMillis;
@@ -88,7 +88,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity
 			return Optional.empty();
 		}
 
-		[MethodParameters(new Modifiers[1])]
+		[MethodParameters(new Modifiers[] { Modifiers.None })]
 		public virtual void setSearchIndex(int searchIndex)
 		{
 			this.searchIndex = searchIndex;

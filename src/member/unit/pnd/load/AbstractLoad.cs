@@ -63,6 +63,14 @@ namespace com.draravan.jopt.member.unit.pnd.load
             this.priority = priority;
         }
 
+        /// <summary>
+        /// For loads without a priority of their own (the flexible loads): they get the lowest
+        /// valid priority, one.
+        /// </summary>
+        protected AbstractLoad(string loadId, int loadValue, bool isRequest, bool isFuzzyVisit) : this(loadId, loadValue, 1, isRequest, isFuzzyVisit)
+        {
+        }
+
         public virtual void setSearchIndex(int searchIndex)
         {
             this.searchIndex = searchIndex;

@@ -20,8 +20,32 @@ namespace com.draravan.jopt.member.unit.relation.node2node
 	/// the entity-level constraint checks.
 	/// </summary>
 	[Serializable]
-	public abstract class AbstracNode2NodeRelation : java.lang.Object, INode2NodeRelation, java.io.Serializable.__Interface
+	public abstract class AbstracNode2NodeRelation : java.lang.Object, INode2NodeRelation, java.io.Serializable.__Interface, global::System.Runtime.Serialization.ISerializable
 	{
+		// Java-style serialization bridged to .NET: every instance field of the class hierarchy is
+		// written and read back (ikvm.internal.Serialization), subclasses chain to the constructor.
+		[global::System.Security.SecurityCritical]
+		[global::IKVM.Attributes.HideFromJava]
+		protected virtual void GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+			global::ikvm.@internal.Serialization.writeObject(this, info);
+		}
+
+		void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+			GetObjectData(info, context);
+		}
+
+		protected AbstracNode2NodeRelation()
+		{
+		}
+
+		[global::IKVM.Attributes.HideFromJava]
+		protected AbstracNode2NodeRelation(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+			global::ikvm.@internal.Serialization.readObject(this, info);
+		}
+
 		private const long serialVersionUID = 756426246724255723L;
 
 
@@ -78,6 +102,36 @@ namespace com.draravan.jopt.member.unit.relation.node2node
 		/// <returns> The entity restriction result of the check process </returns>
 		public abstract IEntityRestrictionResult checkRelation(IEntity processedEntity, IPropertyProvider propertyProvider, ICostAdjuster generalAdjustment, ILogicRouteElementDetailItem detailItem, java.util.List neighbours, bool processedElementHasPillarStatueWithinDetailItem);
 
+
+		/// <summary>
+		/// The entity-level entry point: looks up the route details of the master node and of the
+		/// related nodes in the entity's routes and runs the detailed check with them. A relation
+		/// whose master, or all of whose related nodes, have no details (not on any route) gives an
+		/// empty result; related nodes without details are left out.
+		/// </summary>
+		public virtual IEntityRestrictionResult checkRelation(IEntity en, ICostAdjuster cad, IPropertyProvider iPropertyProvider, bool resultRequested)
+		{
+			java.util.Optional masterDetails = getDetailsOfElement(en, (IOptimizationElement)getMasterNode());
+			if (!masterDetails.isPresent())
+			{
+				return new com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult();
+			}
+			java.util.ArrayList relatedDetails = new java.util.ArrayList();
+			java.util.Iterator it = getRelatedNodes().iterator();
+			while (it.hasNext())
+			{
+				java.util.Optional details = getDetailsOfElement(en, (IOptimizationElement)it.next());
+				if (details.isPresent())
+				{
+					relatedDetails.add(details.get());
+				}
+			}
+			if (relatedDetails.isEmpty())
+			{
+				return new com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult();
+			}
+			return checkRelation(en, iPropertyProvider, cad, (ILogicRouteElementDetailItem)masterDetails.get(), relatedDetails, resultRequested);
+		}
 
 		/// <summary>
 		/// Informs callers about whether the constraint must be evaluated on the whole job level, that

@@ -124,7 +124,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
         private bool TryAcceptCandidate(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, IElementsCluster cluster, ClusterMember n, double maxDurationUtilizationPercent, double maxDistanceUtilizationPercent) {
             // The last two arguments are false and a zero margin, which makes this the ordinary,
             // non-forced check. The forced variant is used in TryForceRealize.
-            int r = cluster.getDeputyResource().a(ca, n, (double) maxDurationUtilizationPercent, (double) maxDistanceUtilizationPercent, false, (double) (float) 0) ? 1 : 0;
+            int r = cluster.getDeputyResource().TryAssignNode(ca, n, (double) maxDurationUtilizationPercent, (double) maxDistanceUtilizationPercent, false, (double) (float) 0) ? 1 : 0;
             EntryGroup s;
             Map t;
             if ((object) (s = (EntryGroup) acceptedNodesMap.get((object) n.GetElement())) == null) {
@@ -198,7 +198,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
                 }
                 // Entries carrying load or depot items also need the deputy to find at least one
                 // option within forceRealizeMargin. Without that, the closer entry is passed over.
-                if (ac != 0 && ad < u && !ab.getDeputyResource().a(r, z, (double) forceRealizeMargin).isEmpty()) {
+                if (ac != 0 && ad < u && !ab.getDeputyResource().GetCandidates(r, z, (double) forceRealizeMargin).isEmpty()) {
                     u = ad;
                     v = ab;
                     w = z;
@@ -207,7 +207,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
             if (v != null && (object) w != null) {
                 // The final attempt runs with 100 % duration and distance limits, the force flag
                 // set, and the extra margin.
-                if (v.getDeputyResource().a(r, w, (double) 100, (double) 100, true, (double) forceRealizeMargin)) {
+                if (v.getDeputyResource().TryAssignNode(r, w, (double) 100, (double) 100, true, (double) forceRealizeMargin)) {
                     logger.debug((object) new StringBuilder().append((object) "Node ").append((object) ((NodeClusterEntry) t.get(0)).GetClusterMember().GetElement().getId()).append((object) " was force realized.").toString());
                     return null;
                 }
@@ -255,7 +255,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
                 s.remove((object) t.GetClusterMember().GetElement());
                 u.setLostNodeDuringPokering(true);
                 if (v != 0) {
-                    u.getDeputyResource().b(t.GetClusterMember());
+                    u.getDeputyResource().IsCompatible(t.GetClusterMember());
                 }
             }
         }
@@ -354,8 +354,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
         /// Orders descending by the deputy's score for each entry's member.
         /// </summary>
         private static int CompareByDeputy(NodeClusterEntry r, NodeClusterEntry s) {
-            double t = (double) r.GetCluster().getDeputyResource().a(NodeClusterEntry.ExtractClusterMember(r));
-            double u = s.GetCluster().getDeputyResource().a(NodeClusterEntry.ExtractClusterMember(s));
+            double t = (double) r.GetCluster().getDeputyResource().CalculateCost(NodeClusterEntry.ExtractClusterMember(r));
+            double u = s.GetCluster().getDeputyResource().CalculateCost(NodeClusterEntry.ExtractClusterMember(s));
             return Double.compare(u, t);
         }
         

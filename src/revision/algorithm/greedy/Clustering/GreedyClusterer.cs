@@ -28,7 +28,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Clustering
 			}
 			// Registers this planner with the assessor only after the property provider is set, so
 			// the assessor can reach a complete planner through this reference.
-			this.costAssessor.SetClusterPicker((com.draravan.jopt.framework.analyze.clustering.Clustering.IClusterPlanner)this);
+			this.costAssessor.SetClusterPlanner((com.draravan.jopt.framework.analyze.clustering.Clustering.IClusterPlanner)this);
 		}
 
 		/// <summary>

@@ -60,15 +60,15 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ConnectionLinking
 			{
 				((Map)e1Connections).computeIfPresent((object)e1, (BiFunction)(object)new AddLinkToList(e2));
 				((Map)e1Connections).computeIfAbsent((object)e1, (Function)(object)new NewLinkList(e2));
-				((Map)e1Connections).computeIfPresent((object)cluster.getDeputyResource().b(), (BiFunction)(object)new AddResourceLinkToList(e2));
-				((Map)e1Connections).computeIfAbsent((object)cluster.getDeputyResource().b(), (Function)(object)new NewResourceLinkList(e2));
+				((Map)e1Connections).computeIfPresent((object)cluster.getDeputyResource().GetResource(), (BiFunction)(object)new AddResourceLinkToList(e2));
+				((Map)e1Connections).computeIfAbsent((object)cluster.getDeputyResource().GetResource(), (Function)(object)new NewResourceLinkList(e2));
 			}
 			if (isElementsConnectable(e2, e1, cluster))
 			{
 				((Map)e1Connections).computeIfPresent((object)e2, (BiFunction)(object)new AddSecondaryLinkToList(e1));
 				((Map)e1Connections).computeIfAbsent((object)e2, (Function)(object)new NewSecondaryLinkList(e1));
-				((Map)e1Connections).computeIfPresent((object)cluster.getDeputyResource().b(), (BiFunction)(object)new AddTertiaryLinkToList(e1));
-				((Map)e1Connections).computeIfAbsent((object)cluster.getDeputyResource().b(), (Function)(object)new NewTertiaryLinkList(e1));
+				((Map)e1Connections).computeIfPresent((object)cluster.getDeputyResource().GetResource(), (BiFunction)(object)new AddTertiaryLinkToList(e1));
+				((Map)e1Connections).computeIfAbsent((object)cluster.getDeputyResource().GetResource(), (Function)(object)new NewTertiaryLinkList(e1));
 			}
 		}
 
@@ -147,10 +147,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ConnectionLinking
 				num = (double)NodeEdgeConnector.distancePlacePlaceFlatEarth(e1, e2);
 			}
 			// A pair is dropped only when it is more than 50 km apart and also at least twice the
-			// value from getGlobalNodeClusterCOG().b() apart. Example: with b() = 40000, a 70 km
+			// value from getGlobalNodeClusterCOG().GetMaxAverageDistance() apart. Example: with b() = 40000, a 70 km
 			// pair is kept (70000 < 80000), while a 90 km pair is dropped. The literal matches
 			// MaxLinkDistanceMeters.
-			if (!(num <= 50000.0) && !(num < ((IElementsCluster)c).getGlobalNodeClusterCOG().b() * 2.0))
+			if (!(num <= 50000.0) && !(num < ((IElementsCluster)c).getGlobalNodeClusterCOG().GetMaxAverageDistance() * 2.0))
 			{
 				return false;
 			}
@@ -247,7 +247,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ConnectionLinking
 			// list. The map is copied into a new list, so the cluster's own node list is not
 			// extended.
 			ArrayList val2 = new ArrayList((Collection)cluster.getNodes());
-			((List)val2).addAll((Collection)cluster.getDeputyResource().m());
+			((List)val2).addAll((Collection)cluster.getDeputyResource().GetResources());
 			List nodes;
 			List val3 = (List)(nodes = (List)val2);
 			int size = ((List)nodes).size();

@@ -69,15 +69,15 @@ namespace com.draravan.jopt.revision.algorithm.greedy.LikelyConnections {
                 // Every accepted target is also collected under the key returned by the deputy
                 // resource's b(). A target that passes several pairs is appended once per pass, so
                 // that list may hold duplicates.
-                map.computeIfPresent(cluster.getDeputyResource().b(), new MergeAddDeputy(other));
-                map.computeIfAbsent(cluster.getDeputyResource().b(), new InitDeputyList(other));
+                map.computeIfPresent(cluster.getDeputyResource().GetResource(), new MergeAddDeputy(other));
+                map.computeIfAbsent(cluster.getDeputyResource().GetResource(), new InitDeputyList(other));
             }
 
             if (AreLikelyConnected(other, element, cluster)) {
                 map.computeIfPresent(other, new MergeAddPeer(element));
                 map.computeIfAbsent(other, new InitPeerList(element));
-                map.computeIfPresent(cluster.getDeputyResource().b(), new MergeAddReverse(element));
-                map.computeIfAbsent(cluster.getDeputyResource().b(), new InitReverseList(element));
+                map.computeIfPresent(cluster.getDeputyResource().GetResource(), new MergeAddReverse(element));
+                map.computeIfAbsent(cluster.getDeputyResource().GetResource(), new InitReverseList(element));
             }
         }
 
@@ -149,8 +149,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.LikelyConnections {
             }
 
             // A pair is accepted if its flat-earth distance is at most 50000 or below twice the
-            // value from getGlobalNodeClusterCOG().b(). Either bound alone is enough.
-            return num <= 50000.0 || num < (c.getGlobalNodeClusterCOG().b()) * 2.0;
+            // value from getGlobalNodeClusterCOG().GetMaxAverageDistance(). Either bound alone is enough.
+            return num <= 50000.0 || num < (c.getGlobalNodeClusterCOG().GetMaxAverageDistance()) * 2.0;
         }
 
         private static List AddToElementList(IOptimizationElement element, IOptimizationElement key, List list) {
@@ -281,7 +281,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.LikelyConnections {
             var obj = new HashMap();
             var num = 0;
             List elements;
-            (elements = new ArrayList(c.getNodes())).addAll(c.getDeputyResource().m());
+            (elements = new ArrayList(c.getNodes())).addAll(c.getDeputyResource().GetResources());
             var size = elements.size();
             Iterator enumerator = elements.iterator();
             while (enumerator.hasNext()) {

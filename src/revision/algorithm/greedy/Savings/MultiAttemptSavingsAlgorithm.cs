@@ -1471,8 +1471,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			{
 				IOptimizationElement element = (IOptimizationElement)iterator.next();
 				ILogicEntityRoute route = new LogicEntityRoute();
-				route.setRouteStart(c.getDeputyResource().b());
-				route.setRouteTermination(c.getDeputyResource().b());
+				route.setRouteStart(c.getDeputyResource().GetResource());
+				route.setRouteTermination(c.getDeputyResource().GetResource());
 				route.addOptimizableElement(element);
 				c.getNode2route().put(element, route);
 			}
@@ -1529,7 +1529,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 				ISavingsItem item = (ISavingsItem)iterator.next();
 				lastItem = item;
 				IOptimizationElement first = item.GetFirstNode();
-				IOptimizationElement second = item.GetSecondElement();
+				IOptimizationElement second = item.GetSecondNode();
 				if (first != second)
 				{
 					ILogicEntityRoute firstRoute = (ILogicEntityRoute)c.getNode2route().get(first);
@@ -1683,17 +1683,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			bool backwardAdded = false;
 			ISavingsItem forward = null;
 			ISavingsItem backward = null;
-			if (AdjacencyChecker.lzh(first, second, cluster))
+			if (AdjacencyChecker.isElementsConnectable(first, second, cluster))
 			{
-				if ((forward = savingsDefiner.CalculateSavings(first, second, cluster.getDeputyResource().b())).GetSavings() > 0f)
+				if ((forward = savingsDefiner.CalculateSavings(first, second, cluster.getDeputyResource().GetResource())).GetSavings() > 0f)
 				{
 					cluster.addSavings(forward);
 					forwardAdded = true;
 				}
 			}
-			if (AdjacencyChecker.lzh(second, first, cluster))
+			if (AdjacencyChecker.isElementsConnectable(second, first, cluster))
 			{
-				if ((backward = savingsDefiner.CalculateSavings(second, first, cluster.getDeputyResource().b())).GetSavings() > 0f)
+				if ((backward = savingsDefiner.CalculateSavings(second, first, cluster.getDeputyResource().GetResource())).GetSavings() > 0f)
 				{
 					backwardAdded = true;
 					cluster.addSavings(backward);
@@ -1761,7 +1761,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static bool SavingInvolvesNode(INode node, ISavingsItem item)
 		{
-			if ((object)item.GetFirstNode() != (object)node && (object)item.GetSecondElement() != (object)node)
+			if ((object)item.GetFirstNode() != (object)node && (object)item.GetSecondNode() != (object)node)
 			{
 				return false;
 			}
@@ -1810,7 +1810,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static Boolean CanReverseRoute(ReversalOperator reversalOperator, IEntity entity, int routeIndex)
 		{
-			return Boolean.valueOf(reversalOperator.a(entity, routeIndex, OperatorThreshold));
+			return Boolean.valueOf(reversalOperator.CanMeetThreshold(entity, routeIndex, OperatorThreshold));
 		}
 
 		private static bool IsFalse(Boolean value)
@@ -1863,7 +1863,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		private void ExpandSaving(List alreadyFound, List allSavings, ISavingsItem item)
 		{
 			CollectJointVisitSavings((INode)item.GetFirstNode(), alreadyFound, allSavings);
-			CollectJointVisitSavings((INode)item.GetSecondElement(), alreadyFound, allSavings);
+			CollectJointVisitSavings((INode)item.GetSecondNode(), alreadyFound, allSavings);
 		}
 
 		private void CollectLeftOverNodes(Set leftOverNodes, IElementsCluster cluster)
@@ -1917,7 +1917,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static bool BothEndsNodes(ISavingsItem item)
 		{
-			if (item.GetFirstNode() is INode && item.GetSecondElement() is INode)
+			if (item.GetFirstNode() is INode && item.GetSecondNode() is INode)
 			{
 				return true;
 			}
@@ -1974,14 +1974,14 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		/// </summary>
 		private bool TryBuildClusterRoute(IElementsCluster c)
 		{
-			if (!c.getDeputyResource().e())
+			if (!c.getDeputyResource().IsEmpty())
 			{
 				return false;
 			}
 			ReversalOperator reversalOperator = new ReversalOperator(getAssessor());
 			ArrayList realizedSavings = new ArrayList();
-			IResource activeResource = c.getDeputyResource().f();
-			int wohIndex = c.getDeputyResource().g();
+			IResource activeResource = c.getDeputyResource().GetLeadResource();
+			int wohIndex = c.getDeputyResource().GetNodeCount();
 			// Entity routes are laid out per resource, one route per working-hours slot, so the
 			// route index is the resource's offset plus the slot index.
 			int routeIndex = ((Integer)resourceRouteOffsets.get(activeResource)).intValue() + wohIndex;
@@ -2006,7 +2006,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 				{
 					ISavingsItem item = (ISavingsItem)iterator.next();
 					IOptimizationElement padawan = item.GetFirstNode();
-					IOptimizationElement jedi = item.GetSecondElement();
+					IOptimizationElement jedi = item.GetSecondNode();
 					bool isPadwanProvidesVisitor = true;
 					// When joint-visit nodes exist, only savings between two joint-visit nodes are
 					// applied in this pass.
@@ -2071,7 +2071,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static bool IsJointVisitSaving(ISavingsItem item)
 		{
-			if (((INode)item.GetFirstNode()).isUseJointVisitDuration() && ((INode)item.GetSecondElement()).isUseJointVisitDuration())
+			if (((INode)item.GetFirstNode()).isUseJointVisitDuration() && ((INode)item.GetSecondNode()).isUseJointVisitDuration())
 			{
 				return true;
 			}
@@ -2113,7 +2113,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static void ResetDeputyResource(IElementsCluster cluster)
 		{
-			cluster.getDeputyResource().j();
+			cluster.getDeputyResource().Clear();
 		}
 
 		private static INode AsClusterNode(IOptimizationElement element)
@@ -2238,10 +2238,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			clusters = clusterAnalyzer.PlanClusters(getAssessor(), sourceEntity);
 			AbstractOptimizationAlgorithm.streamDebugStatus(costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, new StringBuilder("Picker found ").append(clusters.size()).append(" clusters").toString());
 			clusters.forEach(new LogClusterCountConsumer(this));
-			if (!clusterAnalyzer.GetClusterAlgorithm().GetOrphanedElements().isEmpty())
+			if (!clusterAnalyzer.GetClusterAlgorithm().GetElements().isEmpty())
 			{
-				AbstractOptimizationAlgorithm.streamDebugStatus(costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, new StringBuilder("Picker found ").append(clusterAnalyzer.GetClusterAlgorithm().GetOrphanedElements().size()).append(" elements that were not assigned. This elemets will be added to unassigner.").toString());
-				clusterLeftOverElements = clusterAnalyzer.GetClusterAlgorithm().GetOrphanedElements();
+				AbstractOptimizationAlgorithm.streamDebugStatus(costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, new StringBuilder("Picker found ").append(clusterAnalyzer.GetClusterAlgorithm().GetElements().size()).append(" elements that were not assigned. This elemets will be added to unassigner.").toString());
+				clusterLeftOverElements = clusterAnalyzer.GetClusterAlgorithm().GetElements();
 			}
 			AbstractOptimizationAlgorithm.streamDebugStatus(costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, "Creating intitial solution...");
 			ArrayList elements = new ArrayList(sourceEntity.getEntityArranger().getNodesSet());
@@ -2283,7 +2283,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 				AssignClusterZoneCodes(clusters, getAssessor(), isClusterAutoZoneCodeHard);
 			}
 			AbstractOptimizationAlgorithm.streamDebugStatus(costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, "Invoking likely connections analysis..Creating likely connections map for each cluster");
-			AdjacencyChecker.lzh(getAssessor().getNodeConnector(), clusters);
+			AdjacencyChecker.CreateClusterElementConnectionsExternalProvider(getAssessor().getNodeConnector(), clusters);
 			AbstractOptimizationAlgorithm.streamDebugStatus(costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, "Trigger calculate cluster savings...");
 			clusters.forEach(new CalculateSavingsConsumer(this));
 			AbstractOptimizationAlgorithm.streamDebugStatus(costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, "Creating shuttle routes...");
@@ -2297,7 +2297,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			while (iterator.hasNext())
 			{
 				// This loop computes a maximum that the next line overwrites.
-				int iterations = ((IElementsCluster)iterator.next()).getDeputyResource().h();
+				int iterations = ((IElementsCluster)iterator.next()).getDeputyResource().GetResourceCount();
 				if (iterations > numTotalIterations)
 				{
 					numTotalIterations = iterations;

@@ -127,7 +127,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		{
 			double savings = saving.GetSavings();
 			long firstDuration = ((INode)saving.GetFirstNode()).getBaseVisitDurationMillis();
-			long secondDuration = ((INode)saving.GetSecondElement()).getBaseVisitDurationMillis();
+			long secondDuration = ((INode)saving.GetSecondNode()).getBaseVisitDurationMillis();
 			// Each duration is cut to whole minutes before the two are added. For example, 90 s +
 			// 90 s gives 1 + 1 = 2 minutes, not 3.
 			long durationMinutes = firstDuration / 1000L / 60L + secondDuration / 1000L / 60L;
@@ -210,7 +210,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			{
 				saving = (ISavingsItem)iterator.next();
 				IOptimizationElement first = saving.GetFirstNode();
-				IOptimizationElement second = saving.GetSecondElement();
+				IOptimizationElement second = saving.GetSecondNode();
 				if (first == second)
 				{
 					continue;
@@ -370,7 +370,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			bool isBackward = false;
 			ISavingsItem forwardSaving = null;
 			ISavingsItem backwardSaving = null;
-			if (AdjacencyChecker.CanConnect(x, newElement, y))
+			if (AdjacencyChecker.isElementsConnectable(x, newElement, y))
 			{
 				forwardSaving = savingsPlanner.CalculateSavings(x, newElement, y.getDeputyResource().GetResource());
 				// Only positive savings are kept. Pairs that do not pay off never enter the
@@ -381,7 +381,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 					isForward = true;
 				}
 			}
-			if (AdjacencyChecker.CanConnect(newElement, x, y))
+			if (AdjacencyChecker.isElementsConnectable(newElement, x, y))
 			{
 				backwardSaving = savingsPlanner.CalculateSavings(newElement, x, y.getDeputyResource().GetResource());
 				if (backwardSaving.GetSavings() > 0.0)
@@ -449,7 +449,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static bool IsSavingOfNode(INode x, ISavingsItem y)
 		{
-			if (y.GetFirstNode() != x && y.GetSecondElement() != x)
+			if (y.GetFirstNode() != x && y.GetSecondNode() != x)
 			{
 				return false;
 			}
@@ -492,7 +492,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		private static java.lang.Boolean EvaluateReversal(ReversalOperator op, IEntity curEntity, int routeIndex)
 		{
 			// Routes are checked as reversal candidates up to length 30.
-			return java.lang.Boolean.valueOf(op.IsReversalCandidate(curEntity, routeIndex, MaxReversalLength));
+			return java.lang.Boolean.valueOf(op.CanMeetThreshold(curEntity, routeIndex, MaxReversalLength));
 		}
 
 		private static bool IsFalse(java.lang.Boolean x)
@@ -541,7 +541,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		private void ExpandRelatedSavings(java.util.List cluster, java.util.List allSavings, ISavingsItem saving)
 		{
 			CollectRelatedSavings((INode)saving.GetFirstNode(), cluster, allSavings);
-			CollectRelatedSavings((INode)saving.GetSecondElement(), cluster, allSavings);
+			CollectRelatedSavings((INode)saving.GetSecondNode(), cluster, allSavings);
 		}
 
 		private void CollectLeftOverNodes(java.util.Set leftOverNodes, IElementsCluster currentCluster)
@@ -651,7 +651,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static bool HasNodeEndpoint(INode x, ISavingsItem y)
 		{
-			if (y.GetFirstNode() != x && y.GetSecondElement() != x)
+			if (y.GetFirstNode() != x && y.GetSecondNode() != x)
 			{
 				return false;
 			}
@@ -683,7 +683,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static bool HasNodeEndpoints(ISavingsItem x)
 		{
-			if (x.GetFirstNode() is INode && x.GetSecondElement() is INode)
+			if (x.GetFirstNode() is INode && x.GetSecondNode() is INode)
 			{
 				return true;
 			}
@@ -707,22 +707,22 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		private void ExpandJointVisitSavings(java.util.List cluster, java.util.List allSavings, ISavingsItem saving)
 		{
 			CollectJointVisitSavings((INode)saving.GetFirstNode(), cluster, allSavings);
-			CollectJointVisitSavings((INode)saving.GetSecondElement(), cluster, allSavings);
+			CollectJointVisitSavings((INode)saving.GetSecondNode(), cluster, allSavings);
 		}
 
 		private bool ProcessClusterRound(IElementsCluster cluster)
 		{
 			// Returns false once the deputy has no further resource or duty hours. This is the
 			// signal that this cluster is finished for the round.
-			if (!cluster.getDeputyResource().HasNext())
+			if (!cluster.getDeputyResource().IsEmpty())
 			{
 				return false;
 			}
 			// A new reversal operator is made for each cluster round.
 			ReversalOperator op = new ReversalOperator(getAssessor());
 			java.util.ArrayList realizedSavings = new java.util.ArrayList();
-			IResource resource = cluster.getDeputyResource().GetCurrentResource();
-			int workingHoursIndex = cluster.getDeputyResource().GetCurrentWorkingHoursIndex();
+			IResource resource = cluster.getDeputyResource().GetLeadResource();
+			int workingHoursIndex = cluster.getDeputyResource().GetNodeCount();
 			// Each resource owns one route per duty-hours entry, stored one after another, so the
 			// index is that resource's offset plus the working-hours index. For example, an offset
 			// of 6 and a working-hours index of 2 give route 8.
@@ -743,7 +743,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 				{
 					ISavingsItem saving = (ISavingsItem)iterator.next();
 					IOptimizationElement first = saving.GetFirstNode();
-					IOptimizationElement second = saving.GetSecondElement();
+					IOptimizationElement second = saving.GetSecondNode();
 					bool isCandidate = true;
 					// In a joint-visit round, only pairs where both nodes use joint-visit duration
 					// take part.
@@ -806,7 +806,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		private static bool AreNodesRelated(ISavingsItem x)
 		{
 			INode node = (INode)x.GetFirstNode();
-			INode node2 = (INode)x.GetSecondElement();
+			INode node2 = (INode)x.GetSecondNode();
 			return node.getNode2NodeRelations().stream().anyMatch(new NodeRelationMatcher(node2));
 		}
 
@@ -878,7 +878,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static bool HasBothNodeEndpoints(ISavingsItem x)
 		{
-			if (x.GetFirstNode() is INode && x.GetSecondElement() is INode)
+			if (x.GetFirstNode() is INode && x.GetSecondNode() is INode)
 			{
 				return true;
 			}
@@ -897,7 +897,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		private static bool AreBothJointVisits(ISavingsItem x)
 		{
-			if (((INode)x.GetFirstNode()).isUseJointVisitDuration() && ((INode)x.GetSecondElement()).isUseJointVisitDuration())
+			if (((INode)x.GetFirstNode()).isUseJointVisitDuration() && ((INode)x.GetSecondNode()).isUseJointVisitDuration())
 			{
 				return true;
 			}

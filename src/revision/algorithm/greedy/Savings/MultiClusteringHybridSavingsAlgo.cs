@@ -81,8 +81,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 			while (iterator.hasNext()) {
 				IOptimizationElement element = (IOptimizationElement)iterator.next();
 				LogicEntityRoute route = new LogicEntityRoute();
-				((ILogicEntityRoute)route).setRouteStart(cluster.getDeputyResource().b());
-				((ILogicEntityRoute)route).setRouteTermination(cluster.getDeputyResource().b());
+				((ILogicEntityRoute)route).setRouteStart(cluster.getDeputyResource().GetResource());
+				((ILogicEntityRoute)route).setRouteTermination(cluster.getDeputyResource().GetResource());
 				((ILogicEntityRoute)route).addOptimizableElement(element);
 				cluster.getNode2route().put(element, route);
 			}
@@ -134,7 +134,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 				ISavingsItem current = (ISavingsItem)iterator.next();
 				saving = current;
 				IOptimizationElement firstElement = current.GetFirstNode();
-				IOptimizationElement secondElement = current.GetSecondElement();
+				IOptimizationElement secondElement = current.GetSecondNode();
 				if ((object)firstElement == (object)secondElement) {
 					continue;
 				}
@@ -236,14 +236,14 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 			ISavingsItem saving = null;
 			ISavingsItem reverseSaving = null;
 			if (shouldSegmentCheck(node, otherElement, cluster)) {
-				saving = this.savingsCalculator.CalculateSavings(node, otherElement, cluster.getDeputyResource().b());
+				saving = this.savingsCalculator.CalculateSavings(node, otherElement, cluster.getDeputyResource().GetResource());
 				if (saving.GetSavings() > 0f) {
 					cluster.addSavings(saving);
 					hasForwardSaving = true;
 				}
 			}
 			if (shouldSegmentCheck(otherElement, node, cluster)) {
-				reverseSaving = this.savingsCalculator.CalculateSavings(otherElement, node, cluster.getDeputyResource().b());
+				reverseSaving = this.savingsCalculator.CalculateSavings(otherElement, node, cluster.getDeputyResource().GetResource());
 				if (reverseSaving.GetSavings() > 0f) {
 					hasReverseSaving = true;
 					cluster.addSavings(reverseSaving);
@@ -276,7 +276,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 			if (lastTwo.getTimeWindow().getHoursEndInMillis() <= firstOne.getTimeWindow().getHoursBeginInMillis()) {
 				return false;
 			}
-			if (NodeEdgeConnector.distancePlacePlaceFlatEarth(el1, el2) > cluster.getGlobalNodeClusterCOG().b() * 2.0) {
+			if (NodeEdgeConnector.distancePlacePlaceFlatEarth(el1, el2) > cluster.getGlobalNodeClusterCOG().GetMaxAverageDistance() * 2.0) {
 				return false;
 			}
 			return true;
@@ -386,13 +386,13 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 		private bool processCluster(IElementsCluster cluster) {
 			// Clusters whose deputy resource reports false here are skipped and count as not
 			// improved. A round ends only when every cluster returns false.
-			if (!cluster.getDeputyResource().e()) {
+			if (!cluster.getDeputyResource().IsEmpty()) {
 				return false;
 			}
 			ReversalOperator reversalOperator = new ReversalOperator(getAssessor());
 			java.util.ArrayList processedSavings = new java.util.ArrayList();
-			IResource activeRes = cluster.getDeputyResource().f();
-			int wohIndex = cluster.getDeputyResource().g();
+			IResource activeRes = cluster.getDeputyResource().GetLeadResource();
+			int wohIndex = cluster.getDeputyResource().GetNodeCount();
 			// Each resource owns one route per duty-hour entry, laid out consecutively from the
 			// index stored in resourceRouteIndexMap. The route index is that base plus the
 			// working-hours index. For example, a base of 4 and a wohIndex of 2 give route 6. The
@@ -413,7 +413,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 				while (iterator.hasNext()) {
 					ISavingsItem saving = (ISavingsItem)iterator.next();
 					IOptimizationElement firstElement = saving.GetFirstNode();
-					IOptimizationElement secondElement = saving.GetSecondElement();
+					IOptimizationElement secondElement = saving.GetSecondNode();
 					if ((object)firstElement == (object)secondElement) {
 						continue;
 					}
@@ -473,7 +473,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 		}
 
 		private static void resetDeputyResource(IElementsCluster cluster) {
-			cluster.getDeputyResource().j();
+			cluster.getDeputyResource().Clear();
 		}
 
 		private void applyRoundHoursAfterStep(IElementsCluster cluster) {
@@ -528,9 +528,9 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 			this.clusters = ((IClusterPlanner)analyzer).PlanClusters(getAssessor(), this.originalEntity);
 			logger.debug("Picker found " + this.clusters.size() + " clusters");
 			((java.lang.Iterable)this.clusters).forEach(new LogClusterCountConsumer());
-			if (!analyzer.GetClusterAlgorithm().a().isEmpty()) {
-				logger.debug("Picker found " + analyzer.GetClusterAlgorithm().a().size() + " elements that were not assigned. This elemets will be added to unassigner.");
-				this.nonScheduledNodes = analyzer.GetClusterAlgorithm().a();
+			if (!analyzer.GetClusterAlgorithm().GetElements().isEmpty()) {
+				logger.debug("Picker found " + analyzer.GetClusterAlgorithm().GetElements().size() + " elements that were not assigned. This elemets will be added to unassigner.");
+				this.nonScheduledNodes = analyzer.GetClusterAlgorithm().GetElements();
 			}
 			logger.debug("Creating entity...");
 			java.util.ArrayList elements = new java.util.ArrayList((java.util.Collection)this.originalEntity.getEntityArranger().getNodesSet());

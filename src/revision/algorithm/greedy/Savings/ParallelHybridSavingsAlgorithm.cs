@@ -105,8 +105,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
             {
                 IOptimizationElement element = (IOptimizationElement)iterator.next();
                 ILogicEntityRoute route = new LogicEntityRoute();
-                route.setRouteStart(cluster.getDeputyResource().b());
-                route.setRouteTermination(cluster.getDeputyResource().b());
+                route.setRouteStart(cluster.getDeputyResource().GetResource());
+                route.setRouteTermination(cluster.getDeputyResource().GetResource());
                 route.addOptimizableElement(element);
                 cluster.getNode2route().put(element, route);
             }
@@ -131,7 +131,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
                 ISavingsItem item;
                 current = item = (ISavingsItem)iterator.next();
                 IOptimizationElement first = item.GetFirstNode();
-                IOptimizationElement second = item.GetSecondElement();
+                IOptimizationElement second = item.GetSecondNode();
                 if (first != second)
                 {
                     ILogicEntityRoute firstRoute = (ILogicEntityRoute)cluster.getNode2route().get(first);
@@ -242,7 +242,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
                 // Only positive savings are kept, so a pair whose direct link costs as much as
                 // separate trips adds no item.
                 if ((forward = this.savingsPlanner.CalculateSavings(nodeOut, nodeIn,
-                    cluster.getDeputyResource().b())).GetSavings() > 0f)
+                    cluster.getDeputyResource().GetResource())).GetSavings() > 0f)
                 {
                     cluster.addSavings(forward);
                     forwardAdded = true;
@@ -251,7 +251,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
             if (IsSavingsCandidate(nodeIn, nodeOut, cluster))
             {
                 if ((backward = this.savingsPlanner.CalculateSavings(nodeIn, nodeOut,
-                    cluster.getDeputyResource().b())).GetSavings() > 0f)
+                    cluster.getDeputyResource().GetResource())).GetSavings() > 0f)
                 {
                     backwardAdded = true;
                     cluster.addSavings(backward);
@@ -291,7 +291,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
             }
             // Pairs further apart than twice the cluster's b() value on the flat-earth distance
             // are not candidates. Example: a value of 5 rejects pairs more than 10 apart.
-            if (NodeEdgeConnector.distancePlacePlaceFlatEarth(e1, e2) > cluster.getGlobalNodeClusterCOG().b() * 2d)
+            if (NodeEdgeConnector.distancePlacePlaceFlatEarth(e1, e2) > cluster.getGlobalNodeClusterCOG().GetMaxAverageDistance() * 2d)
             {
                 return false;
             }
@@ -443,14 +443,14 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
         {
             // A cluster whose deputy resource fails this check counts as finished and is not
             // processed.
-            if (!cluster.getDeputyResource().e())
+            if (!cluster.getDeputyResource().IsEmpty())
             {
                 return false;
             }
             ReversalOperator reversalOperator = new ReversalOperator(getAssessor());
             ArrayList realizedSavings = new ArrayList();
-            IResource resource = cluster.getDeputyResource().f();
-            int workingHoursIndex = cluster.getDeputyResource().g();
+            IResource resource = cluster.getDeputyResource().GetLeadResource();
+            int workingHoursIndex = cluster.getDeputyResource().GetNodeCount();
             // The main route of a resource sits at its first route index plus the working-hours
             // index, because CreateEntity adds one route per duty-hours entry in order and records
             // only the first index per resource. Example: first index 4 and working-hours index 2
@@ -468,7 +468,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
                 {
                     ISavingsItem saving = (ISavingsItem)iterator.next();
                     IOptimizationElement optimizationElement = saving.GetFirstNode();
-                    IOptimizationElement optimizationElement2 = saving.GetSecondElement();
+                    IOptimizationElement optimizationElement2 = saving.GetSecondNode();
                     if (optimizationElement != optimizationElement2)
                     {
                         ILogicEntityRoute logicEntityRoute2 = (ILogicEntityRoute)cluster.getNode2route().get(optimizationElement);
@@ -622,14 +622,14 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
             log.debug("Picker found " + clusters.size() + " clusters");
 
             ((Iterable)clusters).forEach(new ClusterCountLogger());
-            if (!analyzer.GetClusterAlgorithm().a().isEmpty())
+            if (!analyzer.GetClusterAlgorithm().GetElements().isEmpty())
             {
-                log.debug("Picker found " + analyzer.GetClusterAlgorithm().a().size()
+                log.debug("Picker found " + analyzer.GetClusterAlgorithm().GetElements().size()
                     + " elements that were not assigned. This elemets will be added to unassigner.");
 
                 // Elements the clustering could not place are kept here so that settleRun hands
                 // them to the unassigner.
-                unassignedElements = analyzer.GetClusterAlgorithm().a();
+                unassignedElements = analyzer.GetClusterAlgorithm().GetElements();
             }
 
             log.debug("Creating entity...");
@@ -679,7 +679,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
             while (iterator.hasNext())
             {
                 int clusterIterations;
-                if ((clusterIterations = ((IElementsCluster)iterator.next()).getDeputyResource().h()) > numberOfIterations)
+                if ((clusterIterations = ((IElementsCluster)iterator.next()).getDeputyResource().GetResourceCount()) > numberOfIterations)
                 {
                     numberOfIterations = clusterIterations;
                 }

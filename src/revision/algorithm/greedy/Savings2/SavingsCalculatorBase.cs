@@ -1,3 +1,4 @@
+using com.draravan.jopt.revision.algorithm.greedy.Savings.Candidates;
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.nodeedge;

@@ -1,3 +1,4 @@
+using com.draravan.jopt.revision.algorithm.greedy.Savings.Candidates;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.node;
 using java.lang;
@@ -9,7 +10,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings2
     /// One merge candidate between two elements. The natural order and all three comparators sort
     /// by descending savings, and two of them first sort by the nodes' implausible scores.
     /// </summary>
-    public sealed class SavingsCandidate : java.lang.Object, ISavingsItem, Savings.Candidates.ISavingsItem, System.IComparable
+    public sealed class SavingsCandidate : java.lang.Object, Savings.Candidates.ISavingsItem, System.IComparable
     {
         private IOptimizationElement _firstNode;
 

@@ -548,8 +548,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 		{
 			int forwardFound = 0;
 			int backwardFound = 0;
-			Savings2.ISavingsItem forwardSavings = null;
-			Savings2.ISavingsItem backwardSavings = null;
+			ISavingsItem forwardSavings = null;
+			ISavingsItem backwardSavings = null;
 			// Both directions are weighed separately because connection likelihood and savings
 			// need not be symmetric.
 			if (ConnectionMapper.AreLikelyConnected(first, second, cluster))
@@ -783,14 +783,14 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 		private bool ProcessClusterRound(IElementsCluster cluster)
 		{
 			// A cluster with no next resource reports false and does no work this round.
-			if (!cluster.getDeputyResource().HasNextResource())
+			if (!cluster.getDeputyResource().IsEmpty())
 			{
 				return false;
 			}
 			ReversalOperator reversalOperator = new ReversalOperator(this.getAssessor());
 			ArrayList appliedSavings = new ArrayList();
-			IResource activeRes = cluster.getDeputyResource().GetActiveResource();
-			int wohIndex = cluster.getDeputyResource().GetActiveWorkingHoursIndex();
+			IResource activeRes = cluster.getDeputyResource().GetLeadResource();
+			int wohIndex = cluster.getDeputyResource().GetNodeCount();
 			int firstEntityIndex;
 			// Routes of a resource start at its offset in the entity, so the active route index is
 			// offset plus working-hours index; a resource missing from the offset map throws here.

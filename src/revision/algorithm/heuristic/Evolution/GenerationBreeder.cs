@@ -196,7 +196,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Evolution
 		{
 			// Picks one parent by tournament over the given generation, using sampleSize
 			// candidates.
-			return sampler.TournamentSelect(generation, sampleSize);
+			return sampler.Select(generation, sampleSize);
 		}
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Synthetic)]

@@ -19,7 +19,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 	/// A post-step that, after each cycle, logs every cost contribution, lets a subclass rebalance
 	/// the objective weights, and re-assesses the working entities under the new weights.
 	/// </summary>
-	public abstract class BucketBalancingStep : AssessmentStepBase, IPostStepCompleter, IPostStepManager
+	public abstract class BucketBalancingStep : ReplayPostStepManager, IPostStepCompleter, IPostStepManager
 	{
 		private IWeightFunctionFactory model;
 
@@ -116,9 +116,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 		{
 			// The balance item takes the contribution's upper value, its target share and its
 			// actual share; every step of the bucket receives this same instance.
-			BalanceItem item = BalanceItem.CreateBuilder().a(y.Upper()).e(y.Lower()).f(y.Spread())
-				.a();
+			BalanceItem item = BalanceItem.CreateBuilder().AcceptAbsoluteDesiredContribution(y.Upper()).AcceptDesiredContribution(y.Lower()).AcceptCurrentContribution(y.Spread())
+				.Build();
 			return y.Label().Steps().stream().map((Function)new ContributionPairMapper(item));
+		}
+
+		public static void InitializeStatics()
+		{
 		}
 
 		static BucketBalancingStep()
@@ -143,7 +147,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 			return propertyHelper;
 		}
 
-		public sealed override void ProcessItem(object lastEventItemOpt, IOptimizationAlgorithm optAlgo)
+		public sealed override void ProcessEvent(object lastEventItemOpt, IOptimizationAlgorithm optAlgo)
 		{
 			// Nothing is balanced without an optimization, a current best entity, or at least one
 			// route on it, because the contributions would have nothing to normalize against.

@@ -7,6 +7,7 @@ using java.lang;
 using java.util;
 using java.util.function;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 {

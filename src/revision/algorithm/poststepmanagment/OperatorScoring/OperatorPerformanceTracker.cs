@@ -9,7 +9,7 @@ using global::io.reactivex.rxjava3.core;
 
 namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 {
-	public class OperatorPerformanceTracker : StepEventHandlerBase
+	public class OperatorPerformanceTracker : ReplayPostStepManager
 	{
 		private static global::org.apache.logging.log4j.Logger logger;
 
@@ -100,7 +100,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			}
 		}
 
-		public sealed override void OnEventItem(object eventItem, IOptimizationAlgorithm optAlgo)
+		public sealed override void ProcessEvent(object eventItem, IOptimizationAlgorithm optAlgo)
 		{
 			this.UpdateAlgorithmState(optAlgo);
 

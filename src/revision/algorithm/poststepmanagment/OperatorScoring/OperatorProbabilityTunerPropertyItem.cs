@@ -4,6 +4,7 @@ using com.google.common.primitives;
 using java.lang;
 using java.util;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 
 namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 {

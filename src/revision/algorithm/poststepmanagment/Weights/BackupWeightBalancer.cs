@@ -137,7 +137,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weights
 		{
 		}
 
-		public java.util.function.Function CreateStepFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, java.util.List weightItem)
+		public java.util.function.Function CreateGeometricMeanFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, java.util.List weightItem)
 		{
 			// Geometric mean of the items' deficit factors. For example, factors 4 and 1 give a
 			// product of 4, and 4^(1/2) = 2.

@@ -8,7 +8,7 @@ using org.apache.commons.lang3.tuple;
 using org.locationtech.jts.geom;
 using org.locationtech.jts.io;
 
-namespace com.draravan.jopt.revision.@operator.ProbabilisticOperator.ShiftOperator
+namespace com.draravan.jopt.revision.@operator.a.b
 {
 	public class RouteSegment : java.lang.Object
 	{

@@ -4,7 +4,7 @@ namespace com.draravan.jopt.revision.@operator.a.b
 	/// Operator that applies one random route change per entity: the mapped path exchanges segments
 	/// between two routes, and RelocateElement moves a single stop.
 	/// </summary>
-	public sealed class ExchangeOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+	public sealed class ExchangeOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
 	{
 		private sealed class ExchangeEntityMapper : java.util.function.Function
 		{

@@ -4,7 +4,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
 	/// Operator that moves one cluster of nearby stops from one route into another route of a
 	/// copied entity.
 	/// </summary>
-	public class ClusterTransferOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+	public class ClusterTransferOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
 	{
 		private sealed class ClusterEntityMapper : java.util.function.Function
 		{
@@ -80,7 +80,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
 				return curEntity;
 			}
 			com.draravan.jopt.member.bucket.route.ILogicEntityRoute n1Route;
-			if ((n1Route = curEntity.getRoute(n1RouteIndex)).getRouteClusterController().d() == 0)
+			if ((n1Route = curEntity.getRoute(n1RouteIndex)).getRouteClusterController().GetCapacity() == 0)
 			{
 				return curEntity;
 			}
@@ -92,7 +92,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
 			{
 				return curEntity;
 			}
-			if (n2Route.getRouteClusterController().d() == 0)
+			if (n2Route.getRouteClusterController().GetCapacity() == 0)
 			{
 				return curEntity;
 			}

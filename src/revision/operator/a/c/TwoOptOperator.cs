@@ -228,7 +228,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
 		/// Optimizes a copied route and swaps it back into the original entity only when the cost
 		/// improved.
 		/// </summary>
-		public bool TryCopyAndOptimize(com.draravan.jopt.member.bucket.entity.IEntity curEntity, int routeIndex, int threshold)
+		public bool CanMeetThreshold(com.draravan.jopt.member.bucket.entity.IEntity curEntity, int routeIndex, int threshold)
 		{
 			java.util.List originalRoute;
 			(originalRoute = new java.util.ArrayList(1)).add(curEntity.getRoute(routeIndex));

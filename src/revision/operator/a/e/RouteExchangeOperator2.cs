@@ -224,7 +224,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
         /// Works on a partial copy and writes the chosen route back into curEntity only when the
         /// cost fell.
         /// </summary>
-        public bool TryExchangeRoute(IEntity curEntity, int routeIndex, int threshold)
+        public bool CanMeetThreshold(IEntity curEntity, int routeIndex, int threshold)
         {
             List list = new ArrayList(1);
             list.add(curEntity.getRoute(routeIndex));

@@ -11,7 +11,7 @@ namespace com.draravan.jopt.revision.@operator.a.f
 	/// Mutation operator that moves one pillar's latest-arrival offset by 30 minutes on a partial
 	/// copy of each input entity.
 	/// </summary>
-	public class PillarShiftOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+	public class PillarShiftOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
 	{
 		private int maxAssignableProbabilityScore;
 		

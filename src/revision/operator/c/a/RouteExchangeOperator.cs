@@ -1,7 +1,7 @@
 #pragma warning disable 1591, 0109, 0627
 namespace com.draravan.jopt.revision.@operator.c.a {
     [global::IKVM.Attributes.SourceFile(null)]
-    public partial class RouteExchangeOperator : global::com.draravan.jopt.revision.@operator.ScoredOperator {
+    public partial class RouteExchangeOperator : global::com.draravan.jopt.revision.@operator.ProbabilisticOperator {
         private global::com.draravan.jopt.revision.@operator.helper.condition.IConditionWatchdog conditionWatchdog;
         private int maxAssignableProbabilityScore;
         private bool optionFlag;

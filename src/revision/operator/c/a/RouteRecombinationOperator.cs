@@ -24,7 +24,7 @@ namespace com.draravan.jopt.revision.@operator.c.a
     /// An operator processes entities by moving sub lists of optimizable elements between routes
     /// to get an altered solution. Requires at least two entities.
     /// </summary>
-    public sealed partial class RouteRecombinationOperator : ScoredOperator
+    public sealed partial class RouteRecombinationOperator : ProbabilisticOperator
 	{
 		public sealed override int getNumRequiredEntites()
 		{

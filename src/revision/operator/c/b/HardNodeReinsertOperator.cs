@@ -9,7 +9,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
     using java.util.stream;
 
     [SourceFile(null)]
-    public class HardNodeReinsertOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+    public class HardNodeReinsertOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
     {
 
         private int maxProbabilityScore = 10000;

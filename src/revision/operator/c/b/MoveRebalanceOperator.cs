@@ -2,7 +2,7 @@ using System;
 
 namespace com.draravan.jopt.revision.@operator.c.b
 {
-	public sealed class BulkMoveOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+	public sealed class BulkMoveOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
 	{
 		public BulkMoveOperator(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca) : base(ca)
 		{
@@ -264,7 +264,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 		}
 	}
 
-	public sealed class ShuffleReinsertOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+	public sealed class ShuffleReinsertOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
 	{
 		public ShuffleReinsertOperator(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca) : base(ca)
 		{
@@ -431,7 +431,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 		}
 	}
 
-	public sealed class SingleMoveOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+	public sealed class SingleMoveOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
 	{
 		public SingleMoveOperator(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca) : base(ca)
 		{
@@ -647,7 +647,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 		}
 	}
 
-	public partial class RouteSizeOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+	public partial class RouteSizeOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
 	{
 		private const int SearchLimit = 5;
 

@@ -9,7 +9,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
     using IKVM.Attributes;
 
     [SourceFile(null)]
-    public class SegmentSwapOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+    public class SegmentSwapOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
     {
         public SegmentSwapOperator(EntityCostAssessment ca) : base(ca)
         {

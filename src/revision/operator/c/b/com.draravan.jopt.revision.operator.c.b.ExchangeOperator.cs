@@ -13,7 +13,7 @@ using java.util.stream;
 
 namespace com.draravan.jopt.revision.@operator.c.b
 {
-  public sealed class ExchangeOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+  public sealed class ExchangeOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
   {
     private int maxAssignableProbabilityScore;
     private IConditionWatchdog conditionWatchdog;

@@ -17,7 +17,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 	/// into the earlier one, and sends a less important stop from the earlier route back in
 	/// exchange. Each entity is handled on its own, so invoke returns one result per input.
 	/// </summary>
-	public class ImportanceExchangeOperator : ScoredOperator
+	public class ImportanceExchangeOperator : ProbabilisticOperator
 	{
 		private static java.util.Comparator descendingImportance;
 

@@ -8,7 +8,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 	/// Operator that returns its input list unchanged, the same instance rather than a copy. Its
 	/// constructor is private, so instances are created only from inside this class.
 	/// </summary>
-	public sealed class PassThroughOperator : ScoredOperator
+	public sealed class PassThroughOperator : ProbabilisticOperator
 	{
 		private int maxAssignableProbabilityScore;
 

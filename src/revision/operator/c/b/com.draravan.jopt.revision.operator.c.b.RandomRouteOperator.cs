@@ -13,7 +13,7 @@ using java.util.stream;
 
 namespace com.draravan.jopt.revision.@operator.c.b
 {
-  public partial class RandomRouteOperator : com.draravan.jopt.revision.@operator.ScoredOperator
+  public partial class RandomRouteOperator : com.draravan.jopt.revision.@operator.ProbabilisticOperator
   {
     /// <summary>
     /// Relative weight for choosing this operator; starts at 10000 and can be replaced through the

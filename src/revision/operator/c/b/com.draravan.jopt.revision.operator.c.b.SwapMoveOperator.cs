@@ -15,7 +15,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 	/// Revision operator that swaps two stops within one route, or moves stops between two routes
 	/// after time-window and condition audits.
 	/// </summary>
-	public class SwapMoveOperator : ScoredOperator
+	public class SwapMoveOperator : ProbabilisticOperator
 	{
 		private int maxAssignableProbabilityScore;
 

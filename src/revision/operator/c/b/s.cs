@@ -10,7 +10,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 	/// </summary>
 	[SourceFile(null)]
 	[Obsolete]
-	public sealed class ShuffleOperator : global::com.draravan.jopt.revision.@operator.ScoredOperator
+	public sealed class ShuffleOperator : global::com.draravan.jopt.revision.@operator.ProbabilisticOperator
 	{
 		private int maxAssignableProbabilityScore;
 

@@ -10,7 +10,7 @@ using java.util;
 using java.util.function;
 using java.util.stream;
 
-namespace com.draravan.jopt.revision.@operator.probabilistic.rebalancing
+namespace com.draravan.jopt.revision.@operator.a.a
 {
     public sealed class RouteRebalancer : ProbabilisticOperator
     {

@@ -8,6 +8,7 @@ using com.draravan.jopt.member.unit.violation;
 using com.draravan.jopt.util;
 using com.google.common.@base;
 using javax.annotation;
+using NullableAttribute = javax.annotation.NullableAttribute;
 using java.lang;
 using java.util;
 using java.util.function;

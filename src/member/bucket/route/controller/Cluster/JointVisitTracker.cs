@@ -88,14 +88,14 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public double ComputePenalty(IPropertyProvider properties)
+		public double CalculateCost(IPropertyProvider properties)
 		{
 			double penalty = score * 10.0 * properties.getPropertyProviderHelper().getJointVisitDurationRouteTimeBonusFactor();
 			return -penalty;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void UpdateWithNode(INode node, EvaluatedNodeDataHolder nodeData, IPropertyProvider properties)
+		public void AddNode(INode node, EvaluatedNodeDataHolder nodeData, IPropertyProvider properties)
 		{
 			// A factor of zero disables tracking entirely, so the score stays 0.
 			if (properties.getPropertyProviderHelper().getJointVisitDurationRouteTimeBonusFactor() != 0.0f)
@@ -165,7 +165,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public IRouteClusterController CreateTracker()
+		public IRouteClusterController GetFirst()
 		{
 			return new JointVisitTracker();
 		}

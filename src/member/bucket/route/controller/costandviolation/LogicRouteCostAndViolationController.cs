@@ -442,7 +442,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.costandviolation
 			nodeViolationMap = (Map)new HashMap();
 			// Initial capacity of 10 only sizes the backing array; the list grows beyond it as
 			// needed.
-			routeViolations = (List)new ArrayList(10);
+			routeViolations = (List)new java.util.ArrayList(10);
 		}
 
 		[Signature("(Ljava/lang/String;)Ljava/util/List<Lcom/draravan/jopt/member/unit/violation/IViolation;>;")]

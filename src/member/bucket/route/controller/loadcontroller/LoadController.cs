@@ -72,6 +72,30 @@ namespace com.draravan.jopt.member.bucket.route.controller.loadcontroller
 			return Optional.ofNullable((INodeDepot) flexibleLoadMap.get(depotId));
 		}
 
+		/// <summary>
+		/// Drops the flexible load states stored for the depots of the route's nodes, so the next
+		/// evaluation of the route starts again from the nodes' own depots. True if any was
+		/// dropped.
+		/// </summary>
+		public virtual bool cleanByRoute(ILogicEntityRoute route)
+		{
+			bool removed = false;
+			Iterator elements = route.getAllElements().iterator();
+			while (elements.hasNext())
+			{
+				object element = elements.next();
+				if (element is com.draravan.jopt.member.unit.node.INode node)
+				{
+					Optional nodeDepot = node.getNodeDepot();
+					if (nodeDepot.isPresent() && flexibleLoadMap.remove(((INodeDepot)nodeDepot.get()).getDepotId()) != null)
+					{
+						removed = true;
+					}
+				}
+			}
+			return removed;
+		}
+
 		public virtual ILoadController copy()
 		{
 			return partialCopy();

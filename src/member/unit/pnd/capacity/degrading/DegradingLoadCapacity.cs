@@ -25,7 +25,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 		private double minimalTotaDegradatedCapacity;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[MethodParameters(new Modifiers[5])]
+		[MethodParameters(new Modifiers[] { Modifiers.None, Modifiers.None, Modifiers.None, Modifiers.None, Modifiers.None })]
 		[JsonCreatorAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonCreator;" })]
 		public DegradingLoadCapacity([JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "loadCapacityId" })] string loadCapacityId, [JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "maxCapacityValue" })] int maxCapacityValue, [JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "currentLoad" })] int currentLoad, [JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "capacityDegradationPerStop" })] int capDegradationPerStop, [JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "minimalTotaDegradatedCapacity" })] int minimalTotaDegradatedCapacity)
 			: base(loadCapacityId, maxCapacityValue, currentLoad)
@@ -61,7 +61,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Lcom/draravan/jopt/member/unit/pnd/capacity/ILoadCapacity;)Ljava/util/Optional<Lcom/draravan/jopt/member/unit/pnd/capacity/ILoadCapacity;>;")]
-		[MethodParameters(new Modifiers[1])]
+		[MethodParameters(new Modifiers[] { Modifiers.None })]
 		public override Optional merge(ILoadCapacity itemTwo)
 		{
 			// The merged capacity keeps this object's id, limit and degradation settings. Only the
@@ -70,7 +70,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[MethodParameters(new Modifiers[5])]
+		[MethodParameters(new Modifiers[] { Modifiers.None, Modifiers.None, Modifiers.None, Modifiers.None, Modifiers.None })]
 		public override VisitLoadCapacityExchangeHelper visit(ILoad load, IResourceDepot orgResourceDepot, double totalMatchedLeftCapacity, ILogicEntityRoute route, long resourceArrivalTime)
 		{
 			// Result of visiting one load. It returns a new SimpleLoadCapacity and leaves this

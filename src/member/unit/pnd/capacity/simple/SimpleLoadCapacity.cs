@@ -5,7 +5,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.simple
 		"Lcom/fasterxml/jackson/annotation/JsonTypeName;",
 		"value",
 		"SimpleLoadCapacity"})]
-	public class SimpleLoadCapacity : global::com.draravan.jopt.member.unit.pnd.capacity.simple.AbstractLoadCapacity
+	public class SimpleLoadCapacity : global::com.draravan.jopt.member.unit.pnd.capacity.AbstractLoadCapacity
 	{
 		public const string TYPE_NAME = "SimpleLoadCapacity";
 		

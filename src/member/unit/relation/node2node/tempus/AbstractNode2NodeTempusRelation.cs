@@ -17,6 +17,17 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 	[Serializable]
 	public abstract class AbstractNode2NodeTempusRelation : AbstracNode2NodeRelation, INode2NodeTempusRelation
 	{
+		// Serialization constructor: the fields of the whole class hierarchy are restored by the
+		// base class.
+		protected AbstractNode2NodeTempusRelation()
+		{
+		}
+
+		[global::IKVM.Attributes.HideFromJava]
+		protected AbstractNode2NodeTempusRelation(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		private const long serialVersionUID = -537854074821864959L;
 
 

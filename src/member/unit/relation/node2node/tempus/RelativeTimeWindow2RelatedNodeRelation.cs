@@ -14,7 +14,6 @@ using com.draravan.jopt.member.bucket.entity.controller.relationship;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.violation;
-using com.draravan.jopt.tools;
 using com.draravan.jopt.framework;
 using java.time;
 using java.util;

@@ -20,7 +20,7 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 	using java.util.function;
 
 
-	[System.Serializable]
+	[global::System.Serializable]
 	public class Node2NodesMultiDayRelation : AbstracNode2NodeRelation, INode2NodesMultiDayRelation
 	{
 		private const long serialVersionUID = -2810339769038055663L;
@@ -35,7 +35,7 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 		/// The raw anchors are not serialized. After deserialization only the mapped anchors
 		/// survive, so the getter returns null while pricing still works.
 		/// </summary>
-		[System.NonSerialized]
+		[global::System.NonSerialized]
 		private List anchorDetails;
 
 		/// <summary>
@@ -309,9 +309,8 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 			}
 
 			// Different working periods are charged per started day of gap. Example: with a
-			// 26-hour gap and 3 hours of total duration, the index is 2 and gap is 4, so penalty =
-			// 936,000 + (4 + 28,800,000) * 2 ms. Here gap is whole hours but is added to
-			// milliseconds, so it barely moves the result.
+			// 26-hour gap and 3 hours of total duration, the index is 2 and gap is 4 hours, so
+			// penalty = 936,000 + (14,400,000 + 28,800,000) * 2 ms.
 			if (deltaIndex > 0)
 			{
 				long bothDuration = i1.getDurationTime() + i2.getDurationTime();
@@ -320,7 +319,7 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 				long gap = 0;
 				if (bothDuration < Duration.ofHours(7).toMillis())
 				{
-					gap = (Duration.ofHours(7).toMillis() - bothDuration) / 1000 / 60 / 60;
+					gap = Duration.ofHours(7).toMillis() - bothDuration;
 				}
 
 				penalty = delta / 100 + (gap + Duration.ofHours(8).toMillis()) * extractGapCostIndex_1;

@@ -79,10 +79,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings.Candidates
 		[MethodParameters(new Modifiers[] { default(Modifiers) })]
 		private static int GetAdjustedImplausibleScore(ISavingsItem o1)
 		{
-			if (o1.GetFirstNode() is com.draravan.jopt.member.unit.node.INode && o1.GetSecondElement() is com.draravan.jopt.member.unit.node.INode)
+			if (o1.GetFirstNode() is com.draravan.jopt.member.unit.node.INode && o1.GetSecondNode() is com.draravan.jopt.member.unit.node.INode)
 			{
 				int num = ((com.draravan.jopt.member.unit.node.INode)o1.GetFirstNode()).getTempImplausibleScore();
-				int num2 = ((com.draravan.jopt.member.unit.node.INode)o1.GetSecondElement()).getTempImplausibleScore();
+				int num2 = ((com.draravan.jopt.member.unit.node.INode)o1.GetSecondNode()).getTempImplausibleScore();
 				if (num == 1 && num2 == 0)
 				{
 					num = 0;
@@ -121,9 +121,9 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings.Candidates
 			int result;
 			// Both elements must be INode. Otherwise the item scores 0 and sorts as a plain
 			// savings candidate.
-			if (o1.GetFirstNode() is com.draravan.jopt.member.unit.node.INode && o1.GetSecondElement() is com.draravan.jopt.member.unit.node.INode)
+			if (o1.GetFirstNode() is com.draravan.jopt.member.unit.node.INode && o1.GetSecondNode() is com.draravan.jopt.member.unit.node.INode)
 			{
-				result = (((com.draravan.jopt.member.unit.node.INode)o1.GetFirstNode()).getTempImplausibleScore() + ((com.draravan.jopt.member.unit.node.INode)o1.GetSecondElement()).getTempImplausibleScore());
+				result = (((com.draravan.jopt.member.unit.node.INode)o1.GetFirstNode()).getTempImplausibleScore() + ((com.draravan.jopt.member.unit.node.INode)o1.GetSecondNode()).getTempImplausibleScore());
 			}
 			else
 			{
@@ -132,7 +132,6 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings.Candidates
 			return result;
 		}
 
-		[SpecialName]
 		static SavingsCandidate()
 		{
 			// Only the descending savings comparer is kept in a field. The other two comparers are
@@ -172,7 +171,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings.Candidates
 			this.firstNode = nodeOne;
 		}
 
-		public com.draravan.jopt.member.unit.IOptimizationElement GetSecondElement()
+		public com.draravan.jopt.member.unit.IOptimizationElement GetSecondNode()
 		{
 			return this.secondNode;
 		}

@@ -13,7 +13,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.helper.TournamentSelect
 		}
 
 		[Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;I)Lcom/draravan/jopt/member/bucket/entity/IEntity;")]
-		public IEntity TournamentSelect(List selectionList, int sampleSize)
+		public IEntity Select(List selectionList, int sampleSize)
 		{
 			if (selectionList == null)
 			{

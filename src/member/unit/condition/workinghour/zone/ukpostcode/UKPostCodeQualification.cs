@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 using ikvm.@internal;
 using java.io;
-using java.security;
 using Modifiers = IKVM.Attributes.Modifiers;
 using Signature = IKVM.Attributes.SignatureAttribute;
 using SourceFile = IKVM.Attributes.SourceFileAttribute;

@@ -155,6 +155,26 @@ namespace com.draravan.jopt.member.unit.pnd.depot.resource.simple
             return visitLoads(nodeDepot.getItems(), (global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot)this, nodeDepot, route, resourceArrivalTime);
         }
 
+        /// <summary>
+        /// The depot after a visit: same id, maximum and capacity unit factors, holding the
+        /// capacities given (those changed by the visit) and this depot's capacities whose ids
+        /// were not among them. The matched total is recomputed as the capacities are added, and
+        /// the search index is rebuilt when this depot has one.
+        /// </summary>
+        public override global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot createWith(global::java.util.List loadCapacities)
+        {
+            SimpleResourceDepot depot = new SimpleResourceDepot(getDepotId(), getMaximalTotalCapacity());
+            depot.setCapacityUnitMap(getCapacityUnitMap());
+            global::java.util.List visitedLoadCapIds = (global::java.util.List)((global::java.util.Collection)loadCapacities).stream().map(new CapacityIdMapper()).collect(global::java.util.stream.Collectors.toList());
+            ((global::java.lang.Iterable)loadCapacities).forEach(new DepotAddConsumer(depot));
+            ((global::java.util.Collection)getItems()).stream().filter(new IdExclusionPredicate(visitedLoadCapIds)).forEach(new DepotAddConsumer(depot));
+            if (getSearchArraySize() > 0)
+            {
+                depot.addAndUpdate(new global::java.util.ArrayList(), getSearchArraySize());
+            }
+            return depot;
+        }
+
         [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The typeName of the object", "name", "typeName", "required", true, "defaultValue", "SimpleResourceDepot", "example", "SimpleResourceDepot" })]
         [JsonProperty("typeName")]
         public override string typeName()

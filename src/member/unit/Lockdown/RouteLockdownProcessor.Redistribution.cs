@@ -1,0 +1,28 @@
+using com.draravan.jopt.member.bucket.route;
+using java.util;
+
+namespace com.draravan.jopt.member.unit.Lockdown
+{
+	public partial class RouteLockdownProcessor
+	{
+		/// <summary>
+		/// True when route, one of the master's routes other than masterRoute, holds any of the
+		/// elements found only on the slave: an optimizable or non-optimizable element (in either
+		/// of its element lists) or a pillar.
+		/// </summary>
+		private static bool ContainsRedistributedElements(ILogicEntityRoute masterRoute, List optElements, List noneOptElements, List pillars, ILogicEntityRoute route)
+		{
+			if ((object)route == masterRoute)
+			{
+				return false;
+			}
+			List routeElements = new ArrayList((Collection)route.getRouteOptimizableElements());
+			routeElements.addAll((Collection)route.getRouteNoneOptimizableElements());
+			if (!Collections.disjoint((Collection)routeElements, (Collection)optElements) || !Collections.disjoint((Collection)routeElements, (Collection)noneOptElements))
+			{
+				return true;
+			}
+			return !Collections.disjoint((Collection)route.getRoutePillars(), (Collection)pillars);
+		}
+	}
+}

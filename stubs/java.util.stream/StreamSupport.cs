@@ -1,0 +1,78 @@
+// Stand-in for java.util.stream.StreamSupport (Java class library): builds a Stream over a
+// Spliterator (Collection.stream() hands on to it), pulling tryAdvance lazily at the terminal
+// operation. Also StreamFactory, a stand-in helper with no Java counterpart, for stand-ins that have
+// their elements as a .NET sequence or a java.util.Iterator.
+using System.Collections.Generic;
+using java.util.function;
+
+namespace java.util.stream
+{
+    public static class StreamSupport
+    {
+        public static Stream stream(global::java.util.Spliterator spliterator, bool parallel)
+        {
+            FnUtil.requireNonNull(spliterator);
+            return new RefPipeline(Pipelines.FromSpliterator(spliterator), new PipelineState(parallel));
+        }
+
+        // stream(supplier, characteristics, parallel): the spliterator is fetched at the terminal
+        // operation only.
+        public static Stream stream(Supplier supplier, int characteristics, bool parallel)
+        {
+            FnUtil.requireNonNull(supplier);
+            return new RefPipeline(FromSupplier(supplier), new PipelineState(parallel));
+        }
+
+        private static IEnumerable<object> FromSupplier(Supplier supplier)
+        {
+            foreach (object x in Pipelines.FromSpliterator((global::java.util.Spliterator)supplier.get()))
+            {
+                yield return x;
+            }
+        }
+    }
+
+    public static class StreamFactory
+    {
+        // A sequential stream over elements, enumerated only when the terminal operation runs.
+        public static Stream of(IEnumerable<object> elements)
+        {
+            FnUtil.requireNonNull(elements);
+            return new RefPipeline(elements);
+        }
+
+        // The same, running onClose when the stream is closed (Files.lines and the like).
+        public static Stream of(IEnumerable<object> elements, System.Action onClose)
+        {
+            FnUtil.requireNonNull(elements);
+            PipelineState state = new PipelineState(false);
+            if (onClose != null)
+            {
+                state.AddCloseHandler(onClose);
+            }
+            return new RefPipeline(elements, state);
+        }
+
+        // A lazy stream pulling hasNext()/next() from the iterator.
+        public static Stream fromIterator(global::java.util.Iterator it)
+        {
+            FnUtil.requireNonNull(it);
+            return new RefPipeline(Pipelines.FromIterator(it));
+        }
+
+        public static IntStream ofInts(IEnumerable<int> elements)
+        {
+            return new IntPipeline(FnUtil.requireNonNull(elements));
+        }
+
+        public static LongStream ofLongs(IEnumerable<long> elements)
+        {
+            return new LongPipeline(FnUtil.requireNonNull(elements));
+        }
+
+        public static DoubleStream ofDoubles(IEnumerable<double> elements)
+        {
+            return new DoublePipeline(FnUtil.requireNonNull(elements));
+        }
+    }
+}

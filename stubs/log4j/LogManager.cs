@@ -1,0 +1,54 @@
+// Stand-in for org.apache.logging.log4j.LogManager (log4j 2 API): one logger per name, a class
+// giving its fully qualified Java name.
+using System.Collections.Concurrent;
+using System.Diagnostics;
+
+namespace org.apache.logging.log4j
+{
+    public class LogManager : java.lang.Object
+    {
+        public const string ROOT_LOGGER_NAME = "";
+
+        private static readonly ConcurrentDictionary<string, Logger> Loggers = new ConcurrentDictionary<string, Logger>();
+
+        protected LogManager()
+        {
+        }
+
+        public static Logger getLogger(java.lang.Class clazz)
+        {
+            return getLogger(clazz == null ? ROOT_LOGGER_NAME : clazz.getName());
+        }
+
+        public static Logger getLogger(string name)
+        {
+            return Loggers.GetOrAdd(name ?? ROOT_LOGGER_NAME, n => new ConsoleLogger(n));
+        }
+
+        // getLogger(value): the logger named after the value's class, as log4j does.
+        public static Logger getLogger(object value)
+        {
+            if (value is string s)
+            {
+                return getLogger(s);
+            }
+            if (value is java.lang.Class c)
+            {
+                return getLogger(c);
+            }
+            return getLogger(value == null ? ROOT_LOGGER_NAME : java.lang.Object.instancehelper_getClass(value).getName());
+        }
+
+        // getLogger(): the logger of the calling class.
+        public static Logger getLogger()
+        {
+            System.Type caller = new StackFrame(1, false).GetMethod()?.DeclaringType;
+            return getLogger(caller == null ? ROOT_LOGGER_NAME : caller.FullName);
+        }
+
+        public static Logger getRootLogger()
+        {
+            return getLogger(ROOT_LOGGER_NAME);
+        }
+    }
+}

@@ -26,5 +26,29 @@ namespace com.draravan.jopt.config.convert
 			: this((java.util.List)com.google.common.collect.ImmutableList.of(message))
 		{
 		}
+		[global::IKVM.Attributes.Signature("(Ljava/util/List<Ljava/lang/String;>;)V")]
+		public ConvertException(java.util.List messages)
+			: base(FormatMessages(messages))
+		{
+		}
+
+		/// <summary>
+		/// Each message on its own bullet line: "&lt;newline&gt;  - a&lt;newline&gt;  - b".
+		/// </summary>
+		private static string FormatMessages(java.util.List messages)
+		{
+			java.lang.StringBuilder text = new java.lang.StringBuilder();
+			java.util.Iterator it = messages.iterator();
+			while (it.hasNext())
+			{
+				text.append(SEPERATOR).append(java.lang.String.valueOf(it.next()));
+			}
+			return text.toString();
+		}
+
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public static void Initialize()
+		{
+		}
 	}
 }

@@ -6,6 +6,9 @@ namespace com.draravan.jopt.config.serialize
     [global::IKVM.Attributes.SourceFileAttribute("ConfigSerialization.java")]
     public partial class ConfigSerialization : global::java.lang.Object
     {
+		// Fields (declared nowhere else).
+		internal static global::com.fasterxml.jackson.databind.ObjectMapper hms;
+
         /// <summary>
         /// Returns the single shared mapper, which is built once in the static constructor; all
         /// serialize and deserialize calls here use it.

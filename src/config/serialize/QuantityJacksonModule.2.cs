@@ -55,6 +55,11 @@ namespace com.draravan.jopt.config.serialize
 				throw deserializationContext.wrongTokenException(jsonParser, ikvm.@internal.ClassLiteral<global::java.lang.String>.Value, com.fasterxml.jackson.core.JsonToken.tyn, "Expected quantity value in String format");
 			}
 			
+			internal QuantityJsonDeserializer()
+				: base(ClassLiteral<global::javax.measure.Quantity>.Value)
+			{
+			}
+
 			[HideFromJava]
 			protected QuantityJsonDeserializer(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
 		: base(info, context)

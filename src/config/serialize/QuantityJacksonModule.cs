@@ -35,6 +35,16 @@ namespace com.draravan.jopt.config.serialize
             com.draravan.jopt.config.serialize.QuantityJacksonModule.quantityFormat = QuantityFormat.getInstance();
         }
         
+        /// <summary>
+        /// Registers the serializer and the deserializer that write a Quantity as a string such as
+        /// "5 km" and read it back, both through the shared quantity format.
+        /// </summary>
+        public QuantityJacksonModule() : base("QuantityJacksonModule")
+        {
+            addSerializer(ikvm.@internal.ClassLiteral<global::javax.measure.Quantity>.Value, new QuantityJsonSerializer(this));
+            addDeserializer(ikvm.@internal.ClassLiteral<global::javax.measure.Quantity>.Value, new QuantityJsonDeserializer());
+        }
+
         [global::IKVM.Attributes.HideFromJavaAttribute]
         protected QuantityJacksonModule(SerializationInfo a, StreamingContext b) : base(
             a, b)
@@ -99,6 +109,12 @@ namespace com.draravan.jopt.config.serialize
                 com.fasterxml.jackson.databind.ser.std.StdScalarSerializer.thr();
             }
             
+            internal QuantityJsonSerializer(com.draravan.jopt.config.serialize.QuantityJacksonModule module)
+                : base(ikvm.@internal.ClassLiteral<global::javax.measure.Quantity>.Value)
+            {
+                this.Module = module;
+            }
+
             [global::IKVM.Attributes.HideFromJavaAttribute]
             protected QuantityJsonSerializer(SerializationInfo a, StreamingContext b) : base(
                 a, b)

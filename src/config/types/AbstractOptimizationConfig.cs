@@ -646,7 +646,8 @@ namespace com.draravan.jopt.config.types
 
 			public virtual global::com.draravan.jopt.config.types.NodeColor nodeColor()
 			{
-				return null;
+				// The core default colour (NodeColors.DefaultColor): code 0, id "DEFAULT", count 1.
+				return global::com.draravan.jopt.config.types.NodeColor.of(0, "DEFAULT", 1);
 			}
 
 			public virtual int minAutoFilterProtectedExecutions()
@@ -827,7 +828,7 @@ namespace com.draravan.jopt.config.types
 
 			public virtual bool exactMatchesOtherPosition(global::com.draravan.jopt.config.types.Position p)
 			{
-				return latitude() == other.latitude() && longitude() == other.longitude();
+				return latitude() == p.latitude() && longitude() == p.longitude();
 			}
 
 			public abstract double latitude();
@@ -892,33 +893,65 @@ namespace com.draravan.jopt.config.types
 
 			public abstract global::java.util.List initialLoad();
 
-			public abstract global::javax.measure.Quantity acceptableOverdistance();
+			public virtual global::javax.measure.Quantity acceptableOverdistance()
+			{
+				// -1: no acceptable overdistance set.
+				return global::tec.units.ri.quantity.Quantities.getQuantity(global::java.lang.Double.valueOf(-1.0), global::tec.units.ri.unit.Units.METRE);
+			}
 
-			public abstract global::java.time.Duration acceptableOvertime();
+			public virtual global::java.time.Duration acceptableOvertime()
+			{
+				// -1 s: no acceptable overtime set.
+				return global::java.time.Duration.ofSeconds(-1L);
+			}
 
-			public abstract double averageSpeed();
+			public virtual double averageSpeed()
+			{
+				return 22.0;
+			}
 
 			public abstract global::java.util.Optional co2emissionFactor();
 
-			public abstract double connectionTimeEfficiencyFactor();
+			public virtual double connectionTimeEfficiencyFactor()
+			{
+				return 1.0;
+			}
 
 			public abstract global::java.util.Optional constraintAliasId();
 
-			public abstract global::java.util.List constraints();
+			public virtual global::java.util.List constraints()
+			{
+				return global::java.util.Collections.emptyList();
+			}
 
 			public abstract global::java.util.Optional extraInfo();
 
-			public abstract double fixCost();
+			public virtual double fixCost()
+			{
+				return 0.0;
+			}
 
 			public abstract global::java.util.Optional flexTime();
 
-			public abstract double hourCost();
+			public virtual double hourCost()
+			{
+				return 1.0;
+			}
 
-			public abstract bool isReductionTimeIncludedInTotalWorkingTime();
+			public virtual bool isReductionTimeIncludedInTotalWorkingTime()
+			{
+				return false;
+			}
 
-			public abstract bool isReductionTimeOnlyUsedForDriving();
+			public virtual bool isReductionTimeOnlyUsedForDriving()
+			{
+				return true;
+			}
 
-			public abstract double kilometerCost();
+			public virtual double kilometerCost()
+			{
+				return 1.0;
+			}
 
 			public abstract global::java.util.Optional maxDriveDistanceFirstNode();
 
@@ -930,19 +963,34 @@ namespace com.draravan.jopt.config.types
 
 			public abstract global::java.util.Optional maxPillarAfterHoursTime();
 
-			public abstract double overallVisitDurationEfficiency();
+			public virtual double overallVisitDurationEfficiency()
+			{
+				return 1.0;
+			}
 
 			public abstract global::java.util.Optional postFlexTime();
 
-			public abstract bool postFlexTimeOnlyOnOvertime();
+			public virtual bool postFlexTimeOnlyOnOvertime()
+			{
+				return false;
+			}
 
-			public abstract global::java.time.Duration preWorkDrivingTime();
+			public virtual global::java.time.Duration preWorkDrivingTime()
+			{
+				return global::java.time.Duration.ZERO;
+			}
 
-			public abstract double productionHourCost();
+			public virtual double productionHourCost()
+			{
+				return 0.0;
+			}
 
 			public abstract global::java.util.Optional resourceDepot();
 
-			public abstract double skillEfficiencyFactor();
+			public virtual double skillEfficiencyFactor()
+			{
+				return 1.0;
+			}
 
 			public abstract global::java.util.Optional startReductionTimeDefinition();
 
@@ -950,11 +998,29 @@ namespace com.draravan.jopt.config.types
 
 			public abstract global::java.util.Optional startReductionTimePillarDefinition();
 
-			public abstract global::javax.measure.Quantity strictOverdistance();
+			public virtual global::javax.measure.Quantity strictOverdistance()
+			{
+				// -1: no strict overdistance set.
+				return global::tec.units.ri.quantity.Quantities.getQuantity(global::java.lang.Double.valueOf(-1.0), global::tec.units.ri.unit.Units.METRE);
+			}
 
-			public abstract global::java.time.Duration strictOvertime();
+			public virtual global::java.time.Duration strictOvertime()
+			{
+				// -1 s: no strict overtime set.
+				return global::java.time.Duration.ofSeconds(-1L);
+			}
 
-			public abstract global::com.google.common.collect.ImmutableMap workingHoursMap();
+			public virtual global::com.google.common.collect.ImmutableMap workingHoursMap()
+			{
+				// The working hours by their position in workingHours().
+				global::com.google.common.collect.ImmutableMap.Builder map = global::com.google.common.collect.ImmutableMap.builder();
+				global::java.util.List hours = workingHours();
+				for (int i = 0; i < hours.size(); i++)
+				{
+					map.put(global::java.lang.Integer.valueOf(i), hours.get(i));
+				}
+				return map.build();
+			}
 
 		}
 
@@ -1774,6 +1840,19 @@ namespace com.draravan.jopt.config.types
 
 			public abstract global::java.util.List jobViolations();
 
+		}
+
+		public abstract partial class AbstractTypeQualification : global::java.lang.Object, global::com.draravan.jopt.config.types.QualificationType
+		{
+			internal AbstractTypeQualification() { }
+
+			/// <summary>The offered type names.</summary>
+			public abstract global::java.util.List typeNames();
+
+			public virtual string typeName()
+			{
+				return "Type";
+			}
 		}
 	}
 }

@@ -281,6 +281,12 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile((string)null)]
         public sealed partial class Builder : java.lang.Object
         {
+			// Fields (declared nowhere else).
+			internal double[] distanceMetersBuffer;
+			internal long initBits;
+			internal global::com.google.common.collect.ImmutableList.Builder timeDefinitionsBuilder;
+			internal long[] timeMillisBuffer;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             private Builder()
             {
@@ -427,6 +433,11 @@ namespace com.draravan.jopt.config.types
                     "OT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
         internal sealed partial class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractConnectionByTime
         {
+			// Fields (declared nowhere else).
+			internal double[] jsonDistanceMeters;
+			internal global::java.util.List jsonTimeDefinitions;
+			internal long[] jsonTimeMillis;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Json()
             {

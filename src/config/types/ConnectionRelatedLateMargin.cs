@@ -91,7 +91,7 @@ namespace com.draravan.jopt.config.types
 			// base class defaults through it; the barrier publishes it before any field is
 			// written.
 			initShim = new InitShim(this, null);
-			System.Threading.Thread.MemoryBarrier();
+			global::System.Threading.Thread.MemoryBarrier();
 			maxMarginValue = Builder.GetMaxMargin(builder);
 			marginFactorValue = Builder.GetMarginFactor(builder);
 			if (Builder.IsShiftElementSet(builder))
@@ -110,7 +110,7 @@ namespace com.draravan.jopt.config.types
 			// non-null, a getter called during construction (for example from a base default) goes
 			// through the shim and its cycle check.
 			initShim = null;
-			System.Threading.Thread.MemoryBarrier();
+			global::System.Threading.Thread.MemoryBarrier();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), MethodParameters(new Modifiers[]{ (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0 })]
@@ -127,7 +127,7 @@ namespace com.draravan.jopt.config.types
 			maxMarginValue = maxMargin;
 			marginFactorValue = marginFactor;
 			initShim = null;
-			System.Threading.Thread.MemoryBarrier();
+			global::System.Threading.Thread.MemoryBarrier();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), MethodParameters(new Modifiers[]{ (Modifiers)0, (Modifiers)0 })]

@@ -66,10 +66,16 @@ namespace com.draravan.jopt.config.types
       return (int) ((long) num1 + ((long) (num2 << 5) + (long) this.typeValue.hashCode()));
     }
 
+		// Used by the builder: the two markers only select this overload; the values are already checked.
+		internal Constraint(Constraint original, bool isHard, ConstraintType type, Constraint marker)
+			: this(original, isHard, type)
+		{
+		}
     // Used by the with-methods; the caller passes an already checked type, so this constructor
     // does no null check of its own.
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Modifiers(Modifiers.Private)]
+
     private Constraint(
       Constraint original,
       bool isHard,

@@ -46,5 +46,10 @@ namespace com.draravan.jopt.config.types
 		// The result must be one of "BindingResourceConstraint", "ExcludingResourceConstraint", "TypeConstraint", "TypeWithExpertiseConstraint", "ZoneNumberConstraint", "UKPostCodeConstraint", "NodeColorMultiRouteConstraint", "AbsoluteNodeColorMultiRouteConstraint", "ConnectedConstraint", "ResourceLocationConstraint" and must be constant for each
 		// class, because it doubles as the Jackson type id.
 		string typeName();
+
+		// Every implementation is a java.lang.Object, whose equals and hashCode satisfy these.
+		bool equals(object obj);
+
+		int hashCode();
 	}
 }

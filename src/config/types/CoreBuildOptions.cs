@@ -122,6 +122,9 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : java.lang.Object
         {
+			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableMap.Builder propertiesBuilder;
+
             public CoreBuildOptions build()
             {
                 // Both null arguments are ignored by the constructor chain.
@@ -188,6 +191,9 @@ namespace com.draravan.jopt.config.types
         [JsonAutoDetect(new object[] { (byte) 64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte) 101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
         internal sealed partial class Json : AbstractOptimizationConfig.AbstractCoreBuildOptions
         {
+			// Fields (declared nowhere else).
+			internal global::java.util.Map jsonProperties;
+
             internal Json()
             {
                 this.jsonProperties = ImmutableMap.of();

@@ -343,6 +343,9 @@ namespace com.draravan.jopt.config.types
         public sealed partial class Builder : java.lang.Object
         {
 			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableList.Builder resources;
+
+			// Fields (declared nowhere else).
 			internal long optBits;
 			internal string typeNameValue;
 

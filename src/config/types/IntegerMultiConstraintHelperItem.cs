@@ -18,6 +18,9 @@ namespace com.draravan.jopt.config.types
 	})]
 	public sealed partial class IntegerMultiConstraintHelperItem : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem
 	{
+		// Fields (declared nowhere else).
+		internal global::com.google.common.collect.ImmutableList pairValues;
+
 		[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[]
 		{
 			(byte)64, 
@@ -263,6 +266,9 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile((string)null)]
 		public sealed partial class Builder : global::java.lang.Object
 		{
+			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableList.Builder pairsBuilder;
+
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			private Builder()
 			{
@@ -400,6 +406,9 @@ namespace com.draravan.jopt.config.types
 		[global::System.Obsolete]
 		internal sealed partial class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIntegerMultiConstraintHelperItem
 		{
+			// Fields (declared nowhere else).
+			internal global::java.util.List jsonPairs;
+
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal Json()
 			{

@@ -161,6 +161,11 @@ namespace com.draravan.jopt.config.types
 			internal static bool GetMinVisitDurationIsSet(Builder builder) => (builder.optBits & OPT_BIT_MIN_VISIT_DURATION) != 0L;
 			internal static bool GetJointVisitDurationIsSet(Builder builder) => (builder.optBits & OPT_BIT_JOINT_VISIT_DURATION) != 0L;
 
+			// builder() creates the builder through this; the argument is ignored.
+			internal Builder(Builder marker) : this()
+			{
+			}
+
 			internal VisitDurationBuildStage SetNodeType(NodeType type)
 			{
 				return this.type(type);

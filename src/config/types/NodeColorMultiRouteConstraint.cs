@@ -296,6 +296,9 @@ namespace com.draravan.jopt.config.types
 		public sealed partial class Builder : global::java.lang.Object, global::com.draravan.jopt.config.types.NodeColorMultiRouteConstraint.BuildFinal, global::com.draravan.jopt.config.types.NodeColorMultiRouteConstraint.MirrorItemBuildStage
 		{
 			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableList.Builder nodeColorCapacities;
+
+			// Fields (declared nowhere else).
 			internal global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem builtMirrorItem;
 			internal long initBits;
 			internal long optBits;

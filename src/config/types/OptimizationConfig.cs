@@ -729,6 +729,12 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	[IKVM.Attributes.SourceFile("OptimizationConfig.java")]
 	public sealed partial class Builder : java.lang.Object {
 			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableList.Builder nodes;
+			internal global::com.google.common.collect.ImmutableList.Builder resources;
+			internal global::com.google.common.collect.ImmutableList.Builder nodeRelations;
+			internal global::com.google.common.collect.ImmutableList.Builder elementConnections;
+
+			// Fields (declared nowhere else).
 			private const long OPT_BIT_IDENT = 0x10L;
 			private const long OPT_BIT_OPTIMIZATION_OPTIONS = 0x20L;
 			private const long OPT_BIT_CORE_BUILD_OPTIONS = 0x40L;

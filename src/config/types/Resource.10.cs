@@ -14,7 +14,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.maxPillarAfterHoursTime(global::java.util.Optional maxPillarAfterHoursTime)
 			{
-				return maxPillarAfterHoursTime(maxPillarAfterHoursTime);
+				return this.maxPillarAfterHoursTime(maxPillarAfterHoursTime);
 			}
 
 			/// <summary>
@@ -24,107 +24,107 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeFirstNode(global::java.time.Duration maxDriveTimeFirstNode)
 			{
-				return maxDriveTimeFirstNode(maxDriveTimeFirstNode);
+				return this.maxDriveTimeFirstNode(maxDriveTimeFirstNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeFirstNode(global::java.util.Optional maxDriveTimeFirstNode)
 			{
-				return maxDriveTimeFirstNode(maxDriveTimeFirstNode);
+				return this.maxDriveTimeFirstNode(maxDriveTimeFirstNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceFirstNode(global::javax.measure.Quantity maxDriveDistanceFirstNode)
 			{
-				return maxDriveDistanceFirstNode(maxDriveDistanceFirstNode);
+				return this.maxDriveDistanceFirstNode(maxDriveDistanceFirstNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceFirstNode(global::java.util.Optional maxDriveDistanceFirstNode)
 			{
-				return maxDriveDistanceFirstNode(maxDriveDistanceFirstNode);
+				return this.maxDriveDistanceFirstNode(maxDriveDistanceFirstNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeLastNode(global::java.time.Duration maxDriveTimeLastNode)
 			{
-				return maxDriveTimeLastNode(maxDriveTimeLastNode);
+				return this.maxDriveTimeLastNode(maxDriveTimeLastNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveTimeLastNode(global::java.util.Optional maxDriveTimeLastNode)
 			{
-				return maxDriveTimeLastNode(maxDriveTimeLastNode);
+				return this.maxDriveTimeLastNode(maxDriveTimeLastNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceLastNode(global::javax.measure.Quantity maxDriveDistanceLastNode)
 			{
-				return maxDriveDistanceLastNode(maxDriveDistanceLastNode);
+				return this.maxDriveDistanceLastNode(maxDriveDistanceLastNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.maxDriveDistanceLastNode(global::java.util.Optional maxDriveDistanceLastNode)
 			{
-				return maxDriveDistanceLastNode(maxDriveDistanceLastNode);
+				return this.maxDriveDistanceLastNode(maxDriveDistanceLastNode);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.kilometerCost(double kilometerCost)
 			{
-				return kilometerCost(kilometerCost);
+				return this.kilometerCost(kilometerCost);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.hourCost(double hourCost)
 			{
-				return hourCost(hourCost);
+				return this.hourCost(hourCost);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.productionHourCost(double productionHourCost)
 			{
-				return productionHourCost(productionHourCost);
+				return this.productionHourCost(productionHourCost);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.fixCost(double fixCost)
 			{
-				return fixCost(fixCost);
+				return this.fixCost(fixCost);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.preWorkDrivingTime(global::java.time.Duration preWorkDrivingTime)
 			{
-				return preWorkDrivingTime(preWorkDrivingTime);
+				return this.preWorkDrivingTime(preWorkDrivingTime);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.isReductionTimeIncludedInTotalWorkingTime(bool isReductionTimeIncludedInTotalWorkingTime)
 			{
-				return reductionTimeIncludedInTotalWorkingTime(isReductionTimeIncludedInTotalWorkingTime);
+				return this.isReductionTimeIncludedInTotalWorkingTime(isReductionTimeIncludedInTotalWorkingTime);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.isReductionTimeOnlyUsedForDriving(bool isReductionTimeOnlyUsedForDriving)
 			{
-				return reductionTimeOnlyUsedForDriving(isReductionTimeOnlyUsedForDriving);
+				return this.isReductionTimeOnlyUsedForDriving(isReductionTimeOnlyUsedForDriving);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.skillEfficiencyFactor(double skillEfficiencyFactor)
 			{
-				return skillEfficiencyFactor(skillEfficiencyFactor);
+				return this.skillEfficiencyFactor(skillEfficiencyFactor);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.acceptableOvertime(global::java.time.Duration acceptableOvertime)
 			{
-				return acceptableOvertime(acceptableOvertime);
+				return this.acceptableOvertime(acceptableOvertime);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.strictOvertime(global::java.time.Duration strictOvertime)
 			{
-				return strictOvertime(strictOvertime);
+				return this.strictOvertime(strictOvertime);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.acceptableOverdistance(global::javax.measure.Quantity acceptableOverdistance)
 			{
-				return acceptableOverdistance(acceptableOverdistance);
+				return this.acceptableOverdistance(acceptableOverdistance);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.strictOverdistance(global::javax.measure.Quantity strictOverdistance)
 			{
-				return strictOverdistance(strictOverdistance);
+				return this.strictOverdistance(strictOverdistance);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.averageSpeed(double averageSpeed)
 			{
-				return averageSpeed(averageSpeed);
+				return this.averageSpeed(averageSpeed);
 			}
 
 			/// <summary>
@@ -134,52 +134,52 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.BuildFinal.addQualifications(Qualification qualification)
 			{
-				return qualifications(qualification);
+				return this.addQualifications(qualification);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.addQualifications(Qualification[] qualifications)
 			{
-				return qualifications(qualifications);
+				return this.addQualifications(qualifications);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.addAllQualifications(global::java.lang.Iterable qualifications)
 			{
-				return allQualifications(qualifications);
+				return this.addAllQualifications(qualifications);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.constraints(global::java.util.List constraints)
 			{
-				return constraints(constraints);
+				return this.constraints(constraints);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.connectionTimeEfficiencyFactor(double connectionTimeEfficiencyFactor)
 			{
-				return connectionTimeEfficiencyFactor(connectionTimeEfficiencyFactor);
+				return this.connectionTimeEfficiencyFactor(connectionTimeEfficiencyFactor);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.co2emissionFactor(double co2emissionFactor)
 			{
-				return co2EmissionFactor(co2emissionFactor);
+				return this.co2emissionFactor(co2emissionFactor);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.co2emissionFactor(global::java.util.Optional co2emissionFactor)
 			{
-				return co2EmissionFactor(co2emissionFactor);
+				return this.co2emissionFactor(co2emissionFactor);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.resourceDepot(global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot resourceDepot)
 			{
-				return resourceDepot(resourceDepot);
+				return this.resourceDepot(resourceDepot);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.resourceDepot(global::java.util.Optional resourceDepot)
 			{
-				return resourceDepot(resourceDepot);
+				return this.resourceDepot(resourceDepot);
 			}
 
 			Resource.BuildFinal Resource.BuildFinal.overallVisitDurationEfficiency(double overallVisitDurationEfficiency)
 			{
-				return overallVisitDurationEfficiency(overallVisitDurationEfficiency);
+				return this.overallVisitDurationEfficiency(overallVisitDurationEfficiency);
 			}
 
 			/// <summary>
@@ -187,7 +187,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.TypeBuildStage Resource.IdBuildStage.id(string id)
 			{
-				return id(id);
+				return this.id(id);
 			}
 
 			/// <summary>
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.BuildFinal Resource.MaxDistanceBuildStage.maxDistance(global::javax.measure.Quantity maxDistance)
 			{
-				return maxDistance(maxDistance);
+				return this.maxDistance(maxDistance);
 			}
 
 			/// <summary>
@@ -205,17 +205,17 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			Resource.MaxDistanceBuildStage Resource.MaxTimeBuildStage.maxTime(global::java.time.Duration maxTime)
 			{
-				return maxTime(maxTime);
+				return this.maxTime(maxTime);
 			}
 
 			Resource.MaxTimeBuildStage Resource.PositionBuildStage.position(Position position)
 			{
-				return position(position);
+				return this.position(position);
 			}
 
 			Resource.PositionBuildStage Resource.TypeBuildStage.type(ResourceType type)
 			{
-				return type(type);
+				return this.type(type);
 			}
 		}
 

@@ -148,8 +148,8 @@ namespace com.draravan.jopt.config.types
                 this.maxDriveTimeLastNodeValue = java.util.Optional.empty();
                 this.maxDriveDistanceLastNodeValue = java.util.Optional.empty();
                 this.constraintsValue = global::com.google.common.collect.ImmutableList.of();
-                this.overallVisitDurationEfficiencyValue = java.util.Optional.empty();
-                this.connectionTimeEfficiencyFactorValue = java.util.Optional.empty();
+                this.overallVisitDurationEfficiencyValue = 0.0;
+                this.connectionTimeEfficiencyFactorValue = 0.0;
             }
 
             // Plain fields such as id, type and position get no IsSet flag. Whether they were

@@ -198,9 +198,9 @@ namespace com.draravan.jopt.config.types
         private bool equalTo(int synthetic, global::com.draravan.jopt.config.types.Resource another)
         {
             bool result;
-            // id is compared with a direct String equals on this.idValue. A resource whose id is null,
+            // idValue is compared with a direct String equals on this.idValue. A resource whose idValue is null,
             // which only the unchecked constructor allows, throws here instead of returning false.
-            if ((!java.lang.String.instancehelper_equals(id, another.id)))
+            if ((!java.lang.String.instancehelper_equals(idValue, another.idValue)))
             {
                 result = false;
             }
@@ -208,38 +208,38 @@ namespace com.draravan.jopt.config.types
             {
                 // These nullable fields use Objects.equals. Two nulls count as equal, and a null
                 // on one side only counts as unequal without throwing.
-                if ((!global::java.util.Objects.equals(extraInfo, another.extraInfo)))
+                if ((!global::java.util.Objects.equals(extraInfoValue, another.extraInfoValue)))
                 {
                     result = false;
                 }
                 else
                 {
-                    if ((!global::java.util.Objects.equals(locationId, another.locationId)))
+                    if ((!global::java.util.Objects.equals(locationIdValue, another.locationIdValue)))
                     {
                         result = false;
                     }
                     else
                     {
-                        if ((!global::java.util.Objects.equals(constraintAliasId, another.constraintAliasId)))
+                        if ((!global::java.util.Objects.equals(constraintAliasIdValue, another.constraintAliasIdValue)))
                         {
                             result = false;
                         }
                         else
                         {
-                            // type, maxDistance, acceptableOverdistance and strictOverdistance are
+                            // typeValue, maxDistanceValue, acceptableOverdistanceValue and strictOverdistanceValue are
                             // compared with Object equals semantics on this side's value. This
                             // side must therefore not be null.
-                            if ((!java.lang.Object.instancehelper_equals(type, another.type)))
+                            if ((!java.lang.Object.instancehelper_equals(typeValue, another.typeValue)))
                             {
                                 result = false;
                             }
                             else
                             {
-                                // position, workingHours, maxTime, the capacity lists,
-                                // preWorkDrivingTime, the overtime durations, qualifications,
-                                // constraints and workingHoursMap all call equals on this side's
+                                // positionValue, workingHoursValue, maxTimeValue, the capacityValue lists,
+                                // preWorkDrivingTimeValue, the overtime durations, qualificationsValue,
+                                // constraintsValue and workingHoursMapValue all call equals on this side's
                                 // field. They rely on the field being non-null.
-                                if ((!position.equals(another.position)))
+                                if ((!positionValue.equals(another.positionValue)))
                                 {
                                     result = false;
                                 }
@@ -247,49 +247,49 @@ namespace com.draravan.jopt.config.types
                                 {
                                     // List equality depends on order. The same working hours in a
                                     // different order make two resources unequal.
-                                    if ((!workingHours.equals(another.workingHours)))
+                                    if ((!workingHoursValue.equals(another.workingHoursValue)))
                                     {
                                         result = false;
                                     }
                                     else
                                     {
-                                        if ((!maxTime.equals(another.maxTime)))
+                                        if ((!maxTimeValue.equals(another.maxTimeValue)))
                                         {
                                             result = false;
                                         }
                                         else
                                         {
-                                            if ((!java.lang.Object.instancehelper_equals(maxDistance, another.maxDistance)))
+                                            if ((!java.lang.Object.instancehelper_equals(maxDistanceValue, another.maxDistanceValue)))
                                             {
                                                 result = false;
                                             }
                                             else
                                             {
-                                                if ((!global::java.util.Objects.equals(destinationPosition, another.destinationPosition)))
+                                                if ((!global::java.util.Objects.equals(destinationPositionValue, another.destinationPositionValue)))
                                                 {
                                                     result = false;
                                                 }
                                                 else
                                                 {
-                                                    if ((!global::java.util.Objects.equals(stayOutDefinition, another.stayOutDefinition)))
+                                                    if ((!global::java.util.Objects.equals(stayOutDefinitionValue, another.stayOutDefinitionValue)))
                                                     {
                                                         result = false;
                                                     }
                                                     else
                                                     {
-                                                        if ((!global::java.util.Objects.equals(stayOutCycleDefinition, another.stayOutCycleDefinition)))
+                                                        if ((!global::java.util.Objects.equals(stayOutCycleDefinitionValue, another.stayOutCycleDefinitionValue)))
                                                         {
                                                             result = false;
                                                         }
                                                         else
                                                         {
-                                                            if ((!global::java.util.Objects.equals(stayOutPolicyTime, another.stayOutPolicyTime)))
+                                                            if ((!global::java.util.Objects.equals(stayOutPolicyTimeValue, another.stayOutPolicyTimeValue)))
                                                             {
                                                                 result = false;
                                                             }
                                                             else
                                                             {
-                                                                if ((!global::java.util.Objects.equals(stayOutPolicyDistance, another.stayOutPolicyDistance)))
+                                                                if ((!global::java.util.Objects.equals(stayOutPolicyDistanceValue, another.stayOutPolicyDistanceValue)))
                                                                 {
                                                                     result = false;
                                                                 }
@@ -299,55 +299,55 @@ namespace com.draravan.jopt.config.types
                                                                     // compares elements with Double.equals. NaN equals
                                                                     // NaN, and 0.0 differs from -0.0, the same as the
                                                                     // primitive comparisons below.
-                                                                    if ((!capacity.equals(another.capacity)))
+                                                                    if ((!capacityValue.equals(another.capacityValue)))
                                                                     {
                                                                         result = false;
                                                                     }
                                                                     else
                                                                     {
-                                                                        if ((!initialLoad.equals(another.initialLoad)))
+                                                                        if ((!initialLoadValue.equals(another.initialLoadValue)))
                                                                         {
                                                                             result = false;
                                                                         }
                                                                         else
                                                                         {
-                                                                            if ((!minDegratedCapacity.equals(another.minDegratedCapacity)))
+                                                                            if ((!minDegratedCapacityValue.equals(another.minDegratedCapacityValue)))
                                                                             {
                                                                                 result = false;
                                                                             }
                                                                             else
                                                                             {
-                                                                                if ((!capacityDegPerStop.equals(another.capacityDegPerStop)))
+                                                                                if ((!capacityDegPerStopValue.equals(another.capacityDegPerStopValue)))
                                                                                 {
                                                                                     result = false;
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    if ((!global::java.util.Objects.equals(startReductionTimeDefinition, another.startReductionTimeDefinition)))
+                                                                                    if ((!global::java.util.Objects.equals(startReductionTimeDefinitionValue, another.startReductionTimeDefinitionValue)))
                                                                                     {
                                                                                         result = false;
                                                                                     }
                                                                                     else
                                                                                     {
-                                                                                        if ((!global::java.util.Objects.equals(startReductionTimePillarDefinition, another.startReductionTimePillarDefinition)))
+                                                                                        if ((!global::java.util.Objects.equals(startReductionTimePillarDefinitionValue, another.startReductionTimePillarDefinitionValue)))
                                                                                         {
                                                                                             result = false;
                                                                                         }
                                                                                         else
                                                                                         {
-                                                                                            if ((!global::java.util.Objects.equals(startReductionTimeIncludeDefinition, another.startReductionTimeIncludeDefinition)))
+                                                                                            if ((!global::java.util.Objects.equals(startReductionTimeIncludeDefinitionValue, another.startReductionTimeIncludeDefinitionValue)))
                                                                                             {
                                                                                                 result = false;
                                                                                             }
                                                                                             else
                                                                                             {
-                                                                                                if ((!global::java.util.Objects.equals(flexTime, another.flexTime)))
+                                                                                                if ((!global::java.util.Objects.equals(flexTimeValue, another.flexTimeValue)))
                                                                                                 {
                                                                                                     result = false;
                                                                                                 }
                                                                                                 else
                                                                                                 {
-                                                                                                    if ((!global::java.util.Objects.equals(postFlexTime, another.postFlexTime)))
+                                                                                                    if ((!global::java.util.Objects.equals(postFlexTimeValue, another.postFlexTimeValue)))
                                                                                                     {
                                                                                                         result = false;
                                                                                                     }
@@ -356,37 +356,37 @@ namespace com.draravan.jopt.config.types
                                                                                                         // Booleans are compared by value. The primitive
                                                                                                         // fields always hold a value, so there is no null
                                                                                                         // case to handle.
-                                                                                                        if (postFlexTimeOnlyOnOvertime != another.postFlexTimeOnlyOnOvertime)
+                                                                                                        if (postFlexTimeOnlyOnOvertimeValue != another.postFlexTimeOnlyOnOvertimeValue)
                                                                                                         {
                                                                                                             result = false;
                                                                                                         }
                                                                                                         else
                                                                                                         {
-                                                                                                            if ((!global::java.util.Objects.equals(maxPillarAfterHoursTime, another.maxPillarAfterHoursTime)))
+                                                                                                            if ((!global::java.util.Objects.equals(maxPillarAfterHoursTimeValue, another.maxPillarAfterHoursTimeValue)))
                                                                                                             {
                                                                                                                 result = false;
                                                                                                             }
                                                                                                             else
                                                                                                             {
-                                                                                                                if ((!global::java.util.Objects.equals(maxDriveTimeFirstNode, another.maxDriveTimeFirstNode)))
+                                                                                                                if ((!global::java.util.Objects.equals(maxDriveTimeFirstNodeValue, another.maxDriveTimeFirstNodeValue)))
                                                                                                                 {
                                                                                                                     result = false;
                                                                                                                 }
                                                                                                                 else
                                                                                                                 {
-                                                                                                                    if ((!global::java.util.Objects.equals(maxDriveDistanceFirstNode, another.maxDriveDistanceFirstNode)))
+                                                                                                                    if ((!global::java.util.Objects.equals(maxDriveDistanceFirstNodeValue, another.maxDriveDistanceFirstNodeValue)))
                                                                                                                     {
                                                                                                                         result = false;
                                                                                                                     }
                                                                                                                     else
                                                                                                                     {
-                                                                                                                        if ((!global::java.util.Objects.equals(maxDriveTimeLastNode, another.maxDriveTimeLastNode)))
+                                                                                                                        if ((!global::java.util.Objects.equals(maxDriveTimeLastNodeValue, another.maxDriveTimeLastNodeValue)))
                                                                                                                         {
                                                                                                                             result = false;
                                                                                                                         }
                                                                                                                         else
                                                                                                                         {
-                                                                                                                            if ((!global::java.util.Objects.equals(maxDriveDistanceLastNode, another.maxDriveDistanceLastNode)))
+                                                                                                                            if ((!global::java.util.Objects.equals(maxDriveDistanceLastNodeValue, another.maxDriveDistanceLastNodeValue)))
                                                                                                                             {
                                                                                                                                 result = false;
                                                                                                                             }
@@ -394,131 +394,131 @@ namespace com.draravan.jopt.config.types
                                                                                                                             {
                                                                                                                                 // Doubles are compared by their bit patterns, not
                                                                                                                                 // with ==. So NaN equals NaN, but 0.0 and -0.0 are
-                                                                                                                                // unequal. For example, a kilometerCost of 0.0
+                                                                                                                                // unequal. For example, a kilometerCostValue of 0.0
                                                                                                                                 // against -0.0 returns false. Any hashCode that goes
                                                                                                                                 // with this must use the same bits rule.
-                                                                                                                                if ((java.lang.Double.doubleToLongBits(kilometerCost) != java.lang.Double.doubleToLongBits(another.kilometerCost)))
+                                                                                                                                if ((java.lang.Double.doubleToLongBits(kilometerCostValue) != java.lang.Double.doubleToLongBits(another.kilometerCostValue)))
                                                                                                                                 {
                                                                                                                                     result = false;
                                                                                                                                 }
                                                                                                                                 else
                                                                                                                                 {
-                                                                                                                                    if ((java.lang.Double.doubleToLongBits(hourCost) != java.lang.Double.doubleToLongBits(another.hourCost)))
+                                                                                                                                    if ((java.lang.Double.doubleToLongBits(hourCostValue) != java.lang.Double.doubleToLongBits(another.hourCostValue)))
                                                                                                                                     {
                                                                                                                                         result = false;
                                                                                                                                     }
                                                                                                                                     else
                                                                                                                                     {
-                                                                                                                                        if ((java.lang.Double.doubleToLongBits(productionHourCost) != java.lang.Double.doubleToLongBits(another.productionHourCost)))
+                                                                                                                                        if ((java.lang.Double.doubleToLongBits(productionHourCostValue) != java.lang.Double.doubleToLongBits(another.productionHourCostValue)))
                                                                                                                                         {
                                                                                                                                             result = false;
                                                                                                                                         }
                                                                                                                                         else
                                                                                                                                         {
-                                                                                                                                            if ((java.lang.Double.doubleToLongBits(fixCost) != java.lang.Double.doubleToLongBits(another.fixCost)))
+                                                                                                                                            if ((java.lang.Double.doubleToLongBits(fixCostValue) != java.lang.Double.doubleToLongBits(another.fixCostValue)))
                                                                                                                                             {
                                                                                                                                                 result = false;
                                                                                                                                             }
                                                                                                                                             else
                                                                                                                                             {
-                                                                                                                                                if ((!preWorkDrivingTime.equals(another.preWorkDrivingTime)))
+                                                                                                                                                if ((!preWorkDrivingTimeValue.equals(another.preWorkDrivingTimeValue)))
                                                                                                                                                 {
                                                                                                                                                     result = false;
                                                                                                                                                 }
                                                                                                                                                 else
                                                                                                                                                 {
-                                                                                                                                                    if (isReductionTimeIncludedInTotalWorkingTime != another.isReductionTimeIncludedInTotalWorkingTime)
+                                                                                                                                                    if (isReductionTimeIncludedInTotalWorkingTimeValue != another.isReductionTimeIncludedInTotalWorkingTimeValue)
                                                                                                                                                     {
                                                                                                                                                         result = false;
                                                                                                                                                     }
                                                                                                                                                     else
                                                                                                                                                     {
-                                                                                                                                                        if (isReductionTimeOnlyUsedForDriving != another.isReductionTimeOnlyUsedForDriving)
+                                                                                                                                                        if (isReductionTimeOnlyUsedForDrivingValue != another.isReductionTimeOnlyUsedForDrivingValue)
                                                                                                                                                         {
                                                                                                                                                             result = false;
                                                                                                                                                         }
                                                                                                                                                         else
                                                                                                                                                         {
-                                                                                                                                                            if ((java.lang.Double.doubleToLongBits(skillEfficiencyFactor) != java.lang.Double.doubleToLongBits(another.skillEfficiencyFactor)))
+                                                                                                                                                            if ((java.lang.Double.doubleToLongBits(skillEfficiencyFactorValue) != java.lang.Double.doubleToLongBits(another.skillEfficiencyFactorValue)))
                                                                                                                                                             {
                                                                                                                                                                 result = false;
                                                                                                                                                             }
                                                                                                                                                             else
                                                                                                                                                             {
-                                                                                                                                                                if ((!acceptableOvertime.equals(another.acceptableOvertime)))
+                                                                                                                                                                if ((!acceptableOvertimeValue.equals(another.acceptableOvertimeValue)))
                                                                                                                                                                 {
                                                                                                                                                                     result = false;
                                                                                                                                                                 }
                                                                                                                                                                 else
                                                                                                                                                                 {
-                                                                                                                                                                    if ((!strictOvertime.equals(another.strictOvertime)))
+                                                                                                                                                                    if ((!strictOvertimeValue.equals(another.strictOvertimeValue)))
                                                                                                                                                                     {
                                                                                                                                                                         result = false;
                                                                                                                                                                     }
                                                                                                                                                                     else
                                                                                                                                                                     {
-                                                                                                                                                                        if ((!java.lang.Object.instancehelper_equals(acceptableOverdistance, another.acceptableOverdistance)))
+                                                                                                                                                                        if ((!java.lang.Object.instancehelper_equals(acceptableOverdistanceValue, another.acceptableOverdistanceValue)))
                                                                                                                                                                         {
                                                                                                                                                                             result = false;
                                                                                                                                                                         }
                                                                                                                                                                         else
                                                                                                                                                                         {
-                                                                                                                                                                            if ((!java.lang.Object.instancehelper_equals(strictOverdistance, another.strictOverdistance)))
+                                                                                                                                                                            if ((!java.lang.Object.instancehelper_equals(strictOverdistanceValue, another.strictOverdistanceValue)))
                                                                                                                                                                             {
                                                                                                                                                                                 result = false;
                                                                                                                                                                             }
                                                                                                                                                                             else
                                                                                                                                                                             {
-                                                                                                                                                                                if ((java.lang.Double.doubleToLongBits(averageSpeed) != java.lang.Double.doubleToLongBits(another.averageSpeed)))
+                                                                                                                                                                                if ((java.lang.Double.doubleToLongBits(averageSpeedValue) != java.lang.Double.doubleToLongBits(another.averageSpeedValue)))
                                                                                                                                                                                 {
                                                                                                                                                                                     result = false;
                                                                                                                                                                                 }
                                                                                                                                                                                 else
                                                                                                                                                                                 {
-                                                                                                                                                                                    if ((!qualifications.equals(another.qualifications)))
+                                                                                                                                                                                    if ((!qualificationsValue.equals(another.qualificationsValue)))
                                                                                                                                                                                     {
                                                                                                                                                                                         result = false;
                                                                                                                                                                                     }
                                                                                                                                                                                     else
                                                                                                                                                                                     {
-                                                                                                                                                                                        // constraints is read from the shim in both
+                                                                                                                                                                                        // constraintsValue is read from the shim in both
                                                                                                                                                                                         // constructors. Its equality is whatever the list
                                                                                                                                                                                         // returned there defines, compared in order.
-                                                                                                                                                                                        if ((!constraints.equals(another.constraints)))
+                                                                                                                                                                                        if ((!constraintsValue.equals(another.constraintsValue)))
                                                                                                                                                                                         {
                                                                                                                                                                                             result = false;
                                                                                                                                                                                         }
                                                                                                                                                                                         else
                                                                                                                                                                                         {
-                                                                                                                                                                                            if ((java.lang.Double.doubleToLongBits(connectionTimeEfficiencyFactor) != java.lang.Double.doubleToLongBits(another.connectionTimeEfficiencyFactor)))
+                                                                                                                                                                                            if ((java.lang.Double.doubleToLongBits(connectionTimeEfficiencyFactorValue) != java.lang.Double.doubleToLongBits(another.connectionTimeEfficiencyFactorValue)))
                                                                                                                                                                                             {
                                                                                                                                                                                                 result = false;
                                                                                                                                                                                             }
                                                                                                                                                                                             else
                                                                                                                                                                                             {
-                                                                                                                                                                                                // co2emissionFactor is a boxed Double and may be
+                                                                                                                                                                                                // co2emissionFactorValue is a boxed Double and may be
                                                                                                                                                                                                 // null, so Objects.equals handles the null case.
                                                                                                                                                                                                 // When both are present, Double.equals uses the same
                                                                                                                                                                                                 // bit-pattern rule as the primitive fields.
-                                                                                                                                                                                                if ((!global::java.util.Objects.equals(co2emissionFactor, another.co2emissionFactor)))
+                                                                                                                                                                                                if ((!global::java.util.Objects.equals(co2emissionFactorValue, another.co2emissionFactorValue)))
                                                                                                                                                                                                 {
                                                                                                                                                                                                     result = false;
                                                                                                                                                                                                 }
                                                                                                                                                                                                 else
                                                                                                                                                                                                 {
-                                                                                                                                                                                                    // workingHoursMap is derived, yet it is compared on
+                                                                                                                                                                                                    // workingHoursMapValue is derived, yet it is compared on
                                                                                                                                                                                                     // its own as well. Two resources with equal
-                                                                                                                                                                                                    // workingHours are expected to produce equal maps,
+                                                                                                                                                                                                    // workingHoursValue are expected to produce equal maps,
                                                                                                                                                                                                     // and a mismatch still returns false here.
-                                                                                                                                                                                                    if ((!workingHoursMap.equals(another.workingHoursMap)))
+                                                                                                                                                                                                    if ((!workingHoursMapValue.equals(another.workingHoursMapValue)))
                                                                                                                                                                                                     {
                                                                                                                                                                                                         result = false;
                                                                                                                                                                                                     }
                                                                                                                                                                                                     else
                                                                                                                                                                                                     {
-                                                                                                                                                                                                        // resourceDepot may be null and is compared through
+                                                                                                                                                                                                        // resourceDepotValue may be null and is compared through
                                                                                                                                                                                                         // its own equals when present.
-                                                                                                                                                                                                        if ((!global::java.util.Objects.equals(resourceDepot, another.resourceDepot)))
+                                                                                                                                                                                                        if ((!global::java.util.Objects.equals(resourceDepotValue, another.resourceDepotValue)))
                                                                                                                                                                                                         {
                                                                                                                                                                                                             result = false;
                                                                                                                                                                                                         }
@@ -528,7 +528,7 @@ namespace com.draravan.jopt.config.types
                                                                                                                                                                                                             // bit-pattern rule. Its result is the overall
                                                                                                                                                                                                             // result, because every earlier field already
                                                                                                                                                                                                             // matched.
-                                                                                                                                                                                                            result = (java.lang.Double.doubleToLongBits(overallVisitDurationEfficiency) == java.lang.Double.doubleToLongBits(another.overallVisitDurationEfficiency));
+                                                                                                                                                                                                            result = (java.lang.Double.doubleToLongBits(overallVisitDurationEfficiencyValue) == java.lang.Double.doubleToLongBits(another.overallVisitDurationEfficiencyValue));
                                                                                                                                                                                                         }
                                                                                                                                                                                                     }
                                                                                                                                                                                                 }

@@ -183,6 +183,81 @@ namespace com.draravan.jopt.config.types
 			global::System.Threading.Thread.MemoryBarrier();
 		}
 
+
+		// The defaults of the base type, for the InitShim (Resource.10.cs): calling the accessors of
+		// this class instead would send the shim back into itself.
+		internal static global::javax.measure.Quantity GetAcceptableOverdistance(Resource resource) => resource.BaseAcceptableOverdistance();
+
+		private global::javax.measure.Quantity BaseAcceptableOverdistance() => base.acceptableOverdistance();
+
+		internal static global::java.time.Duration GetAcceptableOvertime(Resource resource) => resource.BaseAcceptableOvertime();
+
+		private global::java.time.Duration BaseAcceptableOvertime() => base.acceptableOvertime();
+
+		internal static double GetAverageSpeed(Resource resource) => resource.BaseAverageSpeed();
+
+		private double BaseAverageSpeed() => base.averageSpeed();
+
+		internal static double GetConnectionTimeEfficiencyFactor(Resource resource) => resource.BaseConnectionTimeEfficiencyFactor();
+
+		private double BaseConnectionTimeEfficiencyFactor() => base.connectionTimeEfficiencyFactor();
+
+		internal static global::java.util.List GetConstraints(Resource resource) => resource.BaseConstraints();
+
+		private global::java.util.List BaseConstraints() => base.constraints();
+
+		internal static double GetFixCost(Resource resource) => resource.BaseFixCost();
+
+		private double BaseFixCost() => base.fixCost();
+
+		internal static double GetHourCost(Resource resource) => resource.BaseHourCost();
+
+		private double BaseHourCost() => base.hourCost();
+
+		internal static double GetKilometerCost(Resource resource) => resource.BaseKilometerCost();
+
+		private double BaseKilometerCost() => base.kilometerCost();
+
+		internal static double GetOverallVisitDurationEfficiency(Resource resource) => resource.BaseOverallVisitDurationEfficiency();
+
+		private double BaseOverallVisitDurationEfficiency() => base.overallVisitDurationEfficiency();
+
+		internal static bool GetPostFlexTimeOnlyOnOvertime(Resource resource) => resource.BasePostFlexTimeOnlyOnOvertime();
+
+		private bool BasePostFlexTimeOnlyOnOvertime() => base.postFlexTimeOnlyOnOvertime();
+
+		internal static global::java.time.Duration GetPreWorkDrivingTime(Resource resource) => resource.BasePreWorkDrivingTime();
+
+		private global::java.time.Duration BasePreWorkDrivingTime() => base.preWorkDrivingTime();
+
+		internal static double GetProductionHourCost(Resource resource) => resource.BaseProductionHourCost();
+
+		private double BaseProductionHourCost() => base.productionHourCost();
+
+		internal static bool GetReductionTimeIncludedInTotalWorkingTime(Resource resource) => resource.BaseIsReductionTimeIncludedInTotalWorkingTime();
+
+		private bool BaseIsReductionTimeIncludedInTotalWorkingTime() => base.isReductionTimeIncludedInTotalWorkingTime();
+
+		internal static bool GetReductionTimeOnlyUsedForDriving(Resource resource) => resource.BaseIsReductionTimeOnlyUsedForDriving();
+
+		private bool BaseIsReductionTimeOnlyUsedForDriving() => base.isReductionTimeOnlyUsedForDriving();
+
+		internal static double GetSkillEfficiencyFactor(Resource resource) => resource.BaseSkillEfficiencyFactor();
+
+		private double BaseSkillEfficiencyFactor() => base.skillEfficiencyFactor();
+
+		internal static global::javax.measure.Quantity GetStrictOverdistance(Resource resource) => resource.BaseStrictOverdistance();
+
+		private global::javax.measure.Quantity BaseStrictOverdistance() => base.strictOverdistance();
+
+		internal static global::java.time.Duration GetStrictOvertime(Resource resource) => resource.BaseStrictOvertime();
+
+		private global::java.time.Duration BaseStrictOvertime() => base.strictOvertime();
+
+		internal static global::com.google.common.collect.ImmutableMap GetWorkingHoursMap(Resource resource) => resource.BaseWorkingHoursMap();
+
+		private global::com.google.common.collect.ImmutableMap BaseWorkingHoursMap() => base.workingHoursMap();
+
 		public sealed partial class Builder
 		{
 			// optBits: 0x1 extraInfo, 0x2 locationId, 0x4 constraintAliasId, 0x8 destinationPosition and
@@ -270,6 +345,17 @@ namespace com.draravan.jopt.config.types
 			internal global::java.lang.Double co2emissionFactorValue;
 			internal global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot resourceDepotValue;
 			internal double overallVisitDurationEfficiencyValue;
+
+			// The one optional setter no Builder piece holds; same pattern as acceptableOvertime
+			// (Resource.7.cs).
+			[global::com.fasterxml.jackson.annotation.JsonProperty("acceptableOverdistance")]
+			public Resource.Builder acceptableOverdistance(global::javax.measure.Quantity acceptableOverdistance)
+			{
+				checkNotIsSet((this.optBits & OPT_BIT_ACCEPTABLE_OVERDISTANCE) != 0L, "acceptableOverdistance");
+				this.acceptableOverdistanceValue = (global::javax.measure.Quantity)global::java.util.Objects.requireNonNull((object)acceptableOverdistance, "acceptableOverdistance");
+				this.optBits |= OPT_BIT_ACCEPTABLE_OVERDISTANCE;
+				return this;
+			}
 
 			internal Builder()
 			{

@@ -33,6 +33,24 @@ namespace com.draravan.jopt.config.types
 	})]
 	public sealed partial class RestOptimization : AbstractRestOptimization
 	{
+		// Fields (declared nowhere else).
+		internal global::com.draravan.jopt.config.types.CoreBuildOptions coreBuildOptionsValue;
+		internal global::java.lang.Long createdTimeStampValue;
+		internal string creatorValue;
+		internal global::com.google.common.collect.ImmutableList elementConnectionsValue;
+		internal global::com.draravan.jopt.config.json.types.JSONConfig extensionValue;
+		internal string identValue;
+		internal string idValue;
+		internal global::com.draravan.jopt.config.types.RestOptimization.InitShim initShim;
+		internal global::com.google.common.collect.ImmutableList nodeRelationsValue;
+		internal global::com.google.common.collect.ImmutableMap nodesMapValue;
+		internal global::com.google.common.collect.ImmutableList nodesValue;
+		internal global::com.draravan.jopt.config.types.OptimizationOptions optimizationOptionsValue;
+		internal global::com.draravan.jopt.config.types.OptimizationStatus optimizationStatusValue;
+		internal global::com.google.common.collect.ImmutableMap resourcesMapValue;
+		internal global::com.google.common.collect.ImmutableList resourcesValue;
+		internal global::com.draravan.jopt.config.types.Solution solutionValue;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[JsonProperty("coreBuildOptions")]
 		public sealed override Optional coreBuildOptions()
@@ -916,6 +934,22 @@ namespace com.draravan.jopt.config.types
 		public sealed partial class Builder : Object
 		{
 			// Fields (declared nowhere else).
+			internal global::com.draravan.jopt.config.types.CoreBuildOptions coreBuildOptionsValue;
+			internal global::java.lang.Long createdTimeStampValue;
+			internal string creatorValue;
+			internal global::com.google.common.collect.ImmutableList.Builder elementConnections;
+			internal global::com.draravan.jopt.config.json.types.JSONConfig extensionValue;
+			internal string identValue;
+			internal string idValue;
+			internal global::com.google.common.collect.ImmutableList.Builder nodeRelations;
+			internal global::com.google.common.collect.ImmutableList.Builder nodes;
+			internal long optBits;
+			internal global::com.draravan.jopt.config.types.OptimizationOptions optimizationOptionsValue;
+			internal global::com.draravan.jopt.config.types.OptimizationStatus optimizationStatusValue;
+			internal global::com.google.common.collect.ImmutableList.Builder resources;
+			internal global::com.draravan.jopt.config.types.Solution solutionValue;
+
+			// Fields (declared nowhere else).
 			private const long OPT_BIT_IDENT = 0x10L;
 			private const long OPT_BIT_OPTIMIZATION_OPTIONS = 0x20L;
 			private const long OPT_BIT_CORE_BUILD_OPTIONS = 0x40L;
@@ -1271,6 +1305,13 @@ namespace com.draravan.jopt.config.types
 
 		internal sealed partial class InitShim : Object
 		{
+			// Fields (declared nowhere else).
+			internal byte nodesMapBuildStage;
+			internal global::com.google.common.collect.ImmutableMap nodesMapValue;
+			internal global::com.draravan.jopt.config.types.RestOptimization owner;
+			internal byte resourcesMapBuildStage;
+			internal global::com.google.common.collect.ImmutableMap resourcesMapValue;
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal InitShim(RestOptimization owner, RestOptimization.InitShim unused) : this(owner)
 			{
@@ -1363,6 +1404,30 @@ namespace com.draravan.jopt.config.types
 		[Obsolete]
 		internal sealed partial class Json : AbstractRestOptimization
 		{
+			// Fields (declared nowhere else).
+			internal bool coreBuildOptionsIsSet;
+			internal global::java.util.Optional coreBuildOptionsValue;
+			internal bool createdTimeStampIsSet;
+			internal global::java.util.Optional createdTimeStampValue;
+			internal bool creatorIsSet;
+			internal global::java.util.Optional creatorValue;
+			internal global::java.util.List elementConnectionsValue;
+			internal bool extensionIsSet;
+			internal global::java.util.Optional extensionValue;
+			internal bool identIsSet;
+			internal global::java.util.Optional identValue;
+			internal bool idIsSet;
+			internal global::java.util.Optional idValue;
+			internal global::java.util.List nodeRelationsValue;
+			internal global::java.util.List nodesValue;
+			internal bool optimizationOptionsIsSet;
+			internal global::java.util.Optional optimizationOptionsValue;
+			internal bool optimizationStatusIsSet;
+			internal global::java.util.Optional optimizationStatusValue;
+			internal global::java.util.List resourcesValue;
+			internal bool solutionIsSet;
+			internal global::java.util.Optional solutionValue;
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal Json()
 			{

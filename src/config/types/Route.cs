@@ -1046,6 +1046,28 @@ namespace com.draravan.jopt.config.types
 		public sealed partial class Builder : global::java.lang.Object, global::com.draravan.jopt.config.types.Route.BuildFinal, global::com.draravan.jopt.config.types.Route.EndElementIdBuildStage, global::com.draravan.jopt.config.types.Route.IdBuildStage, global::com.draravan.jopt.config.types.Route.ResourceIdBuildStage, global::com.draravan.jopt.config.types.Route.StartElementIdBuildStage, global::com.draravan.jopt.config.types.Route.StartTimeBuildStage
 		{
 			// Fields (declared nowhere else).
+			internal global::java.lang.Long additionalRouteStartOffsetValue;
+			internal global::com.google.common.collect.ImmutableList.Builder elementDetails;
+			internal string endElementIdValue;
+			internal global::com.draravan.jopt.config.types.Position endPositionValue;
+			internal global::java.util.List flagsValue;
+			internal global::com.draravan.jopt.config.types.RouteHeader headerValue;
+			internal int idValue;
+			internal bool isFinalizedValue;
+			internal bool isInactiveValue;
+			internal bool isLockedDownValue;
+			internal global::com.google.common.collect.ImmutableList.Builder nonOptimizableElementIds;
+			internal global::com.google.common.collect.ImmutableList.Builder optimizableElementIds;
+			internal global::com.google.common.collect.ImmutableList.Builder optionalOptimizableElementIds;
+			internal global::com.google.common.collect.ImmutableList.Builder pillarElementIds;
+			internal global::java.util.Map pillarLatestEffectiveArrivalOffsetMapValue;
+			internal string resourceIdValue;
+			internal global::com.draravan.jopt.config.types.RouteTrip routeTripValue;
+			internal string startElementIdValue;
+			internal global::com.draravan.jopt.config.types.Position startPositionValue;
+			internal global::java.time.Instant startTimeValue;
+
+			// Fields (declared nowhere else).
 			private const long OPT_BIT_FLAGS = 0x20L;
 			private const long OPT_BIT_IS_INACTIVE = 0x40L;
 			private const long OPT_BIT_IS_LOCKED_DOWN = 0x80L;
@@ -2355,6 +2377,39 @@ namespace com.draravan.jopt.config.types
 		[Obsolete()]
 		internal sealed partial class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractRoute
 		{
+			// Fields (declared nowhere else).
+			internal bool additionalRouteStartOffsetIsSet;
+			internal global::java.util.Optional additionalRouteStartOffsetValue;
+			internal global::java.util.List elementDetailsValue;
+			internal string endElementIdValue;
+			internal bool endPositionIsSet;
+			internal global::java.util.Optional endPositionValue;
+			internal bool flagsIsSet;
+			internal global::java.util.List flagsValue;
+			internal bool headerIsSet;
+			internal global::java.util.Optional headerValue;
+			internal bool idIsSet;
+			internal int idValue;
+			internal bool isFinalizedIsSet;
+			internal bool isFinalizedValue;
+			internal bool isInactiveIsSet;
+			internal bool isInactiveValue;
+			internal bool isLockedDownIsSet;
+			internal bool isLockedDownValue;
+			internal global::java.util.List nonOptimizableElementIdsValue;
+			internal global::java.util.List optimizableElementIdsValue;
+			internal global::java.util.List optionalOptimizableElementIdsValue;
+			internal global::java.util.List pillarElementIdsValue;
+			internal bool pillarLatestEffectiveArrivalOffsetMapIsSet;
+			internal global::java.util.Map pillarLatestEffectiveArrivalOffsetMapValue;
+			internal string resourceIdValue;
+			internal bool routeTripIsSet;
+			internal global::java.util.Optional routeTripValue;
+			internal string startElementIdValue;
+			internal bool startPositionIsSet;
+			internal global::java.util.Optional startPositionValue;
+			internal global::java.time.Instant startTimeValue;
+
 			/// <summary>
 			/// Holder that Jackson fills through setters. Optional attributes start empty and lists
 			/// start as empty lists, so omitted properties are not null.
@@ -2626,6 +2681,14 @@ namespace com.draravan.jopt.config.types
 
 		internal sealed partial class InitShim
 		{
+			// Fields (declared nowhere else).
+			internal global::java.util.List allElementsIdsValue;
+			internal global::java.util.List flagsValue;
+			internal bool isFinalizedValue;
+			internal bool isInactiveValue;
+			internal bool isLockedDownValue;
+			internal global::java.util.Map pillarLatestEffectiveArrivalOffsetMapValue;
+
 			// Fields (declared nowhere else).
 			internal Route parent;
 			internal int allElementsIdsBuildStage;

@@ -18,6 +18,19 @@ namespace com.draravan.jopt.config.types
 	[JsonIgnoreProperties(ignoreUnknown = true), CheckReturnValue(), ParametersAreNonnullByDefault()]
 	public sealed partial class RouteHeader : AbstractOptimizationConfig.AbstractRouteHeader
 	{
+		// Fields (declared nowhere else).
+		internal double costValue;
+		internal global::javax.measure.Quantity distanceValue;
+		internal global::java.time.Duration idleTimeValue;
+		internal bool isAlternateDestinationValue;
+		internal bool isClosedValue;
+		internal global::java.time.Duration prodTimeValue;
+		internal global::com.google.common.collect.ImmutableList routeViolationsValue;
+		internal global::javax.measure.Quantity termiDistanceValue;
+		internal global::java.time.Duration termiTimeValue;
+		internal global::java.time.Duration timeValue;
+		internal global::java.time.Duration tranTimeValue;
+
 		public static RouteHeader.Builder builder()
 		{
 			return new Builder(null);
@@ -393,6 +406,20 @@ namespace com.draravan.jopt.config.types
 		public sealed partial class Builder : java.lang.Object
 		{
 			// Fields (declared nowhere else).
+			internal double costValue;
+			internal global::javax.measure.Quantity distanceValue;
+			internal global::java.time.Duration idleTimeValue;
+			internal long initBits;
+			internal bool isAlternateDestinationValue;
+			internal bool isClosedValue;
+			internal global::java.time.Duration prodTimeValue;
+			internal global::com.google.common.collect.ImmutableList.Builder routeViolationsBuilder;
+			internal global::javax.measure.Quantity termiDistanceValue;
+			internal global::java.time.Duration termiTimeValue;
+			internal global::java.time.Duration timeValue;
+			internal global::java.time.Duration tranTimeValue;
+
+			// Fields (declared nowhere else).
 			private const long INIT_BIT_TRAN_TIME = 0x10L;
 			private const long INIT_BIT_TERMI_TIME = 0x20L;
 			private const long INIT_BIT_DISTANCE = 0x40L;
@@ -620,6 +647,22 @@ namespace com.draravan.jopt.config.types
 		[Deprecated, Obsolete, JsonDeserialize, JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.__Enum.NONE)]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractRouteHeader
 		{
+			// Fields (declared nowhere else).
+			internal bool costIsSet;
+			internal double costValue;
+			internal global::javax.measure.Quantity distanceValue;
+			internal global::java.time.Duration idleTimeValue;
+			internal bool isAlternateDestinationIsSet;
+			internal bool isAlternateDestinationValue;
+			internal bool isClosedIsSet;
+			internal bool isClosedValue;
+			internal global::java.time.Duration prodTimeValue;
+			internal global::java.util.List routeViolationsValue;
+			internal global::javax.measure.Quantity termiDistanceValue;
+			internal global::java.time.Duration termiTimeValue;
+			internal global::java.time.Duration timeValue;
+			internal global::java.time.Duration tranTimeValue;
+
 			internal Json()
 			{
 				// The holder starts with an empty list so that fromJson can add violations even

@@ -177,6 +177,9 @@ namespace com.draravan.jopt.config.types
         [IKVM.Attributes.SourceFileAttribute(null)]
         public sealed partial class Builder : java.lang.Object
         {
+			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableList.Builder trips;
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Synthetic)]
             internal Builder(com.draravan.jopt.config.types.RouteTrip.Builder unused)
@@ -238,7 +241,7 @@ namespace com.draravan.jopt.config.types
         internal sealed partial class Json : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractRouteTrip
         {
 			// Fields (declared nowhere else).
-			internal global::com.google.common.collect.ImmutableList tripList;
+			internal global::java.util.List tripList;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Json()

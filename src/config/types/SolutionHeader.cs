@@ -4,6 +4,7 @@ using com.fasterxml.jackson.annotation;
 using com.fasterxml.jackson.databind.annotation;
 using com.google.common.@base;
 using com.google.common.collect;
+using com.google.common.primitives;
 using java.lang;
 using java.time;
 using java.util;

@@ -55,7 +55,13 @@ namespace com.draravan.jopt.config.types
             0,
             0
         })]
+		// Used by the builder: the two markers only select this overload; the values are already checked.
+		internal StartReductionTimeDefinition(global::com.draravan.jopt.config.types.StartReductionTimeDefinition original, global::java.time.Duration maxRouteStartReductionTime, bool isReductionTimeOnlyUsedForDriving, global::com.draravan.jopt.config.types.StartReductionTimeDefinition marker)
+			: this(original, maxRouteStartReductionTime, isReductionTimeOnlyUsedForDriving)
+		{
+		}
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
         private StartReductionTimeDefinition(global::com.draravan.jopt.config.types.StartReductionTimeDefinition original, global::java.time.Duration maxRouteStartReductionTime, bool isReductionTimeOnlyUsedForDriving)
         {
             int a = isReductionTimeOnlyUsedForDriving ? 1 : 0;

@@ -29,10 +29,16 @@ namespace com.draravan.jopt.config.types
             return new global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition(a != 0);
         }
 
+        // Used by the builder; the marker only selects this overload.
+        internal StartReductionTimeIncludeDefinition(bool isReductionTimeIncludedInWorkingTime, global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition marker)
+            : this(isReductionTimeIncludedInWorkingTime)
+        {
+        }
         [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {
             0
         })]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
         private StartReductionTimeIncludeDefinition(bool isReductionTimeIncludedInWorkingTime)
         {
             int a = isReductionTimeIncludedInWorkingTime ? 1 : 0;

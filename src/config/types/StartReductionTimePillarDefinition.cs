@@ -48,8 +48,14 @@ namespace com.draravan.jopt.config.types
             return new StartReductionTimePillarDefinition(maxRouteStartReductionTimePillar, num != 0);
         }
 
+		// Used by the builder: the two markers only select this overload; the values are already checked.
+		internal StartReductionTimePillarDefinition(StartReductionTimePillarDefinition original, Duration maxRouteStartReductionTimePillar, bool isReductionTimeOnlyUsedForDrivingPillar, StartReductionTimePillarDefinition marker)
+			: this(original, maxRouteStartReductionTimePillar, isReductionTimeOnlyUsedForDrivingPillar)
+		{
+		}
         [MethodImpl(MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] {(Modifiers) 0, (Modifiers) 0, (Modifiers) 0})]
+
         private StartReductionTimePillarDefinition(StartReductionTimePillarDefinition original, Duration maxRouteStartReductionTimePillar, bool isReductionTimeOnlyUsedForDrivingPillar)
         {
             int num = isReductionTimeOnlyUsedForDrivingPillar ? 1 : 0;

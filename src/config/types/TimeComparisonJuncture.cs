@@ -25,7 +25,12 @@ namespace com.draravan.jopt.config.types {
             return new TimeComparisonJuncture(masterFlag != 0, relatedFlag != 0);
         }
         
+        // Used by the builder; the marker only selects this overload.
+        internal TimeComparisonJuncture(bool isMasterNodeWorkingStart, bool isRelatedNodeWorkingStart, TimeComparisonJuncture marker)
+            : this(isMasterNodeWorkingStart, isRelatedNodeWorkingStart) {
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), IKVM.Attributes.MethodParametersAttribute(new IKVM.Attributes.Modifiers[] {IKVM.Attributes.Modifiers.None, IKVM.Attributes.Modifiers.None})]
+
         private TimeComparisonJuncture(bool isMasterNodeWorkingStart, bool isRelatedNodeWorkingStart) {
             int masterFlag = isMasterNodeWorkingStart ? 1 : 0;
             int relatedFlag = isRelatedNodeWorkingStart ? 1 : 0;

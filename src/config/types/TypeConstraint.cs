@@ -20,6 +20,10 @@ namespace com.draravan.jopt.config.types
     [javax.annotation.CheckReturnValueAttribute(new object[] { (byte) 64, "Ljavax/annotation/CheckReturnValue;" })]
     public sealed partial class TypeConstraint : AbstractOptimizationConfig.AbstractTypeConstraint
     {
+		// Fields (declared nowhere else).
+		internal global::com.google.common.collect.ImmutableList typeNameList;
+		internal string typeNameText;
+
         [com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] { (byte) 64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typeNames" })]
         [Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
         public override com.google.common.collect.ImmutableList typeNames() => this.typeNameList;
@@ -222,6 +226,11 @@ namespace com.draravan.jopt.config.types
         [SourceFile(null)]
         public sealed partial class Builder : java.lang.Object
         {
+			// Fields (declared nowhere else).
+			internal long optBits;
+			internal global::com.google.common.collect.ImmutableList.Builder typeNames;
+			internal string typeNameValue;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             private Builder() => this.typeNames = com.google.common.collect.ImmutableList.builder();
 
@@ -311,6 +320,11 @@ namespace com.draravan.jopt.config.types
         [com.fasterxml.jackson.annotation.JsonAutoDetectAttribute(new object[] { (byte) 64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte) 101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
         internal sealed partial class Json : AbstractOptimizationConfig.AbstractTypeConstraint
         {
+			// Fields (declared nowhere else).
+			internal bool typeNameIsSet;
+			internal global::java.util.List typeNameList;
+			internal string typeNameText;
+
             // Starts with an empty list so a JSON document without typeNames still gives a
             // non-null list.
             [MethodImpl(MethodImplOptions.NoInlining)]

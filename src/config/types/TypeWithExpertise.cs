@@ -60,10 +60,16 @@ namespace com.draravan.jopt.config.types
             return new TypeWithExpertise(type, (double)level, _ != 0);
         }
 
+		// Used by the builder: the two markers only select this overload; the values are already checked.
+		internal TypeWithExpertise(TypeWithExpertise original, string type, double level, bool isMin, TypeWithExpertise marker)
+			: this(original, type, level, isMin)
+		{
+		}
         // Constructor used by the with* methods. It does not check for null itself, and the
         // callers check first. The original argument is not read.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0 })]
+
         private TypeWithExpertise(TypeWithExpertise original, string type, double level, bool isMin)
         {
             int _ = isMin ? 1 : 0;

@@ -17,6 +17,12 @@ namespace com.draravan.jopt.config.types {
             ((byte)64), 
             "Ljavax/annotation/CheckReturnValue;"})]
     public sealed partial class TypeWithExpertiseConstraint : AbstractOptimizationConfig.AbstractTypeWithExpertiseConstraint {
+		// Fields (declared nowhere else).
+		internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel costModelValue;
+		internal global::com.draravan.jopt.config.types.TypeWithExpertiseConstraint.InitShim initShim;
+		internal string typeNameValue;
+		internal global::com.google.common.collect.ImmutableList typesWithExpertiseValue;
+
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         [JsonProperty("costModel")]
@@ -355,6 +361,12 @@ namespace com.draravan.jopt.config.types {
         
         [IKVM.Attributes.SourceFileAttribute(null)]
         public sealed partial class Builder : java.lang.Object {
+			// Fields (declared nowhere else).
+			internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel costModelValue;
+			internal long optBits;
+			internal string typeNameValue;
+			internal global::com.google.common.collect.ImmutableList.Builder typesWithExpertise;
+
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             [IKVM.Attributes.SignatureAttribute("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/TypeWithExpertise;>;)Lcom/draravan/jopt" +
@@ -492,6 +504,13 @@ namespace com.draravan.jopt.config.types {
         [IKVM.Attributes.InnerClassAttribute(null, (IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final))]
         [IKVM.Attributes.SourceFileAttribute(null)]
         internal sealed partial class InitShim : java.lang.Object {
+			// Fields (declared nowhere else).
+			internal byte costModelBuildStage;
+			internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel costModelValue;
+			internal global::com.draravan.jopt.config.types.TypeWithExpertiseConstraint owner;
+			internal byte typeNameBuildStage;
+			internal string typeNameValue;
+
             
             /// <summary>
             /// The shim exists only while a constructor runs. Each attribute has a stage byte: 0
@@ -605,6 +624,13 @@ namespace com.draravan.jopt.config.types {
                         "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", 
                         "NONE"}})]
         internal sealed partial class Json : AbstractOptimizationConfig.AbstractTypeWithExpertiseConstraint {
+			// Fields (declared nowhere else).
+			internal bool costModelIsSet;
+			internal global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseConstraint.SkillWithExpertiseCostModel costModelValue;
+			internal bool typeNameIsSet;
+			internal string typeNameValue;
+			internal global::java.util.List typesWithExpertiseValue;
+
             
             // The holder starts with an empty list, so a JSON document without the property gives
             // an empty list. A JSON null replaces it with null, which fromJson then skips.

@@ -984,6 +984,45 @@ namespace com.draravan.jopt.config.types
 		public sealed partial class Builder : java.lang.Object, WorkingHours.BeginBuildStage, WorkingHours.EndBuildStage, WorkingHours.ZoneIdBuildStage, WorkingHours.BuildFinal
 		{
 			// Fields (declared nowhere else).
+			// optBits 0x1..0x8 are written as literals (maxTime, maxDistance, startReductionTimeDefinition, stayOutCycleDefinition).
+			internal const long OPT_BIT_LOCAL_FLEX_TIME = 0x10L;
+			internal const long OPT_BIT_LOCAL_POST_FLEX_TIME = 0x20L;
+			internal const long OPT_BIT_LOCAL_POST_FLEX_TIME_ONLY_ON_OVERTIME = 0x40L;
+			internal const long OPT_BIT_MAX_LOCAL_PILLAR_AFTER_HOURS_TIME = 0x80L;
+			internal const long OPT_BIT_NODE_COLOR_CAPACITIES = 0x100L;
+			internal const long OPT_BIT_WORKING_HOURS_CONSTRAINTS = 0x200L;
+			internal const long OPT_BIT_MULTI_WORKING_HOURS_CONSTRAINTS = 0x400L;
+			internal const long OPT_BIT_QUALIFICATIONS = 0x800L;
+			internal const long OPT_BIT_IS_AVAILABLE_FOR_STAY = 0x1000L;
+			internal const long OPT_BIT_IS_CLOSED_ROUTE = 0x2000L;
+			internal const long OPT_BIT_ROUTE_START_TIME_HOOK = 0x4000L;
+			internal const long OPT_BIT_START_REDUCTION_TIME_PILLAR_DEFINITION = 0x8000L;
+			internal const long OPT_BIT_START_REDUCTION_TIME_INCLUDE_DEFINITION = 0x10000L;
+			internal global::com.google.common.collect.ImmutableList.Builder hookElementConnections;
+
+			// Fields (declared nowhere else).
+			internal global::java.time.Instant beginValue;
+			internal global::java.time.Instant endValue;
+			internal bool isAvailableForStayValue;
+			internal bool isClosedRouteValue;
+			internal global::java.time.Duration localFlexTimeValue;
+			internal bool localPostFlexTimeOnlyOnOvertimeValue;
+			internal global::java.time.Duration localPostFlexTimeValue;
+			internal global::javax.measure.Quantity maxDistanceValue;
+			internal global::java.time.Duration maxLocalPillarAfterHoursTimeValue;
+			internal global::java.time.Duration maxTimeValue;
+			internal global::java.util.List multiWorkingHoursConstraintsValue;
+			internal global::java.util.List nodeColorCapacitiesValue;
+			internal global::java.util.List qualificationsValue;
+			internal global::java.time.Duration routeStartTimeHookValue;
+			internal global::com.draravan.jopt.config.types.StartReductionTimeDefinition startReductionTimeDefinitionValue;
+			internal global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition startReductionTimeIncludeDefinitionValue;
+			internal global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition startReductionTimePillarDefinitionValue;
+			internal global::com.draravan.jopt.config.types.StayOutCycleDefinition stayOutCycleDefinitionValue;
+			internal global::java.util.List workingHoursConstraintsValue;
+			internal global::java.time.ZoneId zoneIdValue;
+
+			// Fields (declared nowhere else).
 			internal long initBits;
 			internal long optBits;
 
@@ -2193,7 +2232,15 @@ namespace com.draravan.jopt.config.types
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractWorkingHours
 		{
 			// Fields (declared nowhere else).
-			internal global::com.google.common.collect.ImmutableList hookElementConnectionsValue;
+			internal global::java.time.Instant beginValue;
+			internal global::java.time.Instant endValue;
+			internal bool isAvailableForStayValue;
+			internal bool isClosedRouteValue;
+			internal bool localPostFlexTimeOnlyOnOvertimeValue;
+			internal global::java.time.ZoneId zoneIdValue;
+
+			// Fields (declared nowhere else).
+			internal global::java.util.List hookElementConnectionsValue;
 			internal global::java.util.Optional localFlexTimeValue;
 			internal bool localFlexTimeIsSet;
 			internal global::java.util.Optional localPostFlexTimeValue;

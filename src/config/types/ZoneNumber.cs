@@ -11,6 +11,9 @@ namespace com.draravan.jopt.config.types {
 [IKVM.Attributes.SourceFile((string)null)] [IKVM.Attributes.ConstantPool(new object[]{(byte)117, "Ljavax/annotation/Nullable;"})] [javax.annotation.ParametersAreNonnullByDefault(new object[]{(byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;"})] [javax.annotation.CheckReturnValue(new object[]{(byte)64, "Ljavax/annotation/CheckReturnValue;"})]
     public sealed class ZoneNumber : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractZoneNumber
     {
+		// Fields (declared nowhere else).
+		private const string TYPE_NAME = "ZoneNumber";
+
         [IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)] private int zoneNumberValue;
         [IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)] private string typeNameValue;
         [com.fasterxml.jackson.annotation.JsonProperty(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "zoneNumber"})]

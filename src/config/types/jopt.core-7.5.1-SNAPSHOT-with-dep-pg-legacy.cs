@@ -35,6 +35,26 @@ namespace com.draravan.jopt.config.types
 		{
 		}
 
+		[Signature("(Ljava/util/List<Ljava/lang/String;>;)V")]
+		public IllegalConfigException(global::java.util.List messages)
+			: base(FormatMessages(messages))
+		{
+		}
+
+		/// <summary>
+		/// Each message on its own bullet line, as SEPERATOR describes.
+		/// </summary>
+		private static string FormatMessages(global::java.util.List messages)
+		{
+			global::java.lang.StringBuilder text = new global::java.lang.StringBuilder();
+			global::java.util.Iterator it = messages.iterator();
+			while (it.hasNext())
+			{
+				text.append(SEPERATOR).append(global::java.lang.String.valueOf(it.next()));
+			}
+			return text.toString();
+		}
+
 		[HideFromJava]
 		protected IllegalConfigException(SerializationInfo a, StreamingContext b)
 			: base(a, b)

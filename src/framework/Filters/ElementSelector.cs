@@ -26,7 +26,7 @@ namespace com.draravan.jopt.framework.Filters
 
 		public abstract string GetKey();
 
-		public abstract string GetNoMatchMessage();
+		public abstract string GetDescription();
 
 		public abstract string GetHeader();
 
@@ -61,7 +61,7 @@ namespace com.draravan.jopt.framework.Filters
 			return this.missingIdentFilter.test(entry.getKey(), current);
 		}
 
-		public List CollectMissingEntries(IEntityCostAssessor @as, List elements, List current)
+		public List SelectByElements(IEntityCostAssessor @as, List elements, List current)
 		{
 			// Order matters: only classes the ident filter reports as missing from current are
 			// considered, then only those whose rule accepts the job's elements; creation runs
@@ -158,12 +158,12 @@ namespace com.draravan.jopt.framework.Filters
 		/// the log line is the key followed by the simple class names of what was created, or the
 		/// no-match message when nothing was.
 		/// </summary>
-		public List FilterElementsByEntityChecked(IEntityCostAssessor @as, IEntity en, List current)
+		public List SelectByEntity(IEntityCostAssessor @as, IEntity en, List current)
 		{
 			List list;
-			if ((list = this.CollectMissingEntries(@as, en.getAllEntityElements(), current)).isEmpty())
+			if ((list = this.SelectByElements(@as, en.getAllEntityElements(), current)).isEmpty())
 			{
-				ElementSelector.log.debug(this.GetNoMatchMessage());
+				ElementSelector.log.debug(this.GetDescription());
 			}
 			else
 			{

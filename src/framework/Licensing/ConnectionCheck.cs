@@ -24,7 +24,7 @@ namespace com.draravan.jopt.framework.Licensing
             }
             if (string.IsNullOrEmpty(json))
             {
-                json = KeyGenerator.DecodeText("");
+                json = KeyGenerator.DecodeText(EncodedData);
             }
             JOptJsonLicense lic;
             try

@@ -416,6 +416,9 @@ namespace com.draravan.jopt.framework.Licensing
 			[global::javax.annotation.Nullable(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })]
 			private string key;
 
+			// The licence modules collected so far; Build hands their immutable list on.
+			private global::com.google.common.collect.ImmutableList.Builder n;
+
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			private JsonLicenseBuilder()
 			{

@@ -139,7 +139,7 @@ namespace com.draravan.jopt.framework.licensing
 			this.textKey = textkey;
 		}
 
-		public LocalDate GetExpiryDate()
+		public LocalDate GetExpiringDate()
 		{
 			return this.expiryDate;
 		}
@@ -168,7 +168,7 @@ namespace com.draravan.jopt.framework.licensing
 			if (!global::java.lang.String.instancehelper_isEmpty(this.textKey))
 			{
 				string text = this.textKey;
-				IRapotLicense rapotLicense = this.legacyKeyConverter.ResolveLicense(text);
+				IRapotLicense rapotLicense = this.legacyKeyConverter.ConvertLegacyKey(text);
 				this.expiryDate = LicenseManager.ToLocalDate(rapotLicense.getExpiringDate());
 				valid = this.ValidateLicense(rapotLicense);
 			}

@@ -14,7 +14,7 @@ using com.draravan.jopt.framework.stream.info;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit;
-using com.draravan.jopt.member.unit.a.a;
+using com.draravan.jopt.member.unit.EdgeConnectors;
 using com.draravan.jopt.member.unit.filter.auto;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.nodeedge;
@@ -32,7 +32,7 @@ namespace com.draravan.jopt.framework.body
         private INodeUnassigner unassignNodeManager;
         private IOptimizationScheme optimizationScheme;
         private IOptimizationSetup optimizationSetup;
-        private ILicenseManager myLicenseManager = new LicenseManager("LICENSE_MANAGER_KEY_PLACEHOLDER");
+        private ILicenseManager myLicenseManager = new LicenseManager("LICENSE_BUILD_KEY_PLACEHOLDER");
         protected internal IOptimizationAlgorithm.OptimizationAlgorithmStart initialOptimizationModeSA = IOptimizationAlgorithm.OptimizationAlgorithmStart.BatchMode;
         protected internal IOptimizationAlgorithm.OptimizationAlgorithmStart initialOptimizationModeGE = IOptimizationAlgorithm.OptimizationAlgorithmStart.BatchMode;
         private string threadPrefix = "JOPT-";
@@ -68,6 +68,10 @@ namespace com.draravan.jopt.framework.body
         public Optimization(IOptimizationSetup optimizationSetup, OptimizationEvents optimizationEvents)
         {
             myThreadFactory = new WorkerThreadFactory(this);
+            // Connector and unassigner exist from the start: loaders put connections into the
+            // connector before the run, and the run hands both to the assessor.
+            nodeConnector = new NodeEdgeConnector();
+            unassignNodeManager = new NodeUnassigner();
             optimizationSetup.setOptimization(this);
             setOptimizationSetup(optimizationSetup);
             getOptimizationSetup().create();
@@ -129,17 +133,17 @@ namespace com.draravan.jopt.framework.body
             string expiryText = "";
             // The expiry date may be absent. The status text is then "Expiry date: " with nothing
             // after it, and no expiry warning is issued.
-            if (getLicenseManager().GetExpiryDate() != null)
+            if (getLicenseManager().GetExpiringDate() != null)
             {
-                expiryText = getLicenseManager().GetExpiryDate().toString();
+                expiryText = getLicenseManager().GetExpiringDate().toString();
             }
             getOptimizationSetup().getPropertyProvider().getStatusStreamer().stream(StatusCode.LicenseCheckValid, "Expiry date: " + expiryText);
             java.time.LocalDate today = java.time.LocalDate.now();
-            if (getLicenseManager().GetExpiryDate() != null)
+            if (getLicenseManager().GetExpiringDate() != null)
             {
                 // daysLeft is negative once the date has passed. Any value below 30, for example
                 // 29, 0 or -3, triggers the warning. At exactly 30 days no warning is given.
-                long daysLeft = java.time.temporal.ChronoUnit.DAYS.between(today, (java.time.temporal.Temporal)getLicenseManager().GetExpiryDate());
+                long daysLeft = java.time.temporal.ChronoUnit.DAYS.between(today, (java.time.temporal.Temporal)getLicenseManager().GetExpiringDate());
                 if (daysLeft < WARN_LICENSE_EXPIRE_SOON_NUM_DAYS)
                 {
                     getOptimizationSetup().getPropertyProvider().getWarningStreamer().stream(WarningCode.LicenseExpiringSoonWarning, "Your license expires in " + daysLeft + " days");
@@ -283,7 +287,7 @@ namespace com.draravan.jopt.framework.body
         /// </summary>
         private void invokeCreateLegacyDistanceAndTimeMatrix()
         {
-            if (myMatrixLegacyWrapper.HasLegacyMatrices())
+            if (myMatrixLegacyWrapper.isBuildable())
             {
                 if (getOptimizationSetup().getPropertyProvider().getWarningStreamer() != null)
                 {
@@ -291,14 +295,14 @@ namespace com.draravan.jopt.framework.body
                 }
                 if (getWorkEntity() != null)
                 {
-                    myMatrixLegacyWrapper.Prepare(getWorkEntity());
+                    myMatrixLegacyWrapper.setEntity(getWorkEntity());
                     // setNodeConnector throws on null, so the builder must return a connector
                     // here.
-                    setNodeConnector(myMatrixLegacyWrapper.BuildConnector());
+                    setNodeConnector(myMatrixLegacyWrapper.buildConnector());
                     return;
                 }
-                myMatrixLegacyWrapper.Prepare(getOptimizationSetup().getEntityArranger());
-                setNodeConnector(myMatrixLegacyWrapper.BuildConnector());
+                myMatrixLegacyWrapper.setEntityArranger(getOptimizationSetup().getEntityArranger());
+                setNodeConnector(myMatrixLegacyWrapper.buildConnector());
             }
         }
 
@@ -598,6 +602,74 @@ namespace com.draravan.jopt.framework.body
         public virtual IOptimizationResult startRunSync(long timeout, java.util.concurrent.TimeUnit unit)
         {
             return (IOptimizationResult)startRunAsync().get(timeout, unit);
+        }
+
+        /// <summary>
+        /// Runs Optimization's static initialization, so its statics exist before a subclass uses
+        /// them.
+        /// </summary>
+        public static void PreloadStatics()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(Optimization).TypeHandle);
+        }
+
+        public virtual void addReassignNodes(java.util.List nodes)
+        {
+            nodes.forEach(new NodeCollector(userReassignNodes));
+        }
+
+        public virtual void addReassignResources(java.util.List ress)
+        {
+            ress.forEach(new ResourceCollector(userReassignResources));
+        }
+
+        /// <summary>
+        /// Everything the runner needs before the pool starts, in this order: the scheme (the
+        /// default one when none was set), the properties (the scheme's custom defaults, then the
+        /// user's on top), the connector built from legacy matrices if any, the scheme's assessor
+        /// and algorithms, the licence, the runner's start modes, the first entity (built by the
+        /// arranger, or the user's entity with the elements to reassign added), and last the auto
+        /// filter.
+        /// </summary>
+        private void prepareOptimizationStart()
+        {
+            if (getOptimizationScheme() == null)
+            {
+                setOptimizationScheme(new DefaultOptimizationScheme(this));
+            }
+            java.util.Properties properties = new java.util.Properties();
+            getOptimizationScheme().getCustomDefaultProperties().ifPresent(new PropertiesPutAll(properties));
+            if (getUserProperties().isPresent())
+            {
+                ((java.util.Properties)getUserProperties().get()).forEach(new PropertyCopier(properties));
+            }
+            if (!properties.isEmpty())
+            {
+                new PropertiesInvoker(this).accept(properties);
+            }
+            invokeCreateLegacyDistanceAndTimeMatrix();
+            IPropertyProvider propertyProvider = getOptimizationSetup().getPropertyProvider();
+            if (getOptimizationScheme().getCostAssessor() == null)
+            {
+                getOptimizationScheme().initAssessor(propertyProvider, getNodeConnector(), getUnassignNodeManager());
+            }
+            if (getOptimizationScheme().getOptimizationAlgorithms() == null)
+            {
+                getOptimizationScheme().create();
+            }
+            validateLicense(this, jsonLic);
+            getMainRunnable().SetSimulatedAnnealingMode(initialOptimizationModeSA);
+            getMainRunnable().SetGeneticEvolutionMode(initialOptimizationModeGE);
+            com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor = getOptimizationScheme().getCostAssessor();
+            if (getWorkEntity() == null)
+            {
+                setWorkEntity(getOptimizationSetup().getEntityArranger().createEntity(propertyProvider, assessor, getUnassignNodeManager(), this));
+            }
+            else
+            {
+                new com.draravan.jopt.framework.firstentitycreation.reassign.EntityReassigner().ReassignEntityNodes(getReassignNodes(), getReassignResources(), getWorkEntity(), assessor, getUnassignNodeManager(), this);
+            }
+            prepareAutoFilter();
         }
 
         /// <summary>
@@ -1078,13 +1150,13 @@ namespace com.draravan.jopt.framework.body
         [Obsolete]
         public virtual void addDistanceMatrix(double[][] distanceMatrix)
         {
-            myMatrixLegacyWrapper.SetDistanceMatrix(distanceMatrix);
+            myMatrixLegacyWrapper.setDistanceMatrix(distanceMatrix);
         }
 
         [Obsolete]
         public virtual void addTimeMatrix(double[][] timeMatrix)
         {
-            myMatrixLegacyWrapper.SetTimeMatrix(timeMatrix);
+            myMatrixLegacyWrapper.setTimeMatrix(timeMatrix);
         }
 
         [Obsolete]

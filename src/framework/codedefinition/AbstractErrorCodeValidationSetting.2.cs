@@ -10,19 +10,19 @@ namespace com.draravan.jopt.framework.codedefinition
 	/// Abstract shape of the setting; the generated immutable subclass and the JSON delegate both
 	/// implement these two accessors, and unknown JSON properties are ignored.
 	/// </summary>
-	[JsonIgnoreProperties(ignoreUnknown = true)] public abstract class AbstractErrorCodeValidationSetting
+	[JsonIgnoreProperties(ignoreUnknown = true)] public abstract partial class AbstractErrorCodeValidationSetting
 	{
 	  /// <summary>
 	  /// Whether the error code used in validation process is valid for error soft overtime (i.e., whether is existed in error
 	  /// registering table).
 	  /// </summary>
-	  [JsonProperty("validSoftOvertime")] public abstract bool validSoftOvertime();
+	  // validSoftOvertime(): the defined version is in AbstractErrorCodeValidationSetting.cs.
 
 	  /// <summary>
 	  /// Whether the error code used in validation process is valid for error soft overdistance (i.e., whether is existed in error
 	  /// registering table).
 	  /// </summary>
-	  [JsonProperty("validSoftOverdistance")] public abstract bool validSoftOverdistance();
+	  // validSoftOverdistance(): the defined version is in AbstractErrorCodeValidationSetting.cs.
 	} // class
 
 } // namespace

@@ -20,7 +20,7 @@ namespace com.draravan.jopt.framework.codedefinition
 	[JsonDeserialize(@as = typeof(ErrorCodeValidationSetting))]
 	[JsonSerialize(@as = typeof(ErrorCodeValidationSetting))]
 	[JsonIgnoreProperties(ignoreUnknown = true)]
-	public abstract class AbstractErrorCodeValidationSetting : java.lang.Object
+	public abstract partial class AbstractErrorCodeValidationSetting : java.lang.Object
 	{
 		public AbstractErrorCodeValidationSetting() : base()
 		{

@@ -223,6 +223,27 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			}
 		}
 
+		/// <summary>
+		/// The optimization nodes. Before returning them, a follow-up visit that was also added as
+		/// a normal node is taken out of the node set (it is visited through its parent) and its id
+		/// recorded as a duplicate node, and whether any node carries constraints is noted.
+		/// </summary>
+		[Signature("()Ljava/util/Set<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;")]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual Set getNodesSet()
+		{
+			if (this.subsequentNodesInvolved)
+			{
+				List removedIds = (List)this.subsequentNodesSet.stream().filter(new AbstractEntityArranger.NodeRemovalFilter(this)).map(new AbstractEntityArranger.ElementIdFunction()).collect(java.util.stream.Collectors.toList());
+				this.duplicateNodes.addAll(removedIds);
+				this.subsequentNodesWereCheckedAgainstNormalNodes = true;
+			}
+			java.lang.Class nodeClass = ikvm.@internal.ClassLiteral<INode>.Value;
+			this.constraintsInvolved = this.nodesSet.stream().filter(new AbstractEntityArranger.ClassInstanceFilter(nodeClass)).map(new AbstractEntityArranger.ClassCastFunction(nodeClass)).anyMatch(new AbstractEntityArranger.HasConstraintsFilter());
+			this.hasConstraintsWasChecked = true;
+			return this.nodesSet;
+		}
+
 		[Signature("()Ljava/util/Set<Lcom/draravan/jopt/member/unit/resource/IResource;>;")]
 		public virtual Set getResourcesSet()
 		{

@@ -51,6 +51,68 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			return createEntity(pprovider, assessor, unassigner, Optional.empty(), Optional.of(ResourceComparers.ByResourceOrder), opti);
 		}
 
+		/// <summary>
+		/// Builds the first solution: one route per resource and working hours (resources in the
+		/// given order), the nodes dealt over the routes in turn (in the given order, else in the
+		/// order they were added), the pillars dropped into their matching routes, and the whole
+		/// entity assessed.
+		/// </summary>
+		public override IEntity createEntity(IPropertyProvider pprovider, IEntityCostAssessor assessor, INodeUnassigner unassigner, Optional nodeComparatorOpt, Optional resComparatorOpt, IOptimization opti)
+		{
+			List resources = getResSetInListRepresentation(getResourcesSet());
+			if (resComparatorOpt.isPresent())
+			{
+				java.util.Collections.sort(resources, (java.util.Comparator) resComparatorOpt.get());
+			}
+			List nodes = (List) getNodeSetInListRepresentation(getNodesSet()).stream()
+				.filter(new OptimizationElementTypeFilter(ikvm.@internal.ClassLiteral<INode>.Value))
+				.map(new ElementToNodeMapper())
+				.collect(java.util.stream.Collectors.toList());
+			if (nodeComparatorOpt.isPresent())
+			{
+				java.util.Collections.sort(nodes, (java.util.Comparator) nodeComparatorOpt.get());
+			}
+			com.draravan.jopt.member.bucket.entity.Entity entity = new com.draravan.jopt.member.bucket.entity.Entity();
+			IEntity en = entity;
+			en.setEntityArranger(this);
+			int routeId = 0;
+			for (int i = 0; i < resources.size(); i++)
+			{
+				com.draravan.jopt.member.unit.resource.IResource res = (com.draravan.jopt.member.unit.resource.IResource) resources.get(i);
+				for (int d = 0; d < ((IOptimizationElement) res).getDutyHours().size(); d++)
+				{
+					ILogicEntityRoute route = new com.draravan.jopt.member.bucket.route.LogicEntityRoute();
+					route.setRouteId(routeId++);
+					route.setRouteStart(res);
+					route.setRouteTermination(res);
+					route.setCurrentVisitingResource(res, d);
+					en.addRoute(route);
+				}
+			}
+			if (en.getRouteCount() > 0)
+			{
+				for (int i = 0; i < nodes.size(); i++)
+				{
+					ILogicEntityRoute route = en.getRoute(i % en.getRouteCount());
+					route.addOptimizableElement((IOptimizationElement) nodes.get(i), route.getRouteOptimizableElementCount());
+				}
+				List pillars = new ArrayList((Collection) getPillars());
+				if (!pillars.isEmpty())
+				{
+					new PillarDroper().dropPillars(en, pillars, assessor, com.draravan.jopt.framework.codedefinition.ErrorCodeValidationSetting.builder().build());
+				}
+			}
+			else if (!nodes.isEmpty() && unassigner != null)
+			{
+				// Without any route nothing can be visited.
+				unassigner.addUnassignedNodes(nodes);
+			}
+			en.getRoutes().forEach(new RouteResetConsumer());
+			en.setIsUnassessed(true);
+			assessor.assess(en, false);
+			return en;
+		}
+
 		private List getNodeSetInListRepresentation(Set set)
 		{
 			// Copies the set into a new list, so changes to the list do not touch the set.

@@ -227,6 +227,109 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			return validationSetting.validate(arrayList);
 		}
 
+		/// <summary>
+		/// Drops every pillar into the entity and returns, per pillar, the error codes of its drop
+		/// (an empty list for a clean drop). Unattached forced stays are first bound as route
+		/// ends/starts; the rest are dropped resource-attached first, located before unlocated,
+		/// and shorter time windows first. A missing or short arrival list counts as 0 for each
+		/// pillar without an entry.
+		/// </summary>
+		public virtual Map dropPillarsWithCodes(IEntity en, List pillars, List earliestExternalArrivalsMillis,
+			IEntityCostAssessor assessor, ErrorCodeValidationSetting validationSetting)
+		{
+			LinkedHashMap codes = new LinkedHashMap();
+			if (en == null || pillars == null || pillars.isEmpty())
+			{
+				return codes;
+			}
+
+			List arrivals = earliestExternalArrivalsMillis;
+			if (arrivals == null || arrivals.size() < pillars.size())
+			{
+				arrivals = new ArrayList((Collection)IntStream.range(0, pillars.size()).boxed()
+					.map(new ArrivalLongMapper(0L)).collect(Collectors.toList()));
+				if (earliestExternalArrivalsMillis != null)
+				{
+					for (int i = 0; i < earliestExternalArrivalsMillis.size(); i++)
+					{
+						arrivals.set(i, earliestExternalArrivalsMillis.get(i));
+					}
+				}
+			}
+
+			HashMap arrivalByPillar = new HashMap();
+			for (int i = 0; i < pillars.size(); i++)
+			{
+				if (pillars.get(i) != null)
+				{
+					arrivalByPillar.put(pillars.get(i), arrivals.get(i));
+				}
+			}
+
+			java.lang.Class twClass = ikvm.@internal.ClassLiteral<IPillarTimeWindowGeoNode>.Value;
+			List forcedStays = (List)pillars.stream().filter(new IsNonNullPillar())
+				.filter(new IsPillarOfClass(twClass)).map(new CastToTimeWindowGeoNode(twClass))
+				.filter(new IsUnattachedForcedStay2()).collect(Collectors.toList());
+			if (!forcedStays.isEmpty())
+			{
+				bool bound = invokeForcedStayPillar(en, forcedStays);
+				for (int i = 0; i < forcedStays.size(); i++)
+				{
+					ArrayList forcedCodes = new ArrayList();
+					if (!bound && !en.getRoutes().stream().anyMatch(new RoutePillarHolder((IPillarNode)forcedStays.get(i))))
+					{
+						forcedCodes.add(ErrorCode.PillarDropNotokNoMatchingRoutes);
+					}
+					codes.put(forcedStays.get(i), forcedCodes);
+				}
+			}
+
+			List ordered = (List)pillars.stream().filter(new IsNonNullPillar())
+				.filter(new NotIn(forcedStays))
+				.sorted(new PillarAttachmentComparator().thenComparing(new RealGeoLocationComparator())
+					.thenComparing(new Start2EndDurationComparator()))
+				.collect(Collectors.toList());
+			for (int i = 0; i < ordered.size(); i++)
+			{
+				IPillarNode pillar = (IPillarNode)ordered.get(i);
+				long arrival = ((java.lang.Number)arrivalByPillar.get(pillar)).longValue();
+				codes.put(pillar, dropSinglePillarInRoutes(en, pillar, arrival, assessor, validationSetting));
+			}
+
+			return codes;
+		}
+
+		private sealed class RoutePillarHolder : PredicateBase
+		{
+			private readonly IPillarNode pillar;
+
+			internal RoutePillarHolder(IPillarNode pillar)
+			{
+				this.pillar = pillar;
+			}
+
+			public override bool test(object c)
+			{
+				ILogicEntityRoute route = (ILogicEntityRoute)c;
+				return routeContainsPillar(pillar, route) || route.getRouteStart() == pillar || route.getRouteTermination() == pillar;
+			}
+		}
+
+		private sealed class NotIn : PredicateBase
+		{
+			private readonly List excluded;
+
+			internal NotIn(List excluded)
+			{
+				this.excluded = excluded;
+			}
+
+			public override bool test(object c)
+			{
+				return !excluded.contains(c);
+			}
+		}
+
 		public virtual bool dropPillars(IEntity en, List pillars, IEntityCostAssessor assessor,
 			ErrorCodeValidationSetting validationSetting)
 		{

@@ -706,6 +706,16 @@ namespace com.draravan.jopt.framework.inputplausibility
             return en.hasNode(node.getId());
         }
 
+        /// <summary>
+        /// The node relations of the entity's nodes (each once) whose master or a related node is
+        /// no longer in the entity.
+        /// </summary>
+        private static List FindBrokenRelations(IEntity en)
+        {
+            Class nodeClass = ikvm.@internal.ClassLiteral<INode>.Value;
+            return (List)en.getAllEntityElements().stream().filter(new ClassInstancePredicate(nodeClass)).map(new ClassCastFunction(nodeClass)).map(new NodeRelationsSelector()).flatMap(new ListStreamFunction()).distinct().filter(new EntityRelationFilter(en)).collect(Collectors.toList());
+        }
+
         private static bool IsRelationBroken(IEntity en, INode2NodeRelation relation)
         {
             INode masterNode = relation.getMasterNode();

@@ -25,7 +25,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;>;Ljava/util/List<Lcom/draravan/jopt/member/unit/violation/IViolation;>;)V")]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None, global::IKVM.Attributes.Modifiers.None })]
 		public static void distributeJobViolations2Nodes(java.util.List routes, java.util.List jobVios)
 		{
 			// With no job violations there is nothing to attach, so the node map is not even
@@ -108,7 +108,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual com.draravan.jopt.member.unit.violation.IViolationMetrics getRouteViolationSummary(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return route.getRouteCostAndViolationController().getViolationSummary();
@@ -122,7 +122,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None, global::IKVM.Attributes.Modifiers.None })]
 		public AbstractOptimizationOutcome(com.draravan.jopt.member.bucket.entity.IEntity resultEntity, com.draravan.jopt.framework.body.IOptimization optimization)
 		{
 			global::java.lang.IllegalStateException exception;
@@ -244,35 +244,35 @@ namespace com.draravan.jopt.framework.outcomewrapper
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual int getRouteId(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return route.getRouteId();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual string getRouteStartId(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return route.getRouteStart().getId();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual string getRouteTerminationId(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return route.getRouteTermination().getId();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual string getResourceId(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return ((com.draravan.jopt.member.unit.IOptimizationElement)route.getCurrentVisitingResource()).getId();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual com.draravan.jopt.member.unit.hours.IDutyHours getResourceWorkingHours(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			// The resource's duty hours are indexed by the working-hours index the route currently
@@ -281,56 +281,56 @@ namespace com.draravan.jopt.framework.outcomewrapper
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual double getRouteCost(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return route.getRouteCostAndViolationController().getCost();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual int getRouteIdleTimeSeconds(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return (int)(((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController()).getCurIdleTime() / 1000);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual int getRouteProductiveTimeSeconds(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return (int)(((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController()).getCurProductiveTime() / 1000);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual int getRouteTransitionTimeSeconds(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return (int)(((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController()).getCurTransitTime() / 1000);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual int getRouteTerminationTransitionTimeSeconds(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return (int)(((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController()).getTerminationTransitTime() / 1000.0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual int getRouteTransitionDistanceMeter(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return (int)((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController()).getCurDistance();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual int getRouteTerminationTransitionDistanceMeter(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return (int)((com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController()).getTerminationTransitDistance();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual double getRouteUtilizationPercent(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			com.draravan.jopt.member.bucket.shared.IJoinedDetailController controller = (com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController();
@@ -346,7 +346,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual int getRouteTimeSeconds(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			com.draravan.jopt.member.bucket.shared.IJoinedDetailController controller = (com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController();
@@ -355,7 +355,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Signature("(Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;)Ljava/util/List<Lcom/draravan/jopt/member/unit/violation/IViolation;>;")]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual java.util.List getRouteViolations(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			return route.getRouteCostAndViolationController().getRouteViolations();

@@ -24,7 +24,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 		private string optimizationIdent;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[5])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None, global::IKVM.Attributes.Modifiers.None, global::IKVM.Attributes.Modifiers.None, global::IKVM.Attributes.Modifiers.None, global::IKVM.Attributes.Modifiers.None })]
 		public OptimizationProgress(com.draravan.jopt.member.bucket.entity.IEntity resultEntity, com.draravan.jopt.framework.body.IOptimization optimization, string callerId, double currentProgress, string progressString)
 		  : base(resultEntity, optimization)
 		{

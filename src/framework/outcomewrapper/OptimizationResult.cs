@@ -16,7 +16,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 		private com.draravan.jopt.io.shared.IEntityContainer enc;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None, global::IKVM.Attributes.Modifiers.None })]
 		public OptimizationResult(com.draravan.jopt.member.bucket.entity.IEntity resultEntity, com.draravan.jopt.framework.body.IOptimization optimization)
 		  : base(resultEntity, optimization)
 		{
@@ -29,7 +29,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Signature("(Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;)Ljava/util/List<Lcom/draravan/jopt/member/bucket/route/controller/detail/ILogicRouteElementDetailItem;>;")]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual java.util.List getOrderedRouteItems(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			// Items come back sorted by arrival time, giving the order in which stops are visited.
@@ -38,7 +38,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Signature("(Ljava/lang/String;)Ljava/util/Optional<Ljava/util/List<Lcom/draravan/jopt/member/bucket/route/controller/detail/ILogicRouteElementDetailItem;>;>;")]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual java.util.Optional getRouteDetailsByMemberNode(string nodeId)
 		{
 			// Only the first route containing the node is used; if the node appears on no route
@@ -61,7 +61,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Signature("(Ljava/lang/String;)Ljava/util/Optional<Lcom/draravan/jopt/member/bucket/route/controller/detail/ILogicRouteElementDetailItem;>;")]
-		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None })]
 		public virtual java.util.Optional getRouteDetail(string nodeId)
 		{
 			java.util.Optional optional = getRouteDetailsByMemberNode(nodeId);

@@ -130,6 +130,28 @@ namespace com.draravan.jopt.util.Durations
 			return SplitNode(srcNode, map, NodeIdGenerator, maxIndividualDuration, minIndividualDuration, 0.5);
 		}
 
+		/// <summary>
+		/// Splits the visit of srcNode into copies whose durations come from SplitDurations
+		/// (cut at maxIndividualDuration, halved per level down to minIndividualDuration). The
+		/// copies are named by idGenerator and tied together by one multi-day relation.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static List SplitNode(INode srcNode, Map map, BiFunction idGenerator, Duration maxIndividualDuration, Duration minIndividualDuration, double ratio)
+		{
+			List durations = SplitDurations(new ArrayList(), ratio, Long.valueOf(srcNode.getBaseVisitDurationMillis()), maxIndividualDuration.toMillis(), minIndividualDuration.toMillis());
+			List nodes = new ArrayList();
+			for (int index = 0; index < durations.size(); index++)
+			{
+				string newId = (string)idGenerator.apply(srcNode, Integer.valueOf(index));
+				CopyWithDuration(srcNode, map, newId, (Long)durations.@get(index)).ifPresent((Consumer)(object)new NodeListCollector(nodes));
+			}
+			if (!nodes.isEmpty())
+			{
+				CreateMultiDayRelation(nodes);
+			}
+			return nodes;
+		}
+
 		[Signature("(Lcom/draravan/jopt/framework/body/IOptimization;)Ljava/util/Map<Ljava/lang/String;Lcom/draravan/jopt/member/unit/resource/IResource;>;")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static Map CollectResources(IOptimization opti)

@@ -23,6 +23,23 @@ namespace com.draravan.jopt.util.EntityTasks
             IQuadFunction AndThen(Function after);
 
             /// <summary>
+            /// Body of the composed function: applies function and hands its result to after.
+            /// </summary>
+            static object ApplyThen(IQuadFunction function, Function after, object a, object b, object c, object d)
+            {
+                return after.apply(function.apply(a, b, c, d));
+            }
+
+            /// <summary>
+            /// Default AndThen: composes function with after, which must not be null.
+            /// </summary>
+            static IQuadFunction DefaultAndThen(IQuadFunction function, Function after)
+            {
+                Objects.requireNonNull(after);
+                return new QuadFunctionWithAfter(function, after);
+            }
+
+            /// <summary>
             /// Applies the wrapped function and then passes its result to after. The body is
             /// delegated to ApplyThen.
             /// </summary>
@@ -56,6 +73,23 @@ namespace com.draravan.jopt.util.EntityTasks
 
             IQuinFunction AndThen(Function after);
 
+            /// <summary>
+            /// Body of the composed function: applies function and hands its result to after.
+            /// </summary>
+            static object ApplyThen(IQuinFunction function, Function after, object a, object b, object c, object d, object e)
+            {
+                return after.apply(function.apply(a, b, c, d, e));
+            }
+
+            /// <summary>
+            /// Default AndThen: composes function with after, which must not be null.
+            /// </summary>
+            static IQuinFunction DefaultAndThen(IQuinFunction function, Function after)
+            {
+                Objects.requireNonNull(after);
+                return new QuinFunctionWithAfter(function, after);
+            }
+
             internal sealed class QuinFunctionWithAfter : IQuinFunction
             {
                 private readonly IQuinFunction function;
@@ -85,6 +119,23 @@ namespace com.draravan.jopt.util.EntityTasks
             object apply(object obj, object b, object c);
 
             ITriFunction AndThen(Function after);
+
+            /// <summary>
+            /// Body of the composed function: applies function and hands its result to after.
+            /// </summary>
+            static object ApplyThen(ITriFunction function, Function after, object a, object b, object c)
+            {
+                return after.apply(function.apply(a, b, c));
+            }
+
+            /// <summary>
+            /// Default AndThen: composes function with after, which must not be null.
+            /// </summary>
+            static ITriFunction DefaultAndThen(ITriFunction function, Function after)
+            {
+                Objects.requireNonNull(after);
+                return new TriFunctionWithAfter(function, after);
+            }
 
             internal sealed class TriFunctionWithAfter : ITriFunction
             {
@@ -164,7 +215,7 @@ namespace com.draravan.jopt.util.EntityTasks
                         break;
                     case 4:
                         MovePillarTask movePillarTask = (MovePillarTask)task;
-                        result = EntityTaskApplier.MovePillars(en, movePillarTask.GetMovePillar(), movePillarTask.GetNewResId(), movePillarTask.GetNewResWorkingHoursIndex(), as1, movePillarTask.GetAfterNodeId());
+                        result = EntityTaskApplier.MovePillars(en, Collections.singletonList(movePillarTask.GetMovePillar()), movePillarTask.GetNewResId(), movePillarTask.GetNewResWorkingHoursIndex(), as1, movePillarTask.GetAfterNodeId());
                         failureMessage = "Positioning pillar was not performed successfully. TASK: ";
                         break;
                     case 5:

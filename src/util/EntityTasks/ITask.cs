@@ -10,6 +10,6 @@ namespace com.draravan.jopt.util.EntityTasks
 		/// </summary>
 		int GetIterations();
 
-		string GetName();
+		string GetLabel();
 	}
 }

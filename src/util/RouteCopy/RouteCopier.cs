@@ -120,8 +120,8 @@ namespace com.draravan.jopt.util.RouteCopy
         private static Optional ValidateCopiedEntity(IEntity en, Optional ppOpt)
         {
             return ppOpt.isPresent()
-                ? PlausibilityValidator.b(en, (IPropertyProvider)ppOpt.get())
-                : PlausibilityValidator.b(en, (IPropertyProvider)null);
+                ? PlausibilityValidator.ValidateEntityPlausibility(en, (IPropertyProvider)ppOpt.get())
+                : PlausibilityValidator.ValidateEntityPlausibility(en, (IPropertyProvider)null);
         }
 
         /// <summary>

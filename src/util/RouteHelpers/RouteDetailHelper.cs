@@ -86,6 +86,62 @@ namespace com.draravan.jopt.util.RouteHelpers
         }
 
         /// <summary>
+        /// Merges, per node, the details of the route's nodes that are tied to it by a time
+        /// (tempus) relation into one item, which is then stored on the route. Returns the route.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static com.draravan.jopt.member.bucket.route.ILogicEntityRoute UpdateRouteDetails(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
+        {
+            java.util.List details = route.getRouteElementsDetailController().getAsSortedListByArrival();
+            java.util.List groups = new java.util.ArrayList();
+            java.util.Set grouped = new java.util.HashSet();
+            java.util.Iterator iterator = details.iterator();
+            while (iterator.hasNext())
+            {
+                com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem item = (com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem) iterator.next();
+                if (grouped.contains(item) || !(item.getElement() is com.draravan.jopt.member.unit.node.INode))
+                {
+                    continue;
+                }
+                com.draravan.jopt.member.unit.node.INode node = (com.draravan.jopt.member.unit.node.INode) item.getElement();
+                java.util.List relations = (java.util.List) ((java.util.Collection) node.getNode2NodeRelations()).stream().filter(new NodeRelationPredicate(node)).filter(new RelationTypePredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.relation.node2node.tempus.INode2NodeTempusRelation>.Value)).collect(java.util.stream.Collectors.toList());
+                if (relations.isEmpty())
+                {
+                    continue;
+                }
+                java.util.List group = new java.util.ArrayList();
+                java.util.Iterator others = details.iterator();
+                while (others.hasNext())
+                {
+                    com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem other = (com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem) others.next();
+                    if (grouped.contains(other) || !(other.getElement() is com.draravan.jopt.member.unit.node.INode))
+                    {
+                        continue;
+                    }
+                    com.draravan.jopt.member.unit.node.INode otherNode = (com.draravan.jopt.member.unit.node.INode) other.getElement();
+                    if (((java.util.Collection) relations).stream().anyMatch(new NodeRelationFilter(otherNode)))
+                    {
+                        group.add(other);
+                        grouped.add(other);
+                    }
+                }
+                groups.add(group);
+            }
+            ((java.util.Collection) groups).stream().filter(new NonEmptyListPredicate()).map(new MergeDetailsFunction()).forEach(new RouteDetailSetter(route));
+            return route;
+        }
+
+        /// <summary>
+        /// Applies UpdateRouteDetails to every route of the result's entity. Returns the result.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static com.draravan.jopt.framework.outcomewrapper.IOptimizationResult UpdateResultDetails(com.draravan.jopt.framework.outcomewrapper.IOptimizationResult result)
+        {
+            ((java.lang.Iterable) result.getContainer().getEntity().getRoutes()).forEach(new RouteOperatorConsumer(routeDetailOperator));
+            return result;
+        }
+
+        /// <summary>
         /// Both operators are created here, once, before any static member of the class is used.
         /// </summary>
         static RouteDetailHelper()

@@ -47,6 +47,6 @@ namespace com.draravan.jopt.util.Runners
 		/// <summary>
 		/// Returns a separate optimization built from the given one.
 		/// </summary>
-		IOptimization CloneOptimization(IOptimization orgOpti);
+		IOptimization CreateWorkingCopy(IOptimization orgOpti);
 	}
 }

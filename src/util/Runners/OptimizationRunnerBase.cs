@@ -49,9 +49,9 @@ namespace com.draravan.jopt.util.Runners
             workingCopy.setOptimizationScheme(CreateScheme(workingCopy));
             // Subscribers must be attached before startRunAsync, or early events are lost.
             if (doGiveDummyOptiInfo) {
-                workingCopy.getOptimizationEvents().kmu.subscribe(new StatusPrinter());
-                workingCopy.getOptimizationEvents().kms.subscribe(new ErrorPrinter());
-                workingCopy.getOptimizationEvents().kmr.subscribe(new ProgressPrinter());
+                workingCopy.getOptimizationEvents().status.subscribe(new StatusPrinter());
+                workingCopy.getOptimizationEvents().error.subscribe(new ErrorPrinter());
+                workingCopy.getOptimizationEvents().progress.subscribe(new ProgressPrinter());
                 workingCopy.getOptimizationEvents().nodeFilteringSubject().subscribe(new NodeFilteringPrinter());
             }
 
@@ -106,9 +106,9 @@ namespace com.draravan.jopt.util.Runners
             workingCopy.setOptimizationScheme(CreateScheme(workingCopy));
             if (doGiveDummyOptiInfo)
             {
-                workingCopy.getOptimizationEvents().kmu.subscribe(new StatusPrinterWithProps());
-                workingCopy.getOptimizationEvents().kms.subscribe(new ErrorPrinterWithProps());
-                workingCopy.getOptimizationEvents().kmr.subscribe(new ProgressPrinterWithProps());
+                workingCopy.getOptimizationEvents().status.subscribe(new StatusPrinterWithProps());
+                workingCopy.getOptimizationEvents().error.subscribe(new ErrorPrinterWithProps());
+                workingCopy.getOptimizationEvents().progress.subscribe(new ProgressPrinterWithProps());
                 workingCopy.getOptimizationEvents().nodeFilteringSubject().subscribe(new NodeFilteringPrinterWithProps());
             }
 

@@ -70,7 +70,7 @@ namespace com.draravan.jopt.util.costconverger
 
 			// Every progress report from the optimization is routed into hasConverged through this
 			// consumer.
-			opti.getOptimizationEvents().kmr.subscribe(resultHandler);
+			opti.getOptimizationEvents().progress.subscribe(resultHandler);
 
 		}
 

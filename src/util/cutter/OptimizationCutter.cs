@@ -60,7 +60,7 @@ namespace com.draravan.jopt.util.cutter
 						((string) constraintAliasId.get());
 
 					com.draravan.jopt.member.unit.resource.IResource resource =
-						((com.draravan.jopt.member.unit.IOptimizationElement) ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)
+						((com.draravan.jopt.member.unit.resource.IResource) ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)
 							arrayList.get(0)).getCurrentVisitingResource());
 					((com.draravan.jopt.member.unit.IOptimizationElement) resource).forceSetId(aliasId);
 					// Starts at 1 because route 0 already runs on the shared resource. Each
@@ -234,6 +234,22 @@ namespace com.draravan.jopt.util.cutter
 						Collectors.toList()));
 				return;
 			}
+		}
+
+		/// <summary>
+		/// Keeps (or removes) the routes that visit one of the hinted nodes: each node id names the
+		/// first route holding it, and those routes' resources select the routes to cut.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Ljava/util/List<Ljava/lang/String;>;Z)L" +
+		           "com/draravan/jopt/member/bucket/entity/IEntity;")]
+		private static com.draravan.jopt.member.bucket.entity.IEntity keepRemoveRoutesWithNodeHint(
+			com.draravan.jopt.member.bucket.entity.IEntity en, List nodeHintIds, bool isKeep)
+		{
+			List resourceIds = (List) ((Collection) nodeHintIds).stream().map(new OptimizationCutter.FirstMatchingRouteLookup(en))
+				.filter(new OptimizationCutter.PresentOptionalFilter()).map(new OptimizationCutter.OptionalRouteUnwrapper())
+				.map(new OptimizationCutter.RouteResourceIdMapper()).distinct().collect(Collectors.toList());
+			return keepRemoveRoutes(en, resourceIds, isKeep);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

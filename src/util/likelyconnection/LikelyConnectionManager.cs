@@ -157,7 +157,7 @@ namespace com.draravan.jopt.util.likelyconnection {
             }
 
             public object apply(object a) {
-                return com.draravan.jopt.revision.algorithm.greedy.ConnectionLinking.AdjacencyChecker.b(
+                return com.draravan.jopt.revision.algorithm.greedy.ConnectionLinking.AdjacencyChecker.CreateClusterElementConnectionsMap(
                     (com.draravan.jopt.framework.analyze.clustering.cluster.IElementsCluster)a);
             }
 

@@ -111,6 +111,16 @@ namespace com.draravan.jopt.util.spawn
             route.setIsUnassessed(true);
         }
 
+        /// <summary>
+        /// Hands one run result to the export step and adds the routes of its entity to the joint
+        /// entity.
+        /// </summary>
+        private static void nfq(IEntity jointEntity, Consumer exportResult, IOptimizationResult result)
+        {
+            exportResult.accept(result);
+            result.getContainer().getEntity().getRoutes().forEach(new RouteAdder(jointEntity));
+        }
+
         private static List JoinResults(List futures, Void ignored)
         {
             // Called only after allOf has completed, so each join returns at once; a failed run
@@ -261,7 +271,7 @@ namespace com.draravan.jopt.util.spawn
         {
             // The joint optimization runs only if the validator returns an entity; otherwise an
             // empty Optional is returned and no run starts.
-            Optional optional1 = PlausibilityValidator.b(jointE, pp);
+            Optional optional1 = PlausibilityValidator.ValidateEntityPlausibility(jointE, pp);
             Optional optional2 = Optional.empty();
             if (optional1.isPresent())
             {

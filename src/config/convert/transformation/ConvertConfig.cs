@@ -595,7 +595,8 @@ namespace com.draravan.jopt.config.convert.transformation
 
 		private static ZoneNumbers.ZoneNumber ConvertQualificationZoneNumber(Types.ZoneNumberQualification entity, Types.ZoneNumber constraint)
 		{
-			return new ZoneNumbers.ZoneNumber(entity.myCode().zoneNumber());
+			// Converts one extra code of the qualification (not its main code).
+			return new ZoneNumbers.ZoneNumber(constraint.zoneNumber());
 		}
 
 		private static PostCodes.UKPostCode ConvertConstraintPostCode(Types.UKPostCode uk)

@@ -43,6 +43,12 @@ namespace com.draravan.jopt.config.json.framework
 		/// </summary>
 		private const int GE_PUB_LIMIT = 1000;
 
+		/// <summary>
+		/// The configuration this optimization was created with and that startAsynchConfigFuture(Optional)
+		/// runs; null when the optimization was created without one.
+		/// </summary>
+		private OptimizationConfig myConfig;
+
 		public static void InitializeStatics()
 		{
 		}

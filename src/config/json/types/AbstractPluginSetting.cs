@@ -32,9 +32,9 @@ namespace com.draravan.jopt.config.json.types
 		// caller.
 		try
 		{
-		  // A new mapper is created on each call. The parsed tree is thrown away, because only the
+		  // The shared mapper parses the text. The parsed tree is thrown away, because only the
 		  // parse itself decides the result.
-		  new com.draravan.jopt.config.serialize.ConfigSerialization().objectMapper().readTree(json);
+		  com.draravan.jopt.config.serialize.ConfigSerialization.objectMapper().readTree(json);
 		  return true;
 		}
 		catch (com.fasterxml.jackson.core.JacksonException)

@@ -4,8 +4,14 @@ namespace com.draravan.jopt.config.json.types
 {
 	public sealed partial class JSONConfig
 	{
+		// Fields (declared nowhere else).
+		internal global::com.draravan.jopt.config.json.types.PluginSettings hhd;
+
 		public sealed partial class Builder
 		{
+			// Fields (declared nowhere else).
+			internal global::com.draravan.jopt.config.json.types.PluginSettings hhk;
+
 			/// <summary>
 			/// Each attribute owns one bit in optBits; a set bit means a value was supplied, even
 			/// when that value is an absent Optional.

@@ -220,6 +220,9 @@ namespace com.draravan.jopt.config.json.types
 			[SourceFile(null)]
 			public sealed partial class Builder : global::java.lang.Object
 			{
+			// Fields (declared nowhere else).
+			internal global::com.google.common.collect.ImmutableList.Builder plugins;
+
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				[Modifiers(Modifiers.Synthetic)]
 				internal Builder(global::com.draravan.jopt.config.json.types.PluginSettings.Builder unused)
@@ -287,6 +290,9 @@ namespace com.draravan.jopt.config.json.types
 })]
 			internal sealed partial class Json : global::com.draravan.jopt.config.json.types.AbstractPluginSettings
 			{
+			// Fields (declared nowhere else).
+			internal global::java.util.List hkw;
+
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				internal Json()
 				{

@@ -15,6 +15,11 @@ namespace com.draravan.jopt.config.types.ext
 		global::java.util.Optional newOptimization();
 
 		/// <summary>
+		/// Convert the extension part of the config into the consumer that applies it to the
+		/// optimization being built, or a failure.</summary>
+		Result convertToOptimization(com.draravan.jopt.config.types.OptimizationConfig config, SetupCache cache);
+
+		/// <summary>
 		/// Serialize the runtime extension with all necessary information so it can be exported</summary>
 		Result convertToConfig(ExportTarget target);
 	}

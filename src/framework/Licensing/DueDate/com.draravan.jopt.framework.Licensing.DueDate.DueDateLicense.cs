@@ -146,7 +146,7 @@ namespace com.draravan.jopt.framework.Licensing.DueDate
             return MoreObjects.toStringHelper("DueDateLimitationLicenseModule").omitNullValues().add("creation", creationDate).add("due", dueDate).toString();
         }
 
-        [System.Obsolete]
+        [global::System.Obsolete]
         [Deprecated(new object[]
         {
             (byte)64,
@@ -360,7 +360,7 @@ namespace com.draravan.jopt.framework.Licensing.DueDate
             }
         }
 
-        [System.Obsolete]
+        [global::System.Obsolete]
         [Deprecated(new object[]
         {
             (byte)64,

@@ -118,7 +118,7 @@ namespace com.draravan.jopt.framework.Licensing.Pillars
     })]
     public sealed class FeaturePillarLicense : PillarLicense
     {
-        [System.Obsolete]
+        [global::System.Obsolete]
         [Deprecated(new object[]
         {
             (byte)64,
@@ -207,7 +207,7 @@ namespace com.draravan.jopt.framework.Licensing.Pillars
             return "FeaturePillarLimitationLicenseModule{}";
         }
 
-        [System.Obsolete]
+        [global::System.Obsolete]
         [Deprecated(new object[]
         {
             (byte)64,

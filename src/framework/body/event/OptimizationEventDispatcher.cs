@@ -65,8 +65,60 @@ namespace com.draravan.jopt.framework.body.@event
         }
 
         /// <summary>
+        /// Binds the listener to every stream of the run, each through its consumer below, with
+        /// onError for stream failures. The returned future (value null) completes once every
+        /// stream has completed, which OptimizationEvents does when the outcome future finishes.
+        /// </summary>
+        public static java.util.concurrent.CompletableFuture Subscribe(IOptimizationEventListener listener, OptimizationEvents events, global::io.reactivex.rxjava3.functions.Consumer onError)
+        {
+            java.util.concurrent.CompletableFuture jobDone = new java.util.concurrent.CompletableFuture();
+            global::io.reactivex.rxjava3.subjects.ReplaySubject[] subjects = new global::io.reactivex.rxjava3.subjects.ReplaySubject[]
+            {
+                events.requestedResultSubject(), events.beforeNodeFilteringResultSubject(), events.afterNodeFilteringResultSubject(),
+                events.progressSubject(), events.errorSubject(), events.warningSubject(), events.statusSubject(),
+                events.nodeFilteringSubject(), events.requestCodeExecutionDoneSubject()
+            };
+            global::io.reactivex.rxjava3.functions.Consumer[] consumers = new global::io.reactivex.rxjava3.functions.Consumer[]
+            {
+                new ResultRequestedConsumer(listener), new BeforeNodeFilteringResultConsumer(listener), new AfterNodeFilteringResultConsumer(listener),
+                new ProgressConsumer(listener), new ErrorConsumer(listener), new WarningConsumer(listener), new StatusConsumer(listener),
+                new NodeFilteringConsumer(listener), new RequestCodeExecutionDoneConsumer(listener)
+            };
+            StreamsDoneAction done = new StreamsDoneAction(jobDone, subjects.Length);
+            for (int i = 0; i < subjects.Length; i++)
+            {
+                subjects[i].subscribe(consumers[i], onError, done);
+            }
+            return jobDone;
+        }
+
+        /// <summary>
+        /// Counts completed streams and completes the job-done future with the last one.
+        /// </summary>
+        private sealed class StreamsDoneAction : global::io.reactivex.rxjava3.functions.Action
+        {
+            private readonly java.util.concurrent.CompletableFuture jobDone;
+
+            private int open;
+
+            internal StreamsDoneAction(java.util.concurrent.CompletableFuture jobDone, int streams)
+            {
+                this.jobDone = jobDone;
+                this.open = streams;
+            }
+
+            public void run()
+            {
+                if (global::System.Threading.Interlocked.Decrement(ref open) == 0)
+                {
+                    jobDone.complete(null);
+                }
+            }
+        }
+
+        /// <summary>
         /// Kept private so a dispatcher cannot be built without a LicenseManager, which
-        /// ResolveLicense relies on.
+        /// ConvertLegacyKey relies on.
         /// </summary>
         private OptimizationEventDispatcher()
         {
@@ -82,7 +134,7 @@ namespace com.draravan.jopt.framework.body.@event
         /// checks run in order and each match overwrites the previous result, so the last non-empty
         /// lookup wins. An unknown, null or empty key ends in the invalid license, never null.
         /// </summary>
-        public virtual IRapotLicense ResolveLicense(string legacyKey)
+        public virtual IRapotLicense ConvertLegacyKey(string legacyKey)
         {
             HashMap permanentKeys = new HashMap();
             // Every table maps to the same value, so the lookups below only tell which table

@@ -7,6 +7,7 @@ using com.draravan.jopt.revision.algorithm.heuristic.Evolution;
 using com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing;
 using com.draravan.jopt.revision.algorithm.poststepmanagment.c;
 using com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment;
+using com.draravan.jopt.revision.algorithm.poststepmanagment;
 
 namespace com.draravan.jopt.framework.body.scheme
 {

@@ -82,12 +82,12 @@ namespace com.draravan.jopt.framework.body.scheme
 
 			global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.NodeLevelEntityCostRestriction item4 = new global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.NodeLevelEntityCostRestriction(propertyProvider);
 
-			global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.CapacityRestriction.NodeLevelRestriction item5 = new global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.CapacityRestriction.NodeLevelRestriction(propertyProvider);
+			global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.a.NodeLevelRestriction item5 = new global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.a.NodeLevelRestriction(propertyProvider);
 
 			global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.NodeResourceRadiusRestriction item6 = new global::com.draravan.jopt.assessment.costassessorrestriction.nodelevel.NodeResourceRadiusRestriction(propertyProvider);
 
 			// This is the only node-level rule that also takes the node-edge connector.
-			global::com.draravan.jopt.assessment.costassessorrestriction.IEntityCostAssessorRestriction2.AutoFilterRestriction item7 = new global::com.draravan.jopt.assessment.costassessorrestriction.IEntityCostAssessorRestriction2.AutoFilterRestriction(propertyProvider, connector);
+			global::com.draravan.jopt.assessment.costassessorrestriction.autofilter.AutoFilterRestriction item7 = new global::com.draravan.jopt.assessment.costassessorrestriction.autofilter.AutoFilterRestriction(propertyProvider, connector);
 
 			global::java.util.ArrayList obj = new global::java.util.ArrayList();
 
@@ -135,7 +135,7 @@ namespace com.draravan.jopt.framework.body.scheme
 
 			global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.variance.RouteDistancePatternRestriction item8 = new global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.variance.RouteDistancePatternRestriction(propertyProvider);
 
-			global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.ResourceCapacityRouteRestriction.ClusterRouteRestriction item9 = new global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.ResourceCapacityRouteRestriction.ClusterRouteRestriction(propertyProvider);
+			global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.a.ClusterRouteRestriction item9 = new global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.a.ClusterRouteRestriction(propertyProvider);
 
 			global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.ProductionCostRestriction item10 = new global::com.draravan.jopt.assessment.costassessorrestriction.routelevel.ProductionCostRestriction(propertyProvider);
 
@@ -261,7 +261,7 @@ namespace com.draravan.jopt.framework.body.scheme
 			this.setCostAssessor(obj);
 			// The helper is wired to the optimization before the auto filter is built, and the
 			// filter receives the assessor already in place.
-			this.getCostAssessor().getEntityCostAssessorHelper().a(this.getOptimization());
+			this.getCostAssessor().getEntityCostAssessorHelper().SetOptimization(this.getOptimization());
 			global::com.draravan.jopt.member.unit.filter.auto.AutoFilterOptimizer obj3 = new global::com.draravan.jopt.member.unit.filter.auto.AutoFilterOptimizer(this.getCostAssessor(), this.getOptimization());
 			this.setAutoFilter(obj3);
 		}

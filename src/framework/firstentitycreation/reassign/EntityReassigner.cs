@@ -68,7 +68,7 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
         private void ReassignNode(com.draravan.jopt.member.bucket.entity.IEntity entity, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.member.unit.node.INode node)
         {
             // Both trailing flags are always false on this path.
-            pointFinder.a(entity, node, costAssessor, unassigner, false, false);
+            pointFinder.Reassign(entity, node, costAssessor, unassigner, false, false);
         }
 
         /// <summary>

@@ -122,6 +122,28 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
         java.util.List getInjectedNodeViolations();
 
         /// <summary>
+        /// The interface's default methods (IKVM form): the times come from the point's own
+        /// millisecond getters, and the time range spans arrival to departure.
+        /// </summary>
+        public static class __DefaultMethods
+        {
+            public static java.time.Instant getArrivalTime(IReassignPoint point)
+            {
+                return java.time.Instant.ofEpochMilli(point.getArrivalTimeMillis());
+            }
+
+            public static java.time.Instant getDepartureTime(IReassignPoint point)
+            {
+                return java.time.Instant.ofEpochMilli(point.getDepatureTimeMillis());
+            }
+
+            public static com.google.common.collect.Range getTimeRange(IReassignPoint point)
+            {
+                return com.google.common.collect.Range.closed(point.getArrivalTime(), point.getDepartureTime());
+            }
+        }
+
+        /// <summary>
         /// This is a Java-style enum. Its ordinals 0 to 2 must stay equal to the matching __Enum
         /// values.
         /// </summary>

@@ -53,6 +53,47 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
             joinedCostComparator = Comparator.comparingDouble(new JoinedCostComparer());
         }
 
+        /// <summary>
+        /// Reassigns one left-over node into the entity at the best point found on the routes
+        /// whose duty hours overlap the node's opening hours, and reassesses the entity. With
+        /// doLazy the first valid point (in route order) is taken instead of the cheapest one. When
+        /// no valid point exists the node goes to the unassigner if directlyUnassign is set, and
+        /// otherwise stays out of the entity.
+        /// </summary>
+        public void Reassign(IEntity en, INode node, IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, bool doLazy, bool directlyUnassign)
+        {
+            List candidates = FindCandidates(en, node);
+            IReassignPoint best = null;
+            for (int i = 0; i < candidates.size(); i++)
+            {
+                int routeIndex = ReadRouteIntraIndex((ReassignCandidate)candidates.get(i));
+                List points = FindReassignPoints(ca, node, en, routeIndex);
+                for (int j = 0; j < points.size(); j++)
+                {
+                    IReassignPoint point = (IReassignPoint)points.get(j);
+                    if (!IsValidPoint(point))
+                        continue;
+                    if (best == null || point.getJoinedCost() < best.getJoinedCost())
+                        best = point;
+                    // Points are sorted by cost, so the first valid one is the cheapest of this
+                    // route.
+                    break;
+                }
+                if (doLazy && best != null)
+                    break;
+            }
+            if (best != null)
+            {
+                InjectAtPoint(ca, en, node, best);
+                return;
+            }
+            if (directlyUnassign && unassigner != null)
+            {
+                logger.debug("No reassign point found for node " + ((IOptimizationElement)node).getId() + ", unassigning it.");
+                unassigner.addUnassignedNodes(Collections.singletonList(node));
+            }
+        }
+
         private static java.lang.Integer AddOffset(int offset, java.lang.Integer value)
         {
             return java.lang.Integer.valueOf(value.intValue() + offset);

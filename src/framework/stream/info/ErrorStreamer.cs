@@ -19,7 +19,7 @@ namespace com.draravan.jopt.framework.stream.info
 		{
 			// Error events go to the kms channel; an event that is not an IErrorEvent fails in the
 			// bridge cast first.
-			opti.getOptimizationEvents().kms.onNext((Object) @event);
+			opti.getOptimizationEvents().error.onNext((Object) @event);
 		}
 
 		public virtual void stream(ErrorCode errorCode, System.Exception cause)

@@ -19,7 +19,7 @@ namespace com.draravan.jopt.framework.stream.info
 
 		protected internal virtual void stream(IOptimization opti, IStatusEvent @event)
 		{
-			opti.getOptimizationEvents().kmu.onNext((Object) @event);
+			opti.getOptimizationEvents().status.onNext((Object) @event);
 		}
 
 		public virtual void stream(StatusCode statusCode, string description)

@@ -19,7 +19,7 @@ namespace com.draravan.jopt.framework.stream.info
 
 		protected internal virtual void stream(IOptimization opti, IWarningEvent @event)
 		{
-			opti.getOptimizationEvents().kmt.onNext((Object)@event);
+			opti.getOptimizationEvents().warning.onNext((Object)@event);
 		}
 
 		public virtual void stream(WarningCode warningCode, string description)

@@ -72,7 +72,7 @@ namespace com.draravan.jopt.framework.stream.progress
 				string asProgressString = getAsProgressString(winner);
 				var result = new OptimizationProgress(winner, getOptimization(),
 					getOptimizationAlgorithm().getTitle(), getCurrentProgress(), asProgressString);
-				getOptimization().getOptimizationEvents().kmr.onNext(result);
+				getOptimization().getOptimizationEvents().progress.onNext(result);
 			}
 		}
 	}

@@ -28,7 +28,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		internal string[] color;
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0})]
 		private static void  addCharEntity(global::java.lang.Integer aIdx, global::java.lang.StringBuilder aBuilder)
 		{
 			// Pads the code to three digits, so 9 becomes "&#009;" and 33 becomes "&#033;". Codes
@@ -47,7 +47,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0})]
 		private void  addPlaceMarkPoint(string point)
 		{
 			placeMarkPoints.add(point);
@@ -59,7 +59,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0})]
 		public virtual bool export(global::com.draravan.jopt.io.shared.IEntityContainer enc, global::java.io.OutputStream fileOutputStream)
 		{
 			// A null container is rejected with IllegalStateException before anything is written
@@ -74,7 +74,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0})]
 		public virtual bool export(global::com.draravan.jopt.member.bucket.entity.IEntity en, global::java.io.OutputStream fileOutputStream)
 		{
 			EntityKMLExporter __internalClosure = this;
@@ -87,6 +87,8 @@ namespace com.draravan.jopt.io.exporting.kml
 			// The writer is only flushed, never closed. The caller keeps ownership of the stream
 			// and must close it.
 			global::java.io.PrintWriter targetWriter = new global::java.io.PrintWriter(fileOutputStream);
+			// Pins left from an earlier export of this exporter are dropped.
+			placeMarkPoints.clear();
 			writeHeader(targetWriter);
 			global::java.util.Iterator routesIterator = en.getRoutes().iterator();
 			while (routesIterator.hasNext())
@@ -102,7 +104,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0})]
 		private string  forHTML(string aText)
 		{
 			global::java.lang.StringBuilder result = new global::java.lang.StringBuilder();
@@ -254,7 +256,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[6])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0, 0, 0, 0, 0})]
 		private string  generatePlacemarkPoint(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute curRoute, global::com.draravan.jopt.member.unit.IOptimizationElement element, double curLat, double curLon, bool isRouteStart, bool isRouteTermination)
 		{
 			// When both flags are true, the later assignment wins and the prefix is "End - ".
@@ -297,7 +299,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[7])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0, 0, 0, 0, 0, 0})]
 		private string  generatePlacemarkPointINode(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute curRoute, global::com.draravan.jopt.member.unit.node.INode element, double curLat, double curLon, string style, string elementIdPrefix, bool isWithinRoute)
 		{
 			int withinRoute = isWithinRoute ? 1 : 0;
@@ -354,7 +356,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[5])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0, 0, 0, 0})]
 		private string  generatePlacemarkPointIResource(global::com.draravan.jopt.member.unit.resource.IResource element, double curLat, double curLon, string style, string elementIdPrefix)
 		{
 			string result = "";
@@ -387,7 +389,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0})]
 		private string  millis2date(long millis)
 		{
 			// Formats in the JVM's default time zone, so the same plan prints different clock
@@ -399,7 +401,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0})]
 		private void  writeEndDocument(global::java.io.PrintWriter targetWriter)
 		{
 			targetWriter.println("</Document></kml>");
@@ -407,7 +409,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0})]
 		private void  writeHeader(global::java.io.PrintWriter targetWriter)
 		{
 			targetWriter.println("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
@@ -441,7 +443,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/List<Ljava/lang/String;>;Ljava/io/PrintWriter;)V")]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0})]
 		private void  writePlaceMarkPoints(global::java.util.List points, global::java.io.PrintWriter targetWriter)
 		{
 			global::java.lang.StringBuilder result = new global::java.lang.StringBuilder();
@@ -456,7 +458,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0})]
 		private void  writeRoute(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute curRoute, global::java.io.PrintWriter targetWriter)
 		{
 			EntityKMLExporter __internalClosure = this;
@@ -552,7 +554,7 @@ namespace com.draravan.jopt.io.exporting.kml
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[2])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0, 0})]
 		public virtual bool export(global::com.draravan.jopt.framework.outcomewrapper.IOptimizationResult result, global::java.io.OutputStream fileOutputStream)
 		{
 			// The result and its container are both checked so that each failure gets its own
@@ -572,7 +574,7 @@ namespace com.draravan.jopt.io.exporting.kml
 			return export(entity, fileOutputStream);
 		}
 		
-		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[1])]
+		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] {0})]
 		public virtual void  setTitle(string exportTitle)
 		{
 			this.exportTitle = exportTitle;

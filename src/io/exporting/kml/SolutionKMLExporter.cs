@@ -381,7 +381,7 @@ namespace com.draravan.jopt.io.exporting.kml
 			return writeRoute(solution, route, writer, colors);
 		}
 
-		private static void appendViolation(StringBuilder builder, Violation violation)
+		private static void appendViolation(StringBuilder builder, com.draravan.jopt.config.types.Violation violation)
 		{
 			builder.append(new StringBuilder().append("\n").append((object)violation).toString());
 		}
@@ -500,12 +500,6 @@ namespace com.draravan.jopt.io.exporting.kml
 			details = r.elementDetails();
 			tripsOpt = r.routeTrip().map((Function)(object)new RouteTripsSelector());
 			placemarks = new ArrayList();
-			// The route's line is opened before the start position is checked, so a route without
-			// a start position or start location id returns empty after writing an opening
-			// Placemark that never gets its closing tags.
-			targetWriter.println(new StringBuilder().append("<Placemark> <name>").append(r.startElementId()).append("</name><styleUrl>#color").append(r.id() % colors.Length).append("</styleUrl><LineString> <extrude>1</extrude><tessellate>1</tessellate><altitudeMode>clampToGround </altitudeMode><coordinates>")
-				.toString());
-			targetWriter.flush();
 			Optional startOpt;
 			// A route is dropped from the pins when it has no start position or no start location
 			// id.
@@ -520,6 +514,12 @@ namespace com.draravan.jopt.io.exporting.kml
 				return Optional.empty();
 			}
 			string lastLocationId = (string)locationOpt.get();
+			// The route's line is opened only once the start checks have passed, so a route that
+			// is dropped writes nothing. The line starts at the start position.
+			targetWriter.println(new StringBuilder().append("<Placemark> <name>").append(r.startElementId()).append("</name><styleUrl>#color").append(r.id() % colors.Length).append("</styleUrl><LineString> <extrude>1</extrude><tessellate>1</tessellate><altitudeMode>clampToGround </altitudeMode><coordinates>")
+				.toString());
+			writeLatLon(targetWriter, lastPos, (double)1000);
+			targetWriter.flush();
 			placemarks.add((object)createStartEndPlacemarkPoint(r.startElementId(), r.resourceId(), lastPos, "DefaultStartTerminationStyle", true));
 			Iterator iterator = details.iterator();
 			while (iterator.hasNext())
@@ -535,7 +535,7 @@ namespace com.draravan.jopt.io.exporting.kml
 				// to match precomputed trips.
 				string locationId = (string)detail.effectivePosition().map((Function)(object)new EffectiveLocationMapper(elementId)).orElse((object)elementId);
 				// A trip is matched by the exact pair from the previous location id to this one.
-				// If no trip matches, only the previous point is written, so the line is drawn
+				// If no trip matches, only the current point is written, so the line is drawn
 				// straight.
 				tripOpt = extractResoureTrip(tripsOpt, lastLocationId, locationId);
 				if ((positionOpt = detail.effectivePosition()).isPresent())
@@ -547,10 +547,10 @@ namespace com.draravan.jopt.io.exporting.kml
 					}
 					else
 					{
-						// The previous position is written, not the current one: the current point
-						// is written by the next trip or fallback, or by the end step. For stops A
-						// then B with no trips, this writes start, A, end.
-						writeLatLon(targetWriter, lastPos, (double)1000);
+						// Without a trip the current position is written, so the line runs straight
+						// from the previous point to it. For stops A then B with no trips, the line
+						// is start, A, B, end.
+						writeLatLon(targetWriter, position, (double)1000);
 					}
 					placemarks.add((object)createPlacemarkPointNode(detail, position, "DefaultNodeStyle", ""));
 					lastPos = position;
@@ -837,7 +837,7 @@ namespace com.draravan.jopt.io.exporting.kml
 
 			public void accept(object a)
 			{
-				SolutionKMLExporter.appendViolation(builder, (Violation)a);
+				SolutionKMLExporter.appendViolation(builder, (com.draravan.jopt.config.types.Violation)a);
 			}
 
 			public Consumer andThen(Consumer a)

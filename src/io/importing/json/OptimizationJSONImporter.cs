@@ -74,6 +74,58 @@ namespace com.draravan.jopt.io.importing.json {
         public virtual bool update(global::java.io.InputStream fis, global::com.draravan.jopt.framework.body.IOptimization existingOpti, global::java.util.Optional existingNodeConnector, global::java.util.Properties existingProperties, bool isOnlyPropertyUpdate) {
             return this.update(fis, existingOpti, existingNodeConnector, existingProperties, isOnlyPropertyUpdate, false);
         }
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0 })]
+        public virtual bool update(global::java.io.InputStream fis, global::com.draravan.jopt.framework.body.IOptimization existingOpti, bool isIgnoreExistingSolution) {
+            // Dropping the solution first lets the snapshot's own solution (if any) take its place.
+            if (isIgnoreExistingSolution) {
+                existingOpti.resetInitialEntity();
+            }
+            return this.update(fis, existingOpti);
+        }
+        [global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0, 0, 0 })]
+        [global::IKVM.Attributes.Signature("(Ljava/io/InputStream;Lcom/draravan/jopt/framework/body/IOptimization;Ljava/util/Optional<Lcom/draravan/jopt/member/unit/nodeedge/INodeEdgeConnector;>;Ljava/util/Properties;ZZ)Z")]
+        public virtual bool update(global::java.io.InputStream fis, global::com.draravan.jopt.framework.body.IOptimization existingOpti, global::java.util.Optional existingNodeConnector, global::java.util.Properties existingProperties, bool isOnlyPropertyUpdate, bool isIgnoreExistingSolution) {
+            // The snapshot is read into an optimization of its own; its parts are then handed on
+            // to existingOpti.
+            global::java.util.Optional snapshotOpt = this.read(fis);
+            if (!snapshotOpt.isPresent()) {
+                return false;
+            }
+            global::com.draravan.jopt.framework.body.IOptimization snapshot = (global::com.draravan.jopt.framework.body.IOptimization)snapshotOpt.get();
+            // Properties of the snapshot, overridden by the ones the caller holds.
+            global::java.util.Properties properties = new global::java.util.Properties();
+            global::java.util.Optional snapshotProperties = snapshot.getUserProperties();
+            if (snapshotProperties.isPresent()) {
+                properties.putAll((global::java.util.Map)snapshotProperties.get());
+            }
+            if (existingProperties != null) {
+                properties.putAll(existingProperties);
+            }
+            if (!properties.isEmpty()) {
+                existingOpti.addElement(properties);
+            }
+            if (isOnlyPropertyUpdate) {
+                return true;
+            }
+            if (isIgnoreExistingSolution) {
+                existingOpti.resetInitialEntity();
+            }
+            global::java.util.List elements = snapshot.getAllElements();
+            if (existingNodeConnector != null && existingNodeConnector.isPresent()) {
+                // The snapshot's connection keys point into the snapshot's connector, not the one
+                // kept by the caller.
+                ((global::java.lang.Iterable)elements).forEach(new FirstConnectionClearer());
+                existingOpti.setNodeConnector((global::com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector)existingNodeConnector.get());
+            }
+            else {
+                existingOpti.setNodeConnector(snapshot.getNodeConnector());
+            }
+            global::java.util.List nodes = (global::java.util.List)elements.stream().filter(new ElementTypePredicate(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value)).map(new NodeCaster(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value)).collect(global::java.util.stream.Collectors.toList());
+            global::java.util.List resources = (global::java.util.List)elements.stream().filter(new ElementTypeMatcher(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.resource.IResource>.Value)).map(new ResourceCaster(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.resource.IResource>.Value)).collect(global::java.util.stream.Collectors.toList());
+            existingOpti.addNodes(nodes);
+            existingOpti.addResources(resources);
+            return true;
+        }
         private sealed class ElementTypePredicate : global::java.util.function.Predicate {
             private readonly global::java.lang.Class elementType;
             internal ElementTypePredicate(global::java.lang.Class elementType) {

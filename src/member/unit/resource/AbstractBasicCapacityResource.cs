@@ -23,6 +23,7 @@ using Long = java.lang.Long;
 using TypeWithExpertise = com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertise;
 using TypeWithExpertiseQualification = com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification;
 using WorkingHours = com.draravan.jopt.member.unit.hours.WorkingHours;
+using TypeQualification = com.draravan.jopt.member.unit.condition.type.TypeQualification;
 
 namespace com.draravan.jopt.member.unit.resource
 {

@@ -31,7 +31,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment
 			initLogLevel();
 			// Subscribed once per manager in the constructor; every warning event from this
 			// optimization is logged at debug level.
-			getOptimization().getOptimizationEvents().kmt.subscribe(new WarningHandler());
+			getOptimization().getOptimizationEvents().warning.subscribe(new WarningHandler());
 		}
 
 		/// <summary>

@@ -80,7 +80,7 @@ namespace com.draravan.jopt.revision.@operator.a {
             }
             java.util.ArrayList list = new java.util.ArrayList(1);
             list.add(curEntity.getRoute(routeIndex));
-            IEntity entityCopy = curEntity.partialCopy((java.util.Collection)list);
+            IEntity entityCopy = curEntity.partialCopy((java.util.List)list);
             bool entityBestImproved = CanExceedThreshold(entityCopy, routeIndex, threshold);
             threshold = entityBestImproved ? 1 : 0;
             if (entityBestImproved) curEntity.exchangeExistingRouteWithExistingRoute(curEntity.getRoute(routeIndex), entityCopy.getRoute(routeIndex));
@@ -117,7 +117,7 @@ namespace com.draravan.jopt.revision.@operator.a {
             list.add(curEntity.getRoute(routeIndex));
             // The reversal runs on a copy, yet that copy is always returned, improved or not.
             // Accepted reversals never raise the cost.
-            curEntity = curEntity.partialCopy((java.util.Collection)list);
+            curEntity = curEntity.partialCopy((java.util.List)list);
             CanExceedThreshold(curEntity, routeIndex, ballisticThreshold);
             return curEntity;
         }

@@ -67,7 +67,7 @@ namespace com.draravan.jopt.revision.@operator.a {
             java.util.ArrayList routesToCopy = new java.util.ArrayList(4);
             routesToCopy.add(newRoute);
             routesToCopy.add(initialRoute);
-            IEntity copyEntity = curEntity.partialCopy((java.util.Collection)routesToCopy);
+            IEntity copyEntity = curEntity.partialCopy((java.util.List)routesToCopy);
             // Read before assessing, because the copy is what gets reassessed; this is the
             // baseline for the comparison.
             double isBaseLineEntityCost = curEntity.getJoinedCost();

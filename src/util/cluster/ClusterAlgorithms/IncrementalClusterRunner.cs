@@ -57,10 +57,10 @@ namespace com.draravan.jopt.util.cluster.ClusterAlgorithms
             // GenericDBSCAN applies another rule; the loop in Run depends on the noise list
             // eventually emptying.
             var genericDBSCAN = new GenericDBSCAN(eps, MinPoints, c, null);
-            startCluster = genericDBSCAN.a(startCluster, list2);
+            startCluster = genericDBSCAN.ClusterPoints(startCluster, list2);
             // The noise is read from the same instance after clustering, so the two calls on
             // genericDBSCAN must stay in this order.
-            noiseCluster = genericDBSCAN.a();
+            noiseCluster = genericDBSCAN.GetMeasurer();
             return new ClusteringResult(startCluster, noiseCluster);
         }
 

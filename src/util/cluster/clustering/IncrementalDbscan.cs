@@ -48,9 +48,9 @@ public sealed class IncrementalDbscan : Object
 		GenericDBSCAN genericDBSCAN;
 		// Every pass sees the noise points first, then every point already held by a cluster, so
 		// points clustered at a smaller radius can be reassigned at this one.
-		List list2 = (genericDBSCAN = new GenericDBSCAN(eps, minPoints, measurer, comparator)).a(existingClusters, arrayList2);
+		List list2 = (genericDBSCAN = new GenericDBSCAN(eps, minPoints, measurer, comparator)).ClusterPoints(existingClusters, arrayList2);
 		// The noise left by this pass becomes the input noise for the next radius.
-		Cluster2 noise = genericDBSCAN.a();
+		Cluster2 noise = genericDBSCAN.GetMeasurer();
 		return new ClusteringResult(list2, noise);
 	}
 

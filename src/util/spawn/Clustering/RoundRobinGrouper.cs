@@ -11,7 +11,7 @@ namespace com.draravan.jopt.util.spawn.Clustering
 		/// <summary>Used to create a grouping function.</summary>
 		public RoundRobinGrouper(int maxNum)
 		{
-			this.maxGroups = 6;
+			this.maxGroups = maxNum;
 		}
 
 		/// <summary>Partitions the partial outcome into a groups-based result.</summary>

@@ -482,7 +482,7 @@ namespace com.draravan.jopt.cloud.touroptimizer.pluginservice.algorithm
             // BuildFinal as the return type.
             [MethodImpl(MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Volatile | Modifiers.Synthetic)]
-            [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
             public AlgorithmPluginResultStatus.BuildFinal StatusDescriptionBridge(java.util.Optional o)
             {
                 return this.statusDescription(o);
@@ -490,7 +490,7 @@ namespace com.draravan.jopt.cloud.touroptimizer.pluginservice.algorithm
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Volatile | Modifiers.Synthetic)]
-            [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
             public AlgorithmPluginResultStatus.BuildFinal StatusDescriptionBridge(string str)
             {
                 return this.statusDescription(str);
@@ -498,7 +498,7 @@ namespace com.draravan.jopt.cloud.touroptimizer.pluginservice.algorithm
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Volatile | Modifiers.Synthetic)]
-            [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
             public AlgorithmPluginResultStatus.BuildFinal StatusBridge(AbstractAlgorithmPluginResultStatus.AlgorithmPluginResultStatusTag aaprsaprst)
             {
                 return this.status(aaprsaprst);

@@ -68,7 +68,7 @@ namespace com.draravan.jopt.cloud.touroptimizer.pluginservice.algorithm
 
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;")]
         [JsonProperty(value = "ens")]
-        public ImmutableList Entities()
+        public override ImmutableList Entities()
         {
             return ens;
         }

@@ -92,16 +92,68 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			{
 				dutyHoursSplitValue = propp.getPropertyProviderHelper().getjOptClusterResourceDutyHoursSplitValue();
 			}
+			// The utilisation limits the clusters accept nodes with: 80% duration and 200%
+			// distance unless configured.
+			maxDurationUtilizationPercent = propp.getPropertyProviderHelper().getClusterConstructionMaxDurationUtilization() > 0f ? (double)propp.getPropertyProviderHelper().getClusterConstructionMaxDurationUtilization() : 80.0;
+			maxDistanceUtilizationPercent = propp.getPropertyProviderHelper().getClusterConstructionMaxDistanceUtilization() > 0f ? (double)propp.getPropertyProviderHelper().getClusterConstructionMaxDistanceUtilization() : 200.0;
 		}
 
-		public void SetClusterPicker(IClusterPlanner clusterPicker)
+		public void SetClusterPlanner(IClusterPlanner clusterPicker)
 		{
 			this.clusterPicker = clusterPicker;
+		}
+
+		/// <summary>
+		/// The nodes the last CreateClusters could not place in any cluster.
+		/// </summary>
+		public List GetElements()
+		{
+			return GetOrphanedElements();
+		}
+
+		/// <summary>
+		/// Builds the polar resource clusters (distance rings, resource-count and duty-hours
+		/// splits, angular sectors), gives each a deputy, offers the nodes to every cluster (a node
+		/// claimed by several is settled by ResolveSharedNodes), force-realizes the nodes no
+		/// cluster took and keeps those that still fail as orphans (GetElements).
+		/// </summary>
+		public List CreateClusters(IEntityCostAssessor ca, ClusterInfo allResClusterCOG, ClusterInfo allNodeClusterCOG, List resources, List nodes, List pillars)
+		{
+			adoptedNodes.clear();
+			orphanedNodes.clear();
+			List built = BuildPolarClusters(resources, allResClusterCOG, allNodeClusterCOG);
+			ArrayList clusters = new ArrayList(built.size());
+			for (int i = 0; i < built.size(); i++)
+			{
+				PolarCluster polar = (PolarCluster)built.get(i);
+				ResourceCluster cluster = new ResourceCluster();
+				// Resources and the local centre must be set before the deputy, which reads both.
+				cluster.setResources(polar.GetElements());
+				cluster.setGlobalResourceClusterCOG(polar.GetGlobalCenter());
+				cluster.setLocalResourceClusterCOG(polar.GetLocalCenter());
+				cluster.setGlobalNodeClusterCOG(allNodeClusterCOG);
+				cluster.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(cluster, java.lang.String.valueOf(i)));
+				clusters.add(cluster);
+			}
+			AssessClusters(ca, clusters, nodes, maxDurationUtilizationPercent, maxDistanceUtilizationPercent, adoptedNodes, orphanedNodes);
+			RealizeOrphanedNodes(ca, orphanedNodes);
+			adoptedNodes.clear();
+			orphanedNodes.clear();
+			((java.lang.Iterable)clusters).forEach(new ClusterLogger());
+			return clusters;
 		}
 
 		private IClusterPlanner GetClusterPicker()
 		{
 			return clusterPicker;
+		}
+
+		/// <summary>
+		/// Called to have the static comparators and logger set up before first use; the static
+		/// constructor does the work.
+		/// </summary>
+		public static void InitializeStatics()
+		{
 		}
 
 		public List GetOrphanedElements()
@@ -397,7 +449,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			{
 				// Both limits are 100 percent and the last two arguments are true and 0.2, which
 				// relaxes the normal check used by AssessNode.
-				if (bestCluster.getDeputyResource().a(ca, bestNode, 100.0, 100.0, true, 0.2))
+				if (bestCluster.getDeputyResource().TryAssignNode(ca, bestNode, 100.0, 100.0, true, 0.2))
 				{
 					// The log reads the id from the first assignment. All assignments in a group
 					// share one element, because groups are keyed by element.
@@ -435,7 +487,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		{
 			// The last two arguments, false and 0.0, are a normal capacity check. TryForceRealize
 			// calls the same method with true and 0.2.
-			bool accepted = cluster.getDeputyResource().a(ca, n, maxDurationUtilizationPercent, maxDistanceUtilizationPercent, false, 0.0);
+			bool accepted = cluster.getDeputyResource().TryAssignNode(ca, n, maxDurationUtilizationPercent, maxDistanceUtilizationPercent, false, 0.0);
 			NodeAssignmentGroup group = (NodeAssignmentGroup)adoptedNodesMap.get(n.GetElement());
 			if (group == null)
 			{
@@ -743,7 +795,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			while (clusterIterator.hasNext())
 			{
 				PolarCluster cluster = (PolarCluster)clusterIterator.next();
-				ClusterInfo localCenter = clusterPicker.GetCentroidCalculator().a(cluster.GetElements());
+				ClusterInfo localCenter = clusterPicker.GetCentroidCalculator().CalculateCentroid(cluster.GetElements());
 				cluster.SetLocalCenter(localCenter);
 				cluster.SetGlobalCenter(globalResClusterCOG);
 			}
@@ -756,8 +808,8 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		/// </summary>
 		private static int CompareRealizationDistance(ClusterNodePair first, ClusterNodePair second)
 		{
-			double firstValue = first.GetCluster().getDeputyResource().a(first.GetNode());
-			double secondValue = second.GetCluster().getDeputyResource().a(second.GetNode());
+			double firstValue = first.GetCluster().getDeputyResource().CalculateCost(first.GetNode());
+			double secondValue = second.GetCluster().getDeputyResource().CalculateCost(second.GetNode());
 			return java.lang.Double.compare(secondValue, firstValue);
 		}
 
@@ -820,7 +872,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 				if (removed)
 				{
 					cluster.markClusterMemeberAsRemoved(pair.GetNode());
-					cluster.getDeputyResource().b(pair.GetNode());
+					cluster.getDeputyResource().IsCompatible(pair.GetNode());
 				}
 			}
 		}
@@ -847,7 +899,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 
 		private static ClusterMember ToClusterMember(IClusterCandidate candidate, IResource resource)
 		{
-			return new ClusterMember(resource, candidate.GetDistanceItem());
+			return new ClusterMember(resource, candidate.GetPolarResult());
 		}
 
 		private static INode IncreaseImplausibleScore(IOptimizationElement element)
@@ -861,6 +913,24 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		{
 			double distance = NodeEdgeConnector.distancePlacePlaceFlatEarth(((IOptimizationElement)node).getLongitude(), ((IOptimizationElement)node).getLatitude(), element.getLongitude(), element.getLatitude());
 			return distance < maxDistance;
+		}
+
+		/// <summary>
+		/// A claimant is nearby when its cluster already holds a joint-visit node (other than the
+		/// element) within maxDistance of the element.
+		/// </summary>
+		private static bool IsNearby(IOptimizationElement element, double maxDistance, ClusterNodePair pair)
+		{
+			Iterator iterator = pair.GetCluster().getNodes().iterator();
+			while (iterator.hasNext())
+			{
+				object member = iterator.next();
+				if (member is INode && (object)member != (object)element && ((INode)member).isUseJointVisitDuration() && IsNearby(element, maxDistance, (INode)member))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		private static bool HasPreferredDay(INode node)

@@ -1898,9 +1898,56 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			}
 		}
 
-		public void SetClusterPicker(IClusterPlanner clusterPicker)
+		public void SetClusterPlanner(IClusterPlanner clusterPicker)
 		{
 			clusterPlanner = clusterPicker;
+		}
+
+		/// <summary>
+		/// The nodes the last CreateClusters could not place in any cluster.
+		/// </summary>
+		public List GetElements()
+		{
+			return GetOrphanedNodes();
+		}
+
+		/// <summary>
+		/// The splitter has no restriction of its own to apply.
+		/// </summary>
+		public void ApplyRestriction()
+		{
+			throw new java.lang.AbstractMethodError("com.draravan.jopt.framework.analyze.clustering.Builders.ClusterResourceSplitter.ApplyRestriction()V");
+		}
+
+		/// <summary>
+		/// Builds the resource clusters (distance rings, resource-count and duty-hours splits,
+		/// angular sectors), gives each a deputy, offers the nodes to every cluster (a node
+		/// accepted by several stays with the nearest), force-realizes the nodes no cluster
+		/// accepted and keeps those that still fail as orphans (GetElements).
+		/// </summary>
+		public List CreateClusters(IEntityCostAssessor ca, ClusterInfo allResClusterCOG, ClusterInfo allNodeClusterCOG, List resources, List nodes, List pillars)
+		{
+			acceptedCandidates.clear();
+			rejectedCandidates.clear();
+			List built = this.BuildResourceClusters(resources, allResClusterCOG, allNodeClusterCOG);
+			ArrayList clusters = new ArrayList(built.size());
+			for (int i = 0; i < built.size(); i++)
+			{
+				PartialCluster sector = (PartialCluster) built.get(i);
+				ResourceCluster cluster = new ResourceCluster();
+				// Resources and the local centre must be set before the deputy, which reads both.
+				cluster.setResources(sector.GetElements());
+				cluster.setGlobalResourceClusterCOG(sector.GetGlobalCog());
+				cluster.setLocalResourceClusterCOG(sector.GetLocalCog());
+				cluster.setGlobalNodeClusterCOG(allNodeClusterCOG);
+				cluster.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(cluster, java.lang.String.valueOf(i)));
+				clusters.add(cluster);
+			}
+			this.AssignNodesToClusters(ca, clusters, nodes, 60.0, 200.0);
+			this.CollectOrphanedNodes(ca, rejectedCandidates);
+			rejectedCandidates.clear();
+			((java.lang.Iterable) clusters).forEach(new LogClusterConsumer());
+			return clusters;
 		}
 
 		private IClusterPlanner GetClusterPlanner()
@@ -2103,7 +2150,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			}
 			if (bestCluster != null && bestMember != null)
 			{
-				if (bestCluster.getDeputyResource().a(ca, bestMember, 100.0, 100.0, true, 0.0))
+				if (bestCluster.getDeputyResource().TryAssignNode(ca, bestMember, 100.0, 100.0, true, 0.0))
 				{
 					LOGGER.debug(new java.lang.StringBuilder("Node").append(((ClusterCandidate) candidates.get(0)).GetNode().GetElement().getId()).append(" was force realized.").toString());
 					return null;
@@ -2135,7 +2182,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		{
 			// Assessment uses a 0.2 tolerance without forcing. The force-realize path instead
 			// passes 100% limits with forcing on.
-			bool flag = cluster.getDeputyResource().a(ca, member, maxDurationUtilizationPercent, maxDistanceUtilizationPercent, false, 0.2);
+			bool flag = cluster.getDeputyResource().TryAssignNode(ca, member, maxDurationUtilizationPercent, maxDistanceUtilizationPercent, false, 0.2);
 			CandidateGroup group = (CandidateGroup) acceptedCandidates.get(member.GetElement());
 			if (group == null)
 			{
@@ -2183,8 +2230,8 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		/// </summary>
 		private static int CompareByDeputyScore(ClusterCandidate m, ClusterCandidate n)
 		{
-			double value = (double) m.GetCluster().getDeputyResource().a(ClusterCandidate.GetNodeOf(m));
-			double value2 = (double) n.GetCluster().getDeputyResource().a(ClusterCandidate.GetNodeOf(n));
+			double value = (double) m.GetCluster().getDeputyResource().CalculateCost(ClusterCandidate.GetNodeOf(m));
+			double value2 = (double) n.GetCluster().getDeputyResource().CalculateCost(ClusterCandidate.GetNodeOf(n));
 			return java.lang.Double.compare(value2, value);
 		}
 
@@ -2325,7 +2372,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			iElementsCluster.setLostNodeDuringPokering(true);
 			if (removed)
 			{
-				iElementsCluster.getDeputyResource().b(candidate.GetNode());
+				iElementsCluster.getDeputyResource().IsCompatible(candidate.GetNode());
 			}
 		}
 
@@ -2352,7 +2399,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		private static ClusterMember CreateMemberForResource(IClusterCandidate member, IResource resource)
 		{
 			ClusterMember.Noop();
-			return new ClusterMember(resource, member.c());
+			return new ClusterMember(resource, member.GetPolarResult());
 		}
 
 		private static bool IsNode(IOptimizationElement m)
@@ -2391,7 +2438,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 						}
 					}
 				}
-				double score = (double) candidate.GetCluster().getDeputyResource().a(ClusterCandidate.GetNodeOf(candidate));
+				double score = (double) candidate.GetCluster().getDeputyResource().CalculateCost(ClusterCandidate.GetNodeOf(candidate));
 				if (score > bestScore)
 				{
 					bestScore = score;
@@ -2528,7 +2575,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			iElementsCluster.setLostNodeDuringPokering(true);
 			if (removed)
 			{
-				iElementsCluster.getDeputyResource().b(candidate.GetNode());
+				iElementsCluster.getDeputyResource().IsCompatible(candidate.GetNode());
 			}
 		}
 
@@ -2571,6 +2618,24 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			}
 			target.setLostNodeDuringPokering(false);
 			((java.lang.Iterable) candidates).forEach(new DetachLostNodeConsumer(target));
+		}
+
+		/// <summary>
+		/// A candidate qualifies when its cluster already holds a joint-visit node (other than the
+		/// element) within the joint-visit radius of the element.
+		/// </summary>
+		private bool IsJointVisitCandidate(IOptimizationElement element, ClusterCandidate candidate)
+		{
+			Iterator iterator = candidate.GetCluster().getNodes().iterator();
+			while (iterator.hasNext())
+			{
+				object member = iterator.next();
+				if (member is INode && (object) member != (object) element && ((INode) member).isUseJointVisitDuration() && IsWithinJointVisitRadius(element, (INode) member))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		private bool IsNodeWithinJointVisitRadius(INode m, INode n)
@@ -2758,7 +2823,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 				PartialCluster sector = (PartialCluster) sectorIterator.next();
 				// The local centre must be set before nodes are assessed, because AddClusterMember
 				// measures every node against it.
-				ClusterInfo localCog = this.clusterPlanner.GetCentroidCalculator().a(sector.GetElements());
+				ClusterInfo localCog = this.clusterPlanner.GetCentroidCalculator().CalculateCentroid(sector.GetElements());
 				sector.SetLocalCog(localCog);
 				sector.SetGlobalCog(globalResClusterCOG);
 			}

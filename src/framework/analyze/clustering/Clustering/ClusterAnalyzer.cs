@@ -55,7 +55,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Clustering
 			this.clusterAlgorithm = myClusterAlgorithm;
 			// Ties the strategy to this planner in both directions. A null myClusterAlgorithm
 			// fails here with a NullReferenceException.
-			this.clusterAlgorithm.SetClusterPicker(this);
+			this.clusterAlgorithm.SetClusterPlanner(this);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
@@ -105,6 +105,10 @@ namespace com.draravan.jopt.framework.analyze.clustering.Clustering
 			return this.propertyProvider;
 		}
 		public IEntityCostAssessorRestriction2 GetClusterAlgorithm()
+		{
+			return this.clusterAlgorithm;
+		}
+		public IEntityCostAssessorRestriction2 GetCostAssessorRestriction()
 		{
 			return this.clusterAlgorithm;
 		}

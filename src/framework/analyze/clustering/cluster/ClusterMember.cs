@@ -102,7 +102,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
             return delta;
         }
 
-        public virtual NodeEdgeConnector.PolarResult GetDistanceItem()
+        public virtual NodeEdgeConnector.PolarResult GetPolarResult()
         {
             return polarResult;
         }

@@ -28,7 +28,7 @@ namespace com.draravan.jopt.framework.stream.info.autofilter
 		{
 			// Only reached from the base stream(object) when an optimization is set, so opti is
 			// non-null here.
-			opti.getOptimizationEvents().kmv.onNext(@event);
+			opti.getOptimizationEvents().nodeFiltering.onNext(@event);
 		}
 
 		

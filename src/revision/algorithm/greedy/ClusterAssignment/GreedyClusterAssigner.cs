@@ -588,8 +588,90 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
             useJointVisitDurationDistanceDivider = propp.getPropertyProviderHelper().useJointVisitDurationDistanceDivider();
         }
         
-        public void SetClusterPicker(IClusterPlanner clusterPicker) {
+        public void SetClusterPlanner(IClusterPlanner clusterPicker) {
             this.clusterPicker = clusterPicker;
+        }
+        
+        /// <summary>
+        /// The nodes the last CreateClusters could not place in any cluster.
+        /// </summary>
+        public List GetElements() {
+            return this.GetOrphanedNodes();
+        }
+        
+        /// <summary>
+        /// This assigner has no restriction of its own to apply, like the framework's cluster
+        /// builders.
+        /// </summary>
+        public void ApplyRestriction() {
+            throw new java.lang.AbstractMethodError("com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment.GreedyClusterAssigner.ApplyRestriction()V");
+        }
+        
+        /// <summary>
+        /// Builds the resource clusters (distance bands, resource-count and duty-hours splits,
+        /// angular sectors), gives each a deputy, assigns the nodes to the clusters that accept
+        /// them (a node accepted by several stays with the nearest), force-realizes the nodes no
+        /// cluster accepted and keeps those that still fail as orphans.
+        /// </summary>
+        public List CreateClusters(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, ClusterInfo allResClusterCOG, ClusterInfo allNodeClusterCOG, List resources, List nodes, List pillars) {
+            acceptedNodesMap.clear();
+            rejectedNodesMap.clear();
+            List built = this.BuildResourceClusters(resources, allResClusterCOG, allNodeClusterCOG);
+            ArrayList clusters = new ArrayList(built.size());
+            for (int i = 0; i < built.size(); i++) {
+                ResourceCluster resourceCluster = (ResourceCluster) built.get(i);
+                com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster cluster = new com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster();
+                // Resources and the local centre must be set before the deputy, which reads both.
+                cluster.setResources(resourceCluster.GetElements());
+                cluster.setGlobalResourceClusterCOG(resourceCluster.GetGlobalClusterCOG());
+                cluster.setLocalResourceClusterCOG(resourceCluster.GetLocalClusterCOG());
+                cluster.setGlobalNodeClusterCOG(allNodeClusterCOG);
+                cluster.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(cluster, java.lang.String.valueOf(i)));
+                clusters.add(cluster);
+            }
+            this.AssignNodesToClusters(ca, clusters, nodes, maxDurationUtilization, maxDistanceUtilization);
+            this.CollectOrphanedNodes(ca, rejectedNodesMap);
+            rejectedNodesMap.clear();
+            ((Iterable) clusters).forEach(new LogClusterConsumer());
+            return clusters;
+        }
+        
+        /// <summary>
+        /// Offers the nodes to one cluster, nearest to its local centre of gravity first.
+        /// </summary>
+        private void RealizeClusterNodes(List nodes, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, double maxDurationUtilizationPercent, double maxDistanceUtilizationPercent, IElementsCluster cluster) {
+            ArrayList members = new ArrayList(nodes.size());
+            ArrayList jointVisitGroups = new ArrayList();
+            Iterator iterator = nodes.iterator();
+            while (iterator.hasNext()) {
+                AddNodeToCluster(cluster, useJointVisitDurationDistanceDivider, jointVisitGroups, members, (IOptimizationElement) iterator.next());
+            }
+            Collections.sort(members, ClusterMember.distanceComparer);
+            this.TryAcceptCandidates(ca, cluster, members, maxDurationUtilizationPercent, maxDistanceUtilizationPercent);
+        }
+        
+        /// <summary>
+        /// A node accepted by several clusters stays with the nearest one and is taken out of the
+        /// others.
+        /// </summary>
+        private void ResolveMultiAssignments(Map multiAcceptedNodes) {
+            Iterator iterator = ((Collection) multiAcceptedNodes.values()).iterator();
+            while (iterator.hasNext()) {
+                List entries = new ArrayList((Collection) ((EntryGroup) iterator.next()).GetEntries());
+                Collections.sort(entries, entryDistanceComparator);
+                IElementsCluster kept = ((NodeClusterEntry) entries.get(0)).GetCluster();
+                ArrayList removed = new ArrayList();
+                for (int i = 1; i < entries.size(); i++) {
+                    RemoveEntry(kept, removed, (NodeClusterEntry) entries.get(i));
+                }
+            }
+        }
+        
+        /// <summary>
+        /// True when the entry is for this element and lies within the maximum entry distance.
+        /// </summary>
+        private bool IsElementNearEntry(IOptimizationElement element, NodeClusterEntry entry) {
+            return (object) entry.GetClusterMember().GetElement() == (object) element && this.IsWithinMaxDistance(entry);
         }
         
         /// <summary>
@@ -781,7 +863,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
                 y = (ResourceCluster) al.next();
                 // The local centre of gravity is computed only after the last split, so it
                 // reflects the final membership. The global one is shared by every cluster.
-                ClusterInfo an = clusterPicker.GetCentroidCalculator().a(y.GetElements());
+                ClusterInfo an = clusterPicker.GetCentroidCalculator().CalculateCentroid(y.GetElements());
                 y.SetLocalClusterCOG(an);
                 y.SetGlobalClusterCOG(globalResClusterCOG);
             }

@@ -72,6 +72,55 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Clustering
 			return (java.util.List)((java.util.Collection)this.clusters).stream().map((java.util.function.Function)new ResourcesSelector()).flatMap((java.util.function.Function)new ResourceStreamer()).collect(java.util.stream.Collectors.toList());
 		}
 
+		public com.draravan.jopt.assessment.costassessorrestriction.IEntityCostAssessorRestriction2 GetCostAssessorRestriction()
+		{
+			return this.GetAssessorRestriction();
+		}
+
+		/// <summary>
+		/// Plans clusters for the entity's arranger: its resources (sorted by resource order), its
+		/// nodes and its pillars, with the centres of gravity of the resources and of all nodes.
+		/// </summary>
+		public java.util.List PlanClusters(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.bucket.entity.IEntity en)
+		{
+			GreedyClusterer.CheckArranger(en);
+			java.util.ArrayList resources = new java.util.ArrayList((java.util.Collection)((java.util.Collection)en.getEntityArranger().getResourcesSet()).stream().map((java.util.function.Function)new ResourceIdentity()).collect(java.util.stream.Collectors.toList()));
+			java.util.ArrayList nodes = new java.util.ArrayList(en.getEntityArranger().getNodesSet());
+			java.util.ArrayList pillars = new java.util.ArrayList(en.getEntityArranger().getPillars());
+			java.util.Collections.sort(resources, com.draravan.jopt.member.unit.resource.ResourceComparers.ByResourceOrder);
+			java.util.ArrayList allNodes = new java.util.ArrayList(nodes);
+			allNodes.addAll(pillars);
+			this.clusters = this.costAssessor.CreateClusters(ca, this.centroidCalculator.CalculateCentroid(resources), this.centroidCalculator.CalculateCentroid(allNodes), resources, nodes, pillars);
+			this.planned = true;
+			return this.clusters;
+		}
+
+		/// <summary>
+		/// Plans clusters for the given nodes and resources; pillar nodes are handed over apart
+		/// from the other nodes.
+		/// </summary>
+		public java.util.List PlanClustersForNodes(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, java.util.Set ns, java.util.Set ress)
+		{
+			if (ns == null || ress == null)
+			{
+				throw new java.lang.IllegalStateException("Nodes and resources cannot be null");
+			}
+			if (ress.isEmpty())
+			{
+				throw new java.lang.IllegalStateException("Resources cannot be empty");
+			}
+			java.util.List resources = (java.util.List)((java.util.Collection)ress).stream().map((java.util.function.Function)new ResourceIdentity()).collect(java.util.stream.Collectors.toList());
+			java.lang.Class pillarType = ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.IPillarNode>.Value;
+			java.util.List nodes = (java.util.List)((java.util.Collection)ns).stream().filter((java.util.function.Predicate)new NonPillarFilter()).collect(java.util.stream.Collectors.toList());
+			java.util.List pillars = (java.util.List)((java.util.Collection)ns).stream().filter((java.util.function.Predicate)new NodeTypeFilter(pillarType)).map((java.util.function.Function)new ElementCaster(pillarType)).collect(java.util.stream.Collectors.toList());
+			java.util.Collections.sort(resources, com.draravan.jopt.member.unit.resource.ResourceComparers.ByResourceOrder);
+			java.util.ArrayList allNodes = new java.util.ArrayList(nodes);
+			allNodes.addAll(pillars);
+			this.clusters = this.costAssessor.CreateClusters(ca, this.centroidCalculator.CalculateCentroid(resources), this.centroidCalculator.CalculateCentroid(allNodes), resources, nodes, pillars);
+			this.planned = true;
+			return this.clusters;
+		}
+
 		private static void CheckArranger(com.draravan.jopt.member.bucket.entity.IEntity en)
 		{
 			// Throws instead of returning, so callers can rely on a non-null arranger after this

@@ -235,7 +235,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ConnectionLinking
 
 		private static void ConnectClusterExternal(INodeEdgeConnector nc, IExternalConnectionProvider externalConnectionProviderData, IElementsCluster cluster)
 		{
-			TravelSegment.ConnectCluster(cluster, nc, externalConnectionProviderData, (IConnectionProviderCaller)ConnectionProviderCaller.ConstructionCaller);
+			com.draravan.jopt.member.unit.nodeedge.externalprovider.TravelSegment.ConnectCluster(cluster, nc, externalConnectionProviderData, (IConnectionProviderCaller)ConnectionProviderCaller.ConstructionCaller);
 		}
 
 		public static Map CreateClusterResourceEnrouteConnectionsMap(IElementsCluster cluster)

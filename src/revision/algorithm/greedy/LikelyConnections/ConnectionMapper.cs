@@ -7,7 +7,6 @@ using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.nodeedge;
 using com.draravan.jopt.member.unit.nodeedge.externalprovider;
-using com.draravan.jopt.member.unit.priority;
 using com.draravan.jopt.member.unit.resource;
 using ikvm.@internal;
 using ikvm.runtime;
@@ -153,6 +152,31 @@ namespace com.draravan.jopt.revision.algorithm.greedy.LikelyConnections {
             return num <= 50000.0 || num < (c.getGlobalNodeClusterCOG().GetMaxAverageDistance()) * 2.0;
         }
 
+        /// <summary>
+        /// Two nodes can share a route only if their binding-resource constraints leave a common
+        /// resource; a node without such constraints fits any resource. With a resource given,
+        /// each bound node must allow that resource.
+        /// </summary>
+        public static bool AreConstraintsCompatible(INode n1, INode n2, Optional resOpt) {
+            List ids1 = GetBindingResourceIds(n1);
+            List ids2 = GetBindingResourceIds(n2);
+            if (!ids1.isEmpty() && !ids2.isEmpty() && Collections.disjoint(ids1, ids2)) {
+                return false;
+            }
+            if (resOpt.isPresent()) {
+                string resId = ((IOptimizationElement)resOpt.@get()).getId();
+                if ((!ids1.isEmpty() && !ids1.contains(resId)) || (!ids2.isEmpty() && !ids2.contains(resId))) {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private static List GetBindingResourceIds(INode node) {
+            Class type = ClassLiteral<BindingResourceConstraint>.Value;
+            return (List)((Collection)node.getConstraints()).stream().filter(new ConstraintTypeFilter(type)).map(new ConstraintResourceCaster(type)).map(new ResourceIdSelector()).flatMap(new ListStreamer()).collect(Collectors.toList());
+        }
+
         private static List AddToElementList(IOptimizationElement element, IOptimizationElement key, List list) {
             list.add(element);
             return list;
@@ -163,7 +187,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.LikelyConnections {
         /// the construction caller.
         /// </summary>
         private static void ConnectClusterExternally(INodeEdgeConnector nc, IExternalConnectionProvider provider, IElementsCluster cluster) {
-            TravelSegment.ConnectCluster(cluster, nc, provider, ConnectionProviderCaller.ConstructionCaller);
+            com.draravan.jopt.member.unit.nodeedge.externalprovider.TravelSegment.ConnectCluster(cluster, nc, provider, ConnectionProviderCaller.ConstructionCaller);
         }
 
         /// <summary>

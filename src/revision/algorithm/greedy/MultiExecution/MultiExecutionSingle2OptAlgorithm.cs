@@ -1,5 +1,5 @@
 using com.draravan.jopt.assessment.costassessor;
-using com.draravan.jopt.framework.b.a;
+using com.draravan.jopt.framework.Filters.a;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.revision.@operator.a;

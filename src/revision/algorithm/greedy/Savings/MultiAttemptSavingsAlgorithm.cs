@@ -2306,6 +2306,33 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			numTotalIterations = 100000;
 		}
 
+		/// <summary>
+		/// The resource's duty hours as working hours, in order.
+		/// </summary>
+		private static List GetResourceWorkingHours(IResource resource)
+		{
+			return (List)((IOptimizationElement)resource).getDutyHours().stream().map(new CastToWorkingHoursFunction(ikvm.@internal.ClassLiteral<IWorkingHours>.Value)).collect(Collectors.toList());
+		}
+
+		/// <summary>
+		/// Builds the construction entity with one empty route per resource and working hours, in
+		/// resource order, and records the index of each resource's first route.
+		/// </summary>
+		private void InitializeConstructionEntity(List ress)
+		{
+			IEntity entity = new com.draravan.jopt.member.bucket.entity.Entity();
+			ress.stream().map(new CreateDutyHourRoutesFunction()).flatMap(new ListToStreamFunction()).forEach(new AddRouteConsumer(entity));
+			for (int i = 0; i < entity.getRouteCount(); i++)
+			{
+				ILogicEntityRoute route = entity.getRoute(i);
+				if (!resourceRouteOffsets.containsKey(route.getCurrentVisitingResource()))
+				{
+					resourceRouteOffsets.put(route.getCurrentVisitingResource(), Integer.valueOf(i));
+				}
+			}
+			constructionEntity = entity;
+		}
+
 		private static void AddRoutesFromResources(List ress, IEntity en)
 		{
 			ress.stream().map(new ResourceToRouteFunction()).forEach(new AddRoutesFromResourcesConsumer(en));

@@ -1002,6 +1002,131 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			}
 		}
 
+		/// <summary>
+		/// Plans the clusters of the single source entity, builds the construction entity with one
+		/// empty route per resource and working hours (recording each resource's first route
+		/// index), drops the pillars that can be dropped, optionally gives each cluster its own
+		/// zone code, links likely connections and prepares every cluster: savings, one route per
+		/// node and the first round's duty hours.
+		/// </summary>
+		public override void prepareRun(java.util.List originalEntities)
+		{
+			routeFilter = new RouteFeasibilityFilter(getAssessor());
+			if (originalEntities == null || originalEntities.isEmpty())
+			{
+				throw new java.lang.IllegalArgumentException("Entities can not be empty or null.");
+			}
+			if (originalEntities.size() > 1)
+			{
+				throw new java.lang.IllegalArgumentException("Only one entity can be used as soure at a time.");
+			}
+			IEntity sourceEntity = (IEntity)originalEntities.get(0);
+			if (sourceEntity.getEntityArranger() == null)
+			{
+				throw new java.lang.IllegalArgumentException("Underlying EntityArranger can not be null.");
+			}
+			SetStartEntity(sourceEntity);
+			com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider propertyProvider = getOptimization() != null ? getOptimization().getPropertyProvider() : (com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)new com.draravan.jopt.framework.inputplausibility.properties.PropertyCatalog();
+			com.draravan.jopt.framework.analyze.clustering.Clustering.ClusterAnalyzer analyzer = new com.draravan.jopt.framework.analyze.clustering.Clustering.ClusterAnalyzer(propertyProvider, new com.draravan.jopt.framework.analyze.clustering.Builders.ClusterAnalyzer(propertyProvider));
+			AbstractOptimizationAlgorithm.streamDebugStatus(costAssessor.getPropertyProvider(), java.util.Optional.of(logger), StatusCode.OptimizationAlgoPreparing, "Analyizing problem set...");
+			SetClusters(analyzer.PlanClusters(getAssessor(), sourceEntity));
+			clusters.forEach(new ClusterCountLogger(this));
+			clusterLeftOverNodes = new java.util.ArrayList(analyzer.GetClusterAlgorithm().GetElements());
+			TrackNodes(new java.util.ArrayList(sourceEntity.getEntityArranger().getNodesSet()));
+			TrackResources(new java.util.ArrayList(analyzer.GetResources()));
+			SetPillars(new java.util.ArrayList(sourceEntity.getEntityArranger().getPillars()));
+			java.lang.Class nodeClass = ikvm.@internal.ClassLiteral<INode>.Value;
+			// Relations and joint visits change how savings are weighted, so both flags are set
+			// before any cluster savings are calculated.
+			hasNode2NodeRelations = nodes.stream().filter(new InstanceOfElementFilter(nodeClass)).map(new NodeCaster(nodeClass)).anyMatch(new NodeEligibilityFilter());
+			isJointVisitRound = nodes.stream().filter(new InstanceOfElementFilter(nodeClass)).map(new NodeCaster(nodeClass)).anyMatch(new JointVisitNodeFilter());
+			IEntity entity = new com.draravan.jopt.member.bucket.entity.Entity();
+			resources.stream().map(new RouteListFactory()).flatMap(new ListToStreamMapper()).forEach(new RouteAdder(entity));
+			resourceRouteOffsets = new java.util.HashMap(resources.size());
+			for (int i = 0; i < entity.getRouteCount(); i++)
+			{
+				ILogicEntityRoute route = entity.getRoute(i);
+				if (!resourceRouteOffsets.containsKey(route.getCurrentVisitingResource()))
+				{
+					resourceRouteOffsets.put(route.getCurrentVisitingResource(), java.lang.Integer.valueOf(i));
+				}
+			}
+			ApplyResourceConstraints(resources, entity);
+			SetConstructedEntity(entity);
+			java.util.List droppablePillars = (java.util.List)pillars.stream().filter(new PillarFilter()).collect(java.util.stream.Collectors.toList());
+			if (!droppablePillars.isEmpty() && !((IPillarDropper)new PillarDroper()).dropPillars(entity, droppablePillars, getAssessor(), ErrorCodeValidationSetting.builder().build()))
+			{
+				nonDroppedPillars = PillarDroper.getNonDroppedPillars(entity, droppablePillars);
+			}
+			if (getOptimization() != null && getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCode() && clusters.size() > 1)
+			{
+				bool isHard = getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCodeIsHard();
+				for (int i = 0; i < clusters.size(); i++)
+				{
+					ApplyZoneConstraint((IElementsCluster)clusters.get(i), i, isHard);
+				}
+			}
+			AdjacencyChecker.CreateClusterElementConnectionsExternalProvider(getAssessor().getNodeConnector(), clusters);
+			clusters.forEach(new ClusterSavingsCalculator(this));
+			clusters.forEach(new ClusterRouteCreator(this));
+			clusters.forEach(new ClusterRoundProcessor(this));
+			// Each step walks one resource slot per cluster, and a round ends one step after the
+			// longest walk.
+			int maxSlots = 0;
+			java.util.Iterator iterator = clusters.iterator();
+			while (iterator.hasNext())
+			{
+				int slots = ((IElementsCluster)iterator.next()).getDeputyResource().GetResourceCount();
+				if (slots > maxSlots)
+				{
+					maxSlots = slots;
+				}
+			}
+			totalIterations = maxRounds * (maxSlots + 1);
+		}
+
+		/// <summary>
+		/// Savings chained by node-to-node relations are boosted by their chain size × 1000, so
+		/// related nodes are merged first.
+		/// </summary>
+		private void AssignRelatedNodesFirst(java.util.List saveList)
+		{
+			java.util.ArrayList remaining = new java.util.ArrayList(saveList);
+			java.util.ArrayList groups = new java.util.ArrayList();
+			java.util.Iterator iterator = saveList.iterator();
+			while (iterator.hasNext())
+			{
+				ISavingsItem saving = (ISavingsItem)iterator.next();
+				if (!remaining.contains(saving) || !HasNodeEndpoints(saving))
+				{
+					continue;
+				}
+				java.util.List group = CollectRelatedSavings((INode)saving.GetFirstNode(), new java.util.ArrayList(), remaining);
+				remaining.removeAll(group);
+				if (!group.isEmpty())
+				{
+					groups.add(group);
+				}
+			}
+			groups.forEach(new ListWeightApplier(1000));
+		}
+
+		/// <summary>
+		/// The resource's duty hours as working hours, in order.
+		/// </summary>
+		private static java.util.List GetWorkingHours(IResource resource)
+		{
+			return (java.util.List)((IOptimizationElement)resource).getDutyHours().stream().map(new WorkingHoursCaster(ikvm.@internal.ClassLiteral<IWorkingHours>.Value)).collect(java.util.stream.Collectors.toList());
+		}
+
+		/// <summary>
+		/// A node with node-to-node relations, whose savings are merged first.
+		/// </summary>
+		private static bool IsEligibleNode(INode node)
+		{
+			return !node.getNode2NodeRelations().isEmpty();
+		}
+
 		public override void performSingleStep()
 		{
 			if (currentRound < maxRounds)
@@ -1081,7 +1206,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			}
 			else
 			{
-				conditionArranger.arrangeConditions(getCurrentBestEntity(), getAssessor(), (INodeUnassigner)null, (com.draravan.jopt.framework.config.IPropertyProvider)null);
+				conditionArranger.arrangeConditions(getCurrentBestEntity(), getAssessor(), (INodeUnassigner)null, (com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)null);
 			}
 		}
 

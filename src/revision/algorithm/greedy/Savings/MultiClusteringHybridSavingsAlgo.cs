@@ -657,7 +657,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			bool isLargeSet = leftOverNodes.size() >= 200;
 			// getOptimization() is dereferenced here without a null check, unlike in settleRun.
-			TwoOptImprover.mfm(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), this.reassignPointFinder, leftOverNodes, isLargeSet, false);
+			TwoOptImprover.FindBestReassignedEntity(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), this.reassignPointFinder, leftOverNodes, isLargeSet, false);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);

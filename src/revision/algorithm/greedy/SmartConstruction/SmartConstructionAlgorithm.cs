@@ -249,7 +249,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 				IOptimizationElement secondElement = savings.GetSecondNode();
 				// Pairs with a non-node end skip the connection check and go straight to merging;
 				// only node pairs must be likely connected for the active resource.
-				if (!((object)firstElement is INode) || !((object)secondElement is INode) || ConnectionMapper.AreLikelyConnected((INode)firstElement, (INode)secondElement, Optional.of(activeRes)))
+				if (!((object)firstElement is INode) || !((object)secondElement is INode) || ConnectionMapper.AreConstraintsCompatible((INode)firstElement, (INode)secondElement, Optional.of(activeRes)))
 				{
 					// This casts both ends to INode, so a saving with a non-node end would fail
 					// here.
@@ -956,7 +956,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
 		private static void ResetDeputyResource(IElementsCluster cluster)
 		{
-			cluster.getDeputyResource().Reset();
+			cluster.getDeputyResource().Clear();
 		}
 
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
@@ -1048,6 +1048,140 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 					node.resetDutyHoursTempActivation();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Plans the clusters of the single source entity, builds the construction entity with one
+		/// empty route per resource and working hours (recording each resource's first route
+		/// index), drops the pillars that can be dropped, and prepares every cluster: savings,
+		/// one route per node and the first round's duty hours.
+		/// </summary>
+		public override void prepareRun(List originalEntities)
+		{
+			if (originalEntities == null || originalEntities.isEmpty())
+			{
+				throw new IllegalArgumentException("Entities can not be empty or null.");
+			}
+			if (originalEntities.size() > 1)
+			{
+				throw new IllegalArgumentException("Only one entity can be used as soure at a time.");
+			}
+			IEntity sourceEntity = (IEntity)originalEntities.get(0);
+			if (sourceEntity.getEntityArranger() == null)
+			{
+				throw new IllegalArgumentException("Underlying EntityArranger can not be null.");
+			}
+			this.SetWorkingEntity(sourceEntity);
+			com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider propertyProvider = this.getOptimization() != null ? this.getOptimization().getPropertyProvider() : (com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)new com.draravan.jopt.framework.inputplausibility.properties.PropertyCatalog();
+			com.draravan.jopt.framework.analyze.clustering.Clustering.ClusterAnalyzer analyzer = new com.draravan.jopt.framework.analyze.clustering.Clustering.ClusterAnalyzer(propertyProvider, new com.draravan.jopt.framework.analyze.clustering.Builders.ClusterAnalyzer(propertyProvider));
+			AbstractOptimizationAlgorithm.streamDebugStatus(this.costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, "Analyizing problem set...");
+			this.SetClusters(analyzer.PlanClusters(this.getAssessor(), sourceEntity));
+			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterCountLogger(this));
+			// Elements the clustering could not place are handed to the reassignment in settleRun.
+			this.leftOverElements = new ArrayList((Collection)analyzer.GetClusterAlgorithm().GetElements());
+			this.nodes = new ArrayList((Collection)sourceEntity.getEntityArranger().getNodesSet());
+			this.resources = new ArrayList((Collection)analyzer.GetResources());
+			this.SetPillars(new ArrayList((Collection)sourceEntity.getEntityArranger().getPillars()));
+			IEntity entity = new Entity();
+			((Collection)this.resources).stream().map((Function)(object)new ElementDutyRouteMapper()).flatMap((Function)(object)new ListStreamMapper()).forEach((Consumer)(object)new EntityRouteAdder(entity));
+			this.resourceRouteOffsets = new HashMap(this.resources.size());
+			for (int i = 0; i < entity.getRouteCount(); i++)
+			{
+				ILogicEntityRoute route = entity.getRoute(i);
+				if (!this.resourceRouteOffsets.containsKey(route.getCurrentVisitingResource()))
+				{
+					this.resourceRouteOffsets.put(route.getCurrentVisitingResource(), Integer.valueOf(i));
+				}
+			}
+			AssignResourceWorkingHours(this.resources, entity);
+			this.SetConstructedEntity(entity);
+			this.nonDroppedPillars = new ArrayList();
+			List droppablePillars = (List)((Collection)this.pillars).stream().filter((Predicate)(object)new PillarNodeFilter()).collect(Collectors.toList());
+			if (!droppablePillars.isEmpty() && !((IPillarDropper)new PillarDroper()).dropPillars(entity, droppablePillars, this.getAssessor(), ErrorCodeValidationSetting.builder().build()))
+			{
+				this.nonDroppedPillars = PillarDroper.getNonDroppedPillars(entity, droppablePillars);
+			}
+			Class nodeClass = ClassLiteral<INode>.Value;
+			// The first round only joins joint visits when there are any; their savings are then
+			// boosted as well.
+			this.jointVisitsOnly = ((Collection)this.nodes).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).anyMatch((Predicate)(object)new JointDurationNodeFilter());
+			ConnectionMapper.ApplyExternalConnections(this.getAssessor().getNodeConnector(), this.clusters);
+			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterSavingsAssigner(this));
+			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterRouteCreator(this));
+			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterRoundProcessor(this));
+			// Each step walks one resource slot per cluster, and a round ends one step after the
+			// longest walk.
+			int maxSlots = 0;
+			Iterator iterator = this.clusters.iterator();
+			while (iterator.hasNext())
+			{
+				int slots = ((IElementsCluster)iterator.next()).getDeputyResource().GetResourceCount();
+				if (slots > maxSlots)
+				{
+					maxSlots = slots;
+				}
+			}
+			this.totalIterations = MaxRounds * (maxSlots + 1);
+			this.initialized = true;
+		}
+
+		/// <summary>
+		/// Clears the rounds' temporary duty hours, collects the nodes no route took (and those
+		/// the clustering left out), reassigns them and arranges the entity's conditions.
+		/// </summary>
+		public override void settleRun()
+		{
+			Class nodeClass = ClassLiteral<INode>.Value;
+			((Collection)this.getCurrentBestEntity().getAllEntityElements()).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).forEach((Consumer)(object)new DutyHoursActivationResetter());
+			HashSet leftOverNodes = new HashSet();
+			((Iterable)this.clusters).forEach((Consumer)(object)new LeftOverNodeCollector(this, leftOverNodes));
+			leftOverNodes.addAll((Collection)this.leftOverElements);
+			AbstractOptimizationAlgorithm.streamDebugStatus(this.costAssessor.getPropertyProvider(), Optional.of(logger), StatusCode.OptimizationAlgoPreparing, new StringBuilder("Total number of left over nodes: ").append(leftOverNodes.size()).toString());
+			this.ReassignLeftOverNodes(leftOverNodes, this.nonDroppedPillars);
+			if (this.getOptimization() != null)
+			{
+				this.conditionArranger.arrangeConditions(this.getCurrentBestEntity(), this.getAssessor(), this.getOptimization().getUnassignNodeManager(), this.getOptimization().getPropertyProvider());
+			}
+			else
+			{
+				this.conditionArranger.arrangeConditions(this.getCurrentBestEntity(), this.getAssessor(), (com.draravan.jopt.member.unit.unassign.INodeUnassigner)null, (com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)null);
+			}
+		}
+
+		/// <summary>
+		/// Fills the cluster's savings with every likely-connected pair of its nodes and the
+		/// pillars (each unordered pair once, both directions weighed), boosts joint-visit chains
+		/// and sorts the savings best first.
+		/// </summary>
+		private void AssignClusterSavings(IElementsCluster cluster)
+		{
+			Class nodeClass = ClassLiteral<INode>.Value;
+			List candidates = (List)((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).collect(Collectors.toList());
+			candidates.addAll((Collection)this.pillars);
+			int size = candidates.size();
+			for (int index = 0; index < size; index++)
+			{
+				IOptimizationElement element = (IOptimizationElement)candidates.get(index);
+				((Iterable)candidates.subList(index, size)).forEach((Consumer)(object)new SavingsPairEvaluator(this, element, cluster));
+			}
+			if (this.jointVisitsOnly)
+			{
+				this.WeightJointSavings(cluster.getSavings());
+			}
+			Collections.sort(cluster.getSavings());
+		}
+
+		/// <summary>
+		/// The resource's duty hours as working hours, in order.
+		/// </summary>
+		private static List GetResourceWorkingHours(IResource resource)
+		{
+			return (List)((Collection)((IOptimizationElement)resource).getDutyHours()).stream().map((Function)(object)new DutyHoursToWorkingHours(ClassLiteral<IWorkingHours>.Value)).collect(Collectors.toList());
+		}
+
+		private static bool HasNodeConstraints(INode node)
+		{
+			return !node.getConstraints().isEmpty();
 		}
 
 		public override void performSingleStep()

@@ -168,6 +168,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::javax.annotation.Nullable(new object[]{ (byte)64, "Ljavax/annotation/Nullable;" })]
 			private global::com.draravan.jopt.member.bucket.entity.IEntity clusterEntityValue;
 
+			private global::com.google.common.collect.ImmutableList.Builder orphans;
+
 			private Builder()
 			{
 				orphans = global::com.google.common.collect.ImmutableList.builder();

@@ -70,6 +70,31 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
         [MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0, 0, 0 })]
         public static com.draravan.jopt.member.bucket.entity.IEntity FindBestReassignedEntity(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, bool doLazy, bool isDirecltyUnassign)
         {
+            // Without a node set, the arranger's nodes that no route of the entity holds are
+            // reassigned.
+            generics::ArrayList leftOvers = new generics::ArrayList();
+            if (en.getEntityArranger() != null)
+            {
+                generics::Iterator iterator = ((generics::Collection)en.getEntityArranger().getNodesSet()).iterator();
+                while (iterator.hasNext())
+                {
+                    com.draravan.jopt.member.unit.node.INode node = (com.draravan.jopt.member.unit.node.INode)iterator.next();
+                    if (!en.getFirstMatchingRoute(node).isPresent())
+                    {
+                        leftOvers.add(node);
+                    }
+                }
+            }
+            return FindBestReassignedEntity(en, ca, unassigner, myReassigner, leftOvers, doLazy, isDirecltyUnassign);
+        }
+
+        /// <summary>
+        /// Same as above, for the given nodes.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0, 0, 0, 0 })]
+        public static com.draravan.jopt.member.bucket.entity.IEntity FindBestReassignedEntity(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, generics::Collection nodes, bool doLazy, bool isDirecltyUnassign)
+        {
             int lazy = doLazy ? 1 : 0;
             generics::ArrayList candidates = new generics::ArrayList();
             // The copy is taken before the first round changes en, so the original state stays
@@ -80,7 +105,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
             for (int round = 0; round < 10; round++)
             {
                 // isDirecltyUnassign is not passed on here. Every round is called with false.
-                b(en, ca, unassigner, myReassigner, lazy != 0, false);
+                b(en, ca, unassigner, myReassigner, nodes, lazy != 0, false);
                 // Each round's state is copied and then assessed, so its stored cost matches that
                 // snapshot. Later rounds keep changing en, not the copy.
                 com.draravan.jopt.member.bucket.entity.IEntity roundCopy = en.copy();
@@ -125,13 +150,37 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
             return false;
         }
 
+        /// <summary>
+        /// One reassignment round: the given nodes, lowest implausible score first, are each
+        /// reassigned into the entity by the point finder.
+        /// </summary>
+        private static void b(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, generics::Collection nodes, bool doLazy, bool directlyUnassign)
+        {
+            generics::ArrayList sortedNodes = new generics::ArrayList();
+            generics::Iterator iterator = nodes.iterator();
+            while (iterator.hasNext())
+            {
+                object element = iterator.next();
+                if (element is com.draravan.jopt.member.unit.node.INode)
+                {
+                    sortedNodes.add(element);
+                }
+            }
+            generics::Collections.sort((generics::List)sortedNodes, implausibleScoreComparator);
+            iterator = sortedNodes.iterator();
+            while (iterator.hasNext())
+            {
+                ReassignNode(myReassigner, en, ca, unassigner, doLazy, directlyUnassign, (com.draravan.jopt.member.unit.node.INode)iterator.next());
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
         private static void ReassignNode(com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder reassigner, com.draravan.jopt.member.bucket.entity.IEntity entity, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, bool doLazy, bool directlyUnassign, com.draravan.jopt.member.unit.node.INode node)
         {
             int lazy = doLazy ? 1 : 0;
             int direct = directlyUnassign ? 1 : 0;
-            reassigner.a(entity, node, costAssessor, unassigner, lazy != 0, direct != 0);
+            reassigner.Reassign(entity, node, costAssessor, unassigner, lazy != 0, direct != 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -196,6 +196,18 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
                 .collect(Collectors.toList());
         }
 
+        /// <summary>
+        /// Every optimizer runs stepsPerRun of its own steps; then the optimizers' bests are
+        /// recombined, and each optimizer continues from one of the cheapest results, the first
+        /// optimizer from the cheapest.
+        /// </summary>
+        public override void performSingleStep()
+        {
+            this.algorithms.forEach(new StepConsumer(this));
+            List recombined = new ArrayList((java.util.Collection)RecombineWorkingList());
+            algorithms.stream().map(new CastToIteratedFunction(ikvm.@internal.ClassLiteral<SmartSimulatedAnnealing>.Value)).forEach(new AssessAndInsertConsumer(recombined));
+        }
+
         public override void reset()
         {
             this.algorithms.forEach(new ResetConsumer());

@@ -193,6 +193,8 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
             [Nullable]
             private java.util.function.Function joinedCostFunction;
 
+            private global::com.google.common.collect.ImmutableList.Builder mmw;
+
             internal Builder2()
             {
                 // Both attribute bits start set (1 for name, 2 for joinedCostFunction). Each

@@ -102,6 +102,32 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 			return this.GetDistinctItems().stream().map(new CostContributions.PropertyProviderMapper(ph));
 		}
 
+		/// <summary>
+		/// True when the bucket's steps include at least one of the missing weight items.
+		/// </summary>
+		private static bool IsCoveringBucket(ImmutableList missingCostBuckets, CostBucket bucket)
+		{
+			return !java.util.Collections.disjoint(bucket.Steps(), missingCostBuckets);
+		}
+
+		/// <summary>
+		/// The number of missing weight items the bucket leaves uncovered, so buckets covering
+		/// more sort first and a bucket covering all of them gives 0.
+		/// </summary>
+		private static long CoverageOf(ImmutableList missingCostBuckets, CostBucket bucket)
+		{
+			long uncovered = 0L;
+			java.util.Iterator iterator = missingCostBuckets.iterator();
+			while (iterator.hasNext())
+			{
+				if (!bucket.Steps().contains(iterator.next()))
+				{
+					uncovered++;
+				}
+			}
+			return uncovered;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
 		private static CurrentCostContribution CreateContribution(double sumOfWeights, double sumOfImpacts, BucketWithDesiredContribution wi, java.lang.Double impact)

@@ -75,6 +75,8 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing {
         }
 
         public sealed partial class ObjectiveBuilder : java.lang.Object {
+            private com.google.common.collect.ImmutableList.Builder mnw;
+
             private ObjectiveBuilder() {
                 // Elements accumulate across repeated AddAll calls in insertion order; an empty
                 // builder yields an Objective with an empty contribution list.

@@ -1,7 +1,7 @@
 namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 {
 	/// <summary>
-	/// The progress events come from the optimization's `kmr` field, so the optimization must
+	/// The progress events come from the optimization's `progress` subject, so the optimization must
 	/// already have its events available when this is constructed.
 	/// </summary>
 	public sealed class EntityCostTracker : OperatorPerformanceTracker
@@ -19,7 +19,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca,
 			com.draravan.jopt.framework.body.IOptimization opti,
 			OperatorProbabilityTunerPropertyItem props)
-			: base(ca, opti, opti.getOptimizationEvents().kmr, props)
+			: base(ca, opti, opti.getOptimizationEvents().progress, props)
 		{
 		}
 

@@ -45,6 +45,14 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 
 		private static global::java.util.function.ToDoubleFunction averageScoreFunction;
 
+		/// <summary>
+		/// Empty hook a subclass's static constructor calls, so this class's statics are set up
+		/// first.
+		/// </summary>
+		public static void ResetStatics()
+		{
+		}
+
 		static OperatorPerformanceTracker()
 		{
 			logger = global::org.apache.logging.log4j.LogManager.getLogger(global::ikvm.@internal.ClassLiteral<OperatorPerformanceTracker>.Value);

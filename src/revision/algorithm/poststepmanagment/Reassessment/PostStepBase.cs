@@ -136,13 +136,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
                 isFirstRun = false;
             }
             ProcessContributionsAlt(optAlgo, contributions);
-            ((Iterable)optAlgo.getEntityWorkingList()).forEach((Consumer)new ReassessConsumer(this));
+            ((global::java.lang.Iterable)optAlgo.getEntityWorkingList()).forEach((Consumer)new ReassessConsumer(this));
             ReassessBestEntity(optAlgo);
         }
 
         private void Reassess(IEntity entity)
         {
-            ((Iterable)entity.getRoutes()).forEach((Consumer)new RouteUnassessedConsumer());
+            ((global::java.lang.Iterable)entity.getRoutes()).forEach((Consumer)new RouteUnassessedConsumer());
             entity.setIsUnassessed(true);
             getAssessor().assess(entity, false);
         }

@@ -175,6 +175,31 @@ namespace com.draravan.jopt.revision.@operator.a.d
 		}
 
 		/// <summary>
+		/// Swaps the stops of a random non-empty route with those of another route; with fewer
+		/// than two routes, or no second route found, the entity is returned unchanged.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private com.draravan.jopt.member.bucket.entity.IEntity ApplyRouteSwap(com.draravan.jopt.member.bucket.entity.IEntity e)
+		{
+			if (e.getRouteCount() < 2)
+			{
+				return e;
+			}
+			int srcIndex = com.draravan.jopt.revision.@operator.e.RouteFinder.RandomNonEmptyRouteIndex(e, 5);
+			if (srcIndex < 0)
+			{
+				return e;
+			}
+			java.util.function.Predicate otherRoute = (java.util.function.Predicate)com.draravan.jopt.revision.@operator.e.RouteFinder.OtherRouteFilterMapper.apply(e.getRoute(srcIndex));
+			int targetIndex = com.draravan.jopt.revision.@operator.e.RouteFinder.RandomFilteredRouteIndex(e, java.util.Optional.of(otherRoute), 5);
+			if (targetIndex < 0)
+			{
+				return e;
+			}
+			return SwapRouteContents(new com.draravan.jopt.revision.@operator.helper.condition.ConditionWatchdog(), this.getAssessor(), e, srcIndex, targetIndex);
+		}
+
+		/// <summary>
 		/// Returns the index of the route that holds this element for the detail's visitor, or -1
 		/// when no route holds it.
 		/// </summary>

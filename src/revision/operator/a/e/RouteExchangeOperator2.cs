@@ -19,6 +19,19 @@ namespace com.draravan.jopt.revision.@operator.a.e
             overlappingRoutesFunction = new OverlappingRoutesFunction();
         }
 
+        /// <summary>
+
+        /// Empty hook a user calls before constructing the operator, so its statics are set up first.
+
+        /// </summary>
+
+        public static void EmptyStaticHook()
+
+        {
+
+        }
+
+
         public RouteExchangeOperator2(IEntityCostAssessor ca) : base(ca)
         {
             this.maxAssignableProbabilityScore = 10000;
@@ -174,7 +187,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
                 return curEntity;
             }
             List routeLst = (List)routeLstOptional.get();
-            ReversalRecord changedEntityWrapper;
+            com.draravan.jopt.revision.@operator.e.ReversalRecord changedEntityWrapper;
             IEntity entity;
             (entity = (changedEntityWrapper = indexAdmin.ExchangeRouteSegments(this.getAssessor(), curEntity, routeLst)).GetReversedEntity()).setIsUnassessed(true);
             this.getAssessor().assess(entity, false);

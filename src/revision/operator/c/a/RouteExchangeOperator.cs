@@ -435,6 +435,13 @@ namespace com.draravan.jopt.revision.@operator.c.a {
             // element left in the set, and once the set is empty no further route is selected.
             return !elements.isEmpty() && elements.removeAll(route.getRouteOptimizableElements());
         }
+        /// <summary>
+        /// True when the route holds at least one of the given elements.
+        /// </summary>
+        private static bool IsRouteInList(global::java.util.List elements, global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
+        {
+            return !global::java.util.Collections.disjoint((global::java.util.Collection)route.getRouteOptimizableElements(), (global::java.util.Collection)elements);
+        }
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.ModifiersAttribute((global::IKVM.Attributes.Modifiers)4106)]
         private static bool IsPopulated(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)

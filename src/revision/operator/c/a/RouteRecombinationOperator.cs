@@ -65,6 +65,153 @@ namespace com.draravan.jopt.revision.@operator.c.a
 
 		private const int MinSegmentLength = 10, MaxSegmentLength = 20;
 
+		/// <summary>
+		/// Cuts a segment of MinSegmentLength to MaxSegmentLength stops, starting at the same
+		/// random position of the stop sequence (routes in order), out of partial copies of the
+		/// first two entities and swaps the segments: each copy first loses the incoming stops
+		/// from wherever it held them, then every cut route gets its own segment replaced by the
+		/// other side's. Stops the condition watchdog rejects on a route that were hard nodes go
+		/// back to the route they came from as well. Returns the two copies, or the entities
+		/// given when there is nothing to swap.
+		/// </summary>
+		private List Recombine(List orginalEntities)
+		{
+			IEntity first = (IEntity)orginalEntities.get(0);
+			IEntity second = (IEntity)orginalEntities.get(1);
+			if (first == second)
+			{
+				return orginalEntities;
+			}
+			int routeCount = java.lang.Math.min(first.getRouteCount(), second.getRouteCount());
+			List chosenRoutes = (List)java.util.stream.IntStream.range(0, routeCount).boxed().collect(Collectors.toList());
+			int count = java.lang.Math.min(CountElements(first, chosenRoutes), CountElements(second, chosenRoutes));
+			if (count == 0)
+			{
+				return orginalEntities;
+			}
+			int crossoverPoint = this.nextInt(count).intValue();
+			int segmentLength = MinSegmentLength + this.nextInt(MaxSegmentLength - MinSegmentLength + 1).intValue();
+			if (segmentLength > count - crossoverPoint)
+			{
+				segmentLength = count - crossoverPoint;
+			}
+			PartialRecombination firstPart = CreatePartialRecombination(first, conditionWatchdog, this.getAssessor(), chosenRoutes, crossoverPoint, segmentLength);
+			PartialRecombination secondPart = CreatePartialRecombination(second, conditionWatchdog, this.getAssessor(), chosenRoutes, crossoverPoint, segmentLength);
+			if (firstPart == null || secondPart == null)
+			{
+				return orginalEntities;
+			}
+			IEntity firstClone = PartialRecombination.GetPartialEntity(firstPart);
+			IEntity secondClone = PartialRecombination.GetPartialEntity(secondPart);
+			List firstLists = PartialRecombination.GetTempElementsLists(firstPart);
+			List secondLists = PartialRecombination.GetTempElementsLists(secondPart);
+			List firstRoutes = PartialRecombination.GetAffectedRoutes(firstPart);
+			List secondRoutes = PartialRecombination.GetAffectedRoutes(secondPart);
+			int firstSize = firstLists.size();
+			int secondSize = secondLists.size();
+			int commonSize = firstSize <= secondSize ? firstSize : secondSize;
+			// Stops cut on both sides are kept only in the second side's lists, so no stop is
+			// moved twice.
+			Iterator firstIterator = firstLists.iterator();
+			while (firstIterator.hasNext())
+			{
+				List firstList = (List)firstIterator.next();
+				Iterator secondIterator = secondLists.iterator();
+				while (secondIterator.hasNext())
+				{
+					List secondList = (List)secondIterator.next();
+					firstList.removeAll(secondList);
+					secondList.removeAll(firstList);
+				}
+			}
+			List firstElements = (List)((Collection)firstLists).stream().flatMap(new ListToStreamFunction()).collect(Collectors.toList());
+			List secondElements = (List)((Collection)secondLists).stream().flatMap(new ListToStreamFunction()).collect(Collectors.toList());
+			// Routes of each copy that already hold stops coming from the other side are copied
+			// too, so those stops can be taken off them.
+			List firstCandidates = FindRoutesWithElements(firstClone.getRoutes(), secondElements);
+			List secondCandidates = FindRoutesWithElements(secondClone.getRoutes(), firstElements);
+			List firstExchanged = new ArrayList();
+			List secondExchanged = new ArrayList();
+			if (!firstCandidates.isEmpty() || !secondCandidates.isEmpty())
+			{
+				bool firstRemoved = firstCandidates.removeAll(firstRoutes);
+				bool secondRemoved = secondCandidates.removeAll(secondRoutes);
+				firstExchanged = firstClone.exchangeExistingRoutesWithClones(firstCandidates);
+				secondExchanged = secondClone.exchangeExistingRoutesWithClones(secondCandidates);
+				if (firstRemoved)
+				{
+					firstExchanged.addAll(firstRoutes);
+				}
+				if (secondRemoved)
+				{
+					secondExchanged.addAll(secondRoutes);
+				}
+			}
+			this.RemoveTempElements(secondLists, firstPart, firstExchanged);
+			this.RemoveTempElements(firstLists, secondPart, secondExchanged);
+			for (int index = 0; index < commonSize; index++)
+			{
+				ArrayList firstCopy = new ArrayList((List)firstLists.get(index));
+				((List)firstLists.get(index)).addAll((List)secondLists.get(index));
+				((List)secondLists.get(index)).addAll(firstCopy);
+			}
+			// Lists without a partner on the other side go to that side's last list.
+			if (firstSize > secondSize)
+			{
+				for (int index = 0; index < firstSize - secondSize; index++)
+				{
+					((List)secondLists.get(secondSize - 1)).addAll((List)firstLists.get(firstSize - index - 1));
+				}
+			}
+			else if (firstSize < secondSize)
+			{
+				for (int index = 0; index < secondSize - firstSize; index++)
+				{
+					((List)firstLists.get(firstSize - 1)).addAll((List)secondLists.get(secondSize - index - 1));
+				}
+			}
+			this.PlaceSegments(firstRoutes, firstLists, firstPart);
+			this.PlaceSegments(secondRoutes, secondLists, secondPart);
+			ArrayList result = new ArrayList();
+			result.add(firstClone);
+			result.add(secondClone);
+			return result;
+		}
+
+		private static int CountElements(IEntity entity, List routeIndices)
+		{
+			return ((Collection)routeIndices).stream().map(new RouteLookupFunction(entity)).mapToInt(new RouteElementCounter()).sum();
+		}
+
+		/// <summary>
+		/// Each cut route loses its old segment and gets the combined list; stops the watchdog
+		/// rejects that were hard nodes are also put back on the route they came from.
+		/// </summary>
+		private void PlaceSegments(List routes, List lists, PartialRecombination part)
+		{
+			int listIndex = 0;
+			Iterator routeIterator = routes.iterator();
+			while (routeIterator.hasNext())
+			{
+				ILogicEntityRoute route = (ILogicEntityRoute)routeIterator.next();
+				route.removeAllFromOptimizableElements((List)lists.get(listIndex));
+				List rejected = conditionWatchdog.auditRoute2Route(this.getAssessor(), (ILogicEntityRoute)null, route, (List)lists.get(listIndex));
+				Iterator rejectedIterator = rejected.iterator();
+				while (rejectedIterator.hasNext())
+				{
+					IOptimizationElement element = (IOptimizationElement)rejectedIterator.next();
+					ILogicEntityRoute ownerRoute = (ILogicEntityRoute)PartialRecombination.GetHardNodesMap(part).get(element);
+					if (ownerRoute != null)
+					{
+						ownerRoute.addOptimizableElement(element);
+						ownerRoute.setIsUnassessed(true);
+					}
+				}
+				route.addAllToOptimizableElements((List)lists.get(listIndex));
+				listIndex++;
+			}
+		}
+
 		public RouteRecombinationOperator(IEntityCostAssessor ca) : base(ca)
 		{
 			conditionWatchdog = new ConditionWatchdog();

@@ -679,6 +679,62 @@ namespace com.draravan.jopt.revision.@operator.c.b
 		}
 
 		/// <summary>
+		/// Evens out route sizes: among up to SearchLimit random unfinalized routes, up to
+		/// CandidateLimit random stops move from the largest to the smallest route while that
+		/// route stays smaller, each stop accepted by the condition watchdog (and the hours
+		/// overlap when required). The entity is returned unchanged when nothing moved.
+		/// </summary>
+		private com.draravan.jopt.member.bucket.entity.IEntity ProcessEntity(com.draravan.jopt.member.bucket.entity.IEntity curEntity)
+		{
+			java.util.List indices = com.draravan.jopt.revision.@operator.e.RouteFinder.RandomDistinctRoutes(curEntity, java.util.Optional.of(com.draravan.jopt.revision.@operator.e.RouteFinder.UnfinalizedRouteFilter), java.lang.Math.min(SearchLimit, curEntity.getRouteCount()), SearchLimit * AttemptLimit);
+			if (indices.size() < 2)
+			{
+				return curEntity;
+			}
+			java.util.List routes = (java.util.List)((java.util.Collection)indices).stream().map((java.util.function.Function)new RouteByIndexMapper(curEntity)).collect(java.util.stream.Collectors.toList());
+			java.util.Comparator bySize = java.util.Comparator.comparingInt(new RouteSizeSelector());
+			com.draravan.jopt.member.bucket.route.ILogicEntityRoute largest = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)((java.util.Collection)routes).stream().max(bySize).get();
+			com.draravan.jopt.member.bucket.route.ILogicEntityRoute smallest = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)((java.util.Collection)routes).stream().min(bySize).get();
+			if (largest.getRouteOptimizableElementCount() - smallest.getRouteOptimizableElementCount() < 2)
+			{
+				return curEntity;
+			}
+			int largestIndex = curEntity.getRoutes().indexOf(largest);
+			int smallestIndex = curEntity.getRoutes().indexOf(smallest);
+			java.util.ArrayList copyRoutes = new java.util.ArrayList(2);
+			copyRoutes.add(largest);
+			copyRoutes.add(smallest);
+			com.draravan.jopt.member.bucket.entity.IEntity entity = curEntity.partialCopy(copyRoutes);
+			com.draravan.jopt.member.bucket.route.ILogicEntityRoute source = entity.getRoute(largestIndex);
+			com.draravan.jopt.member.bucket.route.ILogicEntityRoute target = entity.getRoute(smallestIndex);
+			com.draravan.jopt.member.unit.hours.TimeWindow targetWindow = target.getRouteDutyHours().getTimeWindow();
+			bool moved = false;
+			for (int i = 0; i < CandidateLimit && source.getRouteOptimizableElementCount() - target.getRouteOptimizableElementCount() >= 2; i++)
+			{
+				com.draravan.jopt.member.unit.IOptimizationElement element = source.getRouteOptimizableElement(this.nextInt(source.getRouteOptimizableElementCount()).intValue());
+				if (this.requireHoursOverlap && !com.draravan.jopt.member.unit.hours.TimeWindow.hasOverlap(com.draravan.jopt.util.RouteCopy.RouteCopier.MergeTimeWindows(element.getDutyHours()), targetWindow))
+				{
+					continue;
+				}
+				if (!this.conditionWatchdog.auditRoute2Route(this.getAssessor(), source, target, element))
+				{
+					continue;
+				}
+				source.removeOptimizableElement(element);
+				target.addOptimizableElement(element, this.nextInt(target.getRouteOptimizableElementCount() + 1).intValue());
+				moved = true;
+			}
+			if (!moved)
+			{
+				return curEntity;
+			}
+			source.setIsUnassessed(true);
+			target.setIsUnassessed(true);
+			entity.setIsUnassessed(true);
+			return entity;
+		}
+
+		/// <summary>
 		/// Gives a route's size as its number of optimizable elements.
 		/// </summary>
 		private sealed class RouteSizeSelector : java.util.function.ToIntFunction

@@ -72,6 +72,55 @@ namespace com.draravan.jopt.revision.@operator.c.b
       return -1;
     }
 
+    /// <summary>
+    /// Moves stops of a random route holding at least two stops to another random route: the
+    /// route's joint-visit nodes together, or, without any, one random stop. Each stop must pass
+    /// the condition watchdog (and the hours overlap when required); the entity is returned
+    /// unchanged when nothing moved.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private IEntity a(IEntity curEntity)
+    {
+      if (curEntity.getRouteCount() < 2)
+        return curEntity;
+      int sourceIndex = RandomRouteOperator.FindRouteWithMultipleElements(curEntity, 2, 10);
+      if (sourceIndex < 0 || curEntity.getRoute(sourceIndex).isFinalized())
+        return curEntity;
+      int targetIndex = ThreadLocalRandom.current().nextInt(curEntity.getRouteCount());
+      if (targetIndex == sourceIndex || curEntity.getRoute(targetIndex).isFinalized())
+        return curEntity;
+      ArrayList copyRoutes = new ArrayList(2);
+      copyRoutes.add(curEntity.getRoute(sourceIndex));
+      copyRoutes.add(curEntity.getRoute(targetIndex));
+      IEntity entity = curEntity.partialCopy(copyRoutes);
+      com.draravan.jopt.member.bucket.route.ILogicEntityRoute source = entity.getRoute(sourceIndex);
+      com.draravan.jopt.member.bucket.route.ILogicEntityRoute target = entity.getRoute(targetIndex);
+      Class nodeType = ikvm.@internal.ClassLiteral<INode>.Value;
+      List candidates = (List) ((Collection) source.getRouteOptimizableElements()).stream().filter((Predicate) new RandomRouteOperator.OptimizationElementFilter(nodeType)).map((Function) new RandomRouteOperator.NodeCaster(nodeType)).filter((Predicate) new RandomRouteOperator.JointVisitPredicate()).collect(Collectors.toList());
+      if (candidates.isEmpty())
+        candidates = Collections.singletonList((object) source.getRouteOptimizableElement(this.nextInt(source.getRouteOptimizableElementCount()).intValue()));
+      com.draravan.jopt.member.unit.hours.TimeWindow routeWindow = target.getRouteDutyHours().getTimeWindow();
+      bool moved = false;
+      Iterator iterator = candidates.iterator();
+      while (iterator.hasNext())
+      {
+        IOptimizationElement element = (IOptimizationElement) iterator.next();
+        if (this.requireHoursOverlap && !com.draravan.jopt.member.unit.hours.TimeWindow.hasOverlap(com.draravan.jopt.util.RouteCopy.RouteCopier.MergeTimeWindows(element.getDutyHours()), routeWindow))
+          continue;
+        if (!this.conditionWatchdog.auditRoute2Route(this.getAssessor(), source, target, element))
+          continue;
+        source.removeOptimizableElement(element);
+        target.addOptimizableElement(element, this.nextInt(target.getRouteOptimizableElementCount() + 1).intValue());
+        moved = true;
+      }
+      if (!moved)
+        return curEntity;
+      source.setIsUnassessed(true);
+      target.setIsUnassessed(true);
+      entity.setIsUnassessed(true);
+      return entity;
+    }
+
     public override int getMaxAssignableProbabilityScore()
     {
       return this.maxAssignableProbabilityScore;

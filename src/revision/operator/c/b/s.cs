@@ -47,7 +47,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 				global::java.util.Collections.shuffle(logicEntityRoute.getRouteOptimizableElements(), new global::java.util.Random(seed));
 				// The costs stored for this route are now stale. The flag makes the next
 				// assessment compute them again.
-				logicEntityRoute.setIsUnassessed(unassessed: true);
+				logicEntityRoute.setIsUnassessed(true);
 				num2++;
 			}
 		}
@@ -167,8 +167,8 @@ namespace com.draravan.jopt.revision.@operator.d
 		{
 			// Marked unassessed first, so assess recomputes the cost instead of keeping the stored
 			// value. evalReversedEntities is false in both re-assessments.
-			d.setIsUnassessed(unassessed: true);
-			getAssessor().assess(d, evalReversedEntities: false);
+			d.setIsUnassessed(true);
+			getAssessor().assess(d, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -184,8 +184,8 @@ namespace com.draravan.jopt.revision.@operator.d
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ReassessLogical(com.draravan.jopt.member.bucket.entity.IEntity d)
 		{
-			d.setIsUnassessed(unassessed: true);
-			getAssessor().assess(d, evalReversedEntities: false);
+			d.setIsUnassessed(true);
+			getAssessor().assess(d, false);
 		}
 
 		[Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;")]
@@ -423,7 +423,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void AssessEntity(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
-			assessor.assess(entity, evalReversedEntities: false);
+			assessor.assess(entity, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -449,6 +449,55 @@ namespace com.draravan.jopt.revision.@operator.e
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private ReversalRecord()
 		{
+		}
+
+		/// <summary>
+		/// Applies one operator picked by the selector to the entities it needs and assesses the
+		/// entities it created. The entities are copies of the only given entity, or, with several
+		/// given, drawn from the supplier. When the operator created nothing new and reselecting is
+		/// on, another operator is picked, at most maxReselects more times. Returns the operator's
+		/// result, or the entities it was given when it returned none.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static global::java.util.List a(global::java.util.List entities, global::java.util.function.Supplier supplier, com.draravan.jopt.revision.algorithm.heuristic.helper.operatorselection.IOperatorSelector selector, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, bool reselect, int maxReselects)
+		{
+			global::java.util.List input = entities;
+			global::java.util.List result = entities;
+			global::java.util.List created = new global::java.util.ArrayList();
+			for (int attempt = 0; attempt <= maxReselects; attempt++)
+			{
+				IOperator op = selector.select();
+				if (op == null)
+				{
+					break;
+				}
+				int numRequired = op.getNumRequiredEntites();
+				global::java.util.function.IntFunction picker = entities.size() == 1 ? (global::java.util.function.IntFunction)new ListElementFunction(entities) : new SupplierElementFunction(supplier);
+				input = (global::java.util.List)global::java.util.stream.IntStream.range(0, numRequired).mapToObj(picker).collect(ToSizedList(numRequired));
+				result = op.request(input);
+				if (result == null || result.isEmpty())
+				{
+					result = input;
+				}
+				// New entities, and given entities the operator changed in place (flagged
+				// unassessed), need assessing.
+				created = new global::java.util.ArrayList();
+				global::java.util.Iterator iterator = result.iterator();
+				while (iterator.hasNext())
+				{
+					com.draravan.jopt.member.bucket.entity.IEntity entity = (com.draravan.jopt.member.bucket.entity.IEntity)iterator.next();
+					if (!new ListContainsPredicate(input).test(entity) || entity.isUnassessed())
+					{
+						created.add(entity);
+					}
+				}
+				if (!created.isEmpty() || !reselect)
+				{
+					break;
+				}
+			}
+			((global::java.util.Collection)created).stream().forEach(new AssessEntityConsumer(assessor));
+			return result;
 		}
 
 		private sealed class ListElementFunction : global::java.util.function.IntFunction

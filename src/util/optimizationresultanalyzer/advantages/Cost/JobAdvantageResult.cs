@@ -371,6 +371,9 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost {
             [javax.annotation.NullableAttribute(new object[] {(byte) 64, "Ljavax/annotation/Nullable;"})]
             private global::java.util.Map restrictionIdSingleAdvantagesMap;
             
+            // Collects the invoked restriction IDs in the order they are added.
+            private global::com.google.common.collect.ImmutableList.Builder n;
+            
             /// <summary>
             /// The byte argument only separates this constructor from the private one; its value is
             /// ignored.

@@ -64,8 +64,8 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost
 				return Optional.empty();
 			}
 			// The first item seeds the running totals, so the loop starts at index 1.
-			JobAdvantageResult curOverallRoutesResult = JobAdvantageResult.NewBuilder().BaseCost(((RoutesSingleAdvantageResult)items.get(0)).CostBase()).CompareCost(((RoutesSingleAdvantageResult)items.get(0)).CostCompare())
-				.Rank(5)
+			JobAdvantageResult curOverallRoutesResult = JobAdvantageResult.NewBuilder().WithBaseCost(((RoutesSingleAdvantageResult)items.get(0)).CostBase()).WithCompareCost(((RoutesSingleAdvantageResult)items.get(0)).CostCompare())
+				.WithUnitIdent(5)
 				.Build();
 			for (int index = 1; index < items.size(); index++)
 			{
@@ -82,8 +82,8 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost
 			{
 				throw new IllegalStateException("Only containers of same type can be joined as at least one of the is null.");
 			}
-			return JobAdvantageResult.NewBuilder().BaseCost(curOverallRoutesResult.BaseCost() + two.CostBase()).CompareCost(curOverallRoutesResult.CompareCost() + two.CostCompare())
-				.Rank(5)
+			return JobAdvantageResult.NewBuilder().WithBaseCost(curOverallRoutesResult.BaseCost() + two.CostBase()).WithCompareCost(curOverallRoutesResult.CompareCost() + two.CostCompare())
+				.WithUnitIdent(5)
 				.Build();
 		}
 

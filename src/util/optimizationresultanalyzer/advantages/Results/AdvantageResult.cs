@@ -12,7 +12,7 @@ using java.util.function;
 
 namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Results
 {
-	public abstract partial class AdvantageResult : System.Object
+	public abstract partial class AdvantageResult : java.lang.Object
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
@@ -34,6 +34,8 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Results
 		{
 			return KpiBase() - KpiCompare();
 		}
+
+		public abstract string Name();
 
 		public abstract double KpiBase();
 
@@ -58,7 +60,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Results
 			RouteSingleAdvantageResult first = (RouteSingleAdvantageResult)items.@get(0);
 			// The first item seeds the sum; its name and unit type are carried over to the joined
 			// result.
-			RoutesSingleAdvantageResult joined = RoutesSingleAdvantageResult.CreateBuilder().Name(first.Name()).KpiBase(first.BaseKpi()).KpiCompare(first.CompareKpi()).CostBase(first.BaseCost()).CostCompare(first.CompareCost()).UnitType(first.KpiUnitType()).Build();
+			RoutesSingleAdvantageResult joined = RoutesSingleAdvantageResult.CreateBuilder().WithName(first.Name()).WithBaseKpiValue(first.BaseKpi()).WithCompareKpiValue(first.CompareKpi()).WithBaseCost(first.BaseCost()).WithCompareCost(first.CompareCost()).WithUnitIdent(first.KpiUnitType()).Build();
 			for (int index = 1; index < items.size(); index++)
 			{
 				// Every further item must have the same name as the first, or Join throws; the
@@ -87,7 +89,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Results
 			}
 			// The unit type of the running sum is kept and the second item's unit type is not
 			// checked.
-			return RoutesSingleAdvantageResult.CreateBuilder().Name(curOverallRoutesResult.Name()).KpiBase(curOverallRoutesResult.KpiBase() + two.BaseKpi()).KpiCompare(curOverallRoutesResult.KpiCompare() + two.CompareKpi()).CostBase(curOverallRoutesResult.CostBase() + two.BaseCost()).CostCompare(curOverallRoutesResult.CostCompare() + two.CompareCost()).UnitType(curOverallRoutesResult.UnitType()).Build();
+			return RoutesSingleAdvantageResult.CreateBuilder().WithName(curOverallRoutesResult.Name()).WithBaseKpiValue(curOverallRoutesResult.KpiBase() + two.BaseKpi()).WithCompareKpiValue(curOverallRoutesResult.KpiCompare() + two.CompareKpi()).WithBaseCost(curOverallRoutesResult.CostBase() + two.BaseCost()).WithCompareCost(curOverallRoutesResult.CostCompare() + two.CompareCost()).WithUnitIdent(curOverallRoutesResult.UnitType()).Build();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -101,8 +101,8 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.Assignment
 			// index, and each slot is mapped back to its resource, so a resource appears once per
 			// entry. Example: A with two entries and B with one give slots A0, A1, B0, ordered A0,
 			// B0, A1, which maps to A, B, A. Collections.sort is stable, so resources that tie
-			// under ResourceComparers.lun keep this interleaved order.
-			Collections.sort(ress = (List)((List)ress.stream().map(new ResourceSlotMapper(this)).flatMap(new ListStreamMapper()).sorted(DeputyCluster.slotComparer).collect(Collectors.toList())).stream().map(new SlotResourceMapper()).collect(Collectors.toList()), ResourceComparers.lun);
+			// under resourceCostOrder keep this interleaved order.
+			Collections.sort(ress = (List)((List)ress.stream().map(new ResourceSlotMapper(this)).flatMap(new ListStreamMapper()).sorted(DeputyCluster.slotComparer).collect(Collectors.toList())).stream().map(new SlotResourceMapper()).collect(Collectors.toList()), DeputyCluster.resourceCostOrder);
 			this.sortedResources = ress;
 			ArrayList hours = new ArrayList();
 			WorkingHours.ResetStatics();
@@ -112,7 +112,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.Assignment
 			// The deputy is named "Deputy" plus the suffix and takes the two values of the local
 			// resource cluster COG. Its duration is zero seconds and its capacity quantity is
 			// zero.
-			this.deputyResource = new CapacityResource(new StringBuilder("Deputy").append(this.idPostFix).toString(), cluster.getLocalResourceClusterCOG().c(), cluster.getLocalResourceClusterCOG().d(), Duration.ofSeconds(0L), Quantities.getQuantity(Integer.valueOf(0), MetricPrefix.KILO(Units.wcz)), hours);
+			this.deputyResource = new CapacityResource(new StringBuilder("Deputy").append(this.idPostFix).toString(), cluster.getLocalResourceClusterCOG().GetLatitude(), cluster.getLocalResourceClusterCOG().GetLongitude(), Duration.ofSeconds(0L), Quantities.getQuantity(Integer.valueOf(0), MetricPrefix.KILO(Units.wcz)), hours);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -258,9 +258,24 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.Assignment
 			return this.collectedNodes.entrySet().stream().filter(new EntryMemberMatcher(n)).findFirst().map(new EntryKeySelector());
 		}
 
+		/// <summary>
+		/// Orders the deputy's resources by their per-hour cost, cheapest first; resources of equal
+		/// cost tie and keep the slot order.
+		/// </summary>
+		private static Comparator resourceCostOrder;
+
 		static DeputyCluster()
 		{
 			DeputyCluster.slotComparer = new DutySlotComparer();
+			DeputyCluster.resourceCostOrder = Comparator.comparingDouble(new PerHourCostExtractor());
+		}
+
+		private sealed class PerHourCostExtractor : ToDoubleFunction
+		{
+			public double applyAsDouble(object resource)
+			{
+				return ((IBasicResource)resource).getPerHourCost();
+			}
 		}
 
 		/// <summary>
@@ -331,7 +346,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.Assignment
 			(Modifiers)0,
 			(Modifiers)0
 		})]
-		public bool TryCollect(IEntityCostAssessor ca, ClusterMember n, double maxDurationUtilizationPercent, double maxDistanceUtilizationPercent, bool ignoreMaxDistanceMaxDurationLimit, double acceptableOverloadPercent)
+		public bool TryAssignNode(IEntityCostAssessor ca, ClusterMember n, double maxDurationUtilizationPercent, double maxDistanceUtilizationPercent, bool ignoreMaxDistanceMaxDurationLimit, double acceptableOverloadPercent)
 		{
 			List list;
 			// The overload allowance, not maxDurationUtilizationPercent, is what selects the
@@ -369,7 +384,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.Assignment
 			return flag;
 		}
 
-		public IElementsCluster GetElementsCluster()
+		public IElementsCluster GetCluster()
 		{
 			return this.elementsCluster;
 		}
@@ -384,7 +399,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.Assignment
 		{
 			(Modifiers)0
 		})]
-		public double GetCandidateScore(ClusterMember n)
+		public double CalculateCost(ClusterMember n)
 		{
 			Optional optional;
 			if (!(optional = this.FindResourceCluster(n)).isPresent())
@@ -479,7 +494,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.Assignment
 		})]
 		private List SortResources(List ress)
 		{
-			Collections.sort(ress = (List)((List)ress.stream().map(new ResourceSlotExpander(this)).flatMap(new SlotListStreamer()).sorted(DeputyCluster.slotComparer).collect(Collectors.toList())).stream().map(new SlotResourceSelector()).collect(Collectors.toList()), ResourceComparers.lun);
+			Collections.sort(ress = (List)((List)ress.stream().map(new ResourceSlotExpander(this)).flatMap(new SlotListStreamer()).sorted(DeputyCluster.slotComparer).collect(Collectors.toList())).stream().map(new SlotResourceSelector()).collect(Collectors.toList()), DeputyCluster.resourceCostOrder);
 			this.sortedResources = ress;
 			return this.sortedResources;
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using com.draravan.jopt.assessment.costassessor;
-using com.draravan.jopt.assessment.util.datatype;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.bucket.shared;

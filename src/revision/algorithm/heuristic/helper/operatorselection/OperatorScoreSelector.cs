@@ -46,18 +46,18 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.helper.operatorselectio
 			int num = 0;
 			if (totalOperatorScore > 0)
 			{
-				// The draw covers 0 through the total inclusive, so it has total+1 possible
-				// values. The first operator also wins a draw of 0. For example, with scores 10,
-				// 5, 1 (total 16), a draw of 0 to 10 picks the first operator (11 of 17 values),
-				// 11 to 15 picks the second, and 16 picks the third.
-				num = ThreadLocalRandom.current().nextInt(totalOperatorScore + 1);
+				// The draw covers 0 up to the total, exclusive, so each operator wins as many of
+				// the total values as its score. For example, with scores 10, 5, 1 (total 16), a
+				// draw of 0 to 9 picks the first operator, 10 to 14 the second, and 15 the third;
+				// an operator with score 0 is never picked.
+				num = ThreadLocalRandom.current().nextInt(totalOperatorScore);
 			}
 			int num2 = 0;
 			for (Iterator iterator = selectionList.iterator(); iterator.hasNext();)
 			{
 				IOperator item = (IOperator)iterator.next();
 				num2 += item.getProbabilityScore();
-				if (num <= num2)
+				if (num < num2)
 				{
 					return item;
 				}

@@ -5,12 +5,14 @@ using com.draravan.jopt.member.unit.hours;
 
 namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.Entries
 {
-    public abstract partial class RouteAdvantage
+    public abstract partial class RouteAdvantage : java.lang.Object
     {
         /// <summary>
         /// Set once in the static constructor and exposed through DiffOrder.
         /// </summary>
         internal static java.util.Comparator DiffComparer;
+
+        public abstract string Name();
 
         public abstract double BaseKpi();
 

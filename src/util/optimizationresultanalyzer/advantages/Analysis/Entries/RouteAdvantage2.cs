@@ -79,12 +79,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 					{
 						// The builder receives, in this order: header, base value, compare value,
 						// base route, compare route, base cost, compare cost and display width.
-						result = RouteSingleAdvantageResult.NewBuilder().b(item.Header()).b(((Double)baseValue.get()).doubleValue()).h(((Double)compareValue.get()).doubleValue()).a(baseRoute)
-							.d(compareRoute)
-							.a(baseCost)
-							.g(compareCost)
-							.b(item.DisplayWidth())
-							.a();
+						result = RouteSingleAdvantageResult.NewBuilder().WithName(item.Header()).WithBaseKpiValue(((Double)baseValue.get()).doubleValue()).WithCompareKpiValue(((Double)compareValue.get()).doubleValue()).WithBaseRoute(baseRoute)
+							.WithCompareRoute(compareRoute)
+							.WithBaseCost(baseCost)
+							.WithCompareCost(compareCost)
+							.WithUnitIdent(item.DisplayWidth())
+							.Build();
 					}
 					else
 					{
@@ -102,12 +102,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 						// of 7.0. An empty collection sums to 0.0.
 						double num = ((Collection)baseElementViolations.get()).stream().map(new BaseElementSumFunction()).mapToDouble(new BaseElementValueUnboxer()).sum();
 						double num2 = ((Collection)compareElementViolations.get()).stream().map(new CompareElementSumFunction()).mapToDouble(new CompareElementValueUnboxer()).sum();
-						result = RouteSingleAdvantageResult.NewBuilder().b(item.Header()).b(num).h(num2).a(baseRoute)
-							.d(compareRoute)
-							.a(baseCost)
-							.g(compareCost)
-							.b(item.DisplayWidth())
-							.a();
+						result = RouteSingleAdvantageResult.NewBuilder().WithName(item.Header()).WithBaseKpiValue(num).WithCompareKpiValue(num2).WithBaseRoute(baseRoute)
+							.WithCompareRoute(compareRoute)
+							.WithBaseCost(baseCost)
+							.WithCompareCost(compareCost)
+							.WithUnitIdent(item.DisplayWidth())
+							.Build();
 					}
 					else
 					{
@@ -124,12 +124,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 						// "0.5" the sum is 1.5.
 						double num3 = ((Collection)((ViolationList)baseRouteViolations.get()).GetViolations()).stream().map(new BaseViolationValueFunction()).mapToDouble(new BaseViolationValueUnboxer()).sum();
 						double num4 = ((Collection)((ViolationList)compareRouteViolations.get()).GetViolations()).stream().map(new CompareViolationValueFunction()).mapToDouble(new CompareViolationValueUnboxer()).sum();
-						result = RouteSingleAdvantageResult.NewBuilder().b(item.Header()).b(num3).h(num4).a(baseRoute)
-							.d(compareRoute)
-							.a(baseCost)
-							.g(compareCost)
-							.b(item.DisplayWidth())
-							.a();
+						result = RouteSingleAdvantageResult.NewBuilder().WithName(item.Header()).WithBaseKpiValue(num3).WithCompareKpiValue(num4).WithBaseRoute(baseRoute)
+							.WithCompareRoute(compareRoute)
+							.WithBaseCost(baseCost)
+							.WithCompareCost(compareCost)
+							.WithUnitIdent(item.DisplayWidth())
+							.Build();
 					}
 					else
 					{
@@ -141,12 +141,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 				{
 					// In this mode the displayed values are the summary costs themselves, so base
 					// equals baseCost and compare equals compareCost.
-					result = RouteSingleAdvantageResult.NewBuilder().b(item.Header()).b(baseCost).h(compareCost).a(baseRoute)
-						.d(compareRoute)
-						.a(baseCost)
-						.g(compareCost)
-						.b(item.DisplayWidth())
-						.a();
+					result = RouteSingleAdvantageResult.NewBuilder().WithName(item.Header()).WithBaseKpiValue(baseCost).WithCompareKpiValue(compareCost).WithBaseRoute(baseRoute)
+						.WithCompareRoute(compareRoute)
+						.WithBaseCost(baseCost)
+						.WithCompareCost(compareCost)
+						.WithUnitIdent(item.DisplayWidth())
+						.Build();
 				}
 				else
 				{
@@ -196,12 +196,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 		/// </summary>
 		private RouteSingleAdvantageResult BuildAbstractCostResult(CostComparisonAdvantageItem item, ILogicEntityRoute baseRoute, ILogicEntityRoute compareRoute)
 		{
-			return RouteSingleAdvantageResult.NewBuilder().b(item.Header()).b(baseCost).h(compareCost).a(baseRoute)
-				.d(compareRoute)
-				.a(baseCost)
-				.g(compareCost)
-				.b(item.DisplayWidth())
-				.a();
+			return RouteSingleAdvantageResult.NewBuilder().WithName(item.Header()).WithBaseKpiValue(baseCost).WithCompareKpiValue(compareCost).WithBaseRoute(baseRoute)
+				.WithCompareRoute(compareRoute)
+				.WithBaseCost(baseCost)
+				.WithCompareCost(compareCost)
+				.WithUnitIdent(item.DisplayWidth())
+				.Build();
 		}
 
 		private static Double ParseCompareViolationValue(IViolation violation)
@@ -225,13 +225,13 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 			{
 				double num = ((Collection)((ViolationList)baseRouteViolations.get()).GetViolations()).stream().map(new ClusterBaseViolationValueFunction()).mapToDouble(new DoubleUnboxer()).sum();
 				double num2 = ((Collection)((ViolationList)compareRouteViolations.get()).GetViolations()).stream().map(new ClusterCompareViolationValueFunction()).mapToDouble(new DoubleUnboxer()).sum();
-				return RouteSingleAdvantageResult.NewBuilder().b(item.Header()).b(num).h(num2)
-					.a(baseRoute)
-					.d(compareRoute)
-					.a(baseCost)
-					.g(compareCost)
-					.b(item.DisplayWidth())
-					.a();
+				return RouteSingleAdvantageResult.NewBuilder().WithName(item.Header()).WithBaseKpiValue(num).WithCompareKpiValue(num2)
+					.WithBaseRoute(baseRoute)
+					.WithCompareRoute(compareRoute)
+					.WithBaseCost(baseCost)
+					.WithCompareCost(compareCost)
+					.WithUnitIdent(item.DisplayWidth())
+					.Build();
 			}
 			string msg = "Extractor definition is not matching!!";
 			throw new IllegalStateException(msg);
@@ -253,13 +253,13 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 			{
 				double num = ((Collection)baseElementViolations.get()).stream().map(new BaseElementCostSumFunction()).mapToDouble(new DoubleUnboxer()).sum();
 				double num2 = ((Collection)compareElementViolations.get()).stream().map(new CompareElementCostSumFunction()).mapToDouble(new DoubleUnboxer()).sum();
-				return RouteSingleAdvantageResult.NewBuilder().b(item.Header()).b(num).h(num2)
-					.a(baseRoute)
-					.d(compareRoute)
-					.a(baseCost)
-					.g(compareCost)
-					.b(item.DisplayWidth())
-					.a();
+				return RouteSingleAdvantageResult.NewBuilder().WithName(item.Header()).WithBaseKpiValue(num).WithCompareKpiValue(num2)
+					.WithBaseRoute(baseRoute)
+					.WithCompareRoute(compareRoute)
+					.WithBaseCost(baseCost)
+					.WithCompareCost(compareCost)
+					.WithUnitIdent(item.DisplayWidth())
+					.Build();
 			}
 			string msg = "Extractor definition is not matching!!";
 			throw new IllegalStateException(msg);
@@ -281,13 +281,13 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 			Optional optional2 = (Optional)item.RouteCostSelector().apply(compareRoute);
 			if (optional.isPresent() && optional2.isPresent())
 			{
-				return RouteSingleAdvantageResult.NewBuilder().b(item.Header()).b(((Double)optional.get()).doubleValue()).h(((Double)optional2.get()).doubleValue())
-					.a(baseRoute)
-					.d(compareRoute)
-					.a(baseCost)
-					.g(compareCost)
-					.b(item.DisplayWidth())
-					.a();
+				return RouteSingleAdvantageResult.NewBuilder().WithName(item.Header()).WithBaseKpiValue(((Double)optional.get()).doubleValue()).WithCompareKpiValue(((Double)optional2.get()).doubleValue())
+					.WithBaseRoute(baseRoute)
+					.WithCompareRoute(compareRoute)
+					.WithBaseCost(baseCost)
+					.WithCompareCost(compareCost)
+					.WithUnitIdent(item.DisplayWidth())
+					.Build();
 			}
 			string msg = "Extractor definition is not matching!!";
 			throw new IllegalStateException(msg);

@@ -25,6 +25,10 @@ namespace com.draravan.jopt.io
 		public virtual IOptimization read(InputStream input)
 		{
 			InputStream input2;
+			// The BZip2 reader consumes the format bytes before it rejects an input, so the input
+			// is marked first and reset for the plain read.
+			input = markable(input);
+			input.mark(3);
 			try
 			{
 				// If the input cannot be opened as BZip2, it is read as it stands, so uncompressed
@@ -33,26 +37,43 @@ namespace com.draravan.jopt.io
 			}
 			catch (IOException)
 			{
+				input.reset();
 				input2 = input;
 			}
 			return io.read(input2);
 		}
 
+		/// <summary>
+		/// The input itself when it supports mark/reset, else its bytes in a stream that does.
+		/// </summary>
+		private static InputStream markable(InputStream input)
+		{
+			return input.markSupported() ? input : new java.io.ByteArrayInputStream(input.readAllBytes());
+		}
+
 		public virtual void read(InputStream input, IOptimization opti)
 		{
 			InputStream input2;
+			InputStream source = input;
+			input = markable(input);
+			input.mark(3);
 			try
 			{
 				input2 = new BZip2CompressorInputStream(input);
 			}
 			catch (IOException)
 			{
+				input.reset();
 				input2 = input;
 			}
 			io.read(input2, opti);
 			// Closes the decompressing stream, or the raw input when it was not compressed; the
 			// single-argument read leaves it open.
 			input2.close();
+			if (input != source)
+			{
+				source.close();
+			}
 		}
 
 		public virtual void write(OutputStream output, ExportTarget target)

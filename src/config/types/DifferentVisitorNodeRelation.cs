@@ -85,7 +85,7 @@ namespace com.draravan.jopt.config.types
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[MethodParameters(new Modifiers[] { Modifiers.Final, Modifiers.Final })]
-		private bool equalTo(int synthetic, DifferentVisitorNodeRelation another) => com.google.common.@base.Objects.equal((object) this.typeNameValue, (object) another.typeNameValue);
+		private bool equalTo(int synthetic, DifferentVisitorNodeRelation another) => java.util.Objects.equals((object) this.typeNameValue, (object) another.typeNameValue);
 
 		[JsonProperty(value = "typeName")]
 		public override sealed string typeName() => this.typeNameValue;
@@ -98,7 +98,7 @@ namespace com.draravan.jopt.config.types
 			// null name.
 			value = (string) (object) java.util.Objects.requireNonNull((object) value, "typeName");
 			// An equal name returns this instance unchanged instead of allocating a copy.
-			if (com.google.common.@base.Objects.equal((object) this.typeNameValue, (object) value))
+			if (java.util.Objects.equals((object) this.typeNameValue, (object) value))
 			{
 				return this;
 			}

@@ -10,6 +10,7 @@ using com.draravan.jopt.member.unit.condition.resource;
 using com.draravan.jopt.member.unit.condition.type;
 using com.draravan.jopt.member.unit.condition.typewithexpertise;
 using com.draravan.jopt.member.unit.condition.workinghour;
+using com.draravan.jopt.member.unit.condition.workinghour.MultiRouteConstraints;
 using com.draravan.jopt.member.unit.hours;
 using Types = com.draravan.jopt.config.types;
 using PostCodes = com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode;
@@ -120,6 +121,44 @@ namespace com.draravan.jopt.config.convert.transformation
 		{
 			WorkingHoursLevelConstraintConverter converter = new WorkingHoursLevelConstraintConverter();
 			WorkingHoursLevelConstraintAdder adder = new WorkingHoursLevelConstraintAdder(hours);
+			Iterator it = constraints.iterator();
+			while (it.hasNext())
+			{
+				object converted = converter.apply(it.next());
+				if (converted != null)
+				{
+					adder.accept(converted);
+				}
+			}
+		}
+
+		/// <summary>
+		/// A multi-route config constraint as a core working-hours penalty with its colour items;
+		/// a type that has no multi-route form converts to null.
+		/// </summary>
+		private static object toMultiWorkingHoursLevelConstraint(Types.Constraint constraint)
+		{
+			Types.ConstraintType type = constraint.type();
+			if (type is Types.NodeColorMultiRouteConstraint)
+			{
+				NodeColorMultiRouteConstraint2 penalty = new NodeColorMultiRouteConstraint2();
+				((Types.NodeColorMultiRouteConstraint)type).nodeColorCapacities().stream().map(new NodeColorCapacityConverter()).forEach(new NodeColorCapacityForwarder(penalty));
+				return penalty;
+			}
+			if (type is Types.AbsoluteNodeColorMultiRouteConstraint)
+			{
+				AbsoluteNodeColorMultiRouteConstraint2 penalty = new AbsoluteNodeColorMultiRouteConstraint2();
+				((Types.AbsoluteNodeColorMultiRouteConstraint)type).absoluteNodeColorCapacities().stream().map(new AbsoluteNodeColorCapacityConverter()).forEach(new AbsoluteNodeColorCapacityForwarder(penalty));
+				return penalty;
+			}
+			return null;
+		}
+
+		/// <summary>Adds the multi-route penalties; constraints without a multi-route form are skipped.</summary>
+		private static void AddMultiWorkingHoursConstraints(WorkingHours hours, List constraints)
+		{
+			MultiWorkingHoursConstraintConverter converter = new MultiWorkingHoursConstraintConverter();
+			WorkingHoursConstraintAdder adder = new WorkingHoursConstraintAdder(hours);
 			Iterator it = constraints.iterator();
 			while (it.hasNext())
 			{

@@ -47,7 +47,7 @@ namespace com.draravan.jopt.config.json.types
 
 		private bool equalTo(int synthetic, PluginSetting another)
 		{
-			if (global::com.google.common.@base.Objects.equal(this.pluginNameValue, another.pluginNameValue) && this.isActiveValue == another.isActiveValue && global::com.google.common.@base.Objects.equal(this.jsonSettingValue, another.jsonSettingValue))
+			if (global::java.util.Objects.equals(this.pluginNameValue, another.pluginNameValue) && this.isActiveValue == another.isActiveValue && global::java.util.Objects.equals(this.jsonSettingValue, another.jsonSettingValue))
 			{
 				return true;
 			}

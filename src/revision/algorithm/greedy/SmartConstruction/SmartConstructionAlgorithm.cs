@@ -1102,6 +1102,22 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 				this.nonDroppedPillars = PillarDroper.getNonDroppedPillars(entity, droppablePillars);
 			}
 			Class nodeClass = ClassLiteral<INode>.Value;
+			// With automatic zone codes, cluster i gets zone i: its nodes are qualified for it and
+			// its resources' working hours require it, so nodes stay with their cluster.
+			if (this.getOptimization() != null && this.getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCode() && this.clusters.size() > 1)
+			{
+				bool isHard = this.getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCodeIsHard();
+				for (int i = 0; i < this.clusters.size(); i++)
+				{
+					IElementsCluster cluster = (IElementsCluster)this.clusters.get(i);
+					ZoneNumber zoneNumber = new ZoneNumber(i);
+					((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).forEach((Consumer)(object)new QualificationApplier(new ZoneNumberQualification(zoneNumber)));
+					ZoneNumberConstraint constraint = new ZoneNumberConstraint();
+					constraint.addZoneCode(zoneNumber);
+					constraint.setIsHard(isHard);
+					((Collection)cluster.getResources()).stream().forEach((Consumer)(object)new ZoneResourceApplier(constraint));
+				}
+			}
 			// The first round only joins joint visits when there are any; their savings are then
 			// boosted as well.
 			this.jointVisitsOnly = ((Collection)this.nodes).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).anyMatch((Predicate)(object)new JointDurationNodeFilter());

@@ -13,8 +13,10 @@ using com.draravan.jopt.member.unit.resource;
 namespace Example
 {
     /// <summary>
-    /// A small tour: six customers around Cologne with opening hours, two vans with working hours,
-    /// optimized by the default scheme (construction, simulated annealing, genetic evolution).
+    /// A small tour: six customers around Cologne with opening hours, two vans with working hours.
+    /// Without arguments the first solution is built and assessed once (a scheme without
+    /// algorithms, which needs no licence); with the argument "optimize" the default scheme
+    /// (construction, simulated annealing, genetic evolution) runs, which needs a licence.
     /// Progress and status arrive through the optimization's events.
     /// </summary>
     internal sealed class ExampleOptimization : Optimization
@@ -71,7 +73,7 @@ namespace Example
             return new CapacityResource(id, latitude, longitude, 9.0, 1200.0, workingHours);
         }
 
-        private static void Main()
+        private static void Main(string[] args)
         {
             ExampleOptimization optimization = new ExampleOptimization();
 
@@ -85,7 +87,10 @@ namespace Example
             optimization.addElement(Van("Jack", 50.775346, 6.083887));
             optimization.addElement(Van("John", 50.775346, 6.083887));
 
-            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization));
+            bool optimize = args.Length > 0 && args[0] == "optimize";
+            optimization.setOptimizationScheme(optimize
+                ? new DefaultOptimizationScheme(optimization)
+                : new EmptyOptimizationScheme(optimization));
 
             IOptimizationResult result = (IOptimizationResult)optimization.startRunAsync().get();
 

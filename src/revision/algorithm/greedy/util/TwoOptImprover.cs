@@ -151,8 +151,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
         }
 
         /// <summary>
-        /// One reassignment round: the given nodes, lowest implausible score first, are each
-        /// reassigned into the entity by the point finder.
+        /// One reassignment round: the given nodes that no route holds yet, lowest implausible
+        /// score first, are each reassigned into the entity by the point finder.
         /// </summary>
         private static void b(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, generics::Collection nodes, bool doLazy, bool directlyUnassign)
         {
@@ -161,7 +161,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
             while (iterator.hasNext())
             {
                 object element = iterator.next();
-                if (element is com.draravan.jopt.member.unit.node.INode)
+                if (element is com.draravan.jopt.member.unit.node.INode && !en.getFirstMatchingRoute((com.draravan.jopt.member.unit.node.INode)element).isPresent())
                 {
                     sortedNodes.add(element);
                 }

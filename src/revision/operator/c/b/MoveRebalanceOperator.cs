@@ -686,6 +686,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 		/// </summary>
 		private com.draravan.jopt.member.bucket.entity.IEntity ProcessEntity(com.draravan.jopt.member.bucket.entity.IEntity curEntity)
 		{
+			this.requireHoursOverlap = this.getAssessor().getPropertyProvider().getPropertyProviderHelper().isOperatorRequireHoursOverlap();
 			java.util.List indices = com.draravan.jopt.revision.@operator.e.RouteFinder.RandomDistinctRoutes(curEntity, java.util.Optional.of(com.draravan.jopt.revision.@operator.e.RouteFinder.UnfinalizedRouteFilter), java.lang.Math.min(SearchLimit, curEntity.getRouteCount()), SearchLimit * AttemptLimit);
 			if (indices.size() < 2)
 			{

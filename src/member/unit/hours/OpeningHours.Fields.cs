@@ -5,8 +5,9 @@ namespace com.draravan.jopt.member.unit.hours
 	// The fields of OpeningHours that its constructors, setters and getters use.
 	public partial class OpeningHours
 	{
-		// True for a solo access hour: the whole access window counts as service time, and the
-		// offsets hold the single pair (access length, 0).
+		// True for a solo access hour: the offsets hold the single pair (access length, 0), so the
+		// window has no service time and a visit in it is charged the start offset as missed
+		// service hours (EntityNodeCostRestriction).
 		private bool soloAccessFlag;
 
 		// Pairs of (begin offset, end offset) in milliseconds, measured inward from the access

@@ -165,9 +165,7 @@ namespace TourOptimizer.Tests
             TimeWindowGeoNode node = Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0));
             node.setNodeDepot(Depot("A-depot", new SimpleLoad("Water", 5, 1, true, false)));
             CapacityResource van = Van(1);
-            SimpleResourceDepot vanDepot = new SimpleResourceDepot("Van-depot", 10);
-            vanDepot.add(new SimpleLoadCapacity("Fuel", 10, 10));
-            van.setResourceDepot(vanDepot);
+            van.setResourceDepot(new SimpleResourceDepot("Van-depot", 10));
 
             var (_, route, stops) = Assess(van, node);
 
@@ -178,7 +176,7 @@ namespace TourOptimizer.Tests
             Assert.Equal(5.0, ((ILoad)after.getItems().get(0)).getLoadValue());
         }
 
-        [Fact(Skip = "Needs /work/tools/requests/model-to-framework.md: nothing calls Dimensions.SearchEntityDepots, so no load finds its capacity")]
+        [Fact]
         public void DeliveryFromCapacityResourceMeetsTheNodesRequest()
         {
             // The van carries 10 Fuel. A asks for 5 (met in full); B asks for 8 and takes what is

@@ -109,6 +109,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			}
 			en.getRoutes().forEach(new RouteResetConsumer());
 			en.setIsUnassessed(true);
+			com.draravan.jopt.member.unit.pnd.util.Dimensions.SearchEntityDepots(en);
 			assessor.assess(en, false);
 			return en;
 		}

@@ -172,9 +172,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 			cost = (double)this.costAdjuster.getAdjustedCost(curRoute, cost, 3);
 			EntityRestrictionResult entityRestrictionResult = new EntityRestrictionResult();
 			curRoute.getRouteCostAndViolationController().addCost(cost);
-			// The distance cost is set to the capacity cost plus this cost, not to the previous
-			// distance cost plus it.
-			curRoute.getRouteCostAndViolationController().setCostDistance(curRoute.getRouteCostAndViolationController().getCostCapacity() + cost);
+			curRoute.getRouteCostAndViolationController().setCostCapacity(curRoute.getRouteCostAndViolationController().getCostCapacity() + cost);
 			// The last result is kept in a field, so concurrent calls on the same instance
 			// overwrite each other's result.
 			this.restrictionResult = entityRestrictionResult;

@@ -113,6 +113,7 @@ using javax.validation.constraints;
         /// default from the constructor.
         /// </summary>
         [JsonProperty("extraInfo")]
+        [IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
         public void setExtraInfo(Optional extraInfo)
         {
             this.extraInfoValue = extraInfo;
@@ -120,6 +121,7 @@ using javax.validation.constraints;
         }
 
         [JsonProperty("locationId")]
+        [IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
         public void setLocationId(Optional locationId)
         {
             this.locationIdValue = locationId;
@@ -127,6 +129,7 @@ using javax.validation.constraints;
         }
 
         [JsonProperty("constraintAliasId")]
+        [IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
         public void setConstraintAliasId(Optional constraintAliasId)
         {
             this.constraintAliasIdValue = constraintAliasId;
@@ -148,6 +151,7 @@ using javax.validation.constraints;
         /// or a null check.
         /// </summary>
         [JsonProperty("openingHours")]
+        [IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/OpeningHours;>;)V")]
         public void setOpeningHours(List openingHours)
         {
             this.openingHoursValue = openingHours;

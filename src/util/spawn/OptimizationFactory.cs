@@ -35,14 +35,11 @@ namespace com.draravan.jopt.util.spawn
 			// A kind that matches neither scheme constant leaves this null, so callers get null
 			// rather than an exception.
 			OptimizationSchemeBase scheme = null;
-			// The cast keeps the underlying value, so the factory kind and the scheme constants
-			// must share their numbering.
-			SCHEME_TYPE schemeType = (SCHEME_TYPE)type;
-			if (schemeType == SCHEME_TYPE.SingleAssessmentConstant)
+			if (type == SCHEME_TYPE.SingleAssessmentConstant)
 			{
 				scheme = new EmptyOptimizationScheme(opti);
 			}
-			else if (schemeType == SCHEME_TYPE.DefaultSchemeConstant)
+			else if (type == SCHEME_TYPE.DefaultSchemeConstant)
 			{
 				scheme = new DefaultOptimizationScheme(opti);
 			}
@@ -54,8 +51,7 @@ namespace com.draravan.jopt.util.spawn
 		{
 			// Any kind other than the optimization constant returns null.
 			Optimization optimization = null;
-			OPTIMIZATION_TYPE optimizationType = (OPTIMIZATION_TYPE)type;
-			if (optimizationType == OPTIMIZATION_TYPE.OptimizationConstant)
+			if (type == OPTIMIZATION_TYPE.OptimizationConstant)
 			{
 				optimization = new Optimization();
 			}

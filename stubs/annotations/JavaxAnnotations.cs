@@ -23,21 +23,6 @@ namespace javax.annotation
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-    public sealed class NonnullAttribute : Attribute
-    {
-        public NonnullAttribute()
-        {
-        }
-
-        public NonnullAttribute(object[] definition)
-        {
-            Definition = definition;
-        }
-
-        public object[] Definition { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class ParametersAreNonnullByDefaultAttribute : Attribute
     {
         public ParametersAreNonnullByDefaultAttribute()
@@ -70,67 +55,9 @@ namespace javax.annotation
 
 namespace javax.annotation.concurrent
 {
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-    public sealed class ImmutableAttribute : Attribute
+    // Namespace the code imports (using javax.annotation.concurrent); it names none of its types.
+    internal static class NamespaceMarker
     {
-        public ImmutableAttribute()
-        {
-        }
-
-        public ImmutableAttribute(object[] definition)
-        {
-            Definition = definition;
-        }
-
-        public object[] Definition { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-    public sealed class ThreadSafeAttribute : Attribute
-    {
-        public ThreadSafeAttribute()
-        {
-        }
-
-        public ThreadSafeAttribute(object[] definition)
-        {
-            Definition = definition;
-        }
-
-        public object[] Definition { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-    public sealed class NotThreadSafeAttribute : Attribute
-    {
-        public NotThreadSafeAttribute()
-        {
-        }
-
-        public NotThreadSafeAttribute(object[] definition)
-        {
-            Definition = definition;
-        }
-
-        public object[] Definition { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-    public sealed class GuardedByAttribute : Attribute
-    {
-        public GuardedByAttribute(string value)
-        {
-            this.value = value;
-        }
-
-        public GuardedByAttribute(object[] definition)
-        {
-            Definition = definition;
-        }
-
-        public string value { get; }
-
-        public object[] Definition { get; }
     }
 }
 
@@ -142,12 +69,5 @@ namespace javax.validation.constraints
         public NotNullAttribute()
         {
         }
-
-        public NotNullAttribute(object[] definition)
-        {
-            Definition = definition;
-        }
-
-        public object[] Definition { get; }
     }
 }

@@ -28,11 +28,6 @@ namespace io.swagger.v3.oas.annotations.media
             this.required = required;
         }
 
-        public Schema(object[] definition)
-        {
-            Definition = definition;
-        }
-
         public string description { get; }
 
         public string name { get; }
@@ -45,8 +40,5 @@ namespace io.swagger.v3.oas.annotations.media
 
         // The older boolean form of requiredMode.
         public bool required { get; }
-
-        // The IKVM annotation payload, when the code writes one.
-        public object[] Definition { get; }
     }
 }

@@ -219,17 +219,6 @@ namespace org.apache.commons.compress.compressors.bzip2
             Wrap(() => inner.Flush());
         }
 
-        // finish(): writes the last block and the stream trailer without closing the wrapped stream.
-        public virtual void finish()
-        {
-            if (!finished && !closed)
-            {
-                finished = true;
-                inner.IsStreamOwner = false;
-                Wrap(() => inner.Dispose());
-            }
-        }
-
         public override void close()
         {
             if (closed)

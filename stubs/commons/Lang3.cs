@@ -77,12 +77,6 @@ namespace org.apache.commons.lang3.tuple
             return "(" + Text(getLeft()) + "," + Text(getRight()) + ")";
         }
 
-        // Pair.toString(format): String.format with the left value as %1$s and the right as %2$s.
-        public virtual string toString(string format)
-        {
-            return format.Replace("%1$s", Text(getLeft())).Replace("%2$s", Text(getRight()));
-        }
-
         internal static bool Eq(object a, object b)
         {
             return a == null ? b == null : java.lang.Object.instancehelper_equals(a, b);
@@ -125,12 +119,6 @@ namespace org.apache.commons.lang3.tuple
         {
             return right;
         }
-
-        // Map.Entry.setValue: the pair is immutable.
-        public object setValue(object value)
-        {
-            throw new java.lang.UnsupportedOperationException();
-        }
     }
 }
 
@@ -163,16 +151,6 @@ namespace org.apache.commons.lang3
             return INDEX_NOT_FOUND;
         }
 
-        public static int indexOf(int[] array, int valueToFind)
-        {
-            return array == null ? INDEX_NOT_FOUND : Array.IndexOf(array, valueToFind);
-        }
-
-        public static int indexOf(long[] array, long valueToFind)
-        {
-            return array == null ? INDEX_NOT_FOUND : Array.IndexOf(array, valueToFind);
-        }
-
         // toPrimitive(Double[]): the unboxed values; null stays null, a null element throws
         // NullPointerException.
         public static double[] toPrimitive(java.lang.Double[] array)
@@ -189,42 +167,6 @@ namespace org.apache.commons.lang3
                     throw new java.lang.NullPointerException();
                 }
                 result[i] = array[i].doubleValue();
-            }
-            return result;
-        }
-
-        public static int[] toPrimitive(java.lang.Integer[] array)
-        {
-            if (array == null)
-            {
-                return null;
-            }
-            int[] result = new int[array.Length];
-            for (int i = 0; i < array.Length; i++)
-            {
-                if (array[i] == null)
-                {
-                    throw new java.lang.NullPointerException();
-                }
-                result[i] = array[i].intValue();
-            }
-            return result;
-        }
-
-        public static long[] toPrimitive(java.lang.Long[] array)
-        {
-            if (array == null)
-            {
-                return null;
-            }
-            long[] result = new long[array.Length];
-            for (int i = 0; i < array.Length; i++)
-            {
-                if (array[i] == null)
-                {
-                    throw new java.lang.NullPointerException();
-                }
-                result[i] = array[i].longValue();
             }
             return result;
         }

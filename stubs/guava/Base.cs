@@ -1,6 +1,6 @@
 // Stand-in for Guava's com.google.common.base.MoreObjects (toStringHelper, giving
 // "Name{a=1, b=[x, y]}" with Java's value texts, arrays written element by element, null values
-// left out after omitNullValues()) and Preconditions (checkState/checkArgument/checkNotNull
+// left out after omitNullValues()) and Preconditions (checkState
 // with Guava's "%s" message templates). Guava's base.Objects is left out on purpose: the project
 // imports com.google.common.base and java.util side by side and calls bare Objects for
 // java.util.Objects, which a second Objects type would make ambiguous.
@@ -15,51 +15,9 @@ namespace com.google.common.@base
         {
         }
 
-        // toStringHelper(self): named after the simple name of self's class.
-        public static ToStringHelper toStringHelper(object self)
-        {
-            if (self is string s)
-            {
-                return new ToStringHelper(s);
-            }
-            if (self is java.lang.Class c)
-            {
-                return toStringHelper(c);
-            }
-            return new ToStringHelper(SimpleName(self.GetType()));
-        }
-
-        public static ToStringHelper toStringHelper(java.lang.Class clazz)
-        {
-            string name = clazz.getName();
-            int cut = Math.Max(name.LastIndexOf('.'), name.LastIndexOf('$'));
-            return new ToStringHelper(name.Substring(cut + 1));
-        }
-
         public static ToStringHelper toStringHelper(string className)
         {
             return new ToStringHelper(className);
-        }
-
-        // firstNonNull(a, b): a unless it is null, then b (both null: NullPointerException).
-        public static object firstNonNull(object first, object second)
-        {
-            if (first != null)
-            {
-                return first;
-            }
-            if (second != null)
-            {
-                return second;
-            }
-            throw new java.lang.NullPointerException("Both parameters are null");
-        }
-
-        private static string SimpleName(Type type)
-        {
-            string name = type.Name;
-            int tick = name.IndexOf('`');
-            return tick >= 0 ? name.Substring(0, tick) : name;
         }
 
         public sealed class ToStringHelper : java.lang.Object
@@ -119,12 +77,6 @@ namespace com.google.common.@base
                 return add(name, (object)value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
 
-            public ToStringHelper addValue(object value)
-            {
-                values.Add((null, value, false));
-                return this;
-            }
-
             public override string toString()
             {
                 StringBuilder sb = new StringBuilder(className).Append('{');
@@ -179,79 +131,12 @@ namespace com.google.common.@base
         {
         }
 
-        public static void checkState(bool expression)
-        {
-            if (!expression)
-            {
-                throw new java.lang.IllegalStateException();
-            }
-        }
-
-        public static void checkState(bool expression, object errorMessage)
-        {
-            if (!expression)
-            {
-                throw new java.lang.IllegalStateException(Text(errorMessage));
-            }
-        }
-
         public static void checkState(bool expression, string template, params object[] args)
         {
             if (!expression)
             {
                 throw new java.lang.IllegalStateException(Format(template, args));
             }
-        }
-
-        public static void checkArgument(bool expression)
-        {
-            if (!expression)
-            {
-                throw new java.lang.IllegalArgumentException();
-            }
-        }
-
-        public static void checkArgument(bool expression, object errorMessage)
-        {
-            if (!expression)
-            {
-                throw new java.lang.IllegalArgumentException(Text(errorMessage));
-            }
-        }
-
-        public static void checkArgument(bool expression, string template, params object[] args)
-        {
-            if (!expression)
-            {
-                throw new java.lang.IllegalArgumentException(Format(template, args));
-            }
-        }
-
-        public static object checkNotNull(object reference)
-        {
-            if (reference == null)
-            {
-                throw new java.lang.NullPointerException();
-            }
-            return reference;
-        }
-
-        public static object checkNotNull(object reference, object errorMessage)
-        {
-            if (reference == null)
-            {
-                throw new java.lang.NullPointerException(Text(errorMessage));
-            }
-            return reference;
-        }
-
-        public static object checkNotNull(object reference, string template, params object[] args)
-        {
-            if (reference == null)
-            {
-                throw new java.lang.NullPointerException(Format(template, args));
-            }
-            return reference;
         }
 
         private static string Text(object o)

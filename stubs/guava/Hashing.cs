@@ -11,10 +11,6 @@ namespace com.google.common.hash
     public interface HashFunction
     {
         HashCode hashString(java.lang.CharSequence input, java.nio.charset.Charset charset);
-
-        HashCode hashBytes(byte[] input);
-
-        int bits();
     }
 
     public sealed class Hashing
@@ -41,11 +37,6 @@ namespace com.google.common.hash
                 return HashCode.fromBytes(SHA256.HashData(input));
             }
 
-            public int bits()
-            {
-                return 256;
-            }
-
             public override string toString()
             {
                 return "Hashing.sha256()";
@@ -69,16 +60,6 @@ namespace com.google.common.hash
                 throw new java.lang.IllegalArgumentException("A HashCode must contain at least 1 byte.");
             }
             return new HashCode((byte[])bytes.Clone());
-        }
-
-        public byte[] asBytes()
-        {
-            return (byte[])bytes.Clone();
-        }
-
-        public int bits()
-        {
-            return bytes.Length * 8;
         }
 
         // asInt(): the first four bytes, little-endian.

@@ -92,15 +92,9 @@ namespace com.google.common.collect
 
         public override bool remove(object key, object value) => throw new java.lang.UnsupportedOperationException();
 
-        public override bool replace(object key, object oldValue, object newValue) => throw new java.lang.UnsupportedOperationException();
-
-        public override object replace(object key, object value) => throw new java.lang.UnsupportedOperationException();
-
         public override object computeIfAbsent(object key, java.util.function.Function mappingFunction) => throw new java.lang.UnsupportedOperationException();
 
         public override object computeIfPresent(object key, java.util.function.BiFunction remappingFunction) => throw new java.lang.UnsupportedOperationException();
-
-        public override object compute(object key, java.util.function.BiFunction remappingFunction) => throw new java.lang.UnsupportedOperationException();
 
         public override object merge(object key, object value, java.util.function.BiFunction remappingFunction) => throw new java.lang.UnsupportedOperationException();
 
@@ -157,11 +151,6 @@ namespace com.google.common.collect
         }
 
         public static Builder builder()
-        {
-            return new Builder();
-        }
-
-        public static Builder builderWithExpectedSize(int expectedSize)
         {
             return new Builder();
         }
@@ -290,12 +279,6 @@ namespace com.google.common.collect
             return (object[])items.Clone();
         }
 
-        // asList(): the elements in iteration order as an ImmutableList.
-        public virtual ImmutableList asList()
-        {
-            return ImmutableList.FromArray((object[])items.Clone());
-        }
-
         public override bool add(object o) => throw new java.lang.UnsupportedOperationException();
 
         public override bool remove(object o) => throw new java.lang.UnsupportedOperationException();
@@ -414,12 +397,6 @@ namespace com.google.common.collect
             }
 
             public override Builder addAll(java.lang.Iterable elements)
-            {
-                base.addAll(elements);
-                return this;
-            }
-
-            public override Builder addAll(java.util.Iterator elements)
             {
                 base.addAll(elements);
                 return this;

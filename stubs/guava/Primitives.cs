@@ -1,4 +1,4 @@
-// Stand-in for Guava's com.google.common.primitives Booleans / Doubles / Longs / Ints: the Java
+// Stand-in for Guava's com.google.common.primitives Booleans / Doubles / Longs: the Java
 // hash codes of primitive values (Boolean 1231/1237, Double and Long folding their 64 bits) and
 // Doubles.asList, a fixed-size java.util.List view of a double[] (boxed java.lang.Double values;
 // set writes through to the array, size changes are refused).
@@ -16,11 +16,6 @@ namespace com.google.common.primitives
         {
             return value ? 1231 : 1237;
         }
-
-        public static int compare(bool a, bool b)
-        {
-            return a == b ? 0 : (a ? 1 : -1);
-        }
     }
 
     public sealed class Longs
@@ -32,28 +27,6 @@ namespace com.google.common.primitives
         public static int hashCode(long value)
         {
             return (int)(value ^ (long)((ulong)value >> 32));
-        }
-
-        public static int compare(long a, long b)
-        {
-            return a.CompareTo(b);
-        }
-    }
-
-    public sealed class Ints
-    {
-        private Ints()
-        {
-        }
-
-        public static int hashCode(int value)
-        {
-            return value;
-        }
-
-        public static int compare(int a, int b)
-        {
-            return a.CompareTo(b);
         }
     }
 
@@ -68,16 +41,6 @@ namespace com.google.common.primitives
         {
             long bits = double.IsNaN(value) ? 0x7ff8000000000000L : BitConverter.DoubleToInt64Bits(value);
             return (int)(bits ^ (long)((ulong)bits >> 32));
-        }
-
-        public static int compare(double a, double b)
-        {
-            return java.lang.Double.compare(a, b);
-        }
-
-        public static bool isFinite(double value)
-        {
-            return !double.IsNaN(value) && !double.IsInfinity(value);
         }
 
         public static java.util.List asList(params double[] backingArray)

@@ -41,26 +41,6 @@ namespace com.google.common.collect
             return new Range(lower, true, upper, true);
         }
 
-        public static Range open(object lower, object upper)
-        {
-            return new Range(lower, false, upper, false);
-        }
-
-        public static Range openClosed(object lower, object upper)
-        {
-            return new Range(lower, false, upper, true);
-        }
-
-        public bool hasLowerBound()
-        {
-            return true;
-        }
-
-        public bool hasUpperBound()
-        {
-            return true;
-        }
-
         public object lowerEndpoint()
         {
             return lower;
@@ -74,17 +54,6 @@ namespace com.google.common.collect
         public bool isEmpty()
         {
             return Compare(lower, upper) == 0 && !(lowerClosed && upperClosed);
-        }
-
-        public bool contains(object value)
-        {
-            if (value == null)
-            {
-                throw new java.lang.NullPointerException();
-            }
-            int lo = Compare(lower, value);
-            int hi = Compare(value, upper);
-            return (lowerClosed ? lo <= 0 : lo < 0) && (upperClosed ? hi <= 0 : hi < 0);
         }
 
         public override bool equals(object obj)

@@ -1,7 +1,6 @@
-// Stand-in for Guava's com.google.common.collect.Table, TreeBasedTable and HashBasedTable: a
-// two-key map (row key, column key) -> value. TreeBasedTable orders row and column keys by
-// their natural order (or the comparators given), HashBasedTable keeps insertion order with
-// Java equals/hashCode. row(r) and column(c) are live java.util.Map views: writing or clearing
+// Stand-in for Guava's com.google.common.collect.Table and TreeBasedTable: a two-key map
+// (row key, column key) -> value. TreeBasedTable orders row and column keys by their natural
+// order (or the comparators given). row(r) and column(c) are live java.util.Map views: writing or clearing
 // them changes the table. rowKeySet()/columnKeySet()/values() reflect the table when read.
 using System;
 using System.Collections.Generic;
@@ -12,23 +11,13 @@ namespace com.google.common.collect
     {
         bool contains(object rowKey, object columnKey);
 
-        bool containsRow(object rowKey);
-
-        bool containsColumn(object columnKey);
-
-        bool containsValue(object value);
-
         object get(object rowKey, object columnKey);
 
         bool isEmpty();
 
         int size();
 
-        void clear();
-
         object put(object rowKey, object columnKey, object value);
-
-        void putAll(Table table);
 
         object remove(object rowKey, object columnKey);
 
@@ -41,8 +30,6 @@ namespace com.google.common.collect
         java.util.Set columnKeySet();
 
         java.util.Collection values();
-
-        java.util.Map rowMap();
     }
 
     [Serializable]
@@ -86,21 +73,6 @@ namespace com.google.common.collect
             return false;
         }
 
-        public virtual bool containsValue(object value)
-        {
-            foreach (IDictionary<object, object> r in rows.Values)
-            {
-                foreach (object v in r.Values)
-                {
-                    if (GuavaValues.Eq(value, v))
-                    {
-                        return true;
-                    }
-                }
-            }
-            return false;
-        }
-
         public virtual object get(object rowKey, object columnKey)
         {
             IDictionary<object, object> r = Row(rowKey);
@@ -123,11 +95,6 @@ namespace com.google.common.collect
             return n;
         }
 
-        public virtual void clear()
-        {
-            rows.Clear();
-        }
-
         // put: the previous value of the cell, or null; null keys and values are refused.
         public virtual object put(object rowKey, object columnKey, object value)
         {
@@ -148,21 +115,6 @@ namespace com.google.common.collect
             }
             r[columnKey] = value;
             return old;
-        }
-
-        public virtual void putAll(Table table)
-        {
-            java.util.Iterator rowIt = table.rowKeySet().iterator();
-            while (rowIt.hasNext())
-            {
-                object rk = rowIt.next();
-                java.util.Iterator colIt = table.row(rk).entrySet().iterator();
-                while (colIt.hasNext())
-                {
-                    java.util.Map.Entry e = (java.util.Map.Entry)colIt.next();
-                    put(rk, e.getKey(), e.getValue());
-                }
-            }
         }
 
         public virtual object remove(object rowKey, object columnKey)
@@ -213,17 +165,6 @@ namespace com.google.common.collect
         public virtual java.util.Collection values()
         {
             return new ValuesView(this);
-        }
-
-        // rowMap(): row key -> live row view.
-        public virtual java.util.Map rowMap()
-        {
-            java.util.Map result = new java.util.LinkedHashMap();
-            foreach (object rk in new List<object>(rows.Keys))
-            {
-                result.put(rk, row(rk));
-            }
-            return result;
         }
 
         public override bool equals(object obj)
@@ -557,34 +498,6 @@ namespace com.google.common.collect
         public static TreeBasedTable create()
         {
             return new TreeBasedTable(new JavaComparer(null), new JavaComparer(null));
-        }
-
-        public static TreeBasedTable create(java.util.Comparator rowComparator, java.util.Comparator columnComparator)
-        {
-            if (rowComparator == null || columnComparator == null)
-            {
-                throw new java.lang.NullPointerException();
-            }
-            return new TreeBasedTable(new JavaComparer(rowComparator), new JavaComparer(columnComparator));
-        }
-    }
-
-    [Serializable]
-    public class HashBasedTable : StandardTable
-    {
-        private HashBasedTable()
-            : base(new OrderedDictionary<object, IDictionary<object, object>>(JavaEqualityComparer.Instance), () => new OrderedDictionary<object, object>(JavaEqualityComparer.Instance), null)
-        {
-        }
-
-        public static HashBasedTable create()
-        {
-            return new HashBasedTable();
-        }
-
-        public static HashBasedTable create(int expectedRows, int expectedCellsPerRow)
-        {
-            return new HashBasedTable();
         }
     }
 }

@@ -55,15 +55,7 @@ namespace IKVM.Attributes
             Modifiers = modifiers;
         }
 
-        public ModifiersAttribute(Modifiers modifiers, bool isInternal)
-        {
-            Modifiers = modifiers;
-            IsInternal = isInternal;
-        }
-
         public Modifiers Modifiers { get; }
-
-        public bool IsInternal { get; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
@@ -168,11 +160,6 @@ namespace IKVM.Attributes
         public LineNumberTableAttribute(byte[] table)
         {
             Table = table;
-        }
-
-        public LineNumberTableAttribute(ushort lineNumber)
-        {
-            Table = new[] { (byte)(lineNumber >> 8), (byte)lineNumber };
         }
 
         public byte[] Table { get; }

@@ -19,31 +19,6 @@ namespace ikvm.@internal
         protected CallerID()
         {
         }
-
-        public static CallerID create(Type type)
-        {
-            return new TypeCallerID(type);
-        }
-
-        public virtual java.lang.Class getCallerClass()
-        {
-            return java.lang.Class.of(GetType().DeclaringType ?? GetType());
-        }
-
-        private sealed class TypeCallerID : CallerID
-        {
-            private readonly Type type;
-
-            internal TypeCallerID(Type type)
-            {
-                this.type = type;
-            }
-
-            public override java.lang.Class getCallerClass()
-            {
-                return java.lang.Class.of(type);
-            }
-        }
     }
 
     // Java serialization of a project object through .NET's ISerializable: writes the object's own
@@ -109,11 +84,6 @@ namespace ikvm.runtime
         public static java.lang.Class getClassFromTypeHandle(RuntimeTypeHandle handle)
         {
             return java.lang.Class.of(Type.GetTypeFromHandle(handle));
-        }
-
-        public static java.lang.Class getFriendlyClassFromType(Type type)
-        {
-            return java.lang.Class.of(type);
         }
     }
 }

@@ -22,11 +22,6 @@ namespace IKVM.Runtime
             java.lang.System.arraycopy(src, srcStart, dest, destStart, len);
         }
 
-        public static void arraycopy(object src, int srcStart, object dest, int destStart, int len)
-        {
-            java.lang.System.arraycopy(src, srcStart, dest, destStart, len);
-        }
-
         // Java's (int)d: NaN gives 0, out-of-range values saturate.
         public static int d2i(double d)
         {
@@ -37,16 +32,6 @@ namespace IKVM.Runtime
         public static long d2l(double d)
         {
             return java.lang.Math.DoubleToLong(d);
-        }
-
-        public static int f2i(float f)
-        {
-            return java.lang.Math.DoubleToInt(f);
-        }
-
-        public static long f2l(float f)
-        {
-            return java.lang.Math.DoubleToLong(f);
         }
 
         // The caught exception as the Java exception type T of the catch clause, or null when it is no T.
@@ -125,12 +110,6 @@ namespace IKVM.Runtime
         {
             converter.l = value;
             return converter.d;
-        }
-
-        public static long ToLong(double value, ref DoubleConverter converter)
-        {
-            converter.d = value;
-            return converter.l;
         }
     }
 }

@@ -45,24 +45,6 @@ namespace java.io
             }
         }
 
-        public override long skip(long n)
-        {
-            lock (this)
-            {
-                long k = Math.Max(0, Math.Min(n, count - pos));
-                pos += (int)k;
-                return k;
-            }
-        }
-
-        public override int available()
-        {
-            lock (this)
-            {
-                return count - pos;
-            }
-        }
-
         public override bool markSupported()
         {
             return true;
@@ -127,11 +109,6 @@ namespace java.io
             }
         }
 
-        public virtual void writeBytes(byte[] b)
-        {
-            write(b, 0, b.Length);
-        }
-
         // Writes the whole content to the given stream.
         public virtual void writeTo(OutputStream @out)
         {
@@ -145,14 +122,6 @@ namespace java.io
             @out.write(copy, 0, n);
         }
 
-        public virtual void reset()
-        {
-            lock (this)
-            {
-                count = 0;
-            }
-        }
-
         public virtual byte[] toByteArray()
         {
             lock (this)
@@ -161,11 +130,6 @@ namespace java.io
                 Array.Copy(buf, r, count);
                 return r;
             }
-        }
-
-        public virtual int size()
-        {
-            return count;
         }
 
         // Decodes the content with the platform charset (UTF-8 since Java 18).
@@ -183,14 +147,6 @@ namespace java.io
             lock (this)
             {
                 return enc.GetString(buf, 0, count);
-            }
-        }
-
-        public virtual string toString(java.nio.charset.Charset charset)
-        {
-            lock (this)
-            {
-                return charset.toEncoding().GetString(buf, 0, count);
             }
         }
 

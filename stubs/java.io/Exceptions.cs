@@ -12,7 +12,6 @@ namespace java.io
         public IOException() { }
         public IOException(string message) : base(message) { }
         public IOException(string message, Exception cause) : base(message, cause) { }
-        public IOException(Exception cause) : base(cause) { }
         protected IOException(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
         // Turns a .NET I/O failure into the Java exception the callers catch.
@@ -30,55 +29,44 @@ namespace java.io
     {
         public FileNotFoundException() { }
         public FileNotFoundException(string message) : base(message) { }
-        protected FileNotFoundException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     public class EOFException : IOException
     {
         public EOFException() { }
-        public EOFException(string message) : base(message) { }
-        protected EOFException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     public class UnsupportedEncodingException : IOException
     {
         public UnsupportedEncodingException() { }
         public UnsupportedEncodingException(string message) : base(message) { }
-        protected UnsupportedEncodingException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     public abstract class ObjectStreamException : IOException
     {
         protected ObjectStreamException() { }
         protected ObjectStreamException(string message) : base(message) { }
-        protected ObjectStreamException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     public class NotSerializableException : ObjectStreamException
     {
         public NotSerializableException() { }
         public NotSerializableException(string className) : base(className) { }
-        protected NotSerializableException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     public class InvalidClassException : ObjectStreamException
     {
-        public InvalidClassException(string reason) : base(reason) { }
         public InvalidClassException(string className, string reason) : base(className + "; " + reason) { }
-        protected InvalidClassException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     public class StreamCorruptedException : ObjectStreamException
     {
         public StreamCorruptedException() { }
         public StreamCorruptedException(string reason) : base(reason) { }
-        protected StreamCorruptedException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     public class UncheckedIOException : java.lang.RuntimeException
     {
-        public UncheckedIOException(string message, IOException cause) : base(message, cause) { }
         public UncheckedIOException(IOException cause) : base(cause) { }
-        protected UncheckedIOException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 }

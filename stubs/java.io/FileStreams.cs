@@ -7,7 +7,6 @@ namespace java.io
     public class File : java.lang.Object
     {
         public static readonly string separator = System.IO.Path.DirectorySeparatorChar.ToString();
-        public static readonly char separatorChar = System.IO.Path.DirectorySeparatorChar;
 
         private readonly string path;
 
@@ -17,39 +16,13 @@ namespace java.io
             path = Normalize(pathname);
         }
 
-        public File(string parent, string child)
-        {
-            if (child == null) throw new java.lang.NullPointerException();
-            path = parent == null ? Normalize(child) : Join(Normalize(parent), Normalize(child));
-        }
-
-        public File(File parent, string child) : this(parent?.path, child)
-        {
-        }
-
         private static string Normalize(string p)
         {
             if (p.Length > 1 && (p.EndsWith("/") || p.EndsWith(separator))) p = p.TrimEnd('/', System.IO.Path.DirectorySeparatorChar);
             return p;
         }
 
-        private static string Join(string parent, string child)
-        {
-            if (parent.Length == 0) return separator + child;
-            return parent.EndsWith(separator) ? parent + child : parent + separator + child;
-        }
-
         public virtual string getPath() { return path; }
-
-        public virtual string getName()
-        {
-            int i = Math.Max(path.LastIndexOf('/'), path.LastIndexOf(separatorChar));
-            return path.Substring(i + 1);
-        }
-
-        public virtual string getAbsolutePath() { return System.IO.Path.GetFullPath(path.Length == 0 ? "." : path); }
-        public virtual bool isAbsolute() { return System.IO.Path.IsPathRooted(path); }
-        public virtual bool exists() { return System.IO.File.Exists(path) || System.IO.Directory.Exists(path); }
 
         public virtual java.nio.file.Path toPath()
         {
@@ -106,23 +79,6 @@ namespace java.io
             catch (Exception e) when (!(e is java.lang.Throwable)) { throw IOException.From(e); }
         }
 
-        public override long skip(long n)
-        {
-            try
-            {
-                long k = Math.Max(0, Math.Min(n, stream.Length - stream.Position));
-                stream.Position += k;
-                return k;
-            }
-            catch (Exception e) when (!(e is java.lang.Throwable)) { throw IOException.From(e); }
-        }
-
-        public override int available()
-        {
-            try { return (int)Math.Min(int.MaxValue, Math.Max(0, stream.Length - stream.Position)); }
-            catch (Exception e) when (!(e is java.lang.Throwable)) { throw IOException.From(e); }
-        }
-
         public override void close()
         {
             stream.Dispose();
@@ -158,10 +114,6 @@ namespace java.io
         }
 
         public FileOutputStream(File file) : this(file.getPath(), false)
-        {
-        }
-
-        public FileOutputStream(File file, bool append) : this(file.getPath(), append)
         {
         }
 

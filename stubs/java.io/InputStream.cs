@@ -11,18 +11,12 @@ namespace java.io
 
     public interface Flushable
     {
-        void flush();
     }
 
     public abstract class InputStream : java.lang.Object, Closeable
     {
         // Reads one byte, 0..255, or -1 at the end of the stream.
         public abstract int read();
-
-        public virtual int read(byte[] b)
-        {
-            return read(b, 0, b.Length);
-        }
 
         public virtual int read(byte[] b, int off, int len)
         {
@@ -45,24 +39,6 @@ namespace java.io
             {
             }
             return i;
-        }
-
-        public virtual long skip(long n)
-        {
-            long left = n;
-            byte[] buf = new byte[(int)Math.Min(2048, Math.Max(1, n))];
-            while (left > 0)
-            {
-                int r = read(buf, 0, (int)Math.Min(buf.Length, left));
-                if (r < 0) break;
-                left -= r;
-            }
-            return n - left;
-        }
-
-        public virtual int available()
-        {
-            return 0;
         }
 
         public virtual void close()
@@ -90,19 +66,6 @@ namespace java.io
             int r;
             while ((r = read(buf, 0, buf.Length)) > 0) ms.Write(buf, 0, r);
             return ms.ToArray();
-        }
-
-        public virtual long transferTo(OutputStream @out)
-        {
-            long total = 0;
-            byte[] buf = new byte[8192];
-            int r;
-            while ((r = read(buf, 0, buf.Length)) >= 0)
-            {
-                @out.write(buf, 0, r);
-                total += r;
-            }
-            return total;
         }
 
         // This stream seen as a readable System.IO.Stream; closing the view closes this stream.
@@ -152,18 +115,6 @@ namespace java.io
                 return r == 0 ? -1 : r;
             }
             catch (Exception e) when (!(e is java.lang.Throwable)) { throw IOException.From(e); }
-        }
-
-        public override int available()
-        {
-            try
-            {
-                if (stream.CanSeek) return (int)Math.Min(int.MaxValue, Math.Max(0, stream.Length - stream.Position));
-            }
-            catch (Exception)
-            {
-            }
-            return 0;
         }
 
         public override void close()

@@ -7,8 +7,8 @@
 // stay behind; anything else throws NotSerializableException. Reading makes the objects without
 // running constructors. The class library's public value and collection classes count as
 // Serializable, as in Java (not its streams, threads, executors, futures, iterators or private
-// views). Java's hooks are honoured: private writeObject/readObject(stream) with
-// defaultWriteObject/defaultReadObject, writeReplace and readResolve. The class library's own
+// views). Java's hooks are honoured: private writeObject/readObject(stream),
+// writeReplace and readResolve. The class library's own
 // collections and maps, and .NET dictionaries and hash sets inside stand-ins, travel as their
 // elements and entries (rebuilt by add/put, so hash-based ones rehash as Java's do); stateless
 // helper objects of the stand-ins (comparers) travel as their type.
@@ -213,21 +213,6 @@ namespace java.io
             WriteValue(obj);
         }
 
-        // Inside a class's private writeObject hook: writes that class level's fields.
-        public virtual void defaultWriteObject()
-        {
-            if (currentObject == null) throw new NotActiveException("not in call to writeObject");
-            WriteFields(currentObject, currentLevel);
-        }
-
-        // Forgets the objects written so far: later writes send them again in full.
-        public virtual void reset()
-        {
-            handles.Clear();
-            nextHandle = 0;
-            @out.write(ObjectStreamFormat.TReset);
-        }
-
         public override void write(int b) { @out.write(b); }
         public override void write(byte[] b, int off, int len) { @out.write(b, off, len); }
         public override void flush() { @out.flush(); }
@@ -237,16 +222,6 @@ namespace java.io
             @out.flush();
             @out.close();
         }
-
-        public virtual void writeBoolean(bool v) { @out.write(v ? 1 : 0); }
-        public virtual void writeByte(int v) { @out.write(v); }
-        public virtual void writeShort(int v) { WriteShortRaw(v); }
-        public virtual void writeChar(int v) { WriteShortRaw(v); }
-        public virtual void writeInt(int v) { WriteIntRaw(v); }
-        public virtual void writeLong(long v) { WriteLongRaw(v); }
-        public virtual void writeFloat(float v) { WriteIntRaw(BitConverter.SingleToInt32Bits(v)); }
-        public virtual void writeDouble(double v) { WriteLongRaw(BitConverter.DoubleToInt64Bits(v)); }
-        public virtual void writeUTF(string s) { WriteStringRaw(s); }
 
         private void WriteShortRaw(int v)
         {
@@ -531,27 +506,9 @@ namespace java.io
             return ReadValue();
         }
 
-        // Inside a class's private readObject hook: reads that class level's fields.
-        public virtual void defaultReadObject()
-        {
-            if (currentObject == null) throw new NotActiveException("not in call to readObject");
-            ReadFields(currentObject, currentLevel);
-        }
-
         public override int read() { return @in.read(); }
         public override int read(byte[] b, int off, int len) { return @in.read(b, off, len); }
-        public override int available() { return @in.available(); }
         public override void close() { @in.close(); }
-
-        public virtual bool readBoolean() { return ReadByteRaw() != 0; }
-        public virtual byte readByte() { return (byte)ReadByteRaw(); }
-        public virtual short readShort() { return (short)ReadShortRaw(); }
-        public virtual char readChar() { return (char)ReadShortRaw(); }
-        public virtual int readInt() { return ReadIntRaw(); }
-        public virtual long readLong() { return ReadLongRaw(); }
-        public virtual float readFloat() { return BitConverter.Int32BitsToSingle(ReadIntRaw()); }
-        public virtual double readDouble() { return BitConverter.Int64BitsToDouble(ReadLongRaw()); }
-        public virtual string readUTF() { return ReadStringRaw(); }
 
         private int ReadByteRaw()
         {
@@ -860,16 +817,8 @@ namespace java.io
         }
     }
 
-    public class NotActiveException : ObjectStreamException
-    {
-        public NotActiveException() { }
-        public NotActiveException(string reason) : base(reason) { }
-        protected NotActiveException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
-    }
-
     public class InvalidObjectException : ObjectStreamException
     {
         public InvalidObjectException(string reason) : base(reason) { }
-        protected InvalidObjectException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 }

@@ -10,11 +10,6 @@ namespace java.io
         // Writes the low eight bits of b.
         public abstract void write(int b);
 
-        public virtual void write(byte[] b)
-        {
-            write(b, 0, b.Length);
-        }
-
         public virtual void write(byte[] b, int off, int len)
         {
             InputStream.CheckRange(b, off, len);

@@ -31,20 +31,6 @@ namespace java.io
             buffer = new byte[pipeSize];
         }
 
-        public PipedInputStream(PipedOutputStream src) : this(src, PIPE_SIZE)
-        {
-        }
-
-        public PipedInputStream(PipedOutputStream src, int pipeSize) : this(pipeSize)
-        {
-            connect(src);
-        }
-
-        public virtual void connect(PipedOutputStream src)
-        {
-            src.connect(this);
-        }
-
         // Called by the connected PipedOutputStream for each chunk it writes.
         internal void Receive(byte[] b, int off, int len)
         {
@@ -153,14 +139,6 @@ namespace java.io
             }
         }
 
-        public override int available()
-        {
-            lock (sync)
-            {
-                return size;
-            }
-        }
-
         public override void close()
         {
             lock (sync)
@@ -220,10 +198,6 @@ namespace java.io
 
     public class InterruptedIOException : IOException
     {
-        public int bytesTransferred;
-
         public InterruptedIOException() { }
-        public InterruptedIOException(string message) : base(message) { }
-        protected InterruptedIOException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 }

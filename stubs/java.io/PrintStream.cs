@@ -1,6 +1,6 @@
 // Stand-in for java.io.PrintStream (Java class library): prints the Java text of values into an
 // OutputStream (UTF-8 unless told otherwise), never throws IOException, sets an error flag
-// instead (checkError). java.lang.System.out/err are PrintStreams over the console streams:
+// instead. java.lang.System.out/err are PrintStreams over the console streams:
 // new PrintStream(OutputStream.fromStream(System.Console.OpenStandardOutput()), true).
 using System;
 
@@ -14,19 +14,7 @@ namespace java.io
         private bool trouble;
         private bool closing;
 
-        public PrintStream(OutputStream @out) : this(@out, false)
-        {
-        }
-
         public PrintStream(OutputStream @out, bool autoFlush) : this(@out, autoFlush, System.Text.Encoding.UTF8)
-        {
-        }
-
-        public PrintStream(OutputStream @out, bool autoFlush, string encoding) : this(@out, autoFlush, java.nio.charset.Charset.EncodingFor(encoding))
-        {
-        }
-
-        public PrintStream(OutputStream @out, bool autoFlush, java.nio.charset.Charset charset) : this(@out, autoFlush, charset.toEncoding())
         {
         }
 
@@ -36,14 +24,6 @@ namespace java.io
             this.@out = @out;
             this.autoFlush = autoFlush;
             this.encoding = encoding;
-        }
-
-        public PrintStream(string fileName) : this(new FileOutputStream(fileName), false)
-        {
-        }
-
-        public PrintStream(File file) : this(new FileOutputStream(file), false)
-        {
         }
 
         public override void write(int b)
@@ -98,15 +78,6 @@ namespace java.io
             }
         }
 
-        public virtual bool checkError()
-        {
-            if (!closing) flush();
-            return trouble;
-        }
-
-        protected virtual void setError() { trouble = true; }
-        protected virtual void clearError() { trouble = false; }
-
         private void WriteText(string s, bool newline)
         {
             if (newline) s += Environment.NewLine;
@@ -126,27 +97,9 @@ namespace java.io
         }
 
         public virtual void print(string s) { WriteText(s ?? "null", false); }
-        public virtual void print(object obj) { WriteText(java.lang.String.valueOf(obj), false); }
-        public virtual void print(bool b) { WriteText(java.lang.String.valueOf(b), false); }
-        public virtual void print(char c) { WriteText(c.ToString(), false); }
-        public virtual void print(int i) { WriteText(java.lang.String.valueOf(i), false); }
-        public virtual void print(long l) { WriteText(java.lang.String.valueOf(l), false); }
-        public virtual void print(float f) { WriteText(java.lang.String.valueOf(f), false); }
-        public virtual void print(double d) { WriteText(java.lang.String.valueOf(d), false); }
-        public virtual void print(char[] s) { WriteText(new string(s), false); }
 
         public virtual void println() { WriteText("", true); }
         public virtual void println(string s) { WriteText(s ?? "null", true); }
         public virtual void println(object obj) { WriteText(java.lang.String.valueOf(obj), true); }
-        public virtual void println(bool b) { WriteText(java.lang.String.valueOf(b), true); }
-        public virtual void println(char c) { WriteText(c.ToString(), true); }
-        public virtual void println(int i) { WriteText(java.lang.String.valueOf(i), true); }
-        public virtual void println(long l) { WriteText(java.lang.String.valueOf(l), true); }
-        public virtual void println(float f) { WriteText(java.lang.String.valueOf(f), true); }
-        public virtual void println(double d) { WriteText(java.lang.String.valueOf(d), true); }
-        public virtual void println(char[] s) { WriteText(new string(s), true); }
-
-        public virtual PrintStream append(char c) { print(c); return this; }
-        public virtual PrintStream append(string s) { print(s ?? "null"); return this; }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for java.io.Writer, java.io.OutputStreamWriter, java.io.PrintWriter and
-// java.io.StringWriter (Java class library): character output; OutputStreamWriter encodes with
+// Stand-in for java.io.Writer, java.io.OutputStreamWriter and java.io.PrintWriter (Java class
+// library): character output; OutputStreamWriter encodes with
 // a System.Text.Encoding (UTF-8 by default).
 using System;
 using System.Text;
@@ -24,13 +24,8 @@ namespace java.io
         public abstract void flush();
         public abstract void close();
 
-        public virtual void write(int c) { write(new char[] { (char)c }, 0, 1); }
-        public virtual void write(char[] cbuf) { write(cbuf, 0, cbuf.Length); }
         public virtual void write(string str) { write(str, 0, str.Length); }
         public virtual void write(string str, int off, int len) { write(str.ToCharArray(off, len), 0, len); }
-
-        public virtual Writer append(char c) { write(c); return this; }
-        public virtual Writer append(string s) { write(s ?? "null"); return this; }
     }
 
     // Encodes characters into an OutputStream, keeping up to 8192 encoded bytes until flush/close,
@@ -49,24 +44,11 @@ namespace java.io
         {
         }
 
-        public OutputStreamWriter(OutputStream @out, string charsetName) : this(@out, java.nio.charset.Charset.EncodingFor(charsetName))
-        {
-        }
-
-        public OutputStreamWriter(OutputStream @out, java.nio.charset.Charset cs) : this(@out, cs.toEncoding())
-        {
-        }
-
         private OutputStreamWriter(OutputStream @out, Encoding encoding) : base(@out ?? throw new java.lang.NullPointerException())
         {
             this.@out = @out;
             this.encoding = encoding;
             encoder = encoding.GetEncoder();
-        }
-
-        public virtual string getEncoding()
-        {
-            return closed ? null : java.nio.charset.Charset.JavaName(encoding);
         }
 
         private void EnsureOpen()
@@ -129,37 +111,12 @@ namespace java.io
         }
     }
 
-    public class StringWriter : Writer
-    {
-        private readonly StringBuilder buf = new StringBuilder();
-
-        public StringWriter()
-        {
-        }
-
-        public StringWriter(int initialSize)
-        {
-        }
-
-        public override void write(char[] cbuf, int off, int len) { buf.Append(cbuf, off, len); }
-        public override void write(int c) { buf.Append((char)c); }
-        public override void write(string str) { buf.Append(str); }
-        public override void write(string str, int off, int len) { buf.Append(str, off, len); }
-        public override void flush() { }
-        public override void close() { }
-        public override string toString() { return buf.ToString(); }
-    }
-
     // Never throws IOException; failures set the error flag read by checkError.
     public class PrintWriter : Writer
     {
         protected Writer @out;
         private readonly bool autoFlush;
         private bool trouble;
-
-        public PrintWriter(Writer @out) : this(@out, false)
-        {
-        }
 
         public PrintWriter(Writer @out, bool autoFlush) : base(@out)
         {
@@ -172,14 +129,6 @@ namespace java.io
         }
 
         public PrintWriter(OutputStream @out, bool autoFlush) : this(new OutputStreamWriter(@out), autoFlush)
-        {
-        }
-
-        public PrintWriter(string fileName) : this(new OutputStreamWriter(new FileOutputStream(fileName)), false)
-        {
-        }
-
-        public PrintWriter(File file) : this(new OutputStreamWriter(new FileOutputStream(file)), false)
         {
         }
 
@@ -252,12 +201,6 @@ namespace java.io
             }
         }
 
-        public virtual bool checkError()
-        {
-            if (@out != null) flush();
-            return trouble;
-        }
-
         private void Line(string s)
         {
             lock (@lock)
@@ -267,23 +210,7 @@ namespace java.io
             }
         }
 
-        public virtual void print(string s) { write(s ?? "null"); }
-        public virtual void print(object obj) { write(java.lang.String.valueOf(obj)); }
-        public virtual void print(bool b) { write(java.lang.String.valueOf(b)); }
-        public virtual void print(char c) { write(c); }
-        public virtual void print(int i) { write(java.lang.String.valueOf(i)); }
-        public virtual void print(long l) { write(java.lang.String.valueOf(l)); }
-        public virtual void print(float f) { write(java.lang.String.valueOf(f)); }
-        public virtual void print(double d) { write(java.lang.String.valueOf(d)); }
-
-        public virtual void println() { Line(""); }
         public virtual void println(string s) { Line(s ?? "null"); }
         public virtual void println(object obj) { Line(java.lang.String.valueOf(obj)); }
-        public virtual void println(bool b) { Line(java.lang.String.valueOf(b)); }
-        public virtual void println(char c) { Line(c.ToString()); }
-        public virtual void println(int i) { Line(java.lang.String.valueOf(i)); }
-        public virtual void println(long l) { Line(java.lang.String.valueOf(l)); }
-        public virtual void println(float f) { Line(java.lang.String.valueOf(f)); }
-        public virtual void println(double d) { Line(java.lang.String.valueOf(d)); }
     }
 }

@@ -26,10 +26,6 @@ namespace java.lang
         public object[] Definition { get; }
     }
 
-    public interface FunctionalInterface : java.lang.annotation.Annotation
-    {
-    }
-
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class FunctionalInterfaceAttribute : Attribute
     {

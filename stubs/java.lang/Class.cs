@@ -41,41 +41,9 @@ namespace java.lang
             get { return type; }
         }
 
-        public static implicit operator Type(Class c)
-        {
-            return c == null ? null : c.type;
-        }
-
         // IKVM lets a System.Type stand where a Class is expected ((java.lang.Class)typeof(X)).
         public static implicit operator Class(Type t)
         {
-            return of(t);
-        }
-
-        public static Class forName(string name)
-        {
-            return forName(name, null);
-        }
-
-        public static Class forName(string name, CallerID callerId)
-        {
-            string netName = name.Replace('$', '+');
-            Type t = Type.GetType(netName);
-            if (t == null)
-            {
-                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-                {
-                    t = a.GetType(netName);
-                    if (t != null)
-                    {
-                        break;
-                    }
-                }
-            }
-            if (t == null)
-            {
-                throw new ClassNotFoundException(name);
-            }
             return of(t);
         }
 
@@ -158,98 +126,6 @@ namespace java.lang
             return obj;
         }
 
-        public bool isAssignableFrom(Class other)
-        {
-            if (other == null)
-            {
-                throw new NullPointerException();
-            }
-            if (type == typeof(Object) || type == typeof(object))
-            {
-                return !other.type.IsPrimitive;
-            }
-            if (type == typeof(Throwable))
-            {
-                return typeof(global::System.Exception).IsAssignableFrom(other.type);
-            }
-            if (type == typeof(java.io.Serializable))
-            {
-                return typeof(java.io.Serializable.__Interface).IsAssignableFrom(other.type) || other.type == typeof(string) || other.type.IsArray || typeof(global::System.Exception).IsAssignableFrom(other.type);
-            }
-            if (type == typeof(Cloneable))
-            {
-                return typeof(Cloneable.__Interface).IsAssignableFrom(other.type) || other.type.IsArray;
-            }
-            if (type == typeof(CharSequence))
-            {
-                return typeof(CharSequence.__Interface).IsAssignableFrom(other.type) || other.type == typeof(string);
-            }
-            if (type == typeof(Comparable) && other.type == typeof(string))
-            {
-                return true;
-            }
-            return type.IsAssignableFrom(other.type);
-        }
-
-        public bool isInterface()
-        {
-            return type.IsInterface;
-        }
-
-        public bool isArray()
-        {
-            return type.IsArray;
-        }
-
-        public bool isPrimitive()
-        {
-            return type.IsPrimitive;
-        }
-
-        public bool isEnum()
-        {
-            return typeof(Enum).IsAssignableFrom(type) && type != typeof(Enum) || type.IsEnum;
-        }
-
-        public Class getSuperclass()
-        {
-            if (type.IsInterface || type == typeof(Object) || type == typeof(object))
-            {
-                return null;
-            }
-            return of(type.BaseType);
-        }
-
-        public Class getComponentType()
-        {
-            return type.IsArray ? of(type.GetElementType()) : null;
-        }
-
-        // The constants of a Java enum in ordinal order (null when this is no enum class).
-        public object[] getEnumConstants()
-        {
-            if (!isEnum())
-            {
-                return null;
-            }
-            if (type.IsEnum)
-            {
-                Array vals = global::System.Enum.GetValues(type);
-                object[] r = new object[vals.Length];
-                vals.CopyTo(r, 0);
-                return r;
-            }
-            Enum[] all = Enum.ConstantsOf(type);
-            object[] result = new object[all.Length];
-            Array.Copy(all, result, all.Length);
-            return result;
-        }
-
-        public object newInstance()
-        {
-            return newInstance(null);
-        }
-
         // Class.newInstance: runs the no-argument constructor.
         public object newInstance(CallerID callerId)
         {
@@ -276,11 +152,6 @@ namespace java.lang
         public reflect.Constructor getConstructor(Class[] parameterTypes, CallerID callerId)
         {
             return FindConstructor(parameterTypes, true);
-        }
-
-        public reflect.Constructor getDeclaredConstructor(params Class[] parameterTypes)
-        {
-            return FindConstructor(parameterTypes, false);
         }
 
         public reflect.Constructor getDeclaredConstructor(Class[] parameterTypes, CallerID callerId)

@@ -22,10 +22,6 @@ namespace java.lang
             enumOrdinal = ordinal;
         }
 
-        protected Enum(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-
         public string name()
         {
             return enumName;

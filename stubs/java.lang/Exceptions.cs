@@ -44,14 +44,6 @@ namespace java.lang
         public Error(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public Error(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected Error(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -92,14 +84,6 @@ namespace java.lang
         public IllegalArgumentException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public IllegalArgumentException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected IllegalArgumentException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -114,10 +98,6 @@ namespace java.lang
         }
 
         public IllegalStateException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public IllegalStateException(global::System.Exception cause) : base(cause)
         {
         }
 
@@ -140,14 +120,6 @@ namespace java.lang
         public NullPointerException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public NullPointerException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected NullPointerException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -164,14 +136,6 @@ namespace java.lang
         public UnsupportedOperationException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public UnsupportedOperationException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected UnsupportedOperationException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -181,23 +145,11 @@ namespace java.lang
         {
         }
 
-        public IndexOutOfBoundsException(int index) : base("Index out of range: " + index)
-        {
-        }
-
         public IndexOutOfBoundsException(string message) : base(message)
         {
         }
 
         public IndexOutOfBoundsException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public IndexOutOfBoundsException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected IndexOutOfBoundsException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -216,14 +168,6 @@ namespace java.lang
         public ArrayIndexOutOfBoundsException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public ArrayIndexOutOfBoundsException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected ArrayIndexOutOfBoundsException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -234,18 +178,6 @@ namespace java.lang
         }
 
         public StringIndexOutOfBoundsException(string message) : base(message)
-        {
-        }
-
-        public StringIndexOutOfBoundsException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public StringIndexOutOfBoundsException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected StringIndexOutOfBoundsException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -264,14 +196,6 @@ namespace java.lang
         public ClassCastException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public ClassCastException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected ClassCastException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -282,18 +206,6 @@ namespace java.lang
         }
 
         public NumberFormatException(string message) : base(message)
-        {
-        }
-
-        public NumberFormatException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public NumberFormatException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected NumberFormatException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -312,14 +224,6 @@ namespace java.lang
         public ArithmeticException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public ArithmeticException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected ArithmeticException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -330,18 +234,6 @@ namespace java.lang
         }
 
         public NegativeArraySizeException(string message) : base(message)
-        {
-        }
-
-        public NegativeArraySizeException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public NegativeArraySizeException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected NegativeArraySizeException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -360,38 +252,6 @@ namespace java.lang
         public ArrayStoreException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public ArrayStoreException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected ArrayStoreException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-    }
-
-    [Serializable]
-    public class IllegalMonitorStateException : RuntimeException
-    {
-        public IllegalMonitorStateException() : base()
-        {
-        }
-
-        public IllegalMonitorStateException(string message) : base(message)
-        {
-        }
-
-        public IllegalMonitorStateException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public IllegalMonitorStateException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected IllegalMonitorStateException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -401,19 +261,7 @@ namespace java.lang
         {
         }
 
-        public SecurityException(string message) : base(message)
-        {
-        }
-
         public SecurityException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public SecurityException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected SecurityException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -426,18 +274,6 @@ namespace java.lang
         }
 
         public CloneNotSupportedException(string message) : base(message)
-        {
-        }
-
-        public CloneNotSupportedException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public CloneNotSupportedException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected CloneNotSupportedException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -456,14 +292,6 @@ namespace java.lang
         public InterruptedException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public InterruptedException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected InterruptedException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -480,14 +308,6 @@ namespace java.lang
         public ReflectiveOperationException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
-
-        public ReflectiveOperationException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected ReflectiveOperationException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -498,18 +318,6 @@ namespace java.lang
         }
 
         public ClassNotFoundException(string message) : base(message)
-        {
-        }
-
-        public ClassNotFoundException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public ClassNotFoundException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected ClassNotFoundException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -524,42 +332,6 @@ namespace java.lang
         public NoSuchMethodException(string message) : base(message)
         {
         }
-
-        public NoSuchMethodException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public NoSuchMethodException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected NoSuchMethodException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-    }
-
-    [Serializable]
-    public class NoSuchFieldException : ReflectiveOperationException
-    {
-        public NoSuchFieldException() : base()
-        {
-        }
-
-        public NoSuchFieldException(string message) : base(message)
-        {
-        }
-
-        public NoSuchFieldException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public NoSuchFieldException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected NoSuchFieldException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -572,40 +344,12 @@ namespace java.lang
         public InstantiationException(string message) : base(message)
         {
         }
-
-        public InstantiationException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public InstantiationException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected InstantiationException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
     public class IllegalAccessException : ReflectiveOperationException
     {
         public IllegalAccessException() : base()
-        {
-        }
-
-        public IllegalAccessException(string message) : base(message)
-        {
-        }
-
-        public IllegalAccessException(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public IllegalAccessException(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected IllegalAccessException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -620,18 +364,6 @@ namespace java.lang
         public LinkageError(string message) : base(message)
         {
         }
-
-        public LinkageError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public LinkageError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected LinkageError(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -642,18 +374,6 @@ namespace java.lang
         }
 
         public IncompatibleClassChangeError(string message) : base(message)
-        {
-        }
-
-        public IncompatibleClassChangeError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public IncompatibleClassChangeError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected IncompatibleClassChangeError(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -668,114 +388,6 @@ namespace java.lang
         public AbstractMethodError(string message) : base(message)
         {
         }
-
-        public AbstractMethodError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public AbstractMethodError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected AbstractMethodError(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-    }
-
-    [Serializable]
-    public class NoSuchFieldError : IncompatibleClassChangeError
-    {
-        public NoSuchFieldError() : base()
-        {
-        }
-
-        public NoSuchFieldError(string message) : base(message)
-        {
-        }
-
-        public NoSuchFieldError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public NoSuchFieldError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected NoSuchFieldError(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-    }
-
-    [Serializable]
-    public class NoSuchMethodError : IncompatibleClassChangeError
-    {
-        public NoSuchMethodError() : base()
-        {
-        }
-
-        public NoSuchMethodError(string message) : base(message)
-        {
-        }
-
-        public NoSuchMethodError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public NoSuchMethodError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected NoSuchMethodError(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-    }
-
-    [Serializable]
-    public class NoClassDefFoundError : LinkageError
-    {
-        public NoClassDefFoundError() : base()
-        {
-        }
-
-        public NoClassDefFoundError(string message) : base(message)
-        {
-        }
-
-        public NoClassDefFoundError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public NoClassDefFoundError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected NoClassDefFoundError(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-    }
-
-    [Serializable]
-    public class ExceptionInInitializerError : LinkageError
-    {
-        public ExceptionInInitializerError() : base()
-        {
-        }
-
-        public ExceptionInInitializerError(string message) : base(message)
-        {
-        }
-
-        public ExceptionInInitializerError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public ExceptionInInitializerError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected ExceptionInInitializerError(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
@@ -785,19 +397,7 @@ namespace java.lang
         {
         }
 
-        public VirtualMachineError(string message) : base(message)
-        {
-        }
-
         public VirtualMachineError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public VirtualMachineError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected VirtualMachineError(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -809,19 +409,7 @@ namespace java.lang
         {
         }
 
-        public OutOfMemoryError(string message) : base(message)
-        {
-        }
-
         public OutOfMemoryError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public OutOfMemoryError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected OutOfMemoryError(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -833,43 +421,7 @@ namespace java.lang
         {
         }
 
-        public StackOverflowError(string message) : base(message)
-        {
-        }
-
         public StackOverflowError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public StackOverflowError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected StackOverflowError(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-    }
-
-    [Serializable]
-    public class InternalError : VirtualMachineError
-    {
-        public InternalError() : base()
-        {
-        }
-
-        public InternalError(string message) : base(message)
-        {
-        }
-
-        public InternalError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        public InternalError(global::System.Exception cause) : base(cause)
-        {
-        }
-
-        protected InternalError(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
@@ -879,18 +431,6 @@ namespace java.lang
     public class AssertionError : Error
     {
         public AssertionError() : base()
-        {
-        }
-
-        public AssertionError(object detailMessage) : base(JavaValues.ToJavaString(detailMessage), detailMessage as global::System.Exception)
-        {
-        }
-
-        public AssertionError(string message, global::System.Exception cause) : base(message, cause)
-        {
-        }
-
-        protected AssertionError(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }

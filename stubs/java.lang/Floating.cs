@@ -9,14 +9,7 @@ namespace java.lang
     [Serializable]
     public sealed class Double : Number, Comparable
     {
-        public const double MAX_VALUE = double.MaxValue;
-        public const double MIN_VALUE = double.Epsilon;
-        public const double MIN_NORMAL = 2.2250738585072014E-308;
-        public const double POSITIVE_INFINITY = double.PositiveInfinity;
-        public const double NEGATIVE_INFINITY = double.NegativeInfinity;
         public const double NaN = double.NaN;
-        public const int SIZE = 64;
-        public const int BYTES = 8;
 
         private readonly double value;
 
@@ -72,21 +65,6 @@ namespace java.lang
             throw new NumberFormatException("For input string: \"" + s + "\"");
         }
 
-        public static bool isNaN(double d)
-        {
-            return double.IsNaN(d);
-        }
-
-        public static bool isInfinite(double d)
-        {
-            return double.IsInfinity(d);
-        }
-
-        public static bool isFinite(double d)
-        {
-            return double.IsFinite(d);
-        }
-
         // Java's total order: -0.0 before 0.0, NaN after everything and equal to itself.
         public static int compare(double a, double b)
         {
@@ -108,11 +86,6 @@ namespace java.lang
             return double.IsNaN(d) ? 0x7ff8000000000000L : BitConverter.DoubleToInt64Bits(d);
         }
 
-        public static long doubleToRawLongBits(double d)
-        {
-            return BitConverter.DoubleToInt64Bits(d);
-        }
-
         public static double longBitsToDouble(long bits)
         {
             return BitConverter.Int64BitsToDouble(bits);
@@ -122,16 +95,6 @@ namespace java.lang
         {
             long bits = doubleToLongBits(d);
             return (int)(bits ^ (long)((ulong)bits >> 32));
-        }
-
-        public static double sum(double a, double b)
-        {
-            return a + b;
-        }
-
-        public static double max(double a, double b)
-        {
-            return Math.max(a, b);
         }
 
         public static double min(double a, double b)
@@ -207,16 +170,6 @@ namespace java.lang
             return negative ? "-" + result : result;
         }
 
-        public bool isNaN()
-        {
-            return double.IsNaN(value);
-        }
-
-        public bool isInfinite()
-        {
-            return double.IsInfinity(value);
-        }
-
         public override int intValue()
         {
             return Math.DoubleToInt(value);
@@ -261,10 +214,6 @@ namespace java.lang
     [Serializable]
     public sealed class Float : Number, Comparable
     {
-        public const float MAX_VALUE = float.MaxValue;
-        public const float MIN_VALUE = float.Epsilon;
-        public const float POSITIVE_INFINITY = float.PositiveInfinity;
-        public const float NEGATIVE_INFINITY = float.NegativeInfinity;
         public const float NaN = float.NaN;
 
         private readonly float value;
@@ -289,16 +238,6 @@ namespace java.lang
             return (float)Double.parseDouble(s);
         }
 
-        public static bool isNaN(float f)
-        {
-            return float.IsNaN(f);
-        }
-
-        public static bool isInfinite(float f)
-        {
-            return float.IsInfinity(f);
-        }
-
         public static int compare(float a, float b)
         {
             if (a < b)
@@ -317,21 +256,6 @@ namespace java.lang
         public static int floatToIntBits(float f)
         {
             return float.IsNaN(f) ? 0x7fc00000 : BitConverter.SingleToInt32Bits(f);
-        }
-
-        public static int floatToRawIntBits(float f)
-        {
-            return BitConverter.SingleToInt32Bits(f);
-        }
-
-        public static float intBitsToFloat(int bits)
-        {
-            return BitConverter.Int32BitsToSingle(bits);
-        }
-
-        public static int hashCode(float f)
-        {
-            return floatToIntBits(f);
         }
 
         public static string toString(float f)
@@ -424,21 +348,6 @@ namespace java.lang
             return b ? "true" : "false";
         }
 
-        public static bool logicalAnd(bool a, bool b)
-        {
-            return a && b;
-        }
-
-        public static bool logicalOr(bool a, bool b)
-        {
-            return a || b;
-        }
-
-        public static bool logicalXor(bool a, bool b)
-        {
-            return a ^ b;
-        }
-
         public bool booleanValue()
         {
             return value;
@@ -468,8 +377,6 @@ namespace java.lang
     [Serializable]
     public sealed class Character : Object, Comparable, java.io.Serializable.__Interface
     {
-        public const char MIN_VALUE = '\u0000';
-        public const char MAX_VALUE = '\uffff';
         public const int MIN_RADIX = 2;
         public const int MAX_RADIX = 36;
 
@@ -488,77 +395,6 @@ namespace java.lang
         public char charValue()
         {
             return value;
-        }
-
-        public static bool isDigit(char c)
-        {
-            return char.IsDigit(c);
-        }
-
-        public static bool isLetter(char c)
-        {
-            return char.IsLetter(c);
-        }
-
-        public static bool isLetterOrDigit(char c)
-        {
-            return char.IsLetterOrDigit(c);
-        }
-
-        public static bool isAlphabetic(int c)
-        {
-            return c >= 0 && c <= 0xffff && char.IsLetter((char)c);
-        }
-
-        public static bool isUpperCase(char c)
-        {
-            return char.IsUpper(c);
-        }
-
-        public static bool isLowerCase(char c)
-        {
-            return char.IsLower(c);
-        }
-
-        // Java's whitespace: Unicode space separators except no-break spaces, plus the ASCII controls \t\n\v\f\r and \u001c-\u001f.
-        public static bool isWhitespace(char c)
-        {
-            if (c == '\u00a0' || c == '\u2007' || c == '\u202f')
-            {
-                return false;
-            }
-            return char.IsWhiteSpace(c) || (c >= '\u001c' && c <= '\u001f');
-        }
-
-        public static bool isSpaceChar(char c)
-        {
-            UnicodeCategory cat = char.GetUnicodeCategory(c);
-            return cat == UnicodeCategory.SpaceSeparator || cat == UnicodeCategory.LineSeparator || cat == UnicodeCategory.ParagraphSeparator;
-        }
-
-        public static char toUpperCase(char c)
-        {
-            return char.ToUpperInvariant(c);
-        }
-
-        public static char toLowerCase(char c)
-        {
-            return char.ToLowerInvariant(c);
-        }
-
-        public static string toString(char c)
-        {
-            return c.ToString();
-        }
-
-        public static int compare(char x, char y)
-        {
-            return x - y;
-        }
-
-        public static int hashCode(char c)
-        {
-            return c;
         }
 
         // The value of the digit c in the radix, or -1.
@@ -586,12 +422,6 @@ namespace java.lang
                 return -1;
             }
             return d < radix ? d : -1;
-        }
-
-        public static int getNumericValue(char c)
-        {
-            int d = digit(c, 36);
-            return d >= 0 ? d : (int)char.GetNumericValue(c);
         }
 
         public static char forDigit(int digit, int radix)

@@ -30,11 +30,6 @@ namespace java.lang
             return o is __Interface || o is Array || o is ICloneable;
         }
 
-        public object ToObject()
-        {
-            return __n419d09ce27d40ccf8a2fb2a7;
-        }
-
         public override string ToString()
         {
             return JavaValues.ToJavaString(__n419d09ce27d40ccf8a2fb2a7);
@@ -59,13 +54,6 @@ namespace java.lang
 
         public interface __Interface
         {
-            int length();
-
-            char charAt(int index);
-
-            CharSequence subSequence(int start, int end);
-
-            string toString();
         }
 
         public static CharSequence Cast(object o)
@@ -84,11 +72,6 @@ namespace java.lang
             return o is string || o is __Interface;
         }
 
-        public static implicit operator CharSequence(string s)
-        {
-            return Cast(s);
-        }
-
         public object ToObject()
         {
             return __n419d09ce27d40ccf8a2fb2a7;
@@ -97,32 +80,6 @@ namespace java.lang
         public bool IsNull
         {
             get { return __n419d09ce27d40ccf8a2fb2a7 == null; }
-        }
-
-        public int length()
-        {
-            object r = __n419d09ce27d40ccf8a2fb2a7;
-            return r is string s ? s.Length : ((__Interface)r).length();
-        }
-
-        public char charAt(int index)
-        {
-            object r = __n419d09ce27d40ccf8a2fb2a7;
-            if (r is string s)
-            {
-                return String.instancehelper_charAt(s, index);
-            }
-            return ((__Interface)r).charAt(index);
-        }
-
-        public CharSequence subSequence(int start, int end)
-        {
-            object r = __n419d09ce27d40ccf8a2fb2a7;
-            if (r is string s)
-            {
-                return Cast(String.instancehelper_substring(s, start, end));
-            }
-            return ((__Interface)r).subSequence(start, end);
         }
 
         public string toString()
@@ -174,11 +131,6 @@ namespace java.io
         public static bool IsInstance(object o)
         {
             return o is __Interface || o is string || o is Array || o is global::System.Exception || o.GetType().IsValueType || o.GetType().IsSerializable;
-        }
-
-        public object ToObject()
-        {
-            return __n419d09ce27d40ccf8a2fb2a7;
         }
 
         public override string ToString()

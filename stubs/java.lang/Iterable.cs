@@ -1,5 +1,5 @@
-// Stand-in for java.lang.Iterable (Java class library, IKVM shape): iterator() plus the default methods
-// forEach and spliterator, with bodies and as static __DefaultMethods members. It also lets .NET
+// Stand-in for java.lang.Iterable (Java class library, IKVM shape): iterator() plus the default method
+// forEach, with a body and as static __DefaultMethods members. It also lets .NET
 // foreach walk any Iterable.
 using System.Collections;
 
@@ -12,11 +12,6 @@ namespace java.lang
         void forEach(java.util.function.Consumer action)
         {
             __DefaultMethods.forEach(this, action);
-        }
-
-        java.util.Spliterator spliterator()
-        {
-            return __DefaultMethods.spliterator(this);
         }
 
         IEnumerator IEnumerable.GetEnumerator()
@@ -42,11 +37,6 @@ namespace java.lang
                 {
                     action.accept(it.next());
                 }
-            }
-
-            public static java.util.Spliterator spliterator(Iterable self)
-            {
-                return java.util.Spliterators.spliteratorUnknownSize(self.iterator(), 0);
             }
         }
     }

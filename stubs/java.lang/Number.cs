@@ -13,10 +13,6 @@ namespace java.lang
         {
         }
 
-        protected Number(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-
         public abstract int intValue();
 
         public abstract long longValue();
@@ -88,36 +84,6 @@ namespace java.lang
             return new NumberFormatException("For input string: \"" + s + "\"" + (radix == 10 ? "" : " under radix " + radix));
         }
 
-        internal static string ToRadix(long value, int radix)
-        {
-            if (radix < 2 || radix > 36)
-            {
-                radix = 10;
-            }
-            if (radix == 10)
-            {
-                return value.ToString(CultureInfo.InvariantCulture);
-            }
-            if (value == 0)
-            {
-                return "0";
-            }
-            bool negative = value < 0;
-            char[] buf = new char[65];
-            int pos = buf.Length;
-            ulong v = negative ? (ulong)(-(value + 1)) + 1 : (ulong)value;
-            while (v > 0)
-            {
-                buf[--pos] = Character.forDigit((int)(v % (ulong)radix), radix);
-                v /= (ulong)radix;
-            }
-            if (negative)
-            {
-                buf[--pos] = '-';
-            }
-            return new string(buf, pos, buf.Length - pos);
-        }
-
         internal static string ToUnsigned(ulong value, int shift)
         {
             if (value == 0)
@@ -140,11 +106,6 @@ namespace java.lang
     [Serializable]
     public sealed class Integer : Number, Comparable
     {
-        public const int MIN_VALUE = int.MinValue;
-        public const int MAX_VALUE = int.MaxValue;
-        public const int SIZE = 32;
-        public const int BYTES = 4;
-
         private static readonly Integer[] SmallCache = MakeCache();
 
         private readonly int value;
@@ -198,34 +159,9 @@ namespace java.lang
             return x < y ? -1 : (x == y ? 0 : 1);
         }
 
-        public static int hashCode(int value)
-        {
-            return value;
-        }
-
-        public static int sum(int a, int b)
-        {
-            return a + b;
-        }
-
-        public static int max(int a, int b)
-        {
-            return global::System.Math.Max(a, b);
-        }
-
         public static int min(int a, int b)
         {
             return global::System.Math.Min(a, b);
-        }
-
-        public static int signum(int i)
-        {
-            return global::System.Math.Sign(i);
-        }
-
-        public static int bitCount(int i)
-        {
-            return global::System.Numerics.BitOperations.PopCount((uint)i);
         }
 
         public static string toString(int i)
@@ -233,24 +169,9 @@ namespace java.lang
             return i.ToString(CultureInfo.InvariantCulture);
         }
 
-        public static string toString(int i, int radix)
-        {
-            return ToRadix(i, radix);
-        }
-
         public static string toHexString(int i)
         {
             return ToUnsigned((uint)i, 4);
-        }
-
-        public static string toBinaryString(int i)
-        {
-            return ToUnsigned((uint)i, 1);
-        }
-
-        public static string toOctalString(int i)
-        {
-            return ToUnsigned((uint)i, 3);
         }
 
         public override int intValue()
@@ -297,11 +218,6 @@ namespace java.lang
     [Serializable]
     public sealed class Long : Number, Comparable
     {
-        public const long MIN_VALUE = long.MinValue;
-        public const long MAX_VALUE = long.MaxValue;
-        public const int SIZE = 64;
-        public const int BYTES = 8;
-
         private static readonly Long[] SmallCache = MakeCache();
 
         private readonly long value;
@@ -336,11 +252,6 @@ namespace java.lang
             return ParseIntegral(s, 10, long.MinValue, long.MaxValue);
         }
 
-        public static long parseLong(string s, int radix)
-        {
-            return ParseIntegral(s, radix, long.MinValue, long.MaxValue);
-        }
-
         public static int compare(long x, long y)
         {
             return x < y ? -1 : (x == y ? 0 : 1);
@@ -351,59 +262,14 @@ namespace java.lang
             return (int)(value ^ (long)((ulong)value >> 32));
         }
 
-        public static long sum(long a, long b)
-        {
-            return a + b;
-        }
-
-        public static long max(long a, long b)
-        {
-            return global::System.Math.Max(a, b);
-        }
-
         public static long min(long a, long b)
         {
             return global::System.Math.Min(a, b);
         }
 
-        public static int signum(long i)
-        {
-            return global::System.Math.Sign(i);
-        }
-
-        public static int bitCount(long i)
-        {
-            return global::System.Numerics.BitOperations.PopCount((ulong)i);
-        }
-
-        public static int numberOfTrailingZeros(long i)
-        {
-            return i == 0 ? 64 : global::System.Numerics.BitOperations.TrailingZeroCount(i);
-        }
-
-        public static int numberOfLeadingZeros(long i)
-        {
-            return global::System.Numerics.BitOperations.LeadingZeroCount((ulong)i);
-        }
-
         public static string toString(long l)
         {
             return l.ToString(CultureInfo.InvariantCulture);
-        }
-
-        public static string toString(long l, int radix)
-        {
-            return ToRadix(l, radix);
-        }
-
-        public static string toHexString(long l)
-        {
-            return ToUnsigned((ulong)l, 4);
-        }
-
-        public static string toBinaryString(long l)
-        {
-            return ToUnsigned((ulong)l, 1);
         }
 
         public override int intValue()
@@ -450,9 +316,6 @@ namespace java.lang
     [Serializable]
     public sealed class Short : Number, Comparable
     {
-        public const short MIN_VALUE = short.MinValue;
-        public const short MAX_VALUE = short.MaxValue;
-
         private readonly short value;
 
         public Short(short value)
@@ -463,21 +326,6 @@ namespace java.lang
         public static Short valueOf(short s)
         {
             return new Short(s);
-        }
-
-        public static short parseShort(string s)
-        {
-            return (short)ParseIntegral(s, 10, short.MinValue, short.MaxValue);
-        }
-
-        public static int compare(short x, short y)
-        {
-            return x - y;
-        }
-
-        public static int hashCode(short value)
-        {
-            return value;
         }
 
         public static string toString(short s)
@@ -535,9 +383,6 @@ namespace java.lang
     [Serializable]
     public sealed class Byte : Number, Comparable
     {
-        public const sbyte MIN_VALUE = sbyte.MinValue;
-        public const sbyte MAX_VALUE = sbyte.MaxValue;
-
         private readonly sbyte value;
 
         public Byte(byte value)
@@ -548,31 +393,6 @@ namespace java.lang
         public static Byte valueOf(byte b)
         {
             return new Byte(b);
-        }
-
-        public static byte parseByte(string s)
-        {
-            return (byte)(sbyte)ParseIntegral(s, 10, sbyte.MinValue, sbyte.MaxValue);
-        }
-
-        public static int compare(byte x, byte y)
-        {
-            return (sbyte)x - (sbyte)y;
-        }
-
-        public static int hashCode(byte value)
-        {
-            return (sbyte)value;
-        }
-
-        public static string toString(byte b)
-        {
-            return ((sbyte)b).ToString(CultureInfo.InvariantCulture);
-        }
-
-        public static int toUnsignedInt(byte b)
-        {
-            return b;
         }
 
         public override int intValue()

@@ -50,11 +50,6 @@ namespace java.lang
             return Class.of(GetType());
         }
 
-        public void notify()
-        {
-            Monitor.Pulse(this);
-        }
-
         public void notifyAll()
         {
             Monitor.PulseAll(this);
@@ -63,18 +58,6 @@ namespace java.lang
         public void wait()
         {
             Monitor.Wait(this);
-        }
-
-        public void wait(long timeout)
-        {
-            if (timeout == 0)
-            {
-                Monitor.Wait(this);
-            }
-            else
-            {
-                Monitor.Wait(this, TimeSpan.FromMilliseconds(timeout));
-            }
         }
 
         public override string ToString()
@@ -127,38 +110,6 @@ namespace java.lang
                 throw new NullPointerException();
             }
             return Class.of(self.GetType());
-        }
-
-        public static object instancehelper_clone(object self)
-        {
-            if (self is Object o)
-            {
-                return o.clone();
-            }
-            if (self is Array a)
-            {
-                return a.Clone();
-            }
-            if (self is ICloneable c)
-            {
-                return c.Clone();
-            }
-            throw new CloneNotSupportedException();
-        }
-
-        public static void instancehelper_notifyAll(object self)
-        {
-            Monitor.PulseAll(self);
-        }
-
-        public static void instancehelper_notify(object self)
-        {
-            Monitor.Pulse(self);
-        }
-
-        public static void instancehelper_wait(object self)
-        {
-            Monitor.Wait(self);
         }
     }
 }

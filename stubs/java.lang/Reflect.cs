@@ -19,20 +19,6 @@ namespace java.lang.reflect
             this.info = info;
         }
 
-        public java.lang.Class getDeclaringClass()
-        {
-            return declaringClass;
-        }
-
-        public int getParameterCount()
-        {
-            return info.GetParameters().Length;
-        }
-
-        public void setAccessible(bool flag)
-        {
-        }
-
         public object newInstance(params object[] args)
         {
             return newInstance(args, null);
@@ -81,20 +67,6 @@ namespace java.lang.reflect
         public InvocationTargetException(global::System.Exception target) : base((string)null, target)
         {
             this.target = target;
-        }
-
-        public InvocationTargetException(global::System.Exception target, string s) : base(s, target)
-        {
-            this.target = target;
-        }
-
-        protected InvocationTargetException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-
-        public global::System.Exception getTargetException()
-        {
-            return target;
         }
     }
 }

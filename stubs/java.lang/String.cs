@@ -15,34 +15,10 @@ namespace java.lang
         {
         }
 
-        // new String(char[])
-        public static string newhelper(char[] value)
-        {
-            return new string(value);
-        }
-
-        // new String(char[], offset, count)
-        public static string newhelper(char[] value, int offset, int count)
-        {
-            return new string(value, offset, count);
-        }
-
         // new String(byte[]) in the default charset (UTF-8).
         public static string newhelper(byte[] bytes)
         {
             return Encoding.UTF8.GetString(bytes);
-        }
-
-        // new String(byte[], charsetName)
-        public static string newhelper(byte[] bytes, string charsetName)
-        {
-            return EncodingFor(charsetName).GetString(bytes);
-        }
-
-        // new String(byte[], offset, length, charsetName)
-        public static string newhelper(byte[] bytes, int offset, int length, string charsetName)
-        {
-            return EncodingFor(charsetName).GetString(bytes, offset, length);
         }
 
         // new String(byte[], Charset)
@@ -102,29 +78,10 @@ namespace java.lang
             return new string(data, offset, count);
         }
 
-        public static string copyValueOf(char[] data)
-        {
-            return new string(data);
-        }
-
         // String.format with Java's format syntax.
         public static string format(string format, params object[] args)
         {
             return JavaFormatter.Format(format, args);
-        }
-
-        public static string join(CharSequence delimiter, params CharSequence[] elements)
-        {
-            global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
-            for (int i = 0; i < elements.Length; i++)
-            {
-                if (i > 0)
-                {
-                    sb.Append(delimiter.toString());
-                }
-                sb.Append(elements[i].toString());
-            }
-            return sb.ToString();
         }
 
         public static string join(CharSequence delimiter, Iterable elements)
@@ -163,18 +120,6 @@ namespace java.lang
             return s.Length == 0;
         }
 
-        public static bool instancehelper_isBlank(string s)
-        {
-            foreach (char c in s)
-            {
-                if (!Character.isWhitespace(c))
-                {
-                    return false;
-                }
-            }
-            return true;
-        }
-
         public static string instancehelper_concat(string s, string other)
         {
             if (s == null || other == null)
@@ -207,11 +152,6 @@ namespace java.lang
             return true;
         }
 
-        public static bool instancehelper_contentEquals(string s, CharSequence cs)
-        {
-            return s == cs.toString();
-        }
-
         // Java's String.hashCode: s[0]*31^(n-1) + ... + s[n-1].
         public static int instancehelper_hashCode(string s)
         {
@@ -241,95 +181,9 @@ namespace java.lang
             return s.Length - other.Length;
         }
 
-        public static int instancehelper_compareTo(string s, object other)
-        {
-            return instancehelper_compareTo(s, (string)other);
-        }
-
-        public static int instancehelper_compareToIgnoreCase(string s, string other)
-        {
-            int n = global::System.Math.Min(s.Length, other.Length);
-            for (int i = 0; i < n; i++)
-            {
-                char a = s[i];
-                char b = other[i];
-                if (a != b)
-                {
-                    a = char.ToLowerInvariant(char.ToUpperInvariant(a));
-                    b = char.ToLowerInvariant(char.ToUpperInvariant(b));
-                    if (a != b)
-                    {
-                        return a - b;
-                    }
-                }
-            }
-            return s.Length - other.Length;
-        }
-
-        public static bool instancehelper_startsWith(string s, string prefix)
-        {
-            return s.StartsWith(prefix, StringComparison.Ordinal);
-        }
-
-        public static bool instancehelper_startsWith(string s, string prefix, int offset)
-        {
-            return offset >= 0 && offset <= s.Length - prefix.Length && string.CompareOrdinal(s, offset, prefix, 0, prefix.Length) == 0;
-        }
-
         public static bool instancehelper_endsWith(string s, string suffix)
         {
             return s.EndsWith(suffix, StringComparison.Ordinal);
-        }
-
-        public static bool instancehelper_contains(string s, CharSequence cs)
-        {
-            return s.Contains(cs.toString(), StringComparison.Ordinal);
-        }
-
-        public static bool instancehelper_contains(string s, string cs)
-        {
-            return s.Contains(cs, StringComparison.Ordinal);
-        }
-
-        public static int instancehelper_indexOf(string s, int ch)
-        {
-            return ch <= 0xffff ? s.IndexOf((char)ch) : s.IndexOf(char.ConvertFromUtf32(ch), StringComparison.Ordinal);
-        }
-
-        public static int instancehelper_indexOf(string s, int ch, int fromIndex)
-        {
-            fromIndex = global::System.Math.Max(0, fromIndex);
-            return fromIndex >= s.Length ? -1 : s.IndexOf((char)ch, fromIndex);
-        }
-
-        public static int instancehelper_indexOf(string s, string str)
-        {
-            return s.IndexOf(str, StringComparison.Ordinal);
-        }
-
-        public static int instancehelper_indexOf(string s, string str, int fromIndex)
-        {
-            fromIndex = global::System.Math.Max(0, fromIndex);
-            return fromIndex > s.Length ? (str.Length == 0 ? s.Length : -1) : s.IndexOf(str, fromIndex, StringComparison.Ordinal);
-        }
-
-        public static int instancehelper_lastIndexOf(string s, int ch)
-        {
-            return s.LastIndexOf((char)ch);
-        }
-
-        public static int instancehelper_lastIndexOf(string s, string str)
-        {
-            return s.LastIndexOf(str, StringComparison.Ordinal);
-        }
-
-        public static string instancehelper_substring(string s, int beginIndex)
-        {
-            if (beginIndex < 0 || beginIndex > s.Length)
-            {
-                throw new StringIndexOutOfBoundsException("begin " + beginIndex + ", length " + s.Length);
-            }
-            return s.Substring(beginIndex);
         }
 
         public static string instancehelper_substring(string s, int beginIndex, int endIndex)
@@ -341,79 +195,9 @@ namespace java.lang
             return s.Substring(beginIndex, endIndex - beginIndex);
         }
 
-        public static CharSequence instancehelper_subSequence(string s, int beginIndex, int endIndex)
-        {
-            return CharSequence.Cast(instancehelper_substring(s, beginIndex, endIndex));
-        }
-
         public static string instancehelper_toLowerCase(string s)
         {
             return s.ToLowerInvariant();
-        }
-
-        public static string instancehelper_toUpperCase(string s)
-        {
-            return s.ToUpperInvariant();
-        }
-
-        // Java's trim: drops leading and trailing chars <= ' '.
-        public static string instancehelper_trim(string s)
-        {
-            int start = 0;
-            int end = s.Length;
-            while (start < end && s[start] <= ' ')
-            {
-                start++;
-            }
-            while (end > start && s[end - 1] <= ' ')
-            {
-                end--;
-            }
-            return start == 0 && end == s.Length ? s : s.Substring(start, end - start);
-        }
-
-        public static string instancehelper_strip(string s)
-        {
-            int start = 0;
-            int end = s.Length;
-            while (start < end && Character.isWhitespace(s[start]))
-            {
-                start++;
-            }
-            while (end > start && Character.isWhitespace(s[end - 1]))
-            {
-                end--;
-            }
-            return s.Substring(start, end - start);
-        }
-
-        public static char[] instancehelper_toCharArray(string s)
-        {
-            return s.ToCharArray();
-        }
-
-        public static string instancehelper_intern(string s)
-        {
-            return string.Intern(s);
-        }
-
-        public static string instancehelper_toString(string s)
-        {
-            return s;
-        }
-
-        public static string instancehelper_repeat(string s, int count)
-        {
-            if (count < 0)
-            {
-                throw new IllegalArgumentException("count is negative: " + count);
-            }
-            global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder(s.Length * count);
-            for (int i = 0; i < count; i++)
-            {
-                sb.Append(s);
-            }
-            return sb.ToString();
         }
 
         // getBytes() in the default charset (UTF-8).
@@ -432,20 +216,10 @@ namespace java.lang
             return charset.toEncoding().GetBytes(s);
         }
 
-        public static string instancehelper_replace(string s, char oldChar, char newChar)
-        {
-            return s.Replace(oldChar, newChar);
-        }
-
         // replace(CharSequence, CharSequence): literal replacement of every occurrence, left to right.
         public static string instancehelper_replace(string s, CharSequence target, CharSequence replacement)
         {
             return ReplaceLiteral(s, target.toString(), replacement.toString());
-        }
-
-        public static string instancehelper_replace(string s, string target, string replacement)
-        {
-            return ReplaceLiteral(s, target, replacement);
         }
 
         private static string ReplaceLiteral(string s, string target, string replacement)
@@ -472,24 +246,9 @@ namespace java.lang
             return JavaRegex.Get(regex).Replace(s, JavaRegex.Replacement(replacement));
         }
 
-        public static string instancehelper_replaceFirst(string s, string regex, string replacement)
-        {
-            return JavaRegex.Get(regex).Replace(s, JavaRegex.Replacement(replacement), 1);
-        }
-
-        public static bool instancehelper_matches(string s, string regex)
-        {
-            return JavaRegex.Matches(regex, s);
-        }
-
         public static string[] instancehelper_split(string s, string regex)
         {
             return JavaRegex.Split(JavaRegex.Get(regex), s, 0);
-        }
-
-        public static string[] instancehelper_split(string s, string regex, int limit)
-        {
-            return JavaRegex.Split(JavaRegex.Get(regex), s, limit);
         }
     }
 
@@ -506,12 +265,6 @@ namespace java.lang
                 throw new NullPointerException();
             }
             return Cache.GetOrAdd(pattern, p => new Regex(p, RegexOptions.CultureInvariant));
-        }
-
-        // Whether the whole input matches the pattern.
-        public static bool Matches(string pattern, string input)
-        {
-            return Get("\\A(?:" + pattern + ")\\z").IsMatch(input);
         }
 
         // Java's split: a zero-width match at the start gives no leading empty string; limit 0 drops

@@ -1,5 +1,5 @@
 // Stand-in for java.lang.System (Java class library): clocks, line separator, arraycopy with Java's
-// checks, identityHashCode, system properties (over .NET's environment), getenv, exit and the
+// checks, system properties (over .NET's environment), exit and the
 // standard streams out/err as java.io.PrintStream over the console.
 using System;
 using System.Collections.Concurrent;
@@ -10,29 +10,9 @@ namespace java.lang
 {
     public static class System
     {
-        private static readonly ConcurrentDictionary<string, string> Properties = InitProperties();
-
         public static java.io.PrintStream @out = new java.io.PrintStream(java.io.OutputStream.fromStream(Console.OpenStandardOutput()), true);
 
         public static java.io.PrintStream err = new java.io.PrintStream(java.io.OutputStream.fromStream(Console.OpenStandardError()), true);
-
-        private static ConcurrentDictionary<string, string> InitProperties()
-        {
-            ConcurrentDictionary<string, string> p = new ConcurrentDictionary<string, string>();
-            p["line.separator"] = Environment.NewLine;
-            p["file.separator"] = global::System.IO.Path.DirectorySeparatorChar.ToString();
-            p["path.separator"] = global::System.IO.Path.PathSeparator.ToString();
-            p["user.dir"] = Environment.CurrentDirectory;
-            p["user.home"] = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
-            p["user.name"] = Environment.UserName;
-            p["java.io.tmpdir"] = global::System.IO.Path.GetTempPath();
-            p["os.name"] = OperatingSystem.IsWindows() ? "Windows" : OperatingSystem.IsMacOS() ? "Mac OS X" : "Linux";
-            p["os.arch"] = global::System.Runtime.InteropServices.RuntimeInformation.OSArchitecture.ToString().ToLowerInvariant();
-            p["java.version"] = "17";
-            p["java.vendor"] = "IKVM stand-in";
-            p["file.encoding"] = "UTF-8";
-            return p;
-        }
 
         public static long currentTimeMillis()
         {
@@ -78,63 +58,11 @@ namespace java.lang
             }
         }
 
-        public static int identityHashCode(object o)
-        {
-            return o == null ? 0 : RuntimeHelpers.GetHashCode(o);
-        }
-
-        public static string getProperty(string key)
-        {
-            if (key == null)
-            {
-                throw new NullPointerException("key can't be null");
-            }
-            return Properties.TryGetValue(key, out string v) ? v : null;
-        }
-
-        public static string getProperty(string key, string def)
-        {
-            return getProperty(key) ?? def;
-        }
-
-        public static string setProperty(string key, string value)
-        {
-            string old = getProperty(key);
-            Properties[key] = value;
-            return old;
-        }
-
-        public static string clearProperty(string key)
-        {
-            Properties.TryRemove(key, out string old);
-            return old;
-        }
-
-        public static string getenv(string name)
-        {
-            return Environment.GetEnvironmentVariable(name);
-        }
-
         public static void exit(int status)
         {
             @out.flush();
             err.flush();
             Environment.Exit(status);
-        }
-
-        public static void gc()
-        {
-            GC.Collect();
-        }
-
-        public static void setOut(java.io.PrintStream stream)
-        {
-            @out = stream;
-        }
-
-        public static void setErr(java.io.PrintStream stream)
-        {
-            err = stream;
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for java.lang.Thread (Java class library): a Java thread over a .NET thread, with names,
-// ids, daemon flag, start/run/join, Java's interrupt flag (which also wakes a blocked .NET wait),
+// ids, daemon flag, start/run, Java's interrupt flag (which also wakes a blocked .NET wait),
 // sleep, currentThread for threads started here and for any other .NET thread, and
 // Thread.UncaughtExceptionHandler.
 using System;
@@ -32,19 +32,13 @@ namespace java.lang
         private global::System.Threading.Thread netThread;
         private UncaughtExceptionHandler handler;
 
-        public const int MIN_PRIORITY = 1;
         public const int NORM_PRIORITY = 5;
-        public const int MAX_PRIORITY = 10;
 
         public Thread() : this(null, null)
         {
         }
 
         public Thread(Runnable target) : this(target, null)
-        {
-        }
-
-        public Thread(string name) : this(null, name)
         {
         }
 
@@ -146,16 +140,6 @@ namespace java.lang
             return id;
         }
 
-        public long threadId()
-        {
-            return id;
-        }
-
-        public bool isDaemon()
-        {
-            return daemon;
-        }
-
         public void setDaemon(bool on)
         {
             if (netThread != null && netThread.IsAlive)
@@ -163,56 +147,6 @@ namespace java.lang
                 throw new IllegalThreadStateException();
             }
             daemon = on;
-        }
-
-        public int getPriority()
-        {
-            return priority;
-        }
-
-        public void setPriority(int p)
-        {
-            if (p < MIN_PRIORITY || p > MAX_PRIORITY)
-            {
-                throw new IllegalArgumentException();
-            }
-            priority = p;
-        }
-
-        public bool isAlive()
-        {
-            global::System.Threading.Thread t = netThread;
-            return t != null && t.IsAlive;
-        }
-
-        public void join()
-        {
-            join(0);
-        }
-
-        public void join(long millis)
-        {
-            global::System.Threading.Thread t = netThread;
-            if (t == null || ReferenceEquals(t, global::System.Threading.Thread.CurrentThread))
-            {
-                return;
-            }
-            try
-            {
-                if (millis == 0)
-                {
-                    t.Join();
-                }
-                else
-                {
-                    t.Join(TimeSpan.FromMilliseconds(millis));
-                }
-            }
-            catch (ThreadInterruptedException)
-            {
-                currentThread().interruptFlag = false;
-                throw new InterruptedException();
-            }
         }
 
         // Sets the interrupt flag and wakes the thread if it is blocked in a .NET wait.
@@ -224,11 +158,6 @@ namespace java.lang
             {
                 t.Interrupt();
             }
-        }
-
-        public bool isInterrupted()
-        {
-            return interruptFlag;
         }
 
         // Reads and clears the current thread's interrupt flag.
@@ -263,29 +192,9 @@ namespace java.lang
             }
         }
 
-        public static void onSpinWait()
-        {
-            global::System.Threading.Thread.SpinWait(1);
-        }
-
         public UncaughtExceptionHandler getUncaughtExceptionHandler()
         {
             return handler ?? defaultHandler;
-        }
-
-        public void setUncaughtExceptionHandler(UncaughtExceptionHandler h)
-        {
-            handler = h;
-        }
-
-        public static UncaughtExceptionHandler getDefaultUncaughtExceptionHandler()
-        {
-            return defaultHandler;
-        }
-
-        public static void setDefaultUncaughtExceptionHandler(UncaughtExceptionHandler h)
-        {
-            defaultHandler = h;
         }
 
         public override string toString()
@@ -298,10 +207,6 @@ namespace java.lang
     public class IllegalThreadStateException : IllegalArgumentException
     {
         public IllegalThreadStateException()
-        {
-        }
-
-        public IllegalThreadStateException(string message) : base(message)
         {
         }
     }

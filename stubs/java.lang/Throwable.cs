@@ -38,10 +38,6 @@ namespace java.lang
             causeSet = true;
         }
 
-        public Throwable(string message, global::System.Exception cause, bool enableSuppression, bool writableStackTrace) : this(message, cause)
-        {
-        }
-
         protected Throwable(SerializationInfo info, StreamingContext context) : base(info, context)
         {
             detailMessage = base.Message;
@@ -67,21 +63,6 @@ namespace java.lang
             return causeSet ? cause : InnerException;
         }
 
-        public virtual Throwable initCause(global::System.Exception cause)
-        {
-            if (causeSet)
-            {
-                throw new IllegalStateException("Can't overwrite cause with " + JavaValues.ToJavaString(cause), this);
-            }
-            if (ReferenceEquals(cause, this))
-            {
-                throw new IllegalArgumentException("Self-causation not permitted", this);
-            }
-            this.cause = cause;
-            causeSet = true;
-            return this;
-        }
-
         public void addSuppressed(global::System.Exception exception)
         {
             if (ReferenceEquals(exception, this))
@@ -93,16 +74,6 @@ namespace java.lang
                 throw new NullPointerException("Cannot suppress a null exception.");
             }
             (suppressed ??= new List<global::System.Exception>()).Add(exception);
-        }
-
-        public global::System.Exception[] getSuppressed()
-        {
-            return suppressed == null ? new global::System.Exception[0] : suppressed.ToArray();
-        }
-
-        public virtual Throwable fillInStackTrace()
-        {
-            return this;
         }
 
         public virtual void printStackTrace()
@@ -127,15 +98,6 @@ namespace java.lang
             if (e is Throwable t)
             {
                 return t.getMessage();
-            }
-            return e.Message;
-        }
-
-        public static string instancehelper_getLocalizedMessage(global::System.Exception e)
-        {
-            if (e is Throwable t)
-            {
-                return t.getLocalizedMessage();
             }
             return e.Message;
         }
@@ -169,16 +131,6 @@ namespace java.lang
             {
                 e.Data["suppressed." + e.Data.Count] = other;
             }
-        }
-
-        public static string instancehelper_toString(global::System.Exception e)
-        {
-            return JavaValues.ToJavaString(e);
-        }
-
-        public static global::System.Exception[] instancehelper_getSuppressed(global::System.Exception e)
-        {
-            return e is Throwable t ? t.getSuppressed() : new global::System.Exception[0];
         }
 
         private static void PrintTo(global::System.Exception e, global::System.IO.TextWriter w)

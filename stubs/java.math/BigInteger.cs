@@ -10,9 +10,6 @@ namespace java.math
     [Serializable]
     public class BigInteger : java.lang.Object, java.lang.Comparable
     {
-        public static readonly BigInteger ZERO = new BigInteger(SysBig.Zero);
-        public static readonly BigInteger ONE = new BigInteger(SysBig.One);
-
         private readonly SysBig value;
 
         private BigInteger(SysBig value)
@@ -88,8 +85,6 @@ namespace java.math
 
         public BigInteger add(BigInteger val) { return new BigInteger(value + val.value); }
         public BigInteger multiply(BigInteger val) { return new BigInteger(value * val.value); }
-
-        public int signum() { return value.Sign; }
 
         public int compareTo(object val)
         {

@@ -73,20 +73,12 @@ namespace java.net
             return true;
         }
 
-        public string getProtocol() { return protocol; }
-        public string getHost() { return host; }
-        public int getPort() { return port; }
-        public string getPath() { return path; }
-        public string getQuery() { return query; }
-        public string getRef() { return @ref; }
-
         // The path followed by '?' and the query when there is one.
         public string getFile()
         {
             return query == null ? path : path + "?" + query;
         }
 
-        public string toExternalForm() { return text; }
         public override string toString() { return text; }
         public override bool equals(object obj) { return obj is URL u && u.text == text; }
         public override int hashCode() { return java.lang.String.instancehelper_hashCode(text); }
@@ -96,6 +88,5 @@ namespace java.net
     {
         public MalformedURLException() { }
         public MalformedURLException(string msg) : base(msg) { }
-        protected MalformedURLException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 }

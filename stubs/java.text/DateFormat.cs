@@ -14,13 +14,6 @@ namespace java.text
     [Serializable]
     public abstract class Format : java.lang.Object, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
     {
-        public string format(object obj)
-        {
-            return FormatObject(obj);
-        }
-
-        internal abstract string FormatObject(object obj);
-
         public virtual object parseObject(string source)
         {
             throw new java.lang.UnsupportedOperationException("parseObject");
@@ -42,11 +35,6 @@ namespace java.text
         public virtual java.util.TimeZone getTimeZone()
         {
             return timeZone ??= java.util.TimeZone.getDefault();
-        }
-
-        public virtual void setTimeZone(java.util.TimeZone zone)
-        {
-            timeZone = zone;
         }
 
         internal ZoneId Zone
@@ -71,31 +59,11 @@ namespace java.text
 
         internal abstract string FormatDate(java.util.Date date);
 
-        internal override string FormatObject(object obj)
-        {
-            switch (obj)
-            {
-                case java.util.Date d:
-                    return FormatDate(d);
-                case long l:
-                    return FormatDate(new java.util.Date(l));
-                case int i:
-                    return FormatDate(new java.util.Date(i));
-                default:
-                    throw new java.lang.IllegalArgumentException("Cannot format given Object as a Date");
-            }
-        }
-
         public abstract java.util.Date parse(string source);
 
         public override object parseObject(string source)
         {
             return parse(source);
-        }
-
-        public virtual void setLenient(bool lenient)
-        {
-            this.lenient = lenient;
         }
 
         public virtual bool isLenient()
@@ -195,11 +163,6 @@ namespace java.text
                     i++;
                 }
             }
-        }
-
-        public virtual string toPattern()
-        {
-            return pattern;
         }
 
         internal override string FormatDate(java.util.Date date)

@@ -12,10 +12,5 @@ namespace java.text
         {
             this.errorOffset = errorOffset;
         }
-
-        public int getErrorOffset()
-        {
-            return errorOffset;
-        }
     }
 }

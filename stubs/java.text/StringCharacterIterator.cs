@@ -7,29 +7,7 @@ namespace java.text
 {
     public interface CharacterIterator : java.lang.Cloneable.__Interface
     {
-        char first();
-
-        char last();
-
-        char current();
-
         char next();
-
-        char previous();
-
-        char setIndex(int position);
-
-        int getBeginIndex();
-
-        int getEndIndex();
-
-        int getIndex();
-    }
-
-    // The interface's DONE constant (IKVM puts interface constants in a nested __Fields class).
-    public static class CharacterIterator__Fields
-    {
-        public const char DONE = '\uffff';
     }
 
     public sealed class StringCharacterIterator : java.lang.Object, CharacterIterator
@@ -69,40 +47,6 @@ namespace java.text
             this.pos = pos;
         }
 
-        public void setText(string text)
-        {
-            if (text == null)
-            {
-                throw new java.lang.NullPointerException();
-            }
-            this.text = text;
-            this.begin = 0;
-            this.end = text.Length;
-            this.pos = 0;
-        }
-
-        public char first()
-        {
-            pos = begin;
-            return current();
-        }
-
-        public char last()
-        {
-            pos = end > begin ? end - 1 : end;
-            return current();
-        }
-
-        public char setIndex(int position)
-        {
-            if (position < begin || position > end)
-            {
-                throw new java.lang.IllegalArgumentException("Invalid index");
-            }
-            pos = position;
-            return current();
-        }
-
         public char current()
         {
             return pos >= begin && pos < end ? text[pos] : DONE;
@@ -117,31 +61,6 @@ namespace java.text
             }
             pos = end;
             return DONE;
-        }
-
-        public char previous()
-        {
-            if (pos > begin)
-            {
-                pos--;
-                return text[pos];
-            }
-            return DONE;
-        }
-
-        public int getBeginIndex()
-        {
-            return begin;
-        }
-
-        public int getEndIndex()
-        {
-            return end;
-        }
-
-        public int getIndex()
-        {
-            return pos;
         }
 
         public override bool equals(object obj)

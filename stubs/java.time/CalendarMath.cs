@@ -72,15 +72,6 @@ namespace java.time
             return (long)v;
         }
 
-        internal static int ToIntExact(long v)
-        {
-            if (v > int.MaxValue || v < int.MinValue)
-            {
-                throw new java.lang.ArithmeticException("integer overflow");
-            }
-            return (int)v;
-        }
-
         internal static bool IsLeap(long year)
         {
             return (year & 3) == 0 && (year % 100 != 0 || year % 400 == 0);

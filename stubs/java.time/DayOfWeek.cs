@@ -1,6 +1,6 @@
 // Stand-in for java.time.DayOfWeek (Java class library): the ISO days of the week as a Java enum
-// (IKVM shape: a class deriving from java.lang.Enum), MONDAY = 1 .. SUNDAY = 7, with of(),
-// getValue() and modular plus/minus.
+// (IKVM shape: a class deriving from java.lang.Enum), MONDAY = 1 .. SUNDAY = 7, with of()
+// and getValue().
 using System;
 using java.time.temporal;
 
@@ -52,36 +52,9 @@ namespace java.time
             return all[dayOfWeek - 1];
         }
 
-        public static DayOfWeek from(TemporalAccessor temporal)
-        {
-            switch (temporal)
-            {
-                case DayOfWeek d:
-                    return d;
-                case LocalDate ld:
-                    return ld.getDayOfWeek();
-                case LocalDateTime ldt:
-                    return ldt.getDayOfWeek();
-                case ZonedDateTime zdt:
-                    return zdt.getDayOfWeek();
-                default:
-                    throw new DateTimeException("Unable to obtain DayOfWeek from TemporalAccessor: " + temporal);
-            }
-        }
-
         public int getValue()
         {
             return value;
-        }
-
-        public DayOfWeek plus(long days)
-        {
-            return all[(int)CalendarMath.FloorMod(value - 1 + days % 7, 7)];
-        }
-
-        public DayOfWeek minus(long days)
-        {
-            return plus(-(days % 7));
         }
 
         // Moves a date to this day of the same Monday-based week.

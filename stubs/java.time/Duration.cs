@@ -91,19 +91,6 @@ namespace java.time
             return ZERO.plus(amount, unit);
         }
 
-        public static Duration from(TemporalAmount amount)
-        {
-            if (amount is Duration d)
-            {
-                return d;
-            }
-            if (amount == null)
-            {
-                throw new java.lang.NullPointerException("amount");
-            }
-            throw new DateTimeException("Unable to obtain Duration from " + amount);
-        }
-
         // The time between two temporals, in the type of the first; the end is converted to it.
         public static Duration between(Temporal startInclusive, Temporal endExclusive)
         {
@@ -248,30 +235,6 @@ namespace java.time
             return seconds < 0;
         }
 
-        public bool isPositive()
-        {
-            return !isNegative() && !isZero();
-        }
-
-        public Duration withSeconds(long seconds)
-        {
-            return Create(seconds, nanos);
-        }
-
-        public Duration withNanos(int nanoOfSecond)
-        {
-            if (nanoOfSecond < 0 || nanoOfSecond > 999_999_999)
-            {
-                throw new DateTimeException("Invalid value for NanoOfSecond: " + nanoOfSecond);
-            }
-            return Create(seconds, nanoOfSecond);
-        }
-
-        public Duration plus(Duration duration)
-        {
-            return FromTotalNanos(TotalNanos + duration.TotalNanos);
-        }
-
         public Duration plus(long amountToAdd, TemporalUnit unit)
         {
             if (unit == null)
@@ -298,136 +261,14 @@ namespace java.time
             return FromTotalNanos(TotalNanos + (Int128)daysToAdd * CalendarMath.NanosPerDay);
         }
 
-        public Duration plusHours(long hoursToAdd)
-        {
-            return FromTotalNanos(TotalNanos + (Int128)hoursToAdd * 3600 * CalendarMath.NanosPerSecond);
-        }
-
-        public Duration plusMinutes(long minutesToAdd)
-        {
-            return FromTotalNanos(TotalNanos + (Int128)minutesToAdd * 60 * CalendarMath.NanosPerSecond);
-        }
-
-        public Duration plusSeconds(long secondsToAdd)
-        {
-            return FromTotalNanos(TotalNanos + (Int128)secondsToAdd * CalendarMath.NanosPerSecond);
-        }
-
         public Duration plusMillis(long millisToAdd)
         {
             return FromTotalNanos(TotalNanos + (Int128)millisToAdd * 1_000_000);
         }
 
-        public Duration plusNanos(long nanosToAdd)
-        {
-            return FromTotalNanos(TotalNanos + nanosToAdd);
-        }
-
         public Duration minus(Duration duration)
         {
             return FromTotalNanos(TotalNanos - duration.TotalNanos);
-        }
-
-        public Duration minus(long amountToSubtract, TemporalUnit unit)
-        {
-            if (unit == null)
-            {
-                throw new java.lang.NullPointerException("unit");
-            }
-            if (unit == ChronoUnit.DAYS)
-            {
-                return minusDays(amountToSubtract);
-            }
-            if (unit.isDurationEstimated())
-            {
-                throw new UnsupportedTemporalTypeException("Unit must not have an estimated duration");
-            }
-            return FromTotalNanos(TotalNanos - unit.getDuration().TotalNanos * amountToSubtract);
-        }
-
-        public Duration minusDays(long days)
-        {
-            return FromTotalNanos(TotalNanos - (Int128)days * CalendarMath.NanosPerDay);
-        }
-
-        public Duration minusHours(long hours)
-        {
-            return FromTotalNanos(TotalNanos - (Int128)hours * 3600 * CalendarMath.NanosPerSecond);
-        }
-
-        public Duration minusMinutes(long minutes)
-        {
-            return FromTotalNanos(TotalNanos - (Int128)minutes * 60 * CalendarMath.NanosPerSecond);
-        }
-
-        public Duration minusSeconds(long secs)
-        {
-            return FromTotalNanos(TotalNanos - (Int128)secs * CalendarMath.NanosPerSecond);
-        }
-
-        public Duration minusMillis(long millis)
-        {
-            return FromTotalNanos(TotalNanos - (Int128)millis * 1_000_000);
-        }
-
-        public Duration minusNanos(long nanosToSubtract)
-        {
-            return FromTotalNanos(TotalNanos - nanosToSubtract);
-        }
-
-        public Duration multipliedBy(long multiplicand)
-        {
-            if (multiplicand == 1)
-            {
-                return this;
-            }
-            try
-            {
-                return FromTotalNanos(checked(TotalNanos * multiplicand));
-            }
-            catch (OverflowException)
-            {
-                throw new java.lang.ArithmeticException("Exceeds capacity of Duration");
-            }
-        }
-
-        // Division at nanosecond precision, truncated toward zero.
-        public Duration dividedBy(long divisor)
-        {
-            if (divisor == 0)
-            {
-                throw new java.lang.ArithmeticException("Cannot divide by zero");
-            }
-            if (divisor == 1)
-            {
-                return this;
-            }
-            return FromTotalNanos(TotalNanos / divisor);
-        }
-
-        // Whole number of times the divisor fits into this duration, truncated toward zero.
-        public long dividedBy(Duration divisor)
-        {
-            if (divisor == null)
-            {
-                throw new java.lang.NullPointerException("divisor");
-            }
-            Int128 d = divisor.TotalNanos;
-            if (d == 0)
-            {
-                throw new java.lang.ArithmeticException("Cannot divide by zero");
-            }
-            return CalendarMath.ToLongExact(TotalNanos / d);
-        }
-
-        public Duration negated()
-        {
-            return FromTotalNanos(-TotalNanos);
-        }
-
-        public Duration abs()
-        {
-            return isNegative() ? negated() : this;
         }
 
         public Temporal addTo(Temporal temporal)
@@ -471,11 +312,6 @@ namespace java.time
             return seconds / 60;
         }
 
-        public long toSeconds()
-        {
-            return seconds;
-        }
-
         // Excess precision is dropped as by integer division of the nanosecond total.
         public long toMillis()
         {
@@ -485,61 +321,6 @@ namespace java.time
         public long toNanos()
         {
             return CalendarMath.ToLongExact(TotalNanos);
-        }
-
-        public long toDaysPart()
-        {
-            return seconds / CalendarMath.SecondsPerDay;
-        }
-
-        public int toHoursPart()
-        {
-            return (int)(toHours() % 24);
-        }
-
-        public int toMinutesPart()
-        {
-            return (int)(toMinutes() % 60);
-        }
-
-        public int toSecondsPart()
-        {
-            return (int)(seconds % 60);
-        }
-
-        public int toMillisPart()
-        {
-            return nanos / 1_000_000;
-        }
-
-        public int toNanosPart()
-        {
-            return nanos;
-        }
-
-        // Truncation toward zero to a unit of exact length that divides a day.
-        public Duration truncatedTo(TemporalUnit unit)
-        {
-            if (unit == ChronoUnit.SECONDS && (seconds >= 0 || nanos == 0))
-            {
-                return Create(seconds, 0);
-            }
-            if (unit == ChronoUnit.NANOS)
-            {
-                return this;
-            }
-            Duration unitDur = unit.getDuration();
-            if (unitDur.seconds > CalendarMath.SecondsPerDay)
-            {
-                throw new UnsupportedTemporalTypeException("Unit is too large to be used for truncation");
-            }
-            Int128 dur = unitDur.TotalNanos;
-            if (CalendarMath.NanosPerDay % dur != 0)
-            {
-                throw new UnsupportedTemporalTypeException("Unit must divide into a standard day without remainder");
-            }
-            Int128 total = TotalNanos;
-            return FromTotalNanos(total - total % dur);
         }
 
         public int compareTo(Duration other)

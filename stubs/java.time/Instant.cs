@@ -15,8 +15,6 @@ namespace java.time
         private const long MaxSecond = 31556889864403199L;
 
         public static readonly Instant EPOCH = new Instant(0, 0);
-        public static readonly Instant MIN = new Instant(MinSecond, 0);
-        public static readonly Instant MAX = new Instant(MaxSecond, 999_999_999);
 
         private readonly long seconds;
         private readonly int nanos;
@@ -183,16 +181,6 @@ namespace java.time
             return FromTotalNanos(TotalNanos + (Int128)secondsToAdd * CalendarMath.NanosPerSecond);
         }
 
-        public Instant plusMillis(long millisToAdd)
-        {
-            return FromTotalNanos(TotalNanos + (Int128)millisToAdd * 1_000_000);
-        }
-
-        public Instant plusNanos(long nanosToAdd)
-        {
-            return FromTotalNanos(TotalNanos + nanosToAdd);
-        }
-
         public Instant minusSeconds(long secondsToSubtract)
         {
             return FromTotalNanos(TotalNanos - (Int128)secondsToSubtract * CalendarMath.NanosPerSecond);
@@ -201,33 +189,6 @@ namespace java.time
         public Instant minusMillis(long millisToSubtract)
         {
             return FromTotalNanos(TotalNanos - (Int128)millisToSubtract * 1_000_000);
-        }
-
-        public Instant minusNanos(long nanosToSubtract)
-        {
-            return FromTotalNanos(TotalNanos - nanosToSubtract);
-        }
-
-        // Truncation to a unit that divides a day, counted from midnight UTC.
-        public Instant truncatedTo(TemporalUnit unit)
-        {
-            if (unit == ChronoUnit.NANOS)
-            {
-                return this;
-            }
-            Duration unitDur = unit.getDuration();
-            if (unitDur.getSeconds() > CalendarMath.SecondsPerDay)
-            {
-                throw new UnsupportedTemporalTypeException("Unit is too large to be used for truncation");
-            }
-            long dur = unitDur.toNanos();
-            if (CalendarMath.NanosPerDay % dur != 0)
-            {
-                throw new UnsupportedTemporalTypeException("Unit must divide into a standard day without remainder");
-            }
-            long nod = CalendarMath.FloorMod(seconds, CalendarMath.SecondsPerDay) * CalendarMath.NanosPerSecond + nanos;
-            long result = nod / dur * dur;
-            return plusNanos(result - nod);
         }
 
         public long until(Temporal endExclusive, TemporalUnit unit)

@@ -11,10 +11,6 @@ namespace java.time
     [Serializable]
     public sealed class LocalDate : java.lang.Object, Temporal, TemporalAdjuster, ChronoLocalDate, java.io.Serializable.__Interface
     {
-        public static readonly LocalDate MIN = new LocalDate(CalendarMath.MinYear, 1, 1);
-        public static readonly LocalDate MAX = new LocalDate(CalendarMath.MaxYear, 12, 31);
-        public static readonly LocalDate EPOCH = new LocalDate(1970, 1, 1);
-
         private readonly int year;
         private readonly int month;
         private readonly int day;
@@ -161,16 +157,6 @@ namespace java.time
             return CalendarMath.IsLeap(year);
         }
 
-        public int lengthOfMonth()
-        {
-            return CalendarMath.MonthLength(month, isLeapYear());
-        }
-
-        public int lengthOfYear()
-        {
-            return isLeapYear() ? 366 : 365;
-        }
-
         public long toEpochDay()
         {
             return CalendarMath.ToEpochDay(year, month, day);
@@ -181,11 +167,6 @@ namespace java.time
             CheckYear(year);
             int max = CalendarMath.MonthLength(month, CalendarMath.IsLeap(year));
             return new LocalDate((int)year, month, Math.Min(day, max));
-        }
-
-        public LocalDate withYear(int year)
-        {
-            return this.year == year ? this : ResolvePreviousValid(year, month, day);
         }
 
         public LocalDate withMonth(int month)
@@ -200,11 +181,6 @@ namespace java.time
         public LocalDate withDayOfMonth(int dayOfMonth)
         {
             return day == dayOfMonth ? this : of(year, month, dayOfMonth);
-        }
-
-        public LocalDate withDayOfYear(int dayOfYear)
-        {
-            return ofYearDay(year, dayOfYear);
         }
 
         public LocalDate with(TemporalAdjuster adjuster)
@@ -304,21 +280,6 @@ namespace java.time
             return minus(days, ChronoUnit.DAYS);
         }
 
-        public LocalDate minusWeeks(long weeks)
-        {
-            return minus(weeks, ChronoUnit.WEEKS);
-        }
-
-        public LocalDate minusMonths(long months)
-        {
-            return minus(months, ChronoUnit.MONTHS);
-        }
-
-        public LocalDate minusYears(long years)
-        {
-            return minus(years, ChronoUnit.YEARS);
-        }
-
         // Whole months from this date to end: a month counts once the end's day reaches this day.
         internal long MonthsUntil(LocalDate end)
         {
@@ -382,32 +343,6 @@ namespace java.time
             return LocalDateTime.of(this, LocalTime.MIDNIGHT);
         }
 
-        // The earliest valid time of this date in the zone (after a gap at midnight, its end).
-        public ZonedDateTime atStartOfDay(ZoneId zone)
-        {
-            return ZonedDateTime.of(atStartOfDay(), zone);
-        }
-
-        public LocalDateTime atTime(LocalTime time)
-        {
-            return LocalDateTime.of(this, time);
-        }
-
-        public LocalDateTime atTime(int hour, int minute)
-        {
-            return atTime(LocalTime.of(hour, minute));
-        }
-
-        public LocalDateTime atTime(int hour, int minute, int second)
-        {
-            return atTime(LocalTime.of(hour, minute, second));
-        }
-
-        public LocalDateTime atTime(int hour, int minute, int second, int nanoOfSecond)
-        {
-            return atTime(LocalTime.of(hour, minute, second, nanoOfSecond));
-        }
-
         public Temporal adjustInto(Temporal temporal)
         {
             switch (temporal)
@@ -421,11 +356,6 @@ namespace java.time
                 default:
                     throw new UnsupportedTemporalTypeException("Unsupported field: EpochDay");
             }
-        }
-
-        public string format(java.time.format.DateTimeFormatter formatter)
-        {
-            return formatter.format(this);
         }
 
         public int compareTo(ChronoLocalDate other)

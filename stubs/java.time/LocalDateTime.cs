@@ -11,9 +11,6 @@ namespace java.time
     [Serializable]
     public sealed class LocalDateTime : java.lang.Object, Temporal, TemporalAdjuster, java.lang.Comparable, java.io.Serializable.__Interface
     {
-        public static readonly LocalDateTime MIN = new LocalDateTime(LocalDate.MIN, LocalTime.MIN);
-        public static readonly LocalDateTime MAX = new LocalDateTime(LocalDate.MAX, LocalTime.MAX);
-
         private readonly LocalDate date;
         private readonly LocalTime time;
 
@@ -82,16 +79,6 @@ namespace java.time
             }
             ZoneOffset offset = zone.getRules().getOffset(instant);
             return ofEpochSecond(instant.getEpochSecond(), instant.getNano(), offset);
-        }
-
-        public static LocalDateTime now()
-        {
-            return now(ZoneId.systemDefault());
-        }
-
-        public static LocalDateTime now(ZoneId zone)
-        {
-            return ofInstant(Instant.now(), zone);
         }
 
         public static LocalDateTime from(TemporalAccessor temporal)
@@ -198,44 +185,9 @@ namespace java.time
             return new LocalDateTime(newDate, newTime);
         }
 
-        public LocalDateTime withYear(int year)
-        {
-            return With(date.withYear(year), time);
-        }
-
         public LocalDateTime withMonth(int month)
         {
             return With(date.withMonth(month), time);
-        }
-
-        public LocalDateTime withDayOfMonth(int dayOfMonth)
-        {
-            return With(date.withDayOfMonth(dayOfMonth), time);
-        }
-
-        public LocalDateTime withDayOfYear(int dayOfYear)
-        {
-            return With(date.withDayOfYear(dayOfYear), time);
-        }
-
-        public LocalDateTime withHour(int hour)
-        {
-            return With(date, time.withHour(hour));
-        }
-
-        public LocalDateTime withMinute(int minute)
-        {
-            return With(date, time.withMinute(minute));
-        }
-
-        public LocalDateTime withSecond(int second)
-        {
-            return With(date, time.withSecond(second));
-        }
-
-        public LocalDateTime withNano(int nanoOfSecond)
-        {
-            return With(date, time.withNano(nanoOfSecond));
         }
 
         public LocalDateTime with(TemporalAdjuster adjuster)
@@ -309,21 +261,6 @@ namespace java.time
             return With(date.plusDays((long)days), LocalTime.ofNanoOfDay(nod));
         }
 
-        public LocalDateTime plusYears(long years)
-        {
-            return With(date.plusYears(years), time);
-        }
-
-        public LocalDateTime plusMonths(long months)
-        {
-            return With(date.plusMonths(months), time);
-        }
-
-        public LocalDateTime plusWeeks(long weeks)
-        {
-            return With(date.plusWeeks(weeks), time);
-        }
-
         public LocalDateTime plusDays(long days)
         {
             return With(date.plusDays(days), time);
@@ -347,51 +284,6 @@ namespace java.time
         public LocalDateTime plusNanos(long nanos)
         {
             return PlusNanosTotal(nanos);
-        }
-
-        public LocalDateTime minusYears(long years)
-        {
-            return With(date.minusYears(years), time);
-        }
-
-        public LocalDateTime minusMonths(long months)
-        {
-            return With(date.minusMonths(months), time);
-        }
-
-        public LocalDateTime minusWeeks(long weeks)
-        {
-            return With(date.minusWeeks(weeks), time);
-        }
-
-        public LocalDateTime minusDays(long days)
-        {
-            return With(date.minusDays(days), time);
-        }
-
-        public LocalDateTime minusHours(long hours)
-        {
-            return PlusNanosTotal(-(Int128)hours * 3600 * CalendarMath.NanosPerSecond);
-        }
-
-        public LocalDateTime minusMinutes(long minutes)
-        {
-            return PlusNanosTotal(-(Int128)minutes * 60 * CalendarMath.NanosPerSecond);
-        }
-
-        public LocalDateTime minusSeconds(long seconds)
-        {
-            return PlusNanosTotal(-(Int128)seconds * CalendarMath.NanosPerSecond);
-        }
-
-        public LocalDateTime minusNanos(long nanos)
-        {
-            return PlusNanosTotal(-(Int128)nanos);
-        }
-
-        public LocalDateTime truncatedTo(TemporalUnit unit)
-        {
-            return With(date, time.truncatedTo(unit));
         }
 
         internal Int128 LocalNanos
@@ -451,21 +343,6 @@ namespace java.time
         public string format(java.time.format.DateTimeFormatter formatter)
         {
             return formatter.format(this);
-        }
-
-        public bool isAfter(LocalDateTime other)
-        {
-            return compareTo(other) > 0;
-        }
-
-        public bool isBefore(LocalDateTime other)
-        {
-            return compareTo(other) < 0;
-        }
-
-        public bool isEqual(LocalDateTime other)
-        {
-            return compareTo(other) == 0;
         }
 
         public int compareTo(LocalDateTime other)

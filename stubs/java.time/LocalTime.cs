@@ -11,9 +11,6 @@ namespace java.time
     public sealed class LocalTime : java.lang.Object, Temporal, TemporalAdjuster, java.lang.Comparable, java.io.Serializable.__Interface
     {
         public static readonly LocalTime MIDNIGHT = new LocalTime(0, 0, 0, 0);
-        public static readonly LocalTime MIN = MIDNIGHT;
-        public static readonly LocalTime NOON = new LocalTime(12, 0, 0, 0);
-        public static readonly LocalTime MAX = new LocalTime(23, 59, 59, 999_999_999);
 
         private readonly int hour;
         private readonly int minute;
@@ -55,27 +52,11 @@ namespace java.time
             return new LocalTime(hour, minute, second, nanoOfSecond);
         }
 
-        public static LocalTime ofSecondOfDay(long secondOfDay)
-        {
-            Check("SecondOfDay", secondOfDay, 0, 86399);
-            return new LocalTime((int)(secondOfDay / 3600), (int)(secondOfDay / 60 % 60), (int)(secondOfDay % 60), 0);
-        }
-
         public static LocalTime ofNanoOfDay(long nanoOfDay)
         {
             Check("NanoOfDay", nanoOfDay, 0, CalendarMath.NanosPerDay - 1);
             long secs = nanoOfDay / CalendarMath.NanosPerSecond;
             return new LocalTime((int)(secs / 3600), (int)(secs / 60 % 60), (int)(secs % 60), (int)(nanoOfDay % CalendarMath.NanosPerSecond));
-        }
-
-        public static LocalTime now()
-        {
-            return now(ZoneId.systemDefault());
-        }
-
-        public static LocalTime now(ZoneId zone)
-        {
-            return ZonedDateTime.ofInstant(Instant.now(), zone).toLocalTime();
         }
 
         public static LocalTime from(TemporalAccessor temporal)
@@ -140,26 +121,6 @@ namespace java.time
             return toSecondOfDay() * CalendarMath.NanosPerSecond + nano;
         }
 
-        public LocalTime withHour(int hour)
-        {
-            return of(hour, minute, second, nano);
-        }
-
-        public LocalTime withMinute(int minute)
-        {
-            return of(hour, minute, second, nano);
-        }
-
-        public LocalTime withSecond(int second)
-        {
-            return of(hour, minute, second, nano);
-        }
-
-        public LocalTime withNano(int nanoOfSecond)
-        {
-            return of(hour, minute, second, nanoOfSecond);
-        }
-
         public bool isSupported(TemporalUnit unit)
         {
             return unit is ChronoUnit cu ? cu.isTimeBased() : unit != null;
@@ -203,21 +164,6 @@ namespace java.time
             return (LocalTime)amount.subtractFrom(this);
         }
 
-        public LocalTime plusHours(long hours)
-        {
-            return plusNanos(hours % 24 * 3600 * CalendarMath.NanosPerSecond);
-        }
-
-        public LocalTime plusMinutes(long minutes)
-        {
-            return plusNanos(minutes % 1440 * 60 * CalendarMath.NanosPerSecond);
-        }
-
-        public LocalTime plusSeconds(long seconds)
-        {
-            return plusNanos(seconds % 86400 * CalendarMath.NanosPerSecond);
-        }
-
         public LocalTime plusNanos(long nanos)
         {
             if (nanos == 0)
@@ -228,59 +174,10 @@ namespace java.time
             return ofNanoOfDay(nod);
         }
 
-        public LocalTime minusHours(long hours)
-        {
-            return plusHours(-(hours % 24));
-        }
-
-        public LocalTime minusMinutes(long minutes)
-        {
-            return plusMinutes(-(minutes % 1440));
-        }
-
-        public LocalTime minusSeconds(long seconds)
-        {
-            return plusSeconds(-(seconds % 86400));
-        }
-
-        public LocalTime minusNanos(long nanos)
-        {
-            return plusNanos(-(nanos % CalendarMath.NanosPerDay));
-        }
-
-        public LocalTime truncatedTo(TemporalUnit unit)
-        {
-            if (unit == ChronoUnit.NANOS)
-            {
-                return this;
-            }
-            if (unit == ChronoUnit.DAYS)
-            {
-                return MIDNIGHT;
-            }
-            Duration unitDur = unit.getDuration();
-            if (unitDur.getSeconds() > CalendarMath.SecondsPerDay)
-            {
-                throw new UnsupportedTemporalTypeException("Unit is too large to be used for truncation");
-            }
-            long dur = unitDur.toNanos();
-            if (CalendarMath.NanosPerDay % dur != 0)
-            {
-                throw new UnsupportedTemporalTypeException("Unit must divide into a standard day without remainder");
-            }
-            long nod = toNanoOfDay();
-            return ofNanoOfDay(nod / dur * dur);
-        }
-
         public long until(Temporal endExclusive, TemporalUnit unit)
         {
             LocalTime end = from((TemporalAccessor)endExclusive);
             return (end.toNanoOfDay() - toNanoOfDay()) / TimeUnitNanos(unit);
-        }
-
-        public LocalDateTime atDate(LocalDate date)
-        {
-            return LocalDateTime.of(date, this);
         }
 
         public Temporal adjustInto(Temporal temporal)
@@ -296,11 +193,6 @@ namespace java.time
                 default:
                     throw new UnsupportedTemporalTypeException("Unsupported field: NanoOfDay");
             }
-        }
-
-        public string format(java.time.format.DateTimeFormatter formatter)
-        {
-            return formatter.format(this);
         }
 
         public bool isAfter(LocalTime other)

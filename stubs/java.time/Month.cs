@@ -1,6 +1,6 @@
 // Stand-in for java.time.Month (Java class library): the months of the year as a Java enum
-// (IKVM shape: a class deriving from java.lang.Enum), JANUARY = 1 .. DECEMBER = 12, with of(),
-// getValue(), modular plus/minus and month lengths.
+// (IKVM shape: a class deriving from java.lang.Enum), JANUARY = 1 .. DECEMBER = 12, with of()
+// and getValue().
 using System;
 using java.time.temporal;
 
@@ -60,51 +60,9 @@ namespace java.time
             return all[month - 1];
         }
 
-        public static Month from(TemporalAccessor temporal)
-        {
-            switch (temporal)
-            {
-                case Month m:
-                    return m;
-                case LocalDate ld:
-                    return ld.getMonth();
-                case LocalDateTime ldt:
-                    return ldt.getMonth();
-                case ZonedDateTime zdt:
-                    return zdt.getMonth();
-                default:
-                    throw new DateTimeException("Unable to obtain Month from TemporalAccessor: " + temporal);
-            }
-        }
-
         public int getValue()
         {
             return value;
-        }
-
-        public Month plus(long months)
-        {
-            return all[(int)CalendarMath.FloorMod(value - 1 + months % 12, 12)];
-        }
-
-        public Month minus(long months)
-        {
-            return plus(-(months % 12));
-        }
-
-        public int length(bool leapYear)
-        {
-            return CalendarMath.MonthLength(value, leapYear);
-        }
-
-        public int minLength()
-        {
-            return CalendarMath.MonthLength(value, false);
-        }
-
-        public int maxLength()
-        {
-            return CalendarMath.MonthLength(value, true);
         }
 
         // Day of year of the first day of this month.
@@ -116,11 +74,6 @@ namespace java.time
                 day += CalendarMath.MonthLength(m, leapYear);
             }
             return day;
-        }
-
-        public Month firstMonthOfQuarter()
-        {
-            return all[(value - 1) / 3 * 3];
         }
 
         // Sets the month of a date, clamping the day to the month's length.

@@ -147,17 +147,6 @@ namespace java.time
             return Regions.GetOrAdd(zoneId, k => new ZoneRegion(k, ZoneRules.OfTimeZone(tz)));
         }
 
-        // A ZoneOffset stays itself; a region with fixed rules becomes its offset.
-        public virtual ZoneId normalized()
-        {
-            ZoneRules rules = getRules();
-            if (rules.isFixedOffset())
-            {
-                return rules.getOffset(Instant.EPOCH);
-            }
-            return this;
-        }
-
         public override bool equals(object obj)
         {
             if (ReferenceEquals(this, obj))

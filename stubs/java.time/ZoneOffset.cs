@@ -16,8 +16,6 @@ namespace java.time
         private static readonly ConcurrentDictionary<int, ZoneOffset> Cache = new ConcurrentDictionary<int, ZoneOffset>();
 
         public static readonly ZoneOffset UTC = ofTotalSeconds(0);
-        public static readonly ZoneOffset MIN = ofTotalSeconds(-MaxSeconds);
-        public static readonly ZoneOffset MAX = ofTotalSeconds(MaxSeconds);
 
         private readonly int totalSeconds;
         private readonly string id;
@@ -59,16 +57,6 @@ namespace java.time
                 return Cache.GetOrAdd(totalSeconds, s => new ZoneOffset(s));
             }
             return new ZoneOffset(totalSeconds);
-        }
-
-        public static ZoneOffset ofHours(int hours)
-        {
-            return ofHoursMinutesSeconds(hours, 0, 0);
-        }
-
-        public static ZoneOffset ofHoursMinutes(int hours, int minutes)
-        {
-            return ofHoursMinutesSeconds(hours, minutes, 0);
         }
 
         public static ZoneOffset ofHoursMinutesSeconds(int hours, int minutes, int seconds)

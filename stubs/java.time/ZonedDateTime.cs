@@ -86,19 +86,6 @@ namespace java.time
             return ofInstant(Instant.now(), zone);
         }
 
-        public static ZonedDateTime from(TemporalAccessor temporal)
-        {
-            if (temporal is ZonedDateTime z)
-            {
-                return z;
-            }
-            if (temporal == null)
-            {
-                throw new java.lang.NullPointerException("temporal");
-            }
-            throw new DateTimeException("Unable to obtain ZonedDateTime from TemporalAccessor: " + temporal + " of type " + temporal.GetType().FullName);
-        }
-
         // ISO_ZONED_DATE_TIME: "2020-05-01T10:00+02:00[Europe/Berlin]", the bracketed zone optional.
         public static ZonedDateTime parse(java.lang.CharSequence text)
         {
@@ -165,11 +152,6 @@ namespace java.time
             return dateTime.getMonthValue();
         }
 
-        public Month getMonth()
-        {
-            return dateTime.getMonth();
-        }
-
         public int getDayOfMonth()
         {
             return dateTime.getDayOfMonth();
@@ -229,20 +211,6 @@ namespace java.time
             return this.zone.equals(zone) ? this : Create(toEpochSecond(), dateTime.getNano(), zone);
         }
 
-        public ZonedDateTime withZoneSameLocal(ZoneId zone)
-        {
-            if (zone == null)
-            {
-                throw new java.lang.NullPointerException("zone");
-            }
-            return this.zone.equals(zone) ? this : ofLocal(dateTime, zone, offset);
-        }
-
-        public ZonedDateTime withFixedOffsetZone()
-        {
-            return zone.equals(offset) ? this : new ZonedDateTime(dateTime, offset, offset);
-        }
-
         public ZonedDateTime with(TemporalAdjuster adjuster)
         {
             switch (adjuster)
@@ -258,49 +226,9 @@ namespace java.time
             }
         }
 
-        public ZonedDateTime withYear(int year)
-        {
-            return ResolveLocal(dateTime.withYear(year));
-        }
-
         public ZonedDateTime withMonth(int month)
         {
             return ResolveLocal(dateTime.withMonth(month));
-        }
-
-        public ZonedDateTime withDayOfMonth(int dayOfMonth)
-        {
-            return ResolveLocal(dateTime.withDayOfMonth(dayOfMonth));
-        }
-
-        public ZonedDateTime withDayOfYear(int dayOfYear)
-        {
-            return ResolveLocal(dateTime.withDayOfYear(dayOfYear));
-        }
-
-        public ZonedDateTime withHour(int hour)
-        {
-            return ResolveLocal(dateTime.withHour(hour));
-        }
-
-        public ZonedDateTime withMinute(int minute)
-        {
-            return ResolveLocal(dateTime.withMinute(minute));
-        }
-
-        public ZonedDateTime withSecond(int second)
-        {
-            return ResolveLocal(dateTime.withSecond(second));
-        }
-
-        public ZonedDateTime withNano(int nanoOfSecond)
-        {
-            return ResolveLocal(dateTime.withNano(nanoOfSecond));
-        }
-
-        public ZonedDateTime truncatedTo(TemporalUnit unit)
-        {
-            return ResolveLocal(dateTime.truncatedTo(unit));
         }
 
         public bool isSupported(TemporalUnit unit)
@@ -344,84 +272,9 @@ namespace java.time
             return (ZonedDateTime)amount.subtractFrom(this);
         }
 
-        public ZonedDateTime plusYears(long years)
-        {
-            return ResolveLocal(dateTime.plusYears(years));
-        }
-
-        public ZonedDateTime plusMonths(long months)
-        {
-            return ResolveLocal(dateTime.plusMonths(months));
-        }
-
-        public ZonedDateTime plusWeeks(long weeks)
-        {
-            return ResolveLocal(dateTime.plusWeeks(weeks));
-        }
-
         public ZonedDateTime plusDays(long days)
         {
             return ResolveLocal(dateTime.plusDays(days));
-        }
-
-        public ZonedDateTime plusHours(long hours)
-        {
-            return ResolveInstant(dateTime.plusHours(hours));
-        }
-
-        public ZonedDateTime plusMinutes(long minutes)
-        {
-            return ResolveInstant(dateTime.plusMinutes(minutes));
-        }
-
-        public ZonedDateTime plusSeconds(long seconds)
-        {
-            return ResolveInstant(dateTime.plusSeconds(seconds));
-        }
-
-        public ZonedDateTime plusNanos(long nanos)
-        {
-            return ResolveInstant(dateTime.plusNanos(nanos));
-        }
-
-        public ZonedDateTime minusYears(long years)
-        {
-            return ResolveLocal(dateTime.minusYears(years));
-        }
-
-        public ZonedDateTime minusMonths(long months)
-        {
-            return ResolveLocal(dateTime.minusMonths(months));
-        }
-
-        public ZonedDateTime minusWeeks(long weeks)
-        {
-            return ResolveLocal(dateTime.minusWeeks(weeks));
-        }
-
-        public ZonedDateTime minusDays(long days)
-        {
-            return ResolveLocal(dateTime.minusDays(days));
-        }
-
-        public ZonedDateTime minusHours(long hours)
-        {
-            return ResolveInstant(dateTime.minusHours(hours));
-        }
-
-        public ZonedDateTime minusMinutes(long minutes)
-        {
-            return ResolveInstant(dateTime.minusMinutes(minutes));
-        }
-
-        public ZonedDateTime minusSeconds(long seconds)
-        {
-            return ResolveInstant(dateTime.minusSeconds(seconds));
-        }
-
-        public ZonedDateTime minusNanos(long nanos)
-        {
-            return ResolveInstant(dateTime.minusNanos(nanos));
         }
 
         // The end is first moved to this zone; date units then count on the local time-line,
@@ -451,23 +304,6 @@ namespace java.time
         public string format(java.time.format.DateTimeFormatter formatter)
         {
             return formatter.format(this);
-        }
-
-        public bool isAfter(ZonedDateTime other)
-        {
-            long a = toEpochSecond(), b = other.toEpochSecond();
-            return a > b || (a == b && getNano() > other.getNano());
-        }
-
-        public bool isBefore(ZonedDateTime other)
-        {
-            long a = toEpochSecond(), b = other.toEpochSecond();
-            return a < b || (a == b && getNano() < other.getNano());
-        }
-
-        public bool isEqual(ZonedDateTime other)
-        {
-            return toEpochSecond() == other.toEpochSecond() && getNano() == other.getNano();
         }
 
         // Instant first, then local date-time, then zone id.

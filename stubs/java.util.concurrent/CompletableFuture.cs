@@ -1,5 +1,5 @@
 // Stand-in for java.util.concurrent.CompletableFuture (Java class library): a future completed
-// once, by complete/completeExceptionally/cancel or by its async task, running dependent stages on
+// once, by complete/cancel or by its async task, running dependent stages on
 // the completing thread (or at once when already complete). Exceptions follow Java: a dependent
 // stage of a failed stage fails with a CompletionException around the cause, get() throws
 // ExecutionException(cause), join() throws CompletionException, cancellation throws
@@ -75,12 +75,6 @@ namespace java.util.concurrent
             return CompleteWith(value, null);
         }
 
-        public virtual bool completeExceptionally(Exception ex)
-        {
-            if (ex == null) throw Npe();
-            return CompleteWith(null, ex);
-        }
-
         public virtual bool cancel(bool mayInterruptIfRunning)
         {
             bool cancelled = CompleteWith(null, new CancellationException());
@@ -95,11 +89,6 @@ namespace java.util.concurrent
         public virtual bool isCancelled()
         {
             return done && failure is CancellationException;
-        }
-
-        public virtual bool isCompletedExceptionally()
-        {
-            return done && failure != null;
         }
 
         public virtual int getNumberOfDependents()
@@ -190,11 +179,6 @@ namespace java.util.concurrent
             return ReportJoin();
         }
 
-        public virtual object getNow(object valueIfAbsent)
-        {
-            return done ? ReportJoin() : valueIfAbsent;
-        }
-
         // ---- dependent stages ----
 
         public virtual CompletableFuture thenApply(java.util.function.Function fn)
@@ -208,34 +192,6 @@ namespace java.util.concurrent
                 try { r = fn.apply(value); }
                 catch (Exception e) { d.CompleteWith(null, Wrap(e)); return; }
                 d.CompleteWith(r, null);
-            });
-            return d;
-        }
-
-        public virtual CompletableFuture thenAccept(java.util.function.Consumer action)
-        {
-            if (action == null) throw Npe();
-            var d = NewIncompleteFuture();
-            OnDone(() =>
-            {
-                if (failure != null) { d.CompleteWith(null, Wrap(failure)); return; }
-                try { action.accept(value); }
-                catch (Exception e) { d.CompleteWith(null, Wrap(e)); return; }
-                d.CompleteWith(null, null);
-            });
-            return d;
-        }
-
-        public virtual CompletableFuture thenRun(java.lang.Runnable action)
-        {
-            if (action == null) throw Npe();
-            var d = NewIncompleteFuture();
-            OnDone(() =>
-            {
-                if (failure != null) { d.CompleteWith(null, Wrap(failure)); return; }
-                try { action.run(); }
-                catch (Exception e) { d.CompleteWith(null, Wrap(e)); return; }
-                d.CompleteWith(null, null);
             });
             return d;
         }
@@ -256,31 +212,6 @@ namespace java.util.concurrent
                 catch (Exception e) { d.CompleteWith(null, Wrap(e)); return; }
                 d.CompleteWith(r, null);
             }));
-            return d;
-        }
-
-        // Completes like the stage fn returns for this result.
-        public virtual CompletableFuture thenCompose(java.util.function.Function fn)
-        {
-            if (fn == null) throw Npe();
-            var d = NewIncompleteFuture();
-            OnDone(() =>
-            {
-                if (failure != null) { d.CompleteWith(null, Wrap(failure)); return; }
-                CompletableFuture g;
-                try
-                {
-                    object stage = fn.apply(value);
-                    if (stage == null) throw Npe();
-                    g = ((CompletionStage)stage).toCompletableFuture();
-                }
-                catch (Exception e) { d.CompleteWith(null, Wrap(e)); return; }
-                g.OnDone(() =>
-                {
-                    if (g.failure != null) d.CompleteWith(null, Wrap(g.failure));
-                    else d.CompleteWith(g.value, null);
-                });
-            });
             return d;
         }
 
@@ -323,22 +254,6 @@ namespace java.util.concurrent
             return d;
         }
 
-        // Completes with this result, or with fn(exception) when this stage failed.
-        public virtual CompletableFuture exceptionally(java.util.function.Function fn)
-        {
-            if (fn == null) throw Npe();
-            var d = NewIncompleteFuture();
-            OnDone(() =>
-            {
-                if (failure == null) { d.CompleteWith(value, null); return; }
-                object r;
-                try { r = fn.apply(failure); }
-                catch (Exception e) { d.CompleteWith(null, Wrap(e)); return; }
-                d.CompleteWith(r, null);
-            });
-            return d;
-        }
-
         public virtual CompletableFuture toCompletableFuture()
         {
             return this;
@@ -353,15 +268,6 @@ namespace java.util.concurrent
         {
             return newIncompleteFuture();
         }
-
-        CompletionStage CompletionStage.thenApply(java.util.function.Function fn) { return thenApply(fn); }
-        CompletionStage CompletionStage.thenAccept(java.util.function.Consumer action) { return thenAccept(action); }
-        CompletionStage CompletionStage.thenRun(java.lang.Runnable action) { return thenRun(action); }
-        CompletionStage CompletionStage.thenCombine(CompletionStage other, java.util.function.BiFunction fn) { return thenCombine(other, fn); }
-        CompletionStage CompletionStage.thenCompose(java.util.function.Function fn) { return thenCompose(fn); }
-        CompletionStage CompletionStage.whenComplete(java.util.function.BiConsumer action) { return whenComplete(action); }
-        CompletionStage CompletionStage.handle(java.util.function.BiFunction fn) { return handle(fn); }
-        CompletionStage CompletionStage.exceptionally(java.util.function.Function fn) { return exceptionally(fn); }
 
         // ---- factories ----
 
@@ -434,21 +340,6 @@ namespace java.util.concurrent
             return d;
         }
 
-        public static CompletableFuture completedFuture(object value)
-        {
-            var d = new CompletableFuture();
-            d.CompleteWith(value, null);
-            return d;
-        }
-
-        public static CompletableFuture failedFuture(Exception ex)
-        {
-            if (ex == null) throw Npe();
-            var d = new CompletableFuture();
-            d.CompleteWith(null, ex);
-            return d;
-        }
-
         // Completes (with null) when all given futures are done; if any failed, fails with a
         // CompletionException holding the first failure in array order.
         public static CompletableFuture allOf(params CompletableFuture[] cfs)
@@ -479,23 +370,6 @@ namespace java.util.concurrent
                         }
                     }
                     d.CompleteWith(null, null);
-                });
-            }
-            return d;
-        }
-
-        // Completes like the first of the given futures to complete.
-        public static CompletableFuture anyOf(params CompletableFuture[] cfs)
-        {
-            if (cfs == null) throw Npe();
-            var d = new CompletableFuture();
-            foreach (var f in cfs)
-            {
-                if (f == null) throw Npe();
-                f.OnDone(() =>
-                {
-                    if (f.failure != null) d.CompleteWith(null, Wrap(f.failure));
-                    else d.CompleteWith(f.value, null);
                 });
             }
             return d;

@@ -3,7 +3,7 @@
 // (one lock; no null keys or values: NullPointerException), whose iterators are weakly consistent
 // (a snapshot, never ConcurrentModificationException) and visit entries in Java's table order:
 // by bucket (spread hash & (table size - 1), with the table size grown as Java grows it), then by
-// insertion. Compound operations (putIfAbsent, compute*, merge) are atomic.
+// insertion. Compound operations (putIfAbsent, computeIfAbsent, merge) are atomic.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -60,10 +60,6 @@ namespace java.util.concurrent
         {
             if (initialCapacity < 0) throw new java.lang.IllegalArgumentException();
             capacity = initialCapacity >= (MAXIMUM_CAPACITY >> 1) ? MAXIMUM_CAPACITY : TableSizeFor(initialCapacity + (initialCapacity >> 1) + 1);
-        }
-
-        public ConcurrentHashMap(int initialCapacity, float loadFactor) : this(initialCapacity, loadFactor, 1)
-        {
         }
 
         public ConcurrentHashMap(int initialCapacity, float loadFactor, int concurrencyLevel)
@@ -156,11 +152,6 @@ namespace java.util.concurrent
             lock (sync) return table.Count;
         }
 
-        public virtual long mappingCount()
-        {
-            return size();
-        }
-
         public override bool isEmpty()
         {
             return size() == 0;
@@ -187,11 +178,6 @@ namespace java.util.concurrent
                 if (ReferenceEquals(v, value) || java.lang.Object.instancehelper_equals(value, v)) return true;
             }
             return false;
-        }
-
-        public virtual bool contains(object value)
-        {
-            return containsValue(value);
         }
 
         public override object put(object key, object value)
@@ -260,35 +246,6 @@ namespace java.util.concurrent
             }
         }
 
-        public override bool replace(object key, object oldValue, object newValue)
-        {
-            RequireNonNull(key);
-            RequireNonNull(oldValue);
-            RequireNonNull(newValue);
-            lock (sync)
-            {
-                if (table.TryGetValue(key, out Node n) && (ReferenceEquals(n.Value, oldValue) || java.lang.Object.instancehelper_equals(oldValue, n.Value)))
-                {
-                    n.Value = newValue;
-                    return true;
-                }
-                return false;
-            }
-        }
-
-        public override object replace(object key, object value)
-        {
-            RequireNonNull(key);
-            RequireNonNull(value);
-            lock (sync)
-            {
-                if (!table.TryGetValue(key, out Node n)) return null;
-                object old = n.Value;
-                n.Value = value;
-                return old;
-            }
-        }
-
         public override object computeIfAbsent(object key, java.util.function.Function mappingFunction)
         {
             RequireNonNull(key);
@@ -312,24 +269,6 @@ namespace java.util.concurrent
                 object v = remappingFunction.apply(key, n.Value);
                 if (v == null) RemoveLocked(key);
                 else n.Value = v;
-                return v;
-            }
-        }
-
-        public override object compute(object key, java.util.function.BiFunction remappingFunction)
-        {
-            RequireNonNull(key);
-            RequireNonNull(remappingFunction);
-            lock (sync)
-            {
-                table.TryGetValue(key, out Node n);
-                object v = remappingFunction.apply(key, n?.Value);
-                if (v == null)
-                {
-                    if (n != null) RemoveLocked(key);
-                }
-                else if (n != null) n.Value = v;
-                else PutLocked(key, v, false);
                 return v;
             }
         }
@@ -390,12 +329,6 @@ namespace java.util.concurrent
             return keys ??= new KeySetView(this, null);
         }
 
-        // A key view that adds keys mapped to mappedValue.
-        public virtual KeySetView keySet(object mappedValue)
-        {
-            return new KeySetView(this, RequireNonNull(mappedValue));
-        }
-
         public override java.util.Collection values()
         {
             return vals ??= new ValuesView(this);
@@ -410,11 +343,6 @@ namespace java.util.concurrent
         public static KeySetView newKeySet()
         {
             return new KeySetView(new ConcurrentHashMap(), true);
-        }
-
-        public static KeySetView newKeySet(int initialCapacity)
-        {
-            return new KeySetView(new ConcurrentHashMap(initialCapacity), true);
         }
 
         // Iterates a snapshot; remove() deletes the last key from the map.
@@ -511,8 +439,6 @@ namespace java.util.concurrent
                 this.value = value;
             }
 
-            public ConcurrentHashMap getMap() { return map; }
-            public object getMappedValue() { return value; }
             public override java.util.Iterator iterator() { return new SnapshotIterator(map, 0); }
             public override int size() { return map.size(); }
             public override bool isEmpty() { return map.isEmpty(); }

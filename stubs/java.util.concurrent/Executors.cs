@@ -33,30 +33,6 @@ namespace java.util.concurrent
             this.callable = callable ?? throw new java.lang.NullPointerException();
         }
 
-        public FutureTask(java.lang.Runnable runnable, object result)
-        {
-            if (runnable == null) throw new java.lang.NullPointerException();
-            callable = new RunnableAdapter(runnable, result);
-        }
-
-        internal sealed class RunnableAdapter : java.lang.Object, Callable
-        {
-            private readonly java.lang.Runnable task;
-            private readonly object result;
-
-            internal RunnableAdapter(java.lang.Runnable task, object result)
-            {
-                this.task = task;
-                this.result = result;
-            }
-
-            public object call()
-            {
-                task.run();
-                return result;
-            }
-        }
-
         public virtual void run()
         {
             Callable c;
@@ -162,19 +138,10 @@ namespace java.util.concurrent
     {
         public abstract void execute(java.lang.Runnable command);
         public abstract void shutdown();
-        public abstract java.util.List shutdownNow();
-        public abstract bool isShutdown();
-        public abstract bool isTerminated();
-        public abstract bool awaitTermination(long timeout, TimeUnit unit);
 
         protected virtual RunnableFuture newTaskFor(Callable callable)
         {
             return new FutureTask(callable);
-        }
-
-        protected virtual RunnableFuture newTaskFor(java.lang.Runnable runnable, object value)
-        {
-            return new FutureTask(runnable, value);
         }
 
         public virtual Future submit(Callable task)
@@ -183,51 +150,6 @@ namespace java.util.concurrent
             RunnableFuture f = newTaskFor(task);
             execute(f);
             return f;
-        }
-
-        public virtual Future submit(java.lang.Runnable task, object result)
-        {
-            if (task == null) throw new java.lang.NullPointerException();
-            RunnableFuture f = newTaskFor(task, result);
-            execute(f);
-            return f;
-        }
-
-        public virtual Future submit(java.lang.Runnable task)
-        {
-            return submit(task, null);
-        }
-
-        // Runs all tasks and waits for all of them; the futures come back in the tasks' order.
-        public virtual java.util.List invokeAll(java.util.Collection tasks)
-        {
-            if (tasks == null) throw new java.lang.NullPointerException();
-            var futures = new java.util.ArrayList();
-            try
-            {
-                for (java.util.Iterator it = tasks.iterator(); it.hasNext();)
-                {
-                    RunnableFuture f = newTaskFor((Callable)it.next());
-                    futures.add(f);
-                    execute(f);
-                }
-                for (int i = 0; i < futures.size(); i++)
-                {
-                    Future f = (Future)futures.get(i);
-                    if (!f.isDone())
-                    {
-                        try { f.get(); }
-                        catch (CancellationException) { }
-                        catch (ExecutionException) { }
-                    }
-                }
-                return futures;
-            }
-            catch (Exception)
-            {
-                for (int i = 0; i < futures.size(); i++) ((Future)futures.get(i)).cancel(true);
-                throw;
-            }
         }
     }
 
@@ -262,17 +184,6 @@ namespace java.util.concurrent
 
         public override void execute(java.lang.Runnable command) { pool.Execute(command); }
         public override void shutdown() { pool.Shutdown(); }
-
-        public override java.util.List shutdownNow()
-        {
-            var list = new java.util.ArrayList();
-            foreach (java.lang.Runnable r in pool.ShutdownNow()) list.add(r);
-            return list;
-        }
-
-        public override bool isShutdown() { return pool.IsShutdown; }
-        public override bool isTerminated() { return pool.IsTerminated; }
-        public override bool awaitTermination(long timeout, TimeUnit unit) { return pool.AwaitTermination(Waits.TimeoutMillis(timeout, unit)); }
     }
 
     public sealed class Executors
@@ -306,33 +217,6 @@ namespace java.util.concurrent
         public static ExecutorService newFixedThreadPool(int nThreads)
         {
             return new ThreadPoolService(nThreads, -1, defaultThreadFactory());
-        }
-
-        public static ExecutorService newFixedThreadPool(int nThreads, ThreadFactory threadFactory)
-        {
-            return new ThreadPoolService(nThreads, -1, threadFactory);
-        }
-
-        public static ExecutorService newSingleThreadExecutor()
-        {
-            return new ThreadPoolService(1, -1, defaultThreadFactory());
-        }
-
-        // Workers made as needed, ending after 60 seconds idle.
-        public static ExecutorService newCachedThreadPool()
-        {
-            return new ThreadPoolService(int.MaxValue, 60000L, defaultThreadFactory());
-        }
-
-        public static ExecutorService newWorkStealingPool(int parallelism)
-        {
-            return new ForkJoinPool(parallelism, ForkJoinPool.defaultForkJoinWorkerThreadFactory, null, true);
-        }
-
-        public static Callable callable(java.lang.Runnable task, object result)
-        {
-            if (task == null) throw new java.lang.NullPointerException();
-            return new FutureTask.RunnableAdapter(task, result);
         }
     }
 }

@@ -139,76 +139,6 @@ namespace java.util.concurrent
             if (!isCommon) pool.Shutdown();
         }
 
-        public override java.util.List shutdownNow()
-        {
-            var list = new java.util.ArrayList();
-            if (!isCommon)
-            {
-                foreach (java.lang.Runnable r in pool.ShutdownNow()) list.add(r);
-            }
-            return list;
-        }
-
-        public override bool isShutdown()
-        {
-            return pool.IsShutdown;
-        }
-
-        public override bool isTerminated()
-        {
-            return pool.IsTerminated;
-        }
-
-        public virtual bool isTerminating()
-        {
-            return pool.IsShutdown && !pool.IsTerminated;
-        }
-
-        public override bool awaitTermination(long timeout, TimeUnit unit)
-        {
-            long ms = Waits.TimeoutMillis(timeout, unit);
-            if (isCommon)
-            {
-                return false;
-            }
-            return pool.AwaitTermination(ms);
-        }
-
-        public virtual int getParallelism()
-        {
-            return parallelism;
-        }
-
-        public virtual ForkJoinWorkerThreadFactory getFactory()
-        {
-            return factory;
-        }
-
-        public virtual java.lang.Thread.UncaughtExceptionHandler getUncaughtExceptionHandler()
-        {
-            return handler;
-        }
-
-        public virtual bool getAsyncMode()
-        {
-            return asyncMode;
-        }
-
-        public virtual int getActiveThreadCount()
-        {
-            return pool.ActiveCount;
-        }
-
-        public virtual long getQueuedSubmissionCount()
-        {
-            return pool.QueuedCount;
-        }
-
-        public virtual bool isQuiescent()
-        {
-            return pool.ActiveCount == 0 && pool.QueuedCount == 0;
-        }
-
         public override string toString()
         {
             string state = pool.IsTerminated ? "Terminated" : pool.IsShutdown ? "Shutting down" : "Running";
@@ -229,11 +159,6 @@ namespace java.util.concurrent
             poolIndex = pool.RegisterWorker();
             setName(pool.WorkerNamePrefix + poolIndex);
             setDaemon(true);
-        }
-
-        public virtual ForkJoinPool getPool()
-        {
-            return pool;
         }
 
         // The index of this worker in its pool, from 0; indexes of ended workers are reused.

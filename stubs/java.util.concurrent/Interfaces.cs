@@ -24,26 +24,11 @@ namespace java.util.concurrent
     public interface ExecutorService : Executor
     {
         void shutdown();
-        java.util.List shutdownNow();
-        bool isShutdown();
-        bool isTerminated();
-        bool awaitTermination(long timeout, TimeUnit unit);
         Future submit(Callable task);
-        Future submit(java.lang.Runnable task, object result);
-        Future submit(java.lang.Runnable task);
-        java.util.List invokeAll(java.util.Collection tasks);
     }
 
     public interface CompletionStage
     {
-        CompletionStage thenApply(java.util.function.Function fn);
-        CompletionStage thenAccept(java.util.function.Consumer action);
-        CompletionStage thenRun(java.lang.Runnable action);
-        CompletionStage thenCombine(CompletionStage other, java.util.function.BiFunction fn);
-        CompletionStage thenCompose(java.util.function.Function fn);
-        CompletionStage whenComplete(java.util.function.BiConsumer action);
-        CompletionStage handle(java.util.function.BiFunction fn);
-        CompletionStage exceptionally(java.util.function.Function fn);
         CompletableFuture toCompletableFuture();
     }
 }

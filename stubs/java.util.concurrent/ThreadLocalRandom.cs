@@ -40,11 +40,6 @@ namespace java.util.concurrent
             return seed += GAMMA;
         }
 
-        public int nextInt()
-        {
-            return (int)(Mix64(NextSeed()) >> 32);
-        }
-
         // Uniform in [0, bound); IllegalArgumentException unless bound > 0.
         public int nextInt(int bound)
         {
@@ -58,28 +53,6 @@ namespace java.util.concurrent
             }
             while (r > limit);
             return (int)(r % b);
-        }
-
-        // Uniform in [origin, bound); IllegalArgumentException unless origin < bound.
-        public int nextInt(int origin, int bound)
-        {
-            if (origin >= bound) throw new java.lang.IllegalArgumentException("bound must be greater than origin");
-            long n = (long)bound - origin;
-            return (int)(origin + nextLong(n));
-        }
-
-        private long nextLong(long bound)
-        {
-            if (bound <= 0) throw new java.lang.IllegalArgumentException("bound must be positive");
-            ulong b = (ulong)bound;
-            ulong limit = ulong.MaxValue - (ulong.MaxValue % b + 1) % b;
-            ulong r;
-            do
-            {
-                r = Mix64(NextSeed());
-            }
-            while (r > limit);
-            return (long)(r % b);
         }
 
         // Uniform in [0, 1) with 53 random bits.

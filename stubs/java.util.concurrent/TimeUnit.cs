@@ -52,31 +52,8 @@ namespace java.util.concurrent
             return d * ratio;
         }
 
-        // Converts duration given in sourceUnit to this unit (truncating, saturating).
-        public long convert(long sourceDuration, TimeUnit sourceUnit)
-        {
-            return Cvt(sourceDuration, scale, sourceUnit.scale);
-        }
-
-        public long convert(java.time.Duration duration)
-        {
-            long secs = duration.getSeconds();
-            int nano = duration.getNano();
-            long s = Cvt(secs, scale, SECONDS.scale);
-            if (s == long.MaxValue || s == long.MinValue) return s;
-            long n = Cvt(nano, scale, 1L);
-            long r = s + n;
-            if (((s ^ r) & (n ^ r)) < 0) return s < 0 ? long.MinValue : long.MaxValue;
-            return r;
-        }
-
         public long toNanos(long duration) { return Cvt(duration, NANOSECONDS.scale, scale); }
-        public long toMicros(long duration) { return Cvt(duration, MICROSECONDS.scale, scale); }
         public long toMillis(long duration) { return Cvt(duration, MILLISECONDS.scale, scale); }
-        public long toSeconds(long duration) { return Cvt(duration, SECONDS.scale, scale); }
-        public long toMinutes(long duration) { return Cvt(duration, MINUTES.scale, scale); }
-        public long toHours(long duration) { return Cvt(duration, HOURS.scale, scale); }
-        public long toDays(long duration) { return Cvt(duration, DAYS.scale, scale); }
 
         // Sleeps the current thread for timeout units; nothing for timeout <= 0. Throws
         // java.lang.InterruptedException when the thread is interrupted.

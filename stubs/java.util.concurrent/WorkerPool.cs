@@ -43,8 +43,6 @@ namespace java.util.concurrent
             this.onTaskFailure = onTaskFailure;
         }
 
-        internal int MaxWorkers => maxWorkers;
-
         internal void Execute(java.lang.Runnable task)
         {
             if (task == null) throw new java.lang.NullPointerException();
@@ -229,29 +227,6 @@ namespace java.util.concurrent
             }
         }
 
-        // Stops taking tasks, interrupts the workers and returns the tasks never started.
-        internal List<java.lang.Runnable> ShutdownNow()
-        {
-            List<java.lang.Runnable> left;
-            List<java.lang.Thread> running;
-            lock (sync)
-            {
-                shutdown = true;
-                stopped = true;
-                left = new List<java.lang.Runnable>(queue);
-                queue.Clear();
-                running = new List<java.lang.Thread>(threads);
-                Monitor.PulseAll(sync);
-                CheckTerminated();
-            }
-            foreach (java.lang.Thread t in running)
-            {
-                try { t.interrupt(); }
-                catch (Exception) { }
-            }
-            return left;
-        }
-
         internal bool IsShutdown
         {
             get { lock (sync) return shutdown; }
@@ -270,14 +245,6 @@ namespace java.util.concurrent
         internal int QueuedCount
         {
             get { lock (sync) return queue.Count; }
-        }
-
-        internal bool AwaitTermination(long millis)
-        {
-            lock (sync)
-            {
-                return Waits.WaitUntil(sync, () => terminated, millis);
-            }
         }
 
         // Default report of a task failure escaping to a worker thread, as Java's default

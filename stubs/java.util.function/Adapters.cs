@@ -25,13 +25,6 @@ namespace java.util.function
         public object apply(object t) => f(t);
     }
 
-    internal sealed class FnUnaryOperator : UnaryOperator
-    {
-        private readonly Func<object, object> f;
-        internal FnUnaryOperator(Func<object, object> f) { this.f = f; }
-        public object apply(object t) => f(t);
-    }
-
     internal sealed class FnBiFunction : BiFunction
     {
         private readonly Func<object, object, object> f;
@@ -65,13 +58,6 @@ namespace java.util.function
         private readonly Func<int, bool> f;
         internal FnIntPredicate(Func<int, bool> f) { this.f = f; }
         public bool test(int v) => f(v);
-    }
-
-    internal sealed class FnLongPredicate : LongPredicate
-    {
-        private readonly Func<long, bool> f;
-        internal FnLongPredicate(Func<long, bool> f) { this.f = f; }
-        public bool test(long v) => f(v);
     }
 
     internal sealed class FnDoublePredicate : DoublePredicate

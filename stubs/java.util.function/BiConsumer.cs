@@ -7,8 +7,6 @@ namespace java.util.function
     {
         void accept(object t, object u);
 
-        BiConsumer andThen(BiConsumer after) => __DefaultMethods.andThen(this, after);
-
         // Hashed IKVM bridge of the default method andThen(BiConsumer).
         static BiConsumer __n371e0bbe69d3da72c8a9571a(BiConsumer self, BiConsumer after) => __DefaultMethods.andThen(self, after);
 

@@ -7,8 +7,6 @@ namespace java.util.function
     {
         object apply(object t, object u);
 
-        BiFunction andThen(Function after) => __DefaultMethods.andThen(this, after);
-
         // Hashed IKVM bridge of the default method andThen(Function).
         static BiFunction __n371e0bbe69d3da72c8a9571a(BiFunction self, Function after) => __DefaultMethods.andThen(self, after);
 
@@ -44,7 +42,5 @@ namespace java.util.function
     // UnaryOperator: a Function whose operand and result share one type.
     public interface UnaryOperator : Function
     {
-        // UnaryOperator.identity(): returns its argument unchanged.
-        static new UnaryOperator identity() => new FnUnaryOperator(t => t);
     }
 }

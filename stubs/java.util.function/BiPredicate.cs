@@ -7,12 +7,6 @@ namespace java.util.function
     {
         bool test(object t, object u);
 
-        BiPredicate and(BiPredicate other) => __DefaultMethods.and(this, other);
-
-        BiPredicate negate() => __DefaultMethods.negate(this);
-
-        BiPredicate or(BiPredicate other) => __DefaultMethods.or(this, other);
-
         // Hashed IKVM bridge of the default method and(BiPredicate).
         static BiPredicate __n25bf7eae7cd432260432898c(BiPredicate self, BiPredicate other) => __DefaultMethods.and(self, other);
 

@@ -7,12 +7,6 @@ namespace java.util.function
     {
         bool test(double value);
 
-        DoublePredicate and(DoublePredicate other) => __DefaultMethods.and(this, other);
-
-        DoublePredicate negate() => __DefaultMethods.negate(this);
-
-        DoublePredicate or(DoublePredicate other) => __DefaultMethods.or(this, other);
-
         // Hashed IKVM bridge of the default method and(DoublePredicate).
         static DoublePredicate __n25bf7eae7cd432260432898c(DoublePredicate self, DoublePredicate other) => __DefaultMethods.and(self, other);
 

@@ -7,8 +7,6 @@ namespace java.util.function
     {
         void accept(int value);
 
-        IntConsumer andThen(IntConsumer after) => __DefaultMethods.andThen(this, after);
-
         // Hashed IKVM bridge of the default method andThen(IntConsumer).
         static IntConsumer __n371e0bbe69d3da72c8a9571a(IntConsumer self, IntConsumer after) => __DefaultMethods.andThen(self, after);
 

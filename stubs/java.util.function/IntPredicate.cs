@@ -7,12 +7,6 @@ namespace java.util.function
     {
         bool test(int value);
 
-        IntPredicate and(IntPredicate other) => __DefaultMethods.and(this, other);
-
-        IntPredicate negate() => __DefaultMethods.negate(this);
-
-        IntPredicate or(IntPredicate other) => __DefaultMethods.or(this, other);
-
         // Hashed IKVM bridge of the default method and(IntPredicate).
         static IntPredicate __n25bf7eae7cd432260432898c(IntPredicate self, IntPredicate other) => __DefaultMethods.and(self, other);
 

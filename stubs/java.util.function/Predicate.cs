@@ -1,6 +1,6 @@
 // Stand-in for java.util.function.Predicate (Java class library), in IKVM's erased shape:
 // bool test(object); default and/or/negate as default interface members, as __DefaultMethods /
-// __default statics and under IKVM's hashed bridge names; static isEqual/not.
+// __default statics and under IKVM's hashed bridge names.
 namespace java.util.function
 {
     public interface Predicate
@@ -12,12 +12,6 @@ namespace java.util.function
         Predicate negate() => __DefaultMethods.negate(this);
 
         Predicate or(Predicate other) => __DefaultMethods.or(this, other);
-
-        // Predicate.isEqual(target): tests Java equality with target (null matches null).
-        static Predicate isEqual(object target) => new FnPredicate(t => target == null ? t == null : target.Equals(t));
-
-        // Predicate.not(target): the negation of target.
-        static Predicate not(Predicate target) => FnUtil.requireNonNull(target).negate();
 
         // Hashed IKVM bridge of the default method and(Predicate).
         static Predicate __n25bf7eae7cd432260432898c(Predicate self, Predicate other) => __DefaultMethods.and(self, other);

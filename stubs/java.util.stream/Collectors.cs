@@ -1,7 +1,6 @@
 // Stand-in for java.util.stream.Collectors (Java class library): the collectors src uses, with Java's
 // documented results (toList: ArrayList, toSet: HashSet, toMap: HashMap rejecting duplicate keys,
-// groupingBy: HashMap of ArrayLists, partitioningBy: false then true, counting/summing*: Long/
-// Integer/Double, averaging*: Double, joining: String).
+// groupingBy: HashMap of ArrayLists, summingLong: Long, joining: String).
 using java.util.function;
 
 namespace java.util.stream
@@ -79,13 +78,6 @@ namespace java.util.stream
             }
         }
 
-        // toMap(keyMapper, valueMapper, mergeFunction): a HashMap; values of equal keys merged
-        // with Map.merge.
-        public static Collector toMap(Function keyMapper, Function valueMapper, BinaryOperator mergeFunction)
-        {
-            return toMap(keyMapper, valueMapper, mergeFunction, new FnSupplier(() => new global::java.util.HashMap()));
-        }
-
         // toMap(keyMapper, valueMapper, mergeFunction, mapFactory).
         public static Collector toMap(Function keyMapper, Function valueMapper, BinaryOperator mergeFunction, Supplier mapFactory)
         {
@@ -158,51 +150,11 @@ namespace java.util.stream
                 });
         }
 
-        // partitioningBy(predicate): a map with keys false and true (both always present) to
-        // ArrayLists.
-        public static Collector partitioningBy(Predicate predicate)
-        {
-            return partitioningBy(predicate, toList());
-        }
-
-        public static Collector partitioningBy(Predicate predicate, Collector downstream)
-        {
-            FnUtil.requireNonNull(predicate);
-            CollectorImpl ds = CollectorImpl.From(downstream);
-            return new CollectorImpl(
-                () => new object[] { ds.Supply(), ds.Supply() },
-                (p, t) => ds.Accumulate(((object[])p)[predicate.test(t) ? 1 : 0], t),
-                (a, b) =>
-                {
-                    object[] x = (object[])a;
-                    object[] y = (object[])b;
-                    return new object[] { ds.Combine(x[0], y[0]), ds.Combine(x[1], y[1]) };
-                },
-                p =>
-                {
-                    object[] parts = (object[])p;
-                    global::java.util.Map map = new global::java.util.LinkedHashMap();
-                    map.put(global::java.lang.Boolean.valueOf(false), ds.FinishValue(parts[0]));
-                    map.put(global::java.lang.Boolean.valueOf(true), ds.FinishValue(parts[1]));
-                    return map;
-                });
-        }
-
         // ---- strings ----
-
-        public static Collector joining()
-        {
-            return Joining("", "", "");
-        }
 
         public static Collector joining(global::java.lang.CharSequence delimiter)
         {
             return Joining(JavaString(delimiter), "", "");
-        }
-
-        public static Collector joining(global::java.lang.CharSequence delimiter, global::java.lang.CharSequence prefix, global::java.lang.CharSequence suffix)
-        {
-            return Joining(JavaString(delimiter), JavaString(prefix), JavaString(suffix));
         }
 
         private sealed class Joiner
@@ -249,28 +201,6 @@ namespace java.util.stream
         private sealed class LongBox
         {
             internal long Sum;
-            internal long Count;
-        }
-
-        // counting(): the number of elements as a Long.
-        public static Collector counting()
-        {
-            return new CollectorImpl(
-                () => new LongBox(),
-                (b, t) => ((LongBox)b).Count++,
-                (a, b) => { ((LongBox)a).Count += ((LongBox)b).Count; return a; },
-                b => global::java.lang.Long.valueOf(((LongBox)b).Count));
-        }
-
-        // summingInt(mapper): an Integer, wrapping on overflow as Java's int sum does.
-        public static Collector summingInt(ToIntFunction mapper)
-        {
-            FnUtil.requireNonNull(mapper);
-            return new CollectorImpl(
-                () => new LongBox(),
-                (b, t) => { unchecked { ((LongBox)b).Sum = (int)((LongBox)b).Sum + mapper.applyAsInt(t); } },
-                (a, b) => { unchecked { ((LongBox)a).Sum = (int)((LongBox)a).Sum + (int)((LongBox)b).Sum; } return a; },
-                b => global::java.lang.Integer.valueOf(unchecked((int)((LongBox)b).Sum)));
         }
 
         // summingLong(mapper): a Long.
@@ -284,50 +214,6 @@ namespace java.util.stream
                 b => global::java.lang.Long.valueOf(((LongBox)b).Sum));
         }
 
-        // summingDouble(mapper): a Double, compensated sum.
-        public static Collector summingDouble(ToDoubleFunction mapper)
-        {
-            FnUtil.requireNonNull(mapper);
-            return new CollectorImpl(
-                () => new DoubleSum(),
-                (b, t) => ((DoubleSum)b).Add(mapper.applyAsDouble(t)),
-                (a, b) => { ((DoubleSum)a).AddAll((DoubleSum)b); return a; },
-                b => global::java.lang.Double.valueOf(((DoubleSum)b).Result));
-        }
-
-        // averagingInt(mapper): the mean as a Double, 0.0 for no elements.
-        public static Collector averagingInt(ToIntFunction mapper)
-        {
-            FnUtil.requireNonNull(mapper);
-            return new CollectorImpl(
-                () => new LongBox(),
-                (b, t) => { LongBox box = (LongBox)b; box.Sum += mapper.applyAsInt(t); box.Count++; },
-                (a, b) => { LongBox x = (LongBox)a; LongBox y = (LongBox)b; x.Sum += y.Sum; x.Count += y.Count; return a; },
-                b => global::java.lang.Double.valueOf(((LongBox)b).Count == 0 ? 0.0 : (double)((LongBox)b).Sum / ((LongBox)b).Count));
-        }
-
-        // averagingLong(mapper): the mean as a Double, 0.0 for no elements.
-        public static Collector averagingLong(ToLongFunction mapper)
-        {
-            FnUtil.requireNonNull(mapper);
-            return new CollectorImpl(
-                () => new LongBox(),
-                (b, t) => { LongBox box = (LongBox)b; unchecked { box.Sum += mapper.applyAsLong(t); } box.Count++; },
-                (a, b) => { LongBox x = (LongBox)a; LongBox y = (LongBox)b; unchecked { x.Sum += y.Sum; } x.Count += y.Count; return a; },
-                b => global::java.lang.Double.valueOf(((LongBox)b).Count == 0 ? 0.0 : (double)((LongBox)b).Sum / ((LongBox)b).Count));
-        }
-
-        // averagingDouble(mapper): the compensated mean as a Double, 0.0 for no elements.
-        public static Collector averagingDouble(ToDoubleFunction mapper)
-        {
-            FnUtil.requireNonNull(mapper);
-            return new CollectorImpl(
-                () => new DoubleSum(),
-                (b, t) => ((DoubleSum)b).Add(mapper.applyAsDouble(t)),
-                (a, b) => { ((DoubleSum)a).AddAll((DoubleSum)b); return a; },
-                b => global::java.lang.Double.valueOf(((DoubleSum)b).Count == 0 ? 0.0 : ((DoubleSum)b).Result / ((DoubleSum)b).Count));
-        }
-
         // ---- adapters and reductions ----
 
         // mapping(mapper, downstream): each element mapped before the downstream collector.
@@ -338,81 +224,12 @@ namespace java.util.stream
             return new CollectorImpl(ds.Supply, (c, t) => ds.Accumulate(c, mapper.apply(t)), ds.Combine, ds.Finish);
         }
 
-        // filtering(predicate, downstream): only matching elements reach the downstream collector.
-        public static Collector filtering(Predicate predicate, Collector downstream)
-        {
-            FnUtil.requireNonNull(predicate);
-            CollectorImpl ds = CollectorImpl.From(downstream);
-            return new CollectorImpl(ds.Supply, (c, t) => { if (predicate.test(t)) { ds.Accumulate(c, t); } }, ds.Combine, ds.Finish);
-        }
-
         // collectingAndThen(downstream, finisher): the finisher applied to the downstream result.
         public static Collector collectingAndThen(Collector downstream, Function finisher)
         {
             FnUtil.requireNonNull(finisher);
             CollectorImpl ds = CollectorImpl.From(downstream);
             return new CollectorImpl(ds.Supply, ds.Accumulate, ds.Combine, c => finisher.apply(ds.FinishValue(c)));
-        }
-
-        private sealed class ReduceBox
-        {
-            internal object Value;
-            internal bool Present;
-        }
-
-        // reducing(identity, op): the reduction of the elements, identity when there are none.
-        public static Collector reducing(object identity, BinaryOperator op)
-        {
-            FnUtil.requireNonNull(op);
-            return reducing(identity, Function.identity(), op);
-        }
-
-        // reducing(identity, mapper, op): the reduction of the mapped elements.
-        public static Collector reducing(object identity, Function mapper, BinaryOperator op)
-        {
-            FnUtil.requireNonNull(mapper);
-            FnUtil.requireNonNull(op);
-            return new CollectorImpl(
-                () => new ReduceBox { Value = identity, Present = true },
-                (b, t) => ((ReduceBox)b).Value = op.apply(((ReduceBox)b).Value, mapper.apply(t)),
-                (a, b) => { ((ReduceBox)a).Value = op.apply(((ReduceBox)a).Value, ((ReduceBox)b).Value); return a; },
-                b => ((ReduceBox)b).Value);
-        }
-
-        // reducing(op): an Optional of the reduction, empty when there are no elements.
-        public static Collector reducing(BinaryOperator op)
-        {
-            FnUtil.requireNonNull(op);
-            return new CollectorImpl(
-                () => new ReduceBox(),
-                (b, t) => Reduce((ReduceBox)b, t, op),
-                (a, b) => { ReduceBox y = (ReduceBox)b; if (y.Present) { Reduce((ReduceBox)a, y.Value, op); } return a; },
-                b => ((ReduceBox)b).Present ? global::java.util.Optional.ofNullable(((ReduceBox)b).Value) : global::java.util.Optional.empty());
-        }
-
-        private static void Reduce(ReduceBox box, object t, BinaryOperator op)
-        {
-            if (box.Present)
-            {
-                box.Value = op.apply(box.Value, t);
-            }
-            else
-            {
-                box.Value = t;
-                box.Present = true;
-            }
-        }
-
-        // minBy(comparator): an Optional of the least element (the first of equal ones).
-        public static Collector minBy(global::java.util.Comparator comparator)
-        {
-            return reducing(BinaryOperator.minBy(comparator));
-        }
-
-        // maxBy(comparator): an Optional of the greatest element (the first of equal ones).
-        public static Collector maxBy(global::java.util.Comparator comparator)
-        {
-            return reducing(BinaryOperator.maxBy(comparator));
         }
     }
 }

@@ -231,25 +231,6 @@ namespace java.util.stream
             }
         }
 
-        internal static IEnumerable<object> IterateInfinite(object seed, UnaryOperator f)
-        {
-            object t = seed;
-            yield return t;
-            while (true)
-            {
-                t = f.apply(t);
-                yield return t;
-            }
-        }
-
-        internal static IEnumerable<object> IterateWhile(object seed, Predicate hasNext, UnaryOperator next)
-        {
-            for (object t = seed; hasNext.test(t); t = next.apply(t))
-            {
-                yield return t;
-            }
-        }
-
         internal static IEnumerable<object> Generate(Supplier s)
         {
             while (true)
@@ -308,41 +289,6 @@ namespace java.util.stream
                 return rp.Take();
             }
             return FromIterator(s.iterator());
-        }
-
-        internal static IEnumerable<int> Elements(IntStream s)
-        {
-            if (s is IntPipeline p)
-            {
-                return p.Take();
-            }
-            return Unbox(FromIterator(s.iterator()), o => ((global::java.lang.Number)o).intValue());
-        }
-
-        internal static IEnumerable<long> Elements(LongStream s)
-        {
-            if (s is LongPipeline p)
-            {
-                return p.Take();
-            }
-            return Unbox(FromIterator(s.iterator()), o => ((global::java.lang.Number)o).longValue());
-        }
-
-        internal static IEnumerable<double> Elements(DoubleStream s)
-        {
-            if (s is DoublePipeline p)
-            {
-                return p.Take();
-            }
-            return Unbox(FromIterator(s.iterator()), o => ((global::java.lang.Number)o).doubleValue());
-        }
-
-        private static IEnumerable<T> Unbox<T>(IEnumerable<object> src, Func<object, T> unbox)
-        {
-            foreach (object o in src)
-            {
-                yield return unbox(o);
-            }
         }
 
         // Closes a, then b, even when closing a throws (Stream.concat's close handler).
@@ -437,17 +383,6 @@ namespace java.util.stream
             double t = sum + y;
             compensation = (t - sum) - y;
             sum = t;
-        }
-
-        // Adds another partial sum (the combiner of parallel reductions).
-        internal void AddAll(DoubleSum other)
-        {
-            long count = Count + other.Count;
-            double otherSimple = other.simpleSum;
-            Add(other.sum);
-            Add(-other.compensation);
-            simpleSum += otherSimple - other.sum + other.compensation;
-            Count = count;
         }
 
         internal double Result

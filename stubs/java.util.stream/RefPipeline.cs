@@ -147,11 +147,6 @@ namespace java.util.stream
             }
         }
 
-        public Stream sorted()
-        {
-            return Next(Sorted(Take(), global::java.util.Comparator.naturalOrder()));
-        }
-
         public Stream sorted(global::java.util.Comparator comparator)
         {
             return Next(Sorted(Take(), comparator ?? global::java.util.Comparator.naturalOrder()));
@@ -164,21 +159,6 @@ namespace java.util.stream
             global::java.util.Arrays.sort(all, comparator);
             foreach (object x in all)
             {
-                yield return x;
-            }
-        }
-
-        public Stream peek(Consumer action)
-        {
-            FnUtil.requireNonNull(action);
-            return Next(Peek(Take(), action));
-        }
-
-        private static IEnumerable<object> Peek(IEnumerable<object> src, Consumer action)
-        {
-            foreach (object x in src)
-            {
-                action.accept(x);
                 yield return x;
             }
         }
@@ -237,16 +217,6 @@ namespace java.util.stream
             }
         }
 
-        public void forEachOrdered(Consumer action)
-        {
-            forEach(action);
-        }
-
-        public object[] toArray()
-        {
-            return new List<object>(Take()).ToArray();
-        }
-
         // The generator makes an array of the element count (e.g. String[]::new); elements are
         // stored into it.
         public object[] toArray(IntFunction generator)
@@ -260,17 +230,6 @@ namespace java.util.stream
             }
             all.CopyTo(array, 0);
             return array;
-        }
-
-        public object reduce(object identity, BinaryOperator accumulator)
-        {
-            FnUtil.requireNonNull(accumulator);
-            object result = identity;
-            foreach (object x in Take())
-            {
-                result = accumulator.apply(result, x);
-            }
-            return result;
         }
 
         public global::java.util.Optional reduce(BinaryOperator accumulator)
@@ -293,32 +252,6 @@ namespace java.util.stream
             return found ? global::java.util.Optional.of(result) : global::java.util.Optional.empty();
         }
 
-        public object reduce(object identity, BiFunction accumulator, BinaryOperator combiner)
-        {
-            FnUtil.requireNonNull(accumulator);
-            FnUtil.requireNonNull(combiner);
-            object result = identity;
-            foreach (object x in Take())
-            {
-                result = accumulator.apply(result, x);
-            }
-            return result;
-        }
-
-        public object collect(Supplier supplier, BiConsumer accumulator, BiConsumer combiner)
-        {
-            FnUtil.requireNonNull(supplier);
-            FnUtil.requireNonNull(accumulator);
-            FnUtil.requireNonNull(combiner);
-            IEnumerable<object> src = Take();
-            object container = supplier.get();
-            foreach (object x in src)
-            {
-                accumulator.accept(container, x);
-            }
-            return container;
-        }
-
         public object collect(Collector collector)
         {
             CollectorImpl c = CollectorImpl.From(collector);
@@ -329,17 +262,6 @@ namespace java.util.stream
                 c.Accumulate(container, x);
             }
             return c.FinishValue(container);
-        }
-
-        // Stream.toList(): an unmodifiable list of the elements (nulls allowed).
-        public global::java.util.List toList()
-        {
-            global::java.util.ArrayList list = new global::java.util.ArrayList();
-            foreach (object x in Take())
-            {
-                list.add(x);
-            }
-            return global::java.util.Collections.unmodifiableList(list);
         }
 
         public global::java.util.Optional min(global::java.util.Comparator comparator)

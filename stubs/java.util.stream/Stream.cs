@@ -1,7 +1,7 @@
 // Stand-in for java.util.stream.Stream (Java class library), in IKVM's erased shape: a lazy,
-// single-use, sequential stream of objects (see RefPipeline for the work); static of/empty/iterate/
-// generate/concat. parallel()/sequential()/unordered()/onClose() are redeclared here returning Stream
-// so that chained calls after them keep the Stream members.
+// single-use, sequential stream of objects (see RefPipeline for the work); static of/empty/
+// generate/concat. parallel() is redeclared here returning Stream so that chained calls after it
+// keep the Stream members.
 using java.util.function;
 
 namespace java.util.stream
@@ -22,11 +22,7 @@ namespace java.util.stream
 
         Stream distinct();
 
-        Stream sorted();
-
         Stream sorted(global::java.util.Comparator comparator);
-
-        Stream peek(Consumer action);
 
         Stream limit(long maxSize);
 
@@ -34,23 +30,9 @@ namespace java.util.stream
 
         void forEach(Consumer action);
 
-        void forEachOrdered(Consumer action);
-
-        object[] toArray();
-
         object[] toArray(IntFunction generator);
 
-        object reduce(object identity, BinaryOperator accumulator);
-
-        global::java.util.Optional reduce(BinaryOperator accumulator);
-
-        object reduce(object identity, BiFunction accumulator, BinaryOperator combiner);
-
-        object collect(Supplier supplier, BiConsumer accumulator, BiConsumer combiner);
-
         object collect(Collector collector);
-
-        global::java.util.List toList();
 
         global::java.util.Optional min(global::java.util.Comparator comparator);
 
@@ -68,13 +50,7 @@ namespace java.util.stream
 
         global::java.util.Optional findAny();
 
-        new Stream sequential();
-
         new Stream parallel();
-
-        new Stream unordered();
-
-        new Stream onClose(global::java.lang.Runnable closeHandler);
 
         // Stream.empty(): a stream without elements.
         static Stream empty() => new RefPipeline(System.Array.Empty<object>());
@@ -87,21 +63,6 @@ namespace java.util.stream
 
         // Stream.ofNullable(t): empty for null, else the single element.
         static Stream ofNullable(object t) => t == null ? empty() : of(t);
-
-        // Stream.iterate(seed, f): the infinite stream seed, f(seed), f(f(seed)), ...
-        static Stream iterate(object seed, UnaryOperator f)
-        {
-            FnUtil.requireNonNull(f);
-            return new RefPipeline(Pipelines.IterateInfinite(seed, f));
-        }
-
-        // Stream.iterate(seed, hasNext, next): like a for loop, ends when hasNext fails.
-        static Stream iterate(object seed, Predicate hasNext, UnaryOperator next)
-        {
-            FnUtil.requireNonNull(hasNext);
-            FnUtil.requireNonNull(next);
-            return new RefPipeline(Pipelines.IterateWhile(seed, hasNext, next));
-        }
 
         // Stream.generate(s): the infinite stream of s.get() results, called on demand only.
         static Stream generate(Supplier s)

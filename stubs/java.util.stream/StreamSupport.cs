@@ -14,22 +14,6 @@ namespace java.util.stream
             FnUtil.requireNonNull(spliterator);
             return new RefPipeline(Pipelines.FromSpliterator(spliterator), new PipelineState(parallel));
         }
-
-        // stream(supplier, characteristics, parallel): the spliterator is fetched at the terminal
-        // operation only.
-        public static Stream stream(Supplier supplier, int characteristics, bool parallel)
-        {
-            FnUtil.requireNonNull(supplier);
-            return new RefPipeline(FromSupplier(supplier), new PipelineState(parallel));
-        }
-
-        private static IEnumerable<object> FromSupplier(Supplier supplier)
-        {
-            foreach (object x in Pipelines.FromSpliterator((global::java.util.Spliterator)supplier.get()))
-            {
-                yield return x;
-            }
-        }
     }
 
     public static class StreamFactory
@@ -51,28 +35,6 @@ namespace java.util.stream
                 state.AddCloseHandler(onClose);
             }
             return new RefPipeline(elements, state);
-        }
-
-        // A lazy stream pulling hasNext()/next() from the iterator.
-        public static Stream fromIterator(global::java.util.Iterator it)
-        {
-            FnUtil.requireNonNull(it);
-            return new RefPipeline(Pipelines.FromIterator(it));
-        }
-
-        public static IntStream ofInts(IEnumerable<int> elements)
-        {
-            return new IntPipeline(FnUtil.requireNonNull(elements));
-        }
-
-        public static LongStream ofLongs(IEnumerable<long> elements)
-        {
-            return new LongPipeline(FnUtil.requireNonNull(elements));
-        }
-
-        public static DoubleStream ofDoubles(IEnumerable<double> elements)
-        {
-            return new DoublePipeline(FnUtil.requireNonNull(elements));
         }
     }
 }

@@ -51,11 +51,6 @@ namespace java.util
             return JU.ToArray(this, a);
         }
 
-        public virtual object[] toArray(global::java.util.function.IntFunction generator)
-        {
-            return toArray((object[])generator.apply(0));
-        }
-
         public virtual bool add(object o)
         {
             throw new global::java.lang.UnsupportedOperationException();
@@ -152,16 +147,6 @@ namespace java.util
         public virtual global::java.util.stream.Stream stream()
         {
             return Collection.__DefaultMethods.stream(this);
-        }
-
-        public virtual global::java.util.stream.Stream parallelStream()
-        {
-            return Collection.__DefaultMethods.stream(this);
-        }
-
-        public virtual Spliterator spliterator()
-        {
-            return Spliterators.spliterator(this, 0);
         }
 
         public virtual void forEach(global::java.util.function.Consumer action)
@@ -303,19 +288,9 @@ namespace java.util
             removeRange(fromIndex, toIndex);
         }
 
-        internal int ModCount
-        {
-            get { return modCount; }
-        }
-
         public virtual void sort(Comparator c)
         {
             List.__DefaultMethods.sort(this, c);
-        }
-
-        public virtual void replaceAll(global::java.util.function.UnaryOperator op)
-        {
-            List.__DefaultMethods.replaceAll(this, op);
         }
 
         // List.equals: same size and pairwise equal elements in order.
@@ -457,11 +432,6 @@ namespace java.util
                 lastRet = -1;
                 expectedModCount = list.modCount;
             }
-
-            public void forEachRemaining(global::java.util.function.Consumer action)
-            {
-                Iterator.__DefaultMethods.forEachRemaining(this, action);
-            }
         }
 
         // AbstractList.subList: a view of [from, to) of its parent, fail-fast against changes made
@@ -561,10 +531,6 @@ namespace java.util
     public abstract class AbstractSet : AbstractCollection, Set
     {
         protected AbstractSet()
-        {
-        }
-
-        protected AbstractSet(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
 

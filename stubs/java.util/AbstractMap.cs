@@ -18,10 +18,6 @@ namespace java.util
         {
         }
 
-        protected AbstractMap(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-
         public abstract Set entrySet();
 
         public virtual int size()
@@ -143,16 +139,6 @@ namespace java.util
             return Map.__DefaultMethods.remove(this, key, value);
         }
 
-        public virtual bool replace(object key, object oldValue, object newValue)
-        {
-            return Map.__DefaultMethods.replace(this, key, oldValue, newValue);
-        }
-
-        public virtual object replace(object key, object value)
-        {
-            return Map.__DefaultMethods.replace(this, key, value);
-        }
-
         public virtual object computeIfAbsent(object key, global::java.util.function.Function mappingFunction)
         {
             return Map.__DefaultMethods.computeIfAbsent(this, key, mappingFunction);
@@ -161,11 +147,6 @@ namespace java.util
         public virtual object computeIfPresent(object key, global::java.util.function.BiFunction remappingFunction)
         {
             return Map.__DefaultMethods.computeIfPresent(this, key, remappingFunction);
-        }
-
-        public virtual object compute(object key, global::java.util.function.BiFunction remappingFunction)
-        {
-            return Map.__DefaultMethods.compute(this, key, remappingFunction);
         }
 
         public virtual object merge(object key, object value, global::java.util.function.BiFunction remappingFunction)
@@ -376,12 +357,6 @@ namespace java.util
             {
                 this.key = key;
                 this.value = value;
-            }
-
-            public SimpleEntry(Map.Entry entry)
-            {
-                key = entry.getKey();
-                value = entry.getValue();
             }
 
             public virtual object getKey()

@@ -59,24 +59,6 @@ namespace java.util
             elementData = n;
         }
 
-        public virtual void ensureCapacity(int minCapacity)
-        {
-            if (minCapacity > elementData.Length)
-            {
-                modCount++;
-                Grow(minCapacity);
-            }
-        }
-
-        public virtual void trimToSize()
-        {
-            modCount++;
-            if (count < elementData.Length)
-            {
-                elementData = CopyAsObjects(elementData, count);
-            }
-        }
-
         public override int size()
         {
             return count;
@@ -353,21 +335,6 @@ namespace java.util
             {
                 throw new ConcurrentModificationException();
             }
-        }
-
-        public override void replaceAll(global::java.util.function.UnaryOperator op)
-        {
-            JU.RequireNonNull(op);
-            int expected = modCount;
-            for (int i = 0; modCount == expected && i < count; i++)
-            {
-                elementData[i] = op.apply(elementData[i]);
-            }
-            if (modCount != expected)
-            {
-                throw new ConcurrentModificationException();
-            }
-            modCount++;
         }
 
         public override void sort(Comparator c)

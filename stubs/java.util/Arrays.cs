@@ -29,23 +29,7 @@ namespace java.util
             Array.Fill(a, val, fromIndex, toIndex - fromIndex);
         }
 
-        public static void fill(long[] a, long val)
-        {
-            Array.Fill(a, val);
-        }
-
         public static void fill(long[] a, int fromIndex, int toIndex, long val)
-        {
-            JU.CheckArrayRange(a.Length, fromIndex, toIndex);
-            Array.Fill(a, val, fromIndex, toIndex - fromIndex);
-        }
-
-        public static void fill(int[] a, int val)
-        {
-            Array.Fill(a, val);
-        }
-
-        public static void fill(int[] a, int fromIndex, int toIndex, int val)
         {
             JU.CheckArrayRange(a.Length, fromIndex, toIndex);
             Array.Fill(a, val, fromIndex, toIndex - fromIndex);
@@ -118,20 +102,6 @@ namespace java.util
             return h;
         }
 
-        public static int hashCode(int[] a)
-        {
-            if (a == null)
-            {
-                return 0;
-            }
-            int h = 1;
-            foreach (int v in a)
-            {
-                h = unchecked(31 * h + v);
-            }
-            return h;
-        }
-
         public static int hashCode(object[] a)
         {
             if (a == null)
@@ -152,11 +122,6 @@ namespace java.util
         }
 
         public static string toString(long[] a)
-        {
-            return a == null ? "null" : Join(a.Length, i => JU.Str(a[i]));
-        }
-
-        public static string toString(int[] a)
         {
             return a == null ? "null" : Join(a.Length, i => JU.Str(a[i]));
         }
@@ -237,14 +202,6 @@ namespace java.util
             public override void sort(Comparator c)
             {
                 JU.StableSort(a, 0, a.Length, c);
-            }
-
-            public override void replaceAll(global::java.util.function.UnaryOperator op)
-            {
-                for (int i = 0; i < a.Length; i++)
-                {
-                    a[i] = op.apply(a[i]);
-                }
             }
 
             public override void forEach(global::java.util.function.Consumer action)

@@ -49,16 +49,6 @@ namespace java.util
             return __DefaultMethods.stream(this);
         }
 
-        global::java.util.stream.Stream parallelStream()
-        {
-            return __DefaultMethods.stream(this);
-        }
-
-        object[] toArray(global::java.util.function.IntFunction generator)
-        {
-            return toArray((object[])generator.apply(0));
-        }
-
         public static class __DefaultMethods
         {
             public static bool removeIf(Collection self, global::java.util.function.Predicate filter)
@@ -80,16 +70,6 @@ namespace java.util
             public static global::java.util.stream.Stream stream(Collection self)
             {
                 return global::java.util.stream.StreamSupport.stream(Spliterators.spliterator(self, 0), false);
-            }
-
-            public static global::java.util.stream.Stream parallelStream(Collection self)
-            {
-                return stream(self);
-            }
-
-            public static Spliterator spliterator(Collection self)
-            {
-                return Spliterators.spliterator(self, 0);
             }
         }
     }
@@ -121,11 +101,6 @@ namespace java.util
             __DefaultMethods.sort(this, c);
         }
 
-        void replaceAll(global::java.util.function.UnaryOperator op)
-        {
-            __DefaultMethods.replaceAll(this, op);
-        }
-
         public static new class __DefaultMethods
         {
             // Java's List.sort: copy to an array, sort it stably, write it back through a list iterator.
@@ -138,16 +113,6 @@ namespace java.util
                 {
                     it.next();
                     it.set(a[i]);
-                }
-            }
-
-            public static void replaceAll(List self, global::java.util.function.UnaryOperator op)
-            {
-                JU.RequireNonNull(op);
-                ListIterator it = self.listIterator();
-                while (it.hasNext())
-                {
-                    it.set(op.apply(it.next()));
                 }
             }
         }
@@ -172,34 +137,5 @@ namespace java.util
 
     public interface Deque : Queue
     {
-        void addFirst(object e);
-
-        void addLast(object e);
-
-        bool offerFirst(object e);
-
-        bool offerLast(object e);
-
-        object removeFirst();
-
-        object removeLast();
-
-        object pollFirst();
-
-        object pollLast();
-
-        object getFirst();
-
-        object getLast();
-
-        object peekFirst();
-
-        object peekLast();
-
-        void push(object e);
-
-        object pop();
-
-        Iterator descendingIterator();
     }
 }

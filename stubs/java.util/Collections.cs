@@ -1,6 +1,6 @@
 // Stand-in for java.util.Collections (Java class library): sort, shuffle (the documented backward
 // swap walk, so seeded runs repeat), reverse, swap, disjoint, nCopies, reverseOrder, emptyList,
-// emptyMap, singletonList and the unmodifiable list/set/map views (mutators throw
+// emptyMap, singletonList and the unmodifiable set/map views (mutators throw
 // UnsupportedOperationException).
 using System;
 
@@ -161,11 +161,6 @@ namespace java.util
             return new ImmutableArrayList(new object[] { o });
         }
 
-        public static List unmodifiableList(List list)
-        {
-            return list is UnmodifiableList || list is ImmutableArrayList ? list : new UnmodifiableList((List)JU.RequireNonNull(list));
-        }
-
         public static Set unmodifiableSet(Set s)
         {
             return s is UnmodifiableSet ? s : new UnmodifiableSet((Set)JU.RequireNonNull(s));
@@ -201,11 +196,6 @@ namespace java.util
         }
 
         public override void sort(Comparator c)
-        {
-            throw new global::java.lang.UnsupportedOperationException();
-        }
-
-        public override void replaceAll(global::java.util.function.UnaryOperator op)
         {
             throw new global::java.lang.UnsupportedOperationException();
         }
@@ -312,117 +302,6 @@ namespace java.util
         public override int hashCode()
         {
             return c.hashCode();
-        }
-    }
-
-    [Serializable]
-    internal sealed class UnmodifiableList : AbstractList, RandomAccess
-    {
-        private readonly List list;
-
-        internal UnmodifiableList(List list)
-        {
-            this.list = list;
-        }
-
-        public override object get(int index)
-        {
-            return list.get(index);
-        }
-
-        public override int size()
-        {
-            return list.size();
-        }
-
-        public override bool isEmpty()
-        {
-            return list.isEmpty();
-        }
-
-        public override bool contains(object o)
-        {
-            return list.contains(o);
-        }
-
-        public override int indexOf(object o)
-        {
-            return list.indexOf(o);
-        }
-
-        public override int lastIndexOf(object o)
-        {
-            return list.lastIndexOf(o);
-        }
-
-        public override object[] toArray()
-        {
-            return list.toArray();
-        }
-
-        public override object[] toArray(object[] a)
-        {
-            return list.toArray(a);
-        }
-
-        public override bool equals(object o)
-        {
-            return ReferenceEquals(o, this) || list.equals(o);
-        }
-
-        public override int hashCode()
-        {
-            return list.hashCode();
-        }
-
-        public override string toString()
-        {
-            return JU.Str(list);
-        }
-
-        public override Iterator iterator()
-        {
-            return new ReadOnlyIterator(list.iterator());
-        }
-
-        public override List subList(int fromIndex, int toIndex)
-        {
-            return new UnmodifiableList(list.subList(fromIndex, toIndex));
-        }
-
-        public override bool removeIf(global::java.util.function.Predicate filter)
-        {
-            throw new global::java.lang.UnsupportedOperationException();
-        }
-
-        public override void sort(Comparator c)
-        {
-            throw new global::java.lang.UnsupportedOperationException();
-        }
-
-        public override void replaceAll(global::java.util.function.UnaryOperator op)
-        {
-            throw new global::java.lang.UnsupportedOperationException();
-        }
-
-        public override bool addAll(Collection c)
-        {
-            throw new global::java.lang.UnsupportedOperationException();
-        }
-
-        public override bool removeAll(Collection c)
-        {
-            throw new global::java.lang.UnsupportedOperationException();
-        }
-
-        public override bool retainAll(Collection c)
-        {
-            throw new global::java.lang.UnsupportedOperationException();
-        }
-
-        public override void clear()
-        {
-            throw new global::java.lang.UnsupportedOperationException();
         }
     }
 
@@ -561,11 +440,6 @@ namespace java.util
         }
 
         public override object computeIfPresent(object key, global::java.util.function.BiFunction f)
-        {
-            throw new global::java.lang.UnsupportedOperationException();
-        }
-
-        public override object compute(object key, global::java.util.function.BiFunction f)
         {
             throw new global::java.lang.UnsupportedOperationException();
         }

@@ -20,10 +20,6 @@ namespace java.util
             fastTime = date;
         }
 
-        protected Date(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-
         public virtual long getTime()
         {
             return fastTime;
@@ -112,75 +108,6 @@ namespace java.util
             char sign = offsetMinutes < 0 ? '-' : '+';
             int m = Math.Abs(offsetMinutes);
             return "GMT" + sign + (m / 60).ToString("00") + ":" + (m % 60).ToString("00");
-        }
-
-        // Parses Java's custom IDs "GMT+h", "GMT+hh:mm", "GMT+hhmm"; null when id is not one.
-        private static TimeZone ParseCustom(string id)
-        {
-            if (!id.StartsWith("GMT", StringComparison.Ordinal) || id.Length < 5 || (id[3] != '+' && id[3] != '-'))
-            {
-                return null;
-            }
-            string rest = id.Substring(4);
-            int hours, minutes = 0;
-            int colon = rest.IndexOf(':');
-            if (colon >= 0)
-            {
-                if (!int.TryParse(rest.Substring(0, colon), out hours) || !int.TryParse(rest.Substring(colon + 1), out minutes))
-                {
-                    return null;
-                }
-            }
-            else if (rest.Length <= 2)
-            {
-                if (!int.TryParse(rest, out hours))
-                {
-                    return null;
-                }
-            }
-            else
-            {
-                if (!int.TryParse(rest, out int hhmm))
-                {
-                    return null;
-                }
-                hours = hhmm / 100;
-                minutes = hhmm % 100;
-            }
-            if (hours > 23 || minutes > 59)
-            {
-                return null;
-            }
-            int total = (hours * 60 + minutes) * (id[3] == '-' ? -1 : 1);
-            string norm = CustomId(total);
-            return new TimeZone(norm, TimeZoneInfo.CreateCustomTimeZone(norm, TimeSpan.FromMinutes(total), norm, norm));
-        }
-
-        // The zone with the given ID, or GMT when the ID is not known (as Java does).
-        public static TimeZone getTimeZone(string id)
-        {
-            if (id == "UTC" || id == "GMT" || id == "Z")
-            {
-                return new TimeZone(id, TimeZoneInfo.Utc);
-            }
-            TimeZone custom = ParseCustom(id);
-            if (custom != null)
-            {
-                return custom;
-            }
-            try
-            {
-                return new TimeZone(id, TimeZoneInfo.FindSystemTimeZoneById(id));
-            }
-            catch (Exception)
-            {
-                return new TimeZone("GMT", TimeZoneInfo.Utc);
-            }
-        }
-
-        public virtual string getID()
-        {
-            return id;
         }
 
         public virtual global::java.time.ZoneId toZoneId()

@@ -15,24 +15,12 @@ namespace java.util
         public NoSuchElementException(string message) : base(message)
         {
         }
-
-        protected NoSuchElementException(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
     }
 
     [Serializable]
     public class ConcurrentModificationException : global::java.lang.RuntimeException
     {
         public ConcurrentModificationException()
-        {
-        }
-
-        public ConcurrentModificationException(string message) : base(message)
-        {
-        }
-
-        protected ConcurrentModificationException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }

@@ -57,11 +57,6 @@ namespace java.util
             PutMapEntries(m);
         }
 
-        protected HashMap(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-            loadFactor = DefaultLoadFactor;
-        }
-
         internal static int TableSizeFor(int cap)
         {
             int n = 1;
@@ -478,36 +473,6 @@ namespace java.util
             }
             e.value = v;
             AfterNodeAccess(e);
-            return v;
-        }
-
-        public override object compute(object key, global::java.util.function.BiFunction remappingFunction)
-        {
-            JU.RequireNonNull(remappingFunction);
-            Node e = GetNode(key);
-            object old = e == null ? null : e.value;
-            int mc = modCount;
-            object v = remappingFunction.apply(key, old);
-            if (mc != modCount)
-            {
-                throw new ConcurrentModificationException();
-            }
-            if (e != null)
-            {
-                if (v != null)
-                {
-                    e.value = v;
-                    AfterNodeAccess(e);
-                }
-                else
-                {
-                    RemoveNode(key, null, false);
-                }
-            }
-            else if (v != null)
-            {
-                PutVal(key, v, false);
-            }
             return v;
         }
 

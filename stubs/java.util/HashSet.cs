@@ -22,11 +22,6 @@ namespace java.util
             map = new HashMap(initialCapacity);
         }
 
-        public HashSet(int initialCapacity, float loadFactor)
-        {
-            map = new HashMap(initialCapacity, loadFactor);
-        }
-
         // Sized to hold the collection at the default load factor, then filled in its order.
         public HashSet(Collection c)
         {
@@ -37,11 +32,6 @@ namespace java.util
         internal HashSet(HashMap backing)
         {
             map = backing;
-        }
-
-        protected HashSet(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-            map = new HashMap();
         }
 
         public override Iterator iterator()
@@ -113,17 +103,9 @@ namespace java.util
         {
         }
 
-        public LinkedHashSet(int initialCapacity, float loadFactor) : base(new LinkedHashMap(initialCapacity, loadFactor))
-        {
-        }
-
         public LinkedHashSet(Collection c) : base(new LinkedHashMap(Math.Max(2 * c.size(), 11), .75f))
         {
             addAll(c);
-        }
-
-        protected LinkedHashSet(SerializationInfo info, StreamingContext context) : base(new LinkedHashMap())
-        {
         }
     }
 }

@@ -14,17 +14,11 @@ namespace java.util
         {
         }
 
-        protected Dictionary(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-
         public abstract int size();
 
         public abstract bool isEmpty();
 
         public abstract Enumeration keys();
-
-        public abstract Enumeration elements();
 
         public abstract object get(object key);
 
@@ -48,20 +42,10 @@ namespace java.util
             inner = new HashMap(initialCapacity);
         }
 
-        public Hashtable(int initialCapacity, float loadFactor)
-        {
-            inner = new HashMap(initialCapacity, loadFactor);
-        }
-
         public Hashtable(Map m)
         {
             inner = new HashMap(Math.Max(2 * m.size(), 11));
             putAll(m);
-        }
-
-        protected Hashtable(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-            inner = new HashMap();
         }
 
         public override int size()
@@ -86,20 +70,6 @@ namespace java.util
             {
                 return new IteratorEnumeration(inner.keySet().iterator());
             }
-        }
-
-        public override Enumeration elements()
-        {
-            lock (this)
-            {
-                return new IteratorEnumeration(inner.values().iterator());
-            }
-        }
-
-        public virtual bool contains(object value)
-        {
-            JU.RequireNonNull(value);
-            return containsValue(value);
         }
 
         public virtual bool containsValue(object value)
@@ -219,14 +189,6 @@ namespace java.util
             }
         }
 
-        public virtual object compute(object key, global::java.util.function.BiFunction remappingFunction)
-        {
-            lock (this)
-            {
-                return inner.compute(JU.RequireNonNull(key), remappingFunction);
-            }
-        }
-
         public virtual object merge(object key, object value, global::java.util.function.BiFunction remappingFunction)
         {
             lock (this)
@@ -297,10 +259,6 @@ namespace java.util
         {
         }
 
-        protected Properties(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-
         public virtual object setProperty(string key, string value)
         {
             return put(key, value);
@@ -312,12 +270,6 @@ namespace java.util
             object v = get(key);
             string s = v as string;
             return s == null && defaults != null ? defaults.getProperty(key) : s;
-        }
-
-        public virtual string getProperty(string key, string defaultValue)
-        {
-            string v = getProperty(key);
-            return v ?? defaultValue;
         }
 
         // All keys, defaults included (Enumeration of a fresh table).

@@ -1,6 +1,5 @@
 // Stand-in for java.util.Iterator, ListIterator, Enumeration and the RandomAccess marker (Java
-// class library, IKVM shape: non-generic interfaces over object, default methods with bodies and
-// as static __DefaultMethods members).
+// class library, IKVM shape: non-generic interfaces over object, default methods with bodies).
 namespace java.util
 {
     public interface Iterator
@@ -13,28 +12,6 @@ namespace java.util
         void remove()
         {
             throw new global::java.lang.UnsupportedOperationException("remove");
-        }
-
-        void forEachRemaining(global::java.util.function.Consumer action)
-        {
-            __DefaultMethods.forEachRemaining(this, action);
-        }
-
-        public static class __DefaultMethods
-        {
-            public static void remove(Iterator self)
-            {
-                throw new global::java.lang.UnsupportedOperationException("remove");
-            }
-
-            public static void forEachRemaining(Iterator self, global::java.util.function.Consumer action)
-            {
-                JU.RequireNonNull(action);
-                while (self.hasNext())
-                {
-                    action.accept(self.next());
-                }
-            }
         }
     }
 

@@ -27,18 +27,9 @@ namespace java.util
         {
         }
 
-        public LinkedHashMap(int initialCapacity, float loadFactor, bool accessOrder) : base(initialCapacity, loadFactor)
-        {
-            this.accessOrder = accessOrder;
-        }
-
         public LinkedHashMap(Map m)
         {
             PutMapEntries(m);
-        }
-
-        protected LinkedHashMap(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
         }
 
         // Returns true to drop the eldest entry after an insertion (none by default).

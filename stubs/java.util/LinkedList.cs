@@ -19,10 +19,6 @@ namespace java.util
             addAll(c);
         }
 
-        protected LinkedList(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-        }
-
         public override int size()
         {
             return items.Count;
@@ -118,28 +114,6 @@ namespace java.util
             return clone();
         }
 
-        public virtual void addFirst(object e)
-        {
-            add(0, e);
-        }
-
-        public virtual void addLast(object e)
-        {
-            add(e);
-        }
-
-        public virtual bool offerFirst(object e)
-        {
-            addFirst(e);
-            return true;
-        }
-
-        public virtual bool offerLast(object e)
-        {
-            addLast(e);
-            return true;
-        }
-
         public virtual bool offer(object e)
         {
             return add(e);
@@ -152,15 +126,6 @@ namespace java.util
                 throw new NoSuchElementException();
             }
             return items[0];
-        }
-
-        public virtual object getLast()
-        {
-            if (items.Count == 0)
-            {
-                throw new NoSuchElementException();
-            }
-            return items[items.Count - 1];
         }
 
         public virtual object element()
@@ -177,15 +142,6 @@ namespace java.util
             return remove(0);
         }
 
-        public virtual object removeLast()
-        {
-            if (items.Count == 0)
-            {
-                throw new NoSuchElementException();
-            }
-            return remove(items.Count - 1);
-        }
-
         public virtual object remove()
         {
             return removeFirst();
@@ -194,11 +150,6 @@ namespace java.util
         public virtual object pollFirst()
         {
             return items.Count == 0 ? null : remove(0);
-        }
-
-        public virtual object pollLast()
-        {
-            return items.Count == 0 ? null : remove(items.Count - 1);
         }
 
         public virtual object poll()
@@ -211,54 +162,9 @@ namespace java.util
             return items.Count == 0 ? null : items[0];
         }
 
-        public virtual object peekLast()
-        {
-            return items.Count == 0 ? null : items[items.Count - 1];
-        }
-
         public virtual object peek()
         {
             return peekFirst();
-        }
-
-        public virtual void push(object e)
-        {
-            addFirst(e);
-        }
-
-        public virtual object pop()
-        {
-            return removeFirst();
-        }
-
-        public virtual Iterator descendingIterator()
-        {
-            return new DescendingIterator(listIterator(size()));
-        }
-
-        private sealed class DescendingIterator : Iterator
-        {
-            private readonly ListIterator it;
-
-            internal DescendingIterator(ListIterator it)
-            {
-                this.it = it;
-            }
-
-            public bool hasNext()
-            {
-                return it.hasPrevious();
-            }
-
-            public object next()
-            {
-                return it.previous();
-            }
-
-            public void remove()
-            {
-                it.remove();
-            }
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for java.util.Map and Map.Entry (Java class library, IKVM
 // shape): non-generic interfaces over object; Java's default methods (getOrDefault, putIfAbsent,
-// computeIfAbsent, computeIfPresent, compute, merge, forEach, replaceAll, ...) carry bodies and are
+// computeIfAbsent, computeIfPresent, merge, forEach, replaceAll, ...) carry bodies and are
 // also reachable as static __DefaultMethods members.
 namespace java.util
 {
@@ -65,16 +65,6 @@ namespace java.util
             return __DefaultMethods.remove(this, key, value);
         }
 
-        bool replace(object key, object oldValue, object newValue)
-        {
-            return __DefaultMethods.replace(this, key, oldValue, newValue);
-        }
-
-        object replace(object key, object value)
-        {
-            return __DefaultMethods.replace(this, key, value);
-        }
-
         object computeIfAbsent(object key, global::java.util.function.Function mappingFunction)
         {
             return __DefaultMethods.computeIfAbsent(this, key, mappingFunction);
@@ -83,11 +73,6 @@ namespace java.util
         object computeIfPresent(object key, global::java.util.function.BiFunction remappingFunction)
         {
             return __DefaultMethods.computeIfPresent(this, key, remappingFunction);
-        }
-
-        object compute(object key, global::java.util.function.BiFunction remappingFunction)
-        {
-            return __DefaultMethods.compute(this, key, remappingFunction);
         }
 
         object merge(object key, object value, global::java.util.function.BiFunction remappingFunction)
@@ -109,11 +94,6 @@ namespace java.util
             bool equals(object o)
             {
                 return ReferenceEquals(this, o);
-            }
-
-            int hashCode()
-            {
-                return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
             }
         }
 
@@ -168,27 +148,6 @@ namespace java.util
                 return true;
             }
 
-            public static bool replace(Map self, object key, object oldValue, object newValue)
-            {
-                object cur = self.get(key);
-                if (!JU.Eq(cur, oldValue) || (cur == null && !self.containsKey(key)))
-                {
-                    return false;
-                }
-                self.put(key, newValue);
-                return true;
-            }
-
-            public static object replace(Map self, object key, object value)
-            {
-                object cur = self.get(key);
-                if (cur != null || self.containsKey(key))
-                {
-                    cur = self.put(key, value);
-                }
-                return cur;
-            }
-
             public static object computeIfAbsent(Map self, object key, global::java.util.function.Function mappingFunction)
             {
                 JU.RequireNonNull(mappingFunction);
@@ -220,23 +179,6 @@ namespace java.util
                     self.remove(key);
                 }
                 return null;
-            }
-
-            public static object compute(Map self, object key, global::java.util.function.BiFunction remappingFunction)
-            {
-                JU.RequireNonNull(remappingFunction);
-                object old = self.get(key);
-                object nv = remappingFunction.apply(key, old);
-                if (nv == null)
-                {
-                    if (old != null || self.containsKey(key))
-                    {
-                        self.remove(key);
-                    }
-                    return null;
-                }
-                self.put(key, nv);
-                return nv;
             }
 
             public static object merge(Map self, object key, object value, global::java.util.function.BiFunction remappingFunction)

@@ -1,6 +1,6 @@
 // Stand-in for java.util.Optional, OptionalInt, OptionalLong and OptionalDouble (Java class
-// library): value-or-empty holders with Java's of/ofNullable/empty, get/orElse*/orElseThrow
-// (NoSuchElementException "No value present"), map/flatMap/filter/ifPresent*, stream, and
+// library): value-or-empty holders with Java's of/ofNullable/empty, get/orElse*
+// (NoSuchElementException "No value present"), map/ifPresent, and
 // equals/hashCode/toString ("Optional[x]", "Optional.empty").
 using System;
 
@@ -59,46 +59,10 @@ namespace java.util
             }
         }
 
-        public void ifPresentOrElse(global::java.util.function.Consumer action, global::java.lang.Runnable emptyAction)
-        {
-            if (value != null)
-            {
-                action.accept(value);
-            }
-            else
-            {
-                emptyAction.run();
-            }
-        }
-
-        public Optional filter(global::java.util.function.Predicate predicate)
-        {
-            JU.RequireNonNull(predicate);
-            return value == null || predicate.test(value) ? this : EMPTY;
-        }
-
         public Optional map(global::java.util.function.Function mapper)
         {
             JU.RequireNonNull(mapper);
             return value == null ? EMPTY : ofNullable(mapper.apply(value));
-        }
-
-        public Optional flatMap(global::java.util.function.Function mapper)
-        {
-            JU.RequireNonNull(mapper);
-            return value == null ? EMPTY : (Optional)JU.RequireNonNull(mapper.apply(value));
-        }
-
-        public Optional or(global::java.util.function.Supplier supplier)
-        {
-            JU.RequireNonNull(supplier);
-            return value != null ? this : (Optional)JU.RequireNonNull(supplier.get());
-        }
-
-        public global::java.util.stream.Stream stream()
-        {
-            List l = value == null ? Collections.emptyList() : Collections.singletonList(value);
-            return global::java.util.stream.StreamSupport.stream(Spliterators.spliterator(l, Spliterator.ORDERED), false);
         }
 
         public object orElse(object other)
@@ -109,20 +73,6 @@ namespace java.util
         public object orElseGet(global::java.util.function.Supplier supplier)
         {
             return value ?? supplier.get();
-        }
-
-        public object orElseThrow()
-        {
-            return get();
-        }
-
-        public object orElseThrow(global::java.util.function.Supplier exceptionSupplier)
-        {
-            if (value == null)
-            {
-                throw (Exception)exceptionSupplier.get();
-            }
-            return value;
         }
 
         public override bool equals(object obj)
@@ -191,37 +141,6 @@ namespace java.util
             }
         }
 
-        public void ifPresentOrElse(global::java.util.function.IntConsumer action, global::java.lang.Runnable emptyAction)
-        {
-            if (present)
-            {
-                action.accept(value);
-            }
-            else
-            {
-                emptyAction.run();
-            }
-        }
-
-        public int orElse(int other)
-        {
-            return present ? value : other;
-        }
-
-        public int orElseThrow()
-        {
-            return getAsInt();
-        }
-
-        public int orElseThrow(global::java.util.function.Supplier exceptionSupplier)
-        {
-            if (!present)
-            {
-                throw (Exception)exceptionSupplier.get();
-            }
-            return value;
-        }
-
         public override bool equals(object obj)
         {
             return ReferenceEquals(this, obj) || (obj is OptionalInt o && o.present == present && o.value == value);
@@ -280,22 +199,9 @@ namespace java.util
             return !present;
         }
 
-        public void ifPresent(global::java.util.function.LongConsumer action)
-        {
-            if (present)
-            {
-                action.accept(value);
-            }
-        }
-
         public long orElse(long other)
         {
             return present ? value : other;
-        }
-
-        public long orElseThrow()
-        {
-            return getAsLong();
         }
 
         public override bool equals(object obj)
@@ -356,22 +262,9 @@ namespace java.util
             return !present;
         }
 
-        public void ifPresent(global::java.util.function.DoubleConsumer action)
-        {
-            if (present)
-            {
-                action.accept(value);
-            }
-        }
-
         public double orElse(double other)
         {
             return present ? value : other;
-        }
-
-        public double orElseThrow()
-        {
-            return getAsDouble();
         }
 
         public override bool equals(object obj)

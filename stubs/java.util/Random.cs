@@ -1,8 +1,7 @@
 // Stand-in for java.util.Random and java.util.SplittableRandom (Java class library). Random is the
 // documented 48-bit linear congruential generator (multiplier 0x5DEECE66D, addend 0xB, seed
-// scrambled by setSeed), with next(bits), nextInt, nextInt(bound) with its rejection loop,
-// nextLong, nextDouble, nextFloat, nextBoolean, nextBytes and nextGaussian (polar method, second
-// value cached), so that seeded runs repeat as in Java. SplittableRandom is a SplitMix64 generator
+// scrambled by setSeed), with next(bits) and nextInt(bound) with its rejection loop, so that
+// seeded runs repeat as in Java. SplittableRandom is a SplitMix64 generator
 // (unseeded, as the code creates it) with nextInt(bound) and nextDouble().
 using System;
 using System.Runtime.Serialization;
@@ -15,11 +14,8 @@ namespace java.util
         private const long Multiplier = 0x5DEECE66DL;
         private const long Addend = 0xBL;
         private const long Mask = (1L << 48) - 1;
-        private const double DoubleUnit = 1.0 / (1L << 53);
 
         private long seed;
-        private double nextNextGaussian;
-        private bool haveNextNextGaussian;
         private readonly object sync = new object();
 
         public Random() : this(NewSeed())
@@ -29,11 +25,6 @@ namespace java.util
         public Random(long seed)
         {
             setSeed(seed);
-        }
-
-        protected Random(SerializationInfo info, StreamingContext context) : base(info, context)
-        {
-            setSeed(NewSeed());
         }
 
         private static long NewSeed()
@@ -48,7 +39,6 @@ namespace java.util
             lock (sync)
             {
                 this.seed = (seed ^ Multiplier) & Mask;
-                haveNextNextGaussian = false;
             }
         }
 
@@ -60,22 +50,6 @@ namespace java.util
                 seed = unchecked(seed * Multiplier + Addend) & Mask;
                 return (int)((ulong)seed >> (48 - bits));
             }
-        }
-
-        public virtual void nextBytes(byte[] bytes)
-        {
-            for (int i = 0, len = bytes.Length; i < len;)
-            {
-                for (int rnd = nextInt(), n = Math.Min(len - i, 4); n-- > 0; rnd >>= 8)
-                {
-                    bytes[i++] = (byte)rnd;
-                }
-            }
-        }
-
-        public virtual int nextInt()
-        {
-            return next(32);
         }
 
         public virtual int nextInt(int bound)
@@ -96,53 +70,6 @@ namespace java.util
             }
             while (bits - val + (bound - 1) < 0);
             return val;
-        }
-
-        public virtual long nextLong()
-        {
-            return unchecked(((long)next(32) << 32) + next(32));
-        }
-
-        public virtual bool nextBoolean()
-        {
-            return next(1) != 0;
-        }
-
-        public virtual float nextFloat()
-        {
-            return next(24) / (float)(1 << 24);
-        }
-
-        public virtual double nextDouble()
-        {
-            return (((long)next(26) << 27) + next(27)) * DoubleUnit;
-        }
-
-        public virtual double nextGaussian()
-        {
-            lock (sync)
-            {
-                if (haveNextNextGaussian)
-                {
-                    haveNextNextGaussian = false;
-                    return nextNextGaussian;
-                }
-            }
-            double v1, v2, s;
-            do
-            {
-                v1 = 2 * nextDouble() - 1;
-                v2 = 2 * nextDouble() - 1;
-                s = v1 * v1 + v2 * v2;
-            }
-            while (s >= 1 || s == 0);
-            double multiplier = Math.Sqrt(-2 * Math.Log(s) / s);
-            lock (sync)
-            {
-                nextNextGaussian = v2 * multiplier;
-                haveNextNextGaussian = true;
-            }
-            return v1 * multiplier;
         }
     }
 

@@ -6,46 +6,10 @@ namespace java.util
     public interface Spliterator
     {
         public const int ORDERED = 0x00000010;
-        public const int DISTINCT = 0x00000001;
-        public const int SORTED = 0x00000004;
         public const int SIZED = 0x00000040;
-        public const int NONNULL = 0x00000100;
-        public const int IMMUTABLE = 0x00000400;
-        public const int CONCURRENT = 0x00001000;
         public const int SUBSIZED = 0x00004000;
 
         bool tryAdvance(global::java.util.function.Consumer action);
-
-        void forEachRemaining(global::java.util.function.Consumer action)
-        {
-            while (tryAdvance(action))
-            {
-            }
-        }
-
-        Spliterator trySplit()
-        {
-            return null;
-        }
-
-        long estimateSize();
-
-        long getExactSizeIfKnown()
-        {
-            return (characteristics() & SIZED) == 0 ? -1L : estimateSize();
-        }
-
-        int characteristics();
-
-        bool hasCharacteristics(int c)
-        {
-            return (characteristics() & c) == c;
-        }
-
-        Comparator getComparator()
-        {
-            throw new global::java.lang.IllegalStateException();
-        }
     }
 
     public static class Spliterators
@@ -96,30 +60,6 @@ namespace java.util
                 return true;
             }
             return false;
-        }
-
-        public void forEachRemaining(global::java.util.function.Consumer action)
-        {
-            JU.RequireNonNull(action);
-            Iterator i = Bind();
-            while (i.hasNext())
-            {
-                action.accept(i.next());
-            }
-        }
-
-        public long estimateSize()
-        {
-            if (it == null && collection != null)
-            {
-                return collection.size();
-            }
-            return est < 0 ? long.MaxValue : est;
-        }
-
-        public int characteristics()
-        {
-            return est < 0 && collection == null ? chars & ~(Spliterator.SIZED | Spliterator.SUBSIZED) : chars;
         }
     }
 }

@@ -18,24 +18,6 @@ namespace java.util
         }
 
         public abstract void run();
-
-        public virtual bool cancel()
-        {
-            lock (Sync)
-            {
-                bool result = State == 1;
-                State = 3;
-                return result;
-            }
-        }
-
-        public virtual long scheduledExecutionTime()
-        {
-            lock (Sync)
-            {
-                return Period < 0 ? NextExecutionTime + Period : NextExecutionTime - Period;
-            }
-        }
     }
 
     public class Timer : global::java.lang.Object

@@ -1,4 +1,4 @@
-// Stand-in for JTS (org.locationtech.jts.geom): Coordinate, Envelope, GeometryFactory and the
+// Stand-in for JTS (org.locationtech.jts.geom): Coordinate, GeometryFactory and the
 // geometry classes (Geometry, Point, LineString, LinearRing, Polygon, GeometryCollection and
 // the Multi* collections). Each geometry wraps a NetTopologySuite geometry, which does all the
 // work (overlay operations, distances, lengths, centroids, WKT); results come back wrapped in
@@ -38,24 +38,9 @@ namespace org.locationtech.jts.geom
 
         public double getY() => y;
 
-        public double getZ() => z;
-
-        public void setX(double x) => this.x = x;
-
-        public void setY(double y) => this.y = y;
-
-        public void setZ(double z) => this.z = z;
-
         public bool equals2D(Coordinate other)
         {
             return x == other.x && y == other.y;
-        }
-
-        public double distance(Coordinate c)
-        {
-            double dx = x - c.x;
-            double dy = y - c.y;
-            return Math.Sqrt(dx * dx + dy * dy);
         }
 
         // JTS compares coordinates in two dimensions.
@@ -143,72 +128,6 @@ namespace org.locationtech.jts.geom
     }
 
     [Serializable]
-    public class Envelope : java.lang.Object
-    {
-        internal readonly Nts.Envelope Nts;
-
-        public Envelope()
-        {
-            this.Nts = new Nts.Envelope();
-        }
-
-        public Envelope(double x1, double x2, double y1, double y2)
-        {
-            this.Nts = new Nts.Envelope(x1, x2, y1, y2);
-        }
-
-        public Envelope(Coordinate p1, Coordinate p2)
-        {
-            this.Nts = new Nts.Envelope(p1.ToNts(), p2.ToNts());
-        }
-
-        internal Envelope(Nts.Envelope envelope)
-        {
-            this.Nts = envelope;
-        }
-
-        public bool isNull() => Nts.IsNull;
-
-        public double getMinX() => Nts.MinX;
-
-        public double getMaxX() => Nts.MaxX;
-
-        public double getMinY() => Nts.MinY;
-
-        public double getMaxY() => Nts.MaxY;
-
-        public double getWidth() => Nts.Width;
-
-        public double getHeight() => Nts.Height;
-
-        public double getArea() => Nts.Area;
-
-        public void expandToInclude(Coordinate c) => Nts.ExpandToInclude(c.ToNts());
-
-        public void expandToInclude(Envelope other) => Nts.ExpandToInclude(other.Nts);
-
-        public void expandBy(double distance) => Nts.ExpandBy(distance);
-
-        public bool contains(Coordinate c) => Nts.Contains(c.ToNts());
-
-        public bool contains(Envelope other) => Nts.Contains(other.Nts);
-
-        public bool intersects(Envelope other) => Nts.Intersects(other.Nts);
-
-        public bool intersects(Coordinate c) => Nts.Intersects(c.ToNts());
-
-        public Coordinate centre() => Coordinate.FromNts(Nts.Centre);
-
-        public double distance(Envelope other) => Nts.Distance(other.Nts);
-
-        public override bool equals(object other) => other is Envelope e && Nts.Equals(e.Nts);
-
-        public override int hashCode() => Nts.GetHashCode();
-
-        public override string toString() => "Env[" + java.lang.Double.toString(Nts.MinX) + " : " + java.lang.Double.toString(Nts.MaxX) + ", " + java.lang.Double.toString(Nts.MinY) + " : " + java.lang.Double.toString(Nts.MaxY) + "]";
-    }
-
-    [Serializable]
     public class GeometryFactory : java.lang.Object
     {
         internal readonly Nts.GeometryFactory Nts;
@@ -223,11 +142,6 @@ namespace org.locationtech.jts.geom
             this.Nts = factory;
         }
 
-        public Point createPoint()
-        {
-            return (Point)Geometry.Wrap(Nts.CreatePoint());
-        }
-
         public Point createPoint(Coordinate coordinate)
         {
             return (Point)Geometry.Wrap(coordinate == null ? Nts.CreatePoint() : Nts.CreatePoint(coordinate.ToNts()));
@@ -239,59 +153,9 @@ namespace org.locationtech.jts.geom
             return (LineString)Geometry.Wrap(Geometry.Guard(() => Nts.CreateLineString(Coordinate.ToNts(coordinates))));
         }
 
-        public LineString createLineString()
-        {
-            return (LineString)Geometry.Wrap(Nts.CreateLineString());
-        }
-
-        // createLinearRing(coords): closed (first = last) with 0 or at least 4 points.
-        public LinearRing createLinearRing(Coordinate[] coordinates)
-        {
-            return (LinearRing)Geometry.Wrap(Geometry.Guard(() => Nts.CreateLinearRing(Coordinate.ToNts(coordinates))));
-        }
-
         public Polygon createPolygon(Coordinate[] shell)
         {
             return (Polygon)Geometry.Wrap(Geometry.Guard(() => Nts.CreatePolygon(Coordinate.ToNts(shell))));
-        }
-
-        public Polygon createPolygon(LinearRing shell)
-        {
-            return (Polygon)Geometry.Wrap(Nts.CreatePolygon(shell == null ? null : (Nts.LinearRing)shell.Nts));
-        }
-
-        public Polygon createPolygon(LinearRing shell, LinearRing[] holes)
-        {
-            Nts.LinearRing[] h = null;
-            if (holes != null)
-            {
-                h = new Nts.LinearRing[holes.Length];
-                for (int i = 0; i < holes.Length; i++)
-                {
-                    h[i] = (Nts.LinearRing)holes[i].Nts;
-                }
-            }
-            return (Polygon)Geometry.Wrap(Nts.CreatePolygon(shell == null ? null : (Nts.LinearRing)shell.Nts, h));
-        }
-
-        public Polygon createPolygon()
-        {
-            return (Polygon)Geometry.Wrap(Nts.CreatePolygon());
-        }
-
-        public GeometryCollection createGeometryCollection(Geometry[] geometries)
-        {
-            Nts.Geometry[] parts = new Nts.Geometry[geometries == null ? 0 : geometries.Length];
-            for (int i = 0; i < parts.Length; i++)
-            {
-                parts[i] = geometries[i].Nts;
-            }
-            return (GeometryCollection)Geometry.Wrap(Nts.CreateGeometryCollection(parts));
-        }
-
-        public Geometry toGeometry(Envelope envelope)
-        {
-            return Geometry.Wrap(Nts.ToGeometry(envelope.Nts));
         }
     }
 
@@ -352,10 +216,6 @@ namespace org.locationtech.jts.geom
 
         public virtual bool isEmpty() => Nts.IsEmpty;
 
-        public virtual bool isValid() => Nts.IsValid;
-
-        public virtual bool isSimple() => Nts.IsSimple;
-
         public virtual int getNumGeometries() => Nts.NumGeometries;
 
         public virtual Geometry getGeometryN(int n) => Wrap(Nts.GetGeometryN(n));
@@ -366,67 +226,19 @@ namespace org.locationtech.jts.geom
 
         public virtual Coordinate getCoordinate() => Coordinate.FromNts(Nts.Coordinate);
 
-        public virtual int getDimension() => (int)Nts.Dimension;
-
         public virtual double getLength() => Nts.Length;
 
-        public virtual double getArea() => Nts.Area;
-
         public virtual Point getCentroid() => (Point)Wrap(Nts.Centroid);
-
-        public virtual Point getInteriorPoint() => (Point)Wrap(Nts.InteriorPoint);
-
-        public virtual Geometry getEnvelope() => Wrap(Nts.Envelope);
-
-        public virtual Envelope getEnvelopeInternal() => new Envelope(Nts.EnvelopeInternal);
-
-        public virtual Geometry getBoundary() => Wrap(Nts.Boundary);
 
         public virtual Geometry intersection(Geometry other) => Wrap(Nts.Intersection(other.Nts));
 
         public virtual Geometry union(Geometry other) => Wrap(Nts.Union(other.Nts));
 
-        public virtual Geometry union() => Wrap(Nts.Union());
-
         public virtual Geometry difference(Geometry other) => Wrap(Nts.Difference(other.Nts));
-
-        public virtual Geometry symDifference(Geometry other) => Wrap(Nts.SymmetricDifference(other.Nts));
-
-        public virtual Geometry buffer(double distance) => Wrap(Nts.Buffer(distance));
-
-        public virtual Geometry convexHull() => Wrap(Nts.ConvexHull());
-
-        public virtual bool contains(Geometry other) => Nts.Contains(other.Nts);
-
-        public virtual bool within(Geometry other) => Nts.Within(other.Nts);
-
-        public virtual bool covers(Geometry other) => Nts.Covers(other.Nts);
-
-        public virtual bool intersects(Geometry other) => Nts.Intersects(other.Nts);
-
-        public virtual bool disjoint(Geometry other) => Nts.Disjoint(other.Nts);
-
-        public virtual bool touches(Geometry other) => Nts.Touches(other.Nts);
-
-        public virtual bool crosses(Geometry other) => Nts.Crosses(other.Nts);
-
-        public virtual bool overlaps(Geometry other) => Nts.Overlaps(other.Nts);
 
         public virtual double distance(Geometry other) => Nts.Distance(other.Nts);
 
         public virtual bool isWithinDistance(Geometry other, double distance) => Nts.IsWithinDistance(other.Nts, distance);
-
-        public virtual bool equalsTopo(Geometry other) => Nts.EqualsTopologically(other.Nts);
-
-        public virtual bool equalsExact(Geometry other) => Nts.EqualsExact(other.Nts);
-
-        public virtual bool equalsExact(Geometry other, double tolerance) => Nts.EqualsExact(other.Nts, tolerance);
-
-        public virtual Geometry copy() => Wrap(Nts.Copy());
-
-        public virtual Geometry reverse() => Wrap(Nts.Reverse());
-
-        public virtual Geometry norm() => Wrap(Nts.Normalized());
 
         public virtual string toText() => Nts.AsText();
 
@@ -458,10 +270,6 @@ namespace org.locationtech.jts.geom
         internal Point(Nts.Point p) : base(p)
         {
         }
-
-        public double getX() => ((Nts.Point)Nts).X;
-
-        public double getY() => ((Nts.Point)Nts).Y;
     }
 
     [Serializable]
@@ -470,18 +278,6 @@ namespace org.locationtech.jts.geom
         internal LineString(Nts.LineString l) : base(l)
         {
         }
-
-        public virtual Coordinate getCoordinateN(int n) => Coordinate.FromNts(((Nts.LineString)Nts).GetCoordinateN(n));
-
-        public virtual Point getPointN(int n) => (Point)Wrap(((Nts.LineString)Nts).GetPointN(n));
-
-        public virtual Point getStartPoint() => (Point)Wrap(((Nts.LineString)Nts).StartPoint);
-
-        public virtual Point getEndPoint() => (Point)Wrap(((Nts.LineString)Nts).EndPoint);
-
-        public virtual bool isClosed() => ((Nts.LineString)Nts).IsClosed;
-
-        public virtual bool isRing() => ((Nts.LineString)Nts).IsRing;
     }
 
     [Serializable]
@@ -498,12 +294,6 @@ namespace org.locationtech.jts.geom
         internal Polygon(Nts.Polygon p) : base(p)
         {
         }
-
-        public virtual LinearRing getExteriorRing() => (LinearRing)Wrap(((Nts.Polygon)Nts).ExteriorRing);
-
-        public virtual int getNumInteriorRing() => ((Nts.Polygon)Nts).NumInteriorRings;
-
-        public virtual LinearRing getInteriorRingN(int n) => (LinearRing)Wrap(((Nts.Polygon)Nts).GetInteriorRingN(n));
     }
 
     [Serializable]

@@ -1,5 +1,5 @@
-// Stand-in for JTS's org.locationtech.jts.io WKTReader / WKTWriter / ParseException: Well-Known
-// Text read and written by NetTopologySuite; a malformed text gives ParseException (a checked
+// Stand-in for JTS's org.locationtech.jts.io WKTReader / ParseException: Well-Known
+// Text read by NetTopologySuite; a malformed text gives ParseException (a checked
 // java.lang.Exception, as in JTS).
 using System;
 using NtsIO = NetTopologySuite.IO;
@@ -9,10 +9,6 @@ namespace org.locationtech.jts.io
     [Serializable]
     public class ParseException : java.lang.Exception
     {
-        public ParseException(string message) : base(message)
-        {
-        }
-
         public ParseException(Exception cause) : base(cause.Message, cause)
         {
         }
@@ -50,18 +46,6 @@ namespace org.locationtech.jts.io
             {
                 throw new ParseException(e);
             }
-        }
-    }
-
-    public class WKTWriter : java.lang.Object
-    {
-        public WKTWriter()
-        {
-        }
-
-        public virtual string write(org.locationtech.jts.geom.Geometry geometry)
-        {
-            return new NtsIO.WKTWriter().Write(geometry.Nts);
         }
     }
 }

@@ -41,26 +41,11 @@ namespace org.apache.logging.log4j
             return levelName;
         }
 
-        public int intLevel()
-        {
-            return level;
-        }
-
         // True when this level is as specific as, or more specific than, the given one
         // (ERROR.isMoreSpecificThan(WARN) is true).
         public bool isMoreSpecificThan(Level other)
         {
             return level <= other.level;
-        }
-
-        public bool isLessSpecificThan(Level other)
-        {
-            return level >= other.level;
-        }
-
-        public bool isInRange(Level minLevel, Level maxLevel)
-        {
-            return level >= minLevel.level && level <= maxLevel.level;
         }
 
         public int compareTo(object other)
@@ -81,12 +66,6 @@ namespace org.apache.logging.log4j
         public override int hashCode()
         {
             return levelName.GetHashCode();
-        }
-
-        // Level.toLevel(name): the standard level of that name (case-insensitive), DEBUG when unknown.
-        public static Level toLevel(string name)
-        {
-            return toLevel(name, DEBUG);
         }
 
         public static Level toLevel(string name, Level defaultLevel)

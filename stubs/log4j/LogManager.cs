@@ -24,31 +24,5 @@ namespace org.apache.logging.log4j
         {
             return Loggers.GetOrAdd(name ?? ROOT_LOGGER_NAME, n => new ConsoleLogger(n));
         }
-
-        // getLogger(value): the logger named after the value's class, as log4j does.
-        public static Logger getLogger(object value)
-        {
-            if (value is string s)
-            {
-                return getLogger(s);
-            }
-            if (value is java.lang.Class c)
-            {
-                return getLogger(c);
-            }
-            return getLogger(value == null ? ROOT_LOGGER_NAME : java.lang.Object.instancehelper_getClass(value).getName());
-        }
-
-        // getLogger(): the logger of the calling class.
-        public static Logger getLogger()
-        {
-            System.Type caller = new StackFrame(1, false).GetMethod()?.DeclaringType;
-            return getLogger(caller == null ? ROOT_LOGGER_NAME : caller.FullName);
-        }
-
-        public static Logger getRootLogger()
-        {
-            return getLogger(ROOT_LOGGER_NAME);
-        }
     }
 }

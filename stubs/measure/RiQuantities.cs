@@ -1,6 +1,5 @@
 // Stand-in for the reference implementation's quantities and format (tec.units.ri.quantity
-// Quantities / NumberQuantity, tec.units.ri.format.QuantityFormat, and uom-se's
-// tec.uom.se.format.SimpleQuantityFormat): a quantity is a java.lang.Number with a unit;
+// Quantities / NumberQuantity, tec.units.ri.format.QuantityFormat): a quantity is a java.lang.Number with a unit;
 // converting multiplies by the exact unit factor and gives a Double. The text form is the
 // number's Java text, one space, the unit symbol ("5 km", "1000 m", "2.5 m/s"), and parse reads
 // that form back (a number without '.' or exponent becomes an Integer or Long, as written).
@@ -25,12 +24,6 @@ namespace tec.units.ri.quantity
                 throw new java.lang.NullPointerException();
             }
             return new NumberQuantity(value, unit);
-        }
-
-        // getQuantity(text): parses "5 km".
-        public static Quantity getQuantity(java.lang.CharSequence text)
-        {
-            return tec.units.ri.format.QuantityFormat.getInstance().parse(text);
         }
     }
 
@@ -75,56 +68,11 @@ namespace tec.units.ri.quantity
             return new NumberQuantity(java.lang.Double.valueOf(value.doubleValue() + In(addend)), unit);
         }
 
-        public Quantity subtract(Quantity subtrahend)
-        {
-            return new NumberQuantity(java.lang.Double.valueOf(value.doubleValue() - In(subtrahend)), unit);
-        }
-
-        public Quantity multiply(java.lang.Number multiplier)
-        {
-            return new NumberQuantity(java.lang.Double.valueOf(value.doubleValue() * multiplier.doubleValue()), unit);
-        }
-
-        public Quantity multiply(Quantity multiplier)
-        {
-            return new NumberQuantity(java.lang.Double.valueOf(value.doubleValue() * multiplier.getValue().doubleValue()), unit.multiply(multiplier.getUnit()));
-        }
-
-        public Quantity divide(java.lang.Number divisor)
-        {
-            return new NumberQuantity(java.lang.Double.valueOf(value.doubleValue() / divisor.doubleValue()), unit);
-        }
-
-        public Quantity divide(Quantity divisor)
-        {
-            return new NumberQuantity(java.lang.Double.valueOf(value.doubleValue() / divisor.getValue().doubleValue()), unit.divide(divisor.getUnit()));
-        }
-
-        public Quantity inverse()
-        {
-            return new NumberQuantity(java.lang.Double.valueOf(1.0 / value.doubleValue()), unit.inverse());
-        }
-
-        public Quantity asType(java.lang.Class type)
-        {
-            return this;
-        }
-
         // Compares the amounts after converting the other quantity to this one's unit.
         public int compareTo(object other)
         {
             return java.lang.Double.compare(value.doubleValue(), In((Quantity)other));
         }
-
-        public bool isGreaterThan(Quantity that) => compareTo(that) > 0;
-
-        public bool isGreaterThanOrEqualTo(Quantity that) => compareTo(that) >= 0;
-
-        public bool isLessThan(Quantity that) => compareTo(that) < 0;
-
-        public bool isLessThanOrEqualTo(Quantity that) => compareTo(that) <= 0;
-
-        public bool isEquivalentTo(Quantity that) => compareTo(that) == 0;
 
         private double In(Quantity other)
         {
@@ -298,16 +246,8 @@ namespace tec.units.ri.format
 
 namespace tec.uom.se.format
 {
-    // uom-se's SimpleQuantityFormat, here the same "<number> <unit>" format.
-    public sealed class SimpleQuantityFormat : java.lang.Object
+    // Namespace the code imports (using tec.uom.se.format); it names none of its types.
+    internal static class NamespaceMarker
     {
-        private SimpleQuantityFormat()
-        {
-        }
-
-        public static tec.units.ri.format.QuantityFormat getInstance()
-        {
-            return tec.units.ri.format.QuantityFormat.getInstance();
-        }
     }
 }

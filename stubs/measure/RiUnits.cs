@@ -60,45 +60,9 @@ namespace tec.units.ri.unit
             ("d", -1), ("c", -2), ("m", -3), ("µ", -6), ("n", -9), ("p", -12), ("f", -15), ("a", -18), ("z", -21), ("y", -24)
         };
 
-        public static Unit YOTTA(Unit unit) => Prefix(unit, "Y", 24);
-
-        public static Unit ZETTA(Unit unit) => Prefix(unit, "Z", 21);
-
-        public static Unit EXA(Unit unit) => Prefix(unit, "E", 18);
-
-        public static Unit PETA(Unit unit) => Prefix(unit, "P", 15);
-
-        public static Unit TERA(Unit unit) => Prefix(unit, "T", 12);
-
-        public static Unit GIGA(Unit unit) => Prefix(unit, "G", 9);
-
-        public static Unit MEGA(Unit unit) => Prefix(unit, "M", 6);
-
         public static Unit KILO(Unit unit) => Prefix(unit, "k", 3);
 
-        public static Unit HECTO(Unit unit) => Prefix(unit, "h", 2);
-
-        public static Unit DEKA(Unit unit) => Prefix(unit, "da", 1);
-
-        public static Unit DECI(Unit unit) => Prefix(unit, "d", -1);
-
-        public static Unit CENTI(Unit unit) => Prefix(unit, "c", -2);
-
         public static Unit MILLI(Unit unit) => Prefix(unit, "m", -3);
-
-        public static Unit MICRO(Unit unit) => Prefix(unit, "µ", -6);
-
-        public static Unit NANO(Unit unit) => Prefix(unit, "n", -9);
-
-        public static Unit PICO(Unit unit) => Prefix(unit, "p", -12);
-
-        public static Unit FEMTO(Unit unit) => Prefix(unit, "f", -15);
-
-        public static Unit ATTO(Unit unit) => Prefix(unit, "a", -18);
-
-        public static Unit ZEPTO(Unit unit) => Prefix(unit, "z", -21);
-
-        public static Unit YOCTO(Unit unit) => Prefix(unit, "y", -24);
 
         internal static Unit Prefix(Unit unit, string symbol, int exponent)
         {
@@ -158,58 +122,6 @@ namespace tec.units.ri.unit
             return symbol;
         }
 
-        public string getName()
-        {
-            return name;
-        }
-
-        public Unit getSystemUnit()
-        {
-            if (L == 0 && M == 1 && T == 0)
-            {
-                return Units.KILOGRAM;
-            }
-            return new RiUnit(null, SiSymbol(), L, M, T, 1, 1);
-        }
-
-        private string SiSymbol()
-        {
-            string text = "";
-            void Part(string s, int e)
-            {
-                if (e > 0)
-                {
-                    text += (text.Length > 0 ? "·" : "") + s + (e == 1 ? "" : e == 2 ? "²" : e == 3 ? "³" : "^" + e);
-                }
-            }
-            Part("m", L);
-            Part("kg", M);
-            Part("s", T);
-            string below = "";
-            if (L < 0)
-            {
-                below += "m" + (L == -1 ? "" : "^" + (-L));
-            }
-            if (M < 0)
-            {
-                below += (below.Length > 0 ? "·" : "") + "kg" + (M == -1 ? "" : "^" + (-M));
-            }
-            if (T < 0)
-            {
-                below += (below.Length > 0 ? "·" : "") + "s" + (T == -1 ? "" : "^" + (-T));
-            }
-            if (below.Length > 0)
-            {
-                text = (text.Length > 0 ? text : "1") + "/" + below;
-            }
-            return text.Length > 0 ? text : "one";
-        }
-
-        public bool isCompatible(Unit that)
-        {
-            return that is RiUnit u && SameDimension(u);
-        }
-
         public UnitConverter getConverterTo(Unit that)
         {
             RiUnit target = Of(that);
@@ -220,58 +132,10 @@ namespace tec.units.ri.unit
             return new RiConverter(Numerator * target.Denominator, Denominator * target.Numerator);
         }
 
-        public UnitConverter getConverterToAny(Unit that)
-        {
-            return getConverterTo(that);
-        }
-
-        public Unit asType(java.lang.Class type)
-        {
-            return this;
-        }
-
-        public Unit multiply(double factor)
-        {
-            (BigInteger n, BigInteger d) = RiConverter.Rational(factor);
-            return new RiUnit(null, symbol + "*" + java.lang.Double.toString(factor), L, M, T, Numerator * n, Denominator * d);
-        }
-
-        public Unit multiply(Unit that)
-        {
-            RiUnit u = Of(that);
-            return new RiUnit(null, symbol + "·" + u.symbol, L + u.L, M + u.M, T + u.T, Numerator * u.Numerator, Denominator * u.Denominator);
-        }
-
-        public Unit divide(double divisor)
-        {
-            (BigInteger n, BigInteger d) = RiConverter.Rational(divisor);
-            return new RiUnit(null, symbol + "/" + java.lang.Double.toString(divisor), L, M, T, Numerator * d, Denominator * n);
-        }
-
         public Unit divide(Unit that)
         {
             RiUnit u = Of(that);
             return new RiUnit(null, symbol + "/" + u.symbol, L - u.L, M - u.M, T - u.T, Numerator * u.Denominator, Denominator * u.Numerator);
-        }
-
-        public Unit inverse()
-        {
-            return new RiUnit(null, "1/" + symbol, -L, -M, -T, Denominator, Numerator);
-        }
-
-        public Unit pow(int n)
-        {
-            if (n == 1)
-            {
-                return this;
-            }
-            Unit result = Units.ONE;
-            Unit factor = n < 0 ? inverse() : this;
-            for (int i = 0; i < Math.Abs(n); i++)
-            {
-                result = result.multiply(factor);
-            }
-            return result;
         }
 
         // Units are equal when they measure the same dimension with the same factor (so
@@ -318,72 +182,6 @@ namespace tec.units.ri.unit
                 return value / (double)denominator;
             }
             return value * (double)numerator / (double)denominator;
-        }
-
-        public java.lang.Number convert(java.lang.Number value)
-        {
-            return java.lang.Double.valueOf(convert(value.doubleValue()));
-        }
-
-        public bool isIdentity()
-        {
-            return numerator.IsOne && denominator.IsOne;
-        }
-
-        public bool isLinear()
-        {
-            return true;
-        }
-
-        public UnitConverter inverse()
-        {
-            return new RiConverter(denominator, numerator);
-        }
-
-        public UnitConverter concatenate(UnitConverter converter)
-        {
-            if (converter is RiConverter c)
-            {
-                return new RiConverter(numerator * c.numerator, denominator * c.denominator);
-            }
-            throw new java.lang.IllegalArgumentException("Unsupported converter");
-        }
-
-        // The exact rational value of a double (its binary fraction).
-        internal static (BigInteger, BigInteger) Rational(double value)
-        {
-            if (double.IsNaN(value) || double.IsInfinity(value) || value == 0)
-            {
-                throw new java.lang.IllegalArgumentException("Invalid factor: " + value);
-            }
-            long bits = BitConverter.DoubleToInt64Bits(value);
-            bool negative = bits < 0;
-            int exponent = (int)((bits >> 52) & 0x7FF);
-            long mantissa = bits & 0xFFFFFFFFFFFFFL;
-            if (exponent == 0)
-            {
-                exponent = 1;
-            }
-            else
-            {
-                mantissa |= 1L << 52;
-            }
-            exponent -= 1075;
-            BigInteger num = mantissa;
-            BigInteger den = BigInteger.One;
-            if (exponent > 0)
-            {
-                num <<= exponent;
-            }
-            else
-            {
-                den <<= -exponent;
-            }
-            if (negative)
-            {
-                num = -num;
-            }
-            return (num, den);
         }
 
         public override string toString()

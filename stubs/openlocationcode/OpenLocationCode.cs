@@ -15,7 +15,6 @@ namespace com.google.openlocationcode
         public const char SEPARATOR = '+';
         public const char PADDING_CHARACTER = '0';
         public const int CODE_PRECISION_NORMAL = 10;
-        public const int CODE_PRECISION_EXTRA = 11;
         public const int MAX_DIGIT_COUNT = 15;
 
         private const string Alphabet = "23456789CFGHJMPQRVWX";
@@ -30,49 +29,6 @@ namespace com.google.openlocationcode
         private const long LngUnitsPerDegree = 8000 * LngGridUnits;
 
         private readonly string code;
-
-        public OpenLocationCode(string code)
-        {
-            if (!isValidCode(code))
-            {
-                throw new java.lang.IllegalArgumentException("The provided code '" + code + "' is not a valid Open Location Code.");
-            }
-            this.code = code.ToUpperInvariant();
-        }
-
-        public OpenLocationCode(double latitude, double longitude, int codeLength)
-        {
-            code = encode(latitude, longitude, codeLength);
-        }
-
-        public OpenLocationCode(double latitude, double longitude) : this(latitude, longitude, CODE_PRECISION_NORMAL)
-        {
-        }
-
-        public string getCode()
-        {
-            return code;
-        }
-
-        public DecodedArea decode()
-        {
-            return decode(code);
-        }
-
-        public bool isFull()
-        {
-            return isFull(code);
-        }
-
-        public bool isShort()
-        {
-            return isShort(code);
-        }
-
-        public bool isPadded()
-        {
-            return code.IndexOf(PADDING_CHARACTER) >= 0;
-        }
 
         // encode(latitude, longitude): the code of the given length (10 by default) for the point;
         // latitude is clipped to [-90, 90], longitude wrapped into [-180, 180).
@@ -226,21 +182,6 @@ namespace com.google.openlocationcode
             return true;
         }
 
-        public static bool isValid(string code)
-        {
-            return isValidCode(code);
-        }
-
-        public static bool isShortCode(string code)
-        {
-            return isShort(code);
-        }
-
-        public static bool isFullCode(string code)
-        {
-            return isFull(code);
-        }
-
         // A short code has fewer than eight digits before the separator (the rest is recovered
         // from a reference location).
         public static bool isShort(string code)
@@ -316,20 +257,6 @@ namespace com.google.openlocationcode
                 this.eastLongitude = eastLongitude;
                 this.length = length;
             }
-
-            public double getSouthLatitude() => southLatitude;
-
-            public double getWestLongitude() => westLongitude;
-
-            public double getNorthLatitude() => northLatitude;
-
-            public double getEastLongitude() => eastLongitude;
-
-            public double getLatitudeHeight() => northLatitude - southLatitude;
-
-            public double getLongitudeWidth() => eastLongitude - westLongitude;
-
-            public int getLength() => length;
 
             // The centre, capped at the north pole and the antimeridian.
             public double getCenterLatitude() => Math.Min((southLatitude + northLatitude) / 2, 90.0);

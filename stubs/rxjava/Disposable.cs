@@ -8,8 +8,6 @@ namespace io.reactivex.rxjava3.disposables
     public interface Disposable
     {
         void dispose();
-
-        bool isDisposed();
     }
 
     // A Disposable over a System.Reactive subscription that may be attached after creation.

@@ -1,5 +1,5 @@
 // Stand-in for RxJava 3's functional interfaces (io.reactivex.rxjava3.functions): Consumer,
-// Action, Predicate, Function, BiFunction, Supplier. The project's handler classes implement
+// Action, Function, BiFunction, Supplier. The project's handler classes implement
 // them; Java's "throws Throwable" has no C# counterpart.
 namespace io.reactivex.rxjava3.functions
 {
@@ -11,11 +11,6 @@ namespace io.reactivex.rxjava3.functions
     public interface Action
     {
         void run();
-    }
-
-    public interface Predicate
-    {
-        bool test(object t);
     }
 
     public interface Function

@@ -1,6 +1,5 @@
 // Stand-in for io.reactivex.rxjava3.core.Observable (RxJava 3): the members the library calls
-// (subscribe with consumers/action/observer, concat, defer, fromFuture, zip, just, fromIterable,
-// map, filter). It hands the work on to System.Reactive: every Observable is backed by an
+// (subscribe with consumers/action/observer, concat, defer, fromFuture, zip). It hands the work on to System.Reactive: every Observable is backed by an
 // IObservable<object>. Consumer-based subscribers behave like RxJava's LambdaObserver: an
 // exception thrown by onNext cancels the subscription and goes to the onError consumer; without
 // one it is reported as RxJava reports an OnErrorNotImplementedException (stack trace on
@@ -42,11 +41,6 @@ namespace io.reactivex.rxjava3.core
             return subscribe(onNext, null, null);
         }
 
-        public Disposable subscribe(Consumer onNext, Consumer onError)
-        {
-            return subscribe(onNext, onError, null);
-        }
-
         public Disposable subscribe(Consumer onNext, Consumer onError, Action onComplete)
         {
             LambdaObserver observer = new LambdaObserver(onNext, onError, onComplete);
@@ -63,11 +57,6 @@ namespace io.reactivex.rxjava3.core
                 throw new java.lang.NullPointerException("sources is null");
             }
             return new RxBacked(Rx.Concat(Sources(sources)));
-        }
-
-        public static Observable concat(ObservableSource first, ObservableSource second)
-        {
-            return new RxBacked(Rx.Concat(ToRx(first), ToRx(second)));
         }
 
         // defer(supplier): calls the supplier for every subscriber and subscribes to its source.
@@ -128,34 +117,9 @@ namespace io.reactivex.rxjava3.core
             return new RxBacked(Rx.Zip(ToRx(source1), ToRx(source2), (a, b) => NonNull(zipper.apply(a, b))));
         }
 
-        public static Observable just(object item)
-        {
-            return new RxBacked(Rx.Return(NonNull(item)));
-        }
-
         public static Observable empty()
         {
             return new RxBacked(Rx.Empty<object>());
-        }
-
-        public static Observable fromIterable(java.lang.Iterable source)
-        {
-            return new RxBacked(Rx.Defer(() => Rx.ToObservable(Items(source))));
-        }
-
-        public Observable map(Function mapper)
-        {
-            return new RxBacked(Rx.Select(Source, x => NonNull(mapper.apply(x))));
-        }
-
-        public Observable filter(Predicate predicate)
-        {
-            return new RxBacked(Rx.Where(Source, x => predicate.test(x)));
-        }
-
-        public Observable take(long count)
-        {
-            return new RxBacked(Rx.Take(Source, (int)System.Math.Min(count, int.MaxValue)));
         }
 
         internal static IObservable<object> ToRx(ObservableSource source)
@@ -392,11 +356,6 @@ namespace io.reactivex.rxjava3.core
             {
                 System.Threading.Interlocked.Exchange(ref done, 1);
                 upstream.dispose();
-            }
-
-            public bool isDisposed()
-            {
-                return upstream.isDisposed();
             }
         }
     }

@@ -20,13 +20,7 @@ namespace io.reactivex.rxjava3.subjects
 
         public abstract void onComplete();
 
-        public abstract bool hasObservers();
-
-        public abstract bool hasThrowable();
-
         public abstract bool hasComplete();
-
-        public abstract Exception getThrowable();
     }
 
     public sealed class ReplaySubject : Subject
@@ -44,22 +38,6 @@ namespace io.reactivex.rxjava3.subjects
             subject = maxSize == int.MaxValue
                 ? new System.Reactive.Subjects.ReplaySubject<object>()
                 : new System.Reactive.Subjects.ReplaySubject<object>(maxSize);
-        }
-
-        // create(): replays every item received.
-        public static ReplaySubject create()
-        {
-            return new ReplaySubject(int.MaxValue);
-        }
-
-        // create(capacityHint): also unbounded; the hint only sizes the buffer in RxJava.
-        public static ReplaySubject create(int capacityHint)
-        {
-            if (capacityHint <= 0)
-            {
-                throw new java.lang.IllegalArgumentException("capacityHint > 0 required but it was " + capacityHint);
-            }
-            return new ReplaySubject(int.MaxValue);
         }
 
         // createWithSize(maxSize): replays only the last maxSize items.
@@ -137,40 +115,11 @@ namespace io.reactivex.rxjava3.subjects
             }
         }
 
-        public override bool hasObservers()
-        {
-            return subject.HasObservers;
-        }
-
-        public override bool hasThrowable()
-        {
-            lock (gate)
-            {
-                return error != null;
-            }
-        }
-
         public override bool hasComplete()
         {
             lock (gate)
             {
                 return completed;
-            }
-        }
-
-        public override Exception getThrowable()
-        {
-            lock (gate)
-            {
-                return error;
-            }
-        }
-
-        public bool hasValue()
-        {
-            lock (gate)
-            {
-                return values.Count > 0;
             }
         }
 
@@ -180,24 +129,6 @@ namespace io.reactivex.rxjava3.subjects
             lock (gate)
             {
                 return values.Count == 0 ? null : values.Last.Value;
-            }
-        }
-
-        public object[] getValues()
-        {
-            lock (gate)
-            {
-                object[] result = new object[values.Count];
-                values.CopyTo(result, 0);
-                return result;
-            }
-        }
-
-        public int size()
-        {
-            lock (gate)
-            {
-                return values.Count;
             }
         }
     }

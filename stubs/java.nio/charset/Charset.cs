@@ -1,4 +1,4 @@
-// Stand-in for java.nio.charset.Charset, StandardCharsets and the charset exceptions (Java class
+// Stand-in for java.nio.charset.Charset and StandardCharsets (Java class
 // library): a named charset over a System.Text.Encoding (toEncoding). Decoding replaces malformed
 // input and encoding replaces unmappable characters, as String's charset methods do in Java.
 using System;
@@ -10,10 +10,6 @@ namespace java.nio.charset
     {
         private readonly string canonicalName;
         private readonly Encoding encoding;
-
-        protected Charset(string canonicalName, string[] aliases) : this(canonicalName, EncodingFor(canonicalName))
-        {
-        }
 
         private Charset(string canonicalName, Encoding encoding)
         {
@@ -37,11 +33,6 @@ namespace java.nio.charset
             return canonicalName;
         }
 
-        public virtual string displayName()
-        {
-            return canonicalName;
-        }
-
         public override string toString()
         {
             return canonicalName;
@@ -55,30 +46,6 @@ namespace java.nio.charset
         public override int hashCode()
         {
             return java.lang.String.instancehelper_hashCode(canonicalName);
-        }
-
-        // The charset of that name or alias; IllegalCharsetNameException for a malformed name,
-        // UnsupportedCharsetException for an unknown one.
-        public static Charset forName(string charsetName)
-        {
-            if (charsetName == null) throw new java.lang.IllegalArgumentException("Null charset name");
-            Charset c = Lookup(charsetName);
-            if (c != null) return c;
-            if (!IsLegalName(charsetName)) throw new IllegalCharsetNameException(charsetName);
-            throw new UnsupportedCharsetException(charsetName);
-        }
-
-        public static bool isSupported(string charsetName)
-        {
-            if (charsetName == null) throw new java.lang.IllegalArgumentException("Null charset name");
-            if (Lookup(charsetName) != null) return true;
-            if (!IsLegalName(charsetName)) throw new IllegalCharsetNameException(charsetName);
-            return false;
-        }
-
-        public static Charset defaultCharset()
-        {
-            return StandardCharsets.UTF_8;
         }
 
         private static bool IsLegalName(string name)
@@ -142,20 +109,6 @@ namespace java.nio.charset
             if (c == null) throw new java.io.UnsupportedEncodingException(charsetName);
             return c.encoding;
         }
-
-        // The Java name of a .NET encoding.
-        public static string JavaName(Encoding encoding)
-        {
-            switch (encoding.CodePage)
-            {
-                case 65001: return "UTF8";
-                case 20127: return "ASCII";
-                case 28591: return "ISO8859_1";
-                case 1200: return "UnicodeLittleUnmarked";
-                case 1201: return "UnicodeBigUnmarked";
-                default: return encoding.WebName;
-            }
-        }
     }
 
     public sealed class StandardCharsets
@@ -171,33 +124,5 @@ namespace java.nio.charset
         public static readonly Charset UTF_16 = Charset.Of("UTF-16", new UnicodeEncoding(true, true));
         public static readonly Charset UTF_16BE = Charset.Of("UTF-16BE", new UnicodeEncoding(true, false));
         public static readonly Charset UTF_16LE = Charset.Of("UTF-16LE", new UnicodeEncoding(false, false));
-    }
-
-    public class IllegalCharsetNameException : java.lang.IllegalArgumentException
-    {
-        private readonly string charsetName;
-
-        public IllegalCharsetNameException(string charsetName) : base(charsetName)
-        {
-            this.charsetName = charsetName;
-        }
-
-        protected IllegalCharsetNameException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
-
-        public virtual string getCharsetName() { return charsetName; }
-    }
-
-    public class UnsupportedCharsetException : java.lang.IllegalArgumentException
-    {
-        private readonly string charsetName;
-
-        public UnsupportedCharsetException(string charsetName) : base(charsetName)
-        {
-            this.charsetName = charsetName;
-        }
-
-        protected UnsupportedCharsetException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
-
-        public virtual string getCharsetName() { return charsetName; }
     }
 }

@@ -7,11 +7,6 @@ namespace java.nio.file
 {
     public interface Path
     {
-        Path getFileName();
-        Path getParent();
-        Path resolve(string other);
-        Path toAbsolutePath();
-        java.io.File toFile();
     }
 
     // A path of the local file system, kept as its string.
@@ -22,40 +17,6 @@ namespace java.nio.file
         internal LocalPath(string text)
         {
             Text = text;
-        }
-
-        public Path getFileName()
-        {
-            if (Text.Length == 0) return this;
-            string t = Text.TrimEnd('/');
-            if (t.Length == 0) return null;
-            int i = t.LastIndexOf('/');
-            return new LocalPath(t.Substring(i + 1));
-        }
-
-        public Path getParent()
-        {
-            int i = Text.TrimEnd('/').LastIndexOf('/');
-            if (i < 0) return null;
-            return new LocalPath(i == 0 ? "/" : Text.Substring(0, i));
-        }
-
-        public Path resolve(string other)
-        {
-            if (other.StartsWith("/")) return new LocalPath(other);
-            if (other.Length == 0) return this;
-            if (Text.Length == 0) return new LocalPath(other);
-            return new LocalPath(Text.EndsWith("/") ? Text + other : Text + "/" + other);
-        }
-
-        public Path toAbsolutePath()
-        {
-            return new LocalPath(System.IO.Path.GetFullPath(Text.Length == 0 ? "." : Text));
-        }
-
-        public java.io.File toFile()
-        {
-            return new java.io.File(Text);
         }
 
         public override string toString() { return Text; }
@@ -187,63 +148,30 @@ namespace java.nio.file
                 yield return line;
             }
         }
-
-        public static bool exists(Path path, params object[] options)
-        {
-            string file = PathOf(path);
-            return System.IO.File.Exists(file) || System.IO.Directory.Exists(file);
-        }
     }
 
     public class FileSystemException : java.io.IOException
     {
         private readonly string file;
-        private readonly string other;
-        private readonly string reason;
 
         public FileSystemException(string file) : base(file)
         {
             this.file = file;
         }
-
-        public FileSystemException(string file, string other, string reason) : base(Compose(file, other, reason))
-        {
-            this.file = file;
-            this.other = other;
-            this.reason = reason;
-        }
-
-        protected FileSystemException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
-
-        private static string Compose(string file, string other, string reason)
-        {
-            if (file == null && other == null) return reason;
-            string s = file ?? "";
-            if (other != null) s += " -> " + other;
-            if (reason != null) s += ": " + reason;
-            return s;
-        }
-
-        public virtual string getFile() { return file; }
-        public virtual string getOtherFile() { return other; }
-        public virtual string getReason() { return reason; }
     }
 
     public class NoSuchFileException : FileSystemException
     {
         public NoSuchFileException(string file) : base(file) { }
-        protected NoSuchFileException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 
     public class AccessDeniedException : FileSystemException
     {
         public AccessDeniedException(string file) : base(file) { }
-        protected AccessDeniedException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 
     public class InvalidPathException : java.lang.IllegalArgumentException
     {
         public InvalidPathException(string input, string reason) : base(reason + ": " + input) { }
-        protected InvalidPathException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 }

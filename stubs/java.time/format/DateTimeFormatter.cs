@@ -25,9 +25,7 @@ namespace java.time.format
         }
 
         public static readonly DateTimeFormatter ISO_LOCAL_DATE = new DateTimeFormatter(IsoKind.LocalDate, "ISO_LOCAL_DATE");
-        public static readonly DateTimeFormatter ISO_DATE = ISO_LOCAL_DATE;
         public static readonly DateTimeFormatter ISO_LOCAL_TIME = new DateTimeFormatter(IsoKind.LocalTime, "ISO_LOCAL_TIME");
-        public static readonly DateTimeFormatter ISO_TIME = ISO_LOCAL_TIME;
         public static readonly DateTimeFormatter ISO_LOCAL_DATE_TIME = new DateTimeFormatter(IsoKind.LocalDateTime, "ISO_LOCAL_DATE_TIME");
         public static readonly DateTimeFormatter ISO_OFFSET_DATE_TIME = new DateTimeFormatter(IsoKind.OffsetDateTime, "ISO_OFFSET_DATE_TIME");
         public static readonly DateTimeFormatter ISO_ZONED_DATE_TIME = new DateTimeFormatter(IsoKind.ZonedDateTime, "ISO_ZONED_DATE_TIME");
@@ -62,16 +60,6 @@ namespace java.time.format
             int pos = 0;
             FormatElement[] elements = PatternCompiler.Compile(pattern, ref pos, false);
             return new DateTimeFormatter(IsoKind.None, pattern, elements, null);
-        }
-
-        public DateTimeFormatter withZone(ZoneId zone)
-        {
-            return new DateTimeFormatter(iso, description, elements, zone);
-        }
-
-        public ZoneId getZone()
-        {
-            return zone;
         }
 
         public string format(TemporalAccessor temporal)
@@ -471,16 +459,6 @@ namespace java.time.format
             {
                 throw Error(e.getMessage(), e);
             }
-        }
-
-        internal Instant ToInstant(string source)
-        {
-            Resolve();
-            if (Date == null || Time == null || (Offset == null && Zone == null))
-            {
-                throw Unable("Instant");
-            }
-            return ToZonedDateTime(source).toInstant();
         }
 
         public override string toString()

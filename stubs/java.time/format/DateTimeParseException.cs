@@ -9,16 +9,6 @@ namespace java.time.format
         private readonly string parsedString;
         private readonly int errorIndex;
 
-        public DateTimeParseException(string message, java.lang.CharSequence parsedData, int errorIndex)
-            : this(message, parsedData.IsNull ? null : parsedData.ToObject().ToString(), errorIndex)
-        {
-        }
-
-        public DateTimeParseException(string message, java.lang.CharSequence parsedData, int errorIndex, Exception cause)
-            : this(message, parsedData.IsNull ? null : parsedData.ToObject().ToString(), errorIndex, cause)
-        {
-        }
-
         public DateTimeParseException(string message, string parsedData, int errorIndex) : base(message)
         {
             this.parsedString = parsedData;
@@ -29,16 +19,6 @@ namespace java.time.format
         {
             this.parsedString = parsedData;
             this.errorIndex = errorIndex;
-        }
-
-        public string getParsedString()
-        {
-            return parsedString;
-        }
-
-        public int getErrorIndex()
-        {
-            return errorIndex;
         }
     }
 }

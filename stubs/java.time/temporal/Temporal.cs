@@ -1,6 +1,6 @@
 // Stand-in for the java.time.temporal interfaces (Java class library): TemporalAccessor, Temporal,
 // TemporalAmount, TemporalUnit and TemporalAdjuster, with the members the java.time stand-ins
-// and their callers use (Duration.between and ChronoUnit.between go through Temporal.until).
+// and their callers use (Duration.between goes through Temporal.until).
 namespace java.time.temporal
 {
     public interface TemporalAccessor
@@ -38,12 +38,6 @@ namespace java.time.temporal
         java.time.Duration getDuration();
 
         bool isDurationEstimated();
-
-        bool isDateBased();
-
-        bool isTimeBased();
-
-        long between(Temporal temporal1Inclusive, Temporal temporal2Exclusive);
     }
 
     public interface TemporalAdjuster

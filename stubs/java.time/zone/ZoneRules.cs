@@ -37,11 +37,6 @@ namespace java.time.zone
             return new ZoneRules(null, zone);
         }
 
-        public bool isFixedOffset()
-        {
-            return fixedOffset != null;
-        }
-
         internal int OffsetSecondsAt(long epochSecond)
         {
             if (fixedOffset != null)
@@ -75,38 +70,6 @@ namespace java.time.zone
                 return java.time.ZoneOffset.ofTotalSeconds(before);
             }
             return java.time.ZoneOffset.ofTotalSeconds(IsValid(local, before) ? before : after);
-        }
-
-        public bool isValidOffset(java.time.LocalDateTime localDateTime, java.time.ZoneOffset offset)
-        {
-            if (fixedOffset != null)
-            {
-                return fixedOffset.equals(offset);
-            }
-            return IsValid(localDateTime.toEpochSecond(java.time.ZoneOffset.UTC), offset.getTotalSeconds());
-        }
-
-        public java.time.ZoneOffset getStandardOffset(java.time.Instant instant)
-        {
-            if (fixedOffset != null)
-            {
-                return fixedOffset;
-            }
-            if (isDaylightSavings(instant))
-            {
-                return java.time.ZoneOffset.ofTotalSeconds((int)zone.BaseUtcOffset.TotalSeconds);
-            }
-            return getOffset(instant);
-        }
-
-        public bool isDaylightSavings(java.time.Instant instant)
-        {
-            if (fixedOffset != null)
-            {
-                return false;
-            }
-            long secs = Math.Clamp(instant.getEpochSecond(), -62135596800L + 2 * 86400, 253402300799L - 2 * 86400);
-            return zone.IsDaylightSavingTime(DateTime.SpecifyKind(DateTime.UnixEpoch.AddSeconds(secs), DateTimeKind.Utc));
         }
 
         private bool IsValid(long localEpochSecond, int offset)

@@ -21,18 +21,7 @@ namespace java.util.concurrent.atomic
 
         public bool get() { return Volatile.Read(ref value) != 0; }
         public void set(bool newValue) { Volatile.Write(ref value, newValue ? 1 : 0); }
-        public void lazySet(bool newValue) { set(newValue); }
-        public bool getAndSet(bool newValue) { return Interlocked.Exchange(ref value, newValue ? 1 : 0) != 0; }
 
-        public bool compareAndSet(bool expectedValue, bool newValue)
-        {
-            int e = expectedValue ? 1 : 0;
-            return Interlocked.CompareExchange(ref value, newValue ? 1 : 0, e) == e;
-        }
-
-        public bool weakCompareAndSet(bool expectedValue, bool newValue) { return compareAndSet(expectedValue, newValue); }
-        public bool getPlain() { return get(); }
-        public void setPlain(bool newValue) { set(newValue); }
         public override string toString() { return get() ? "true" : "false"; }
     }
 }

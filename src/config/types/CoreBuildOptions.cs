@@ -200,6 +200,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [JsonProperty(new object[] { (byte) 64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "buildCoreProperties" })]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Map<Ljava/lang/String;Ljava/lang/String;>;)V")]
             public void setBuildCoreProperties(Map buildCoreProperties)
             {
                 this.jsonProperties = buildCoreProperties;

@@ -835,6 +835,7 @@ namespace com.draravan.jopt.config.types {
                 "Lcom/fasterxml/jackson/annotation/JsonProperty;", 
                 "value", 
                 "pillarNode"})]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/EventPillarNode;>;)V")]
             public void setPillarNode(java.util.Optional pillarNode) {
                 this.pillarNodeOptional = pillarNode;
                 // Jackson passes null for a JSON null, which is treated as not set and leads to

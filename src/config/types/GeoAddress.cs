@@ -1768,6 +1768,7 @@ public sealed class GeoAddress : AbstractOptimizationConfig.AbstractGeoAddress
     }
 
     [JsonProperty("confidence")]
+    [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Double;>;)V")]
     public void setConfidence(Optional confidence)
     {
       ConfidenceOptional = confidence;

@@ -54,6 +54,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("attachedResourceId")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
 			public void setAttachedResourceId(java.util.Optional attachedResourceId)
 			{
 				attachedResourceIdInput = attachedResourceId;
@@ -116,6 +117,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("connectionRelatedLateMargin")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/ConnectionRelatedLateMargin;>;)V")]
 			public void setConnectionRelatedLateMargin(java.util.Optional connectionRelatedLateMargin)
 			{
 				lateMarginInput = connectionRelatedLateMargin;

@@ -707,6 +707,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value = "anchorDetails")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/util/List<Lcom/draravan/jopt/config/types/RouteElementDetail;>;>;)V")]
             public void setAnchorDetails(Optional anchorDetails)
             {
                 anchorDetailsValue = anchorDetails;

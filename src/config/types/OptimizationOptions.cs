@@ -200,6 +200,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [JsonProperty(new object[] { (byte) 64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "properties" })]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Map<Ljava/lang/String;Ljava/lang/String;>;)V")]
             public void setProperties(Map properties)
             {
                 this.jsonProperties = properties;

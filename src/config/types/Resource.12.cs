@@ -132,6 +132,7 @@ namespace com.draravan.jopt.config.types
                 averageSpeedIsSet = true;
             }
             [JsonProperty("qualifications")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Qualification;>;)V")]
             public void setQualifications(List qualifications)
             {
                 // Unlike the other setters, this one records no IsSet flag, so a qualifications
@@ -140,6 +141,7 @@ namespace com.draravan.jopt.config.types
                 qualificationsValue = qualifications;
             }
             [JsonProperty("constraints")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Constraint;>;)V")]
             public void setConstraints(List constraints)
             {
                 constraintsValue = constraints;
@@ -154,6 +156,7 @@ namespace com.draravan.jopt.config.types
                 connectionTimeEfficiencyFactorIsSet = true;
             }
             [JsonProperty("co2emissionFactor")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Double;>;)V")]
             public void setCo2emissionFactor(Optional co2emissionFactor)
             {
                 co2emissionFactorValue = co2emissionFactor;
@@ -162,6 +165,7 @@ namespace com.draravan.jopt.config.types
                 co2emissionFactorIsSet = co2emissionFactor != null;
             }
             [JsonProperty("resourceDepot")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/member/unit/pnd/depot/resource/IResourceDepot;>;)V")]
             public void setResourceDepot(Optional resourceDepot)
             {
                 resourceDepotValue = resourceDepot;

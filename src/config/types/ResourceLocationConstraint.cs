@@ -316,6 +316,7 @@ namespace com.draravan.jopt.config.types {
                 timeOptional = java.util.Optional.empty();
             }
             [com.fasterxml.jackson.annotation.JsonProperty(value: "maxRadiusDistance")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;>;)V")]
             public void setMaxRadiusDistance(java.util.Optional maxRadiusDistance) {
                 this.distanceOptional = maxRadiusDistance;
                 // Jackson passes null here for a JSON null. The flag then stays false, and
@@ -324,6 +325,7 @@ namespace com.draravan.jopt.config.types {
             }
             [com.fasterxml.jackson.annotation.JsonProperty(value: "maxRadiusTime")]
             [com.fasterxml.jackson.annotation.JsonFormat(shape = com.fasterxml.jackson.annotation.JsonFormat.Shape.__Enum.STRING)]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/time/Duration;>;)V")]
             public void setMaxRadiusTime(java.util.Optional maxRadiusTime) {
                 this.timeOptional = maxRadiusTime;
                 this.maxRadiusTimeIsSet = maxRadiusTime != null;

@@ -1449,6 +1449,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("optimizationStatus")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/OptimizationStatus;>;)V")]
 			public void setOptimizationStatus(Optional optimizationStatus)
 			{
 				this.optimizationStatusValue = optimizationStatus;
@@ -1465,6 +1466,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("createdTimeStamp")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Long;>;)V")]
 			public void setCreatedTimeStamp(Optional createdTimeStamp)
 			{
 				this.createdTimeStampValue = createdTimeStamp;
@@ -1486,6 +1488,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("nodes")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Node;>;)V")]
 			public void setNodes(List nodes)
 			{
 				// The list is stored without a copy. fromJson copies it into the builder, and a
@@ -1494,24 +1497,28 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("resources")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Resource;>;)V")]
 			public void setResources(List resources)
 			{
 				this.resourcesValue = resources;
 			}
 
 			[JsonProperty("nodeRelations")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/NodeRelation;>;)V")]
 			public void setNodeRelations(List nodeRelations)
 			{
 				this.nodeRelationsValue = nodeRelations;
 			}
 
 			[JsonProperty("elementConnections")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/ElementConnection;>;)V")]
 			public void setElementConnections(List elementConnections)
 			{
 				this.elementConnectionsValue = elementConnections;
 			}
 
 			[JsonProperty("optimizationOptions")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/OptimizationOptions;>;)V")]
 			public void setOptimizationOptions(Optional optimizationOptions)
 			{
 				this.optimizationOptionsValue = optimizationOptions;
@@ -1519,6 +1526,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("coreBuildOptions")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/CoreBuildOptions;>;)V")]
 			public void setCoreBuildOptions(Optional coreBuildOptions)
 			{
 				this.coreBuildOptionsValue = coreBuildOptions;
@@ -1526,6 +1534,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("solution")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/Solution;>;)V")]
 			public void setSolution(Optional solution)
 			{
 				this.solutionValue = solution;
@@ -1533,6 +1542,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("extension")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/json/types/JSONConfig;>;)V")]
 			public void setExtension(Optional extension)
 			{
 				this.extensionValue = extension;

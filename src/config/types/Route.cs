@@ -2429,6 +2429,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"header")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/RouteHeader;>;)V")]
 			public void setHeader(global::java.util.Optional header)
 			{
 				this.headerValue = header;
@@ -2453,6 +2454,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"routeTrip")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/RouteTrip;>;)V")]
 			public void setRouteTrip(global::java.util.Optional routeTrip)
 			{
 				this.routeTripValue = routeTrip;
@@ -2472,6 +2474,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"startPosition")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/Position;>;)V")]
 			public void setStartPosition(global::java.util.Optional startPosition)
 			{
 				this.startPositionValue = startPosition;
@@ -2485,6 +2488,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"endPosition")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/Position;>;)V")]
 			public void setEndPosition(global::java.util.Optional endPosition)
 			{
 				this.endPositionValue = endPosition;
@@ -2516,6 +2520,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"elementDetails")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/RouteElementDetail;>;)V")]
 			public void setElementDetails(global::java.util.List elementDetails)
 			{
 				this.elementDetailsValue = elementDetails;
@@ -2546,6 +2551,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"pillarLatestEffectiveArrivalOffsetMap")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Map<Ljava/lang/String;Ljava/lang/Long;>;)V")]
 			public void setPillarLatestEffectiveArrivalOffsetMap(global::java.util.Map pillarLatestEffectiveArrivalOffsetMap)
 			{
 				this.pillarLatestEffectiveArrivalOffsetMapValue = pillarLatestEffectiveArrivalOffsetMap;
@@ -2555,6 +2561,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"flags")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/route/LogicEntityRouteFlag;>;)V")]
 			public void setFlags(global::java.util.List flags)
 			{
 				this.flagsValue = flags;
@@ -2562,6 +2569,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(value=(string)"additionalRouteStartOffset")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Long;>;)V")]
 			public void setAdditionalRouteStartOffset(global::java.util.Optional additionalRouteStartOffset)
 			{
 				this.additionalRouteStartOffsetValue = additionalRouteStartOffset;

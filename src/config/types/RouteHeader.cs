@@ -736,6 +736,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("routeViolations")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Violation;>;)V")]
 			public void setRouteViolations(List routeViolations)
 			{
 				this.routeViolationsValue = routeViolations;

@@ -717,6 +717,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [JsonProperty("optimizationStatus")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/OptimizationStatus;>;)V")]
             public void setOptimizationStatus(java.util.Optional optimizationStatus)
             {
                 @__optimizationStatus = optimizationStatus;
@@ -729,6 +730,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [JsonProperty("createdTimeStamp")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Long;>;)V")]
             public void setCreatedTimeStamp(java.util.Optional createdTimeStamp)
             {
                 @__createdTimeStamp = createdTimeStamp;
@@ -747,6 +749,7 @@ namespace com.draravan.jopt.config.types
             }
 
             [JsonProperty("header")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/SolutionHeader;>;)V")]
             public void setHeader(java.util.Optional header)
             {
                 @__header = header;
@@ -757,6 +760,7 @@ namespace com.draravan.jopt.config.types
             /// before adding routes.
             /// </summary>
             [JsonProperty("routes")]
+            [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Route;>;)V")]
             public void setRoutes(java.util.List routes)
             {
                 @__routes = routes;

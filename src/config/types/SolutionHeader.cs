@@ -528,6 +528,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("jobViolations")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Violation;>;)V")]
 			public void setJobViolations(List jobViolations)
 			{
 				this.jobViolationsValue = jobViolations;

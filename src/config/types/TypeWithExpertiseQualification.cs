@@ -286,6 +286,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("typesWithExpertise")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/TypeWithExpertise;>;)V")]
 			public void setTypesWithExpertise(java.util.List typesWithExpertise)
 			{
 				this.typesWithExpertiseValue = typesWithExpertise;

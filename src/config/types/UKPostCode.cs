@@ -1112,6 +1112,7 @@ namespace com.draravan.jopt.config.types
                 "value",
                 "districtIdentOpt"
             })]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Integer;>;)V")]
             public void setDistrictIdentOpt(java.util.Optional districtIdentOpt)
             {
                 this.DistrictIdentOptValue = districtIdentOpt;
@@ -1128,6 +1129,7 @@ namespace com.draravan.jopt.config.types
                 "value",
                 "sectorIdentOpt"
             })]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Integer;>;)V")]
             public void setSectorIdentOpt(java.util.Optional sectorIdentOpt)
             {
                 this.SectorIdentOptValue = sectorIdentOpt;

@@ -2313,6 +2313,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("maxTime"), JsonFormat(shape = JsonFormat.Shape.STRING)]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/time/Duration;>;)V")]
 			public void setMaxTime(Optional maxTime)
 			{
 				this.maxTimeValue = maxTime;
@@ -2322,6 +2323,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonProperty("maxDistance")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;>;)V")]
 			public void setMaxDistance(Optional maxDistance)
 			{
 				this.maxDistanceValue = maxDistance;
@@ -2329,6 +2331,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("stayOutCycleDefinition")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/StayOutCycleDefinition;>;)V")]
 			public void setStayOutCycleDefinition(Optional stayOutCycleDefinition)
 			{
 				this.stayOutCycleDefinitionValue = stayOutCycleDefinition;
@@ -2336,6 +2339,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("startReductionTimeDefinition")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/StartReductionTimeDefinition;>;)V")]
 			public void setStartReductionTimeDefinition(Optional startReductionTimeDefinition)
 			{
 				this.startReductionTimeDefinitionValue = startReductionTimeDefinition;
@@ -2343,6 +2347,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonProperty("startReductionTimePillarDefinition")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/StartReductionTimePillarDefinition;>;)V")]
 			public void setStartReductionTimePillarDefinition(Optional startReductionTimePillarDefinition)
 			{
 				this.startReductionTimePillarDefinitionValue = startReductionTimePillarDefinition;
@@ -2350,6 +2355,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonProperty("startReductionTimeIncludeDefinition")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/StartReductionTimeIncludeDefinition;>;)V")]
 			public void setStartReductionTimeIncludeDefinition(Optional startReductionTimeIncludeDefinition)
 			{
 				this.startReductionTimeIncludeDefinitionValue = startReductionTimeIncludeDefinition;
@@ -2357,6 +2363,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("localFlexTime"), JsonFormat(shape = JsonFormat.Shape.STRING)]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/time/Duration;>;)V")]
 			public void setLocalFlexTime(Optional localFlexTime)
 			{
 				this.localFlexTimeValue = localFlexTime;
@@ -2364,6 +2371,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonProperty("localPostFlexTime"), JsonFormat(shape = JsonFormat.Shape.STRING)]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/time/Duration;>;)V")]
 			public void setLocalPostFlexTime(Optional localPostFlexTime)
 			{
 				this.localPostFlexTimeValue = localPostFlexTime;
@@ -2380,6 +2388,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonFormat(shape = JsonFormat.Shape.STRING), JsonProperty("maxLocalPillarAfterHoursTime")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/time/Duration;>;)V")]
 			public void setMaxLocalPillarAfterHoursTime(Optional maxLocalPillarAfterHoursTime)
 			{
 				this.maxLocalPillarAfterHoursTimeValue = maxLocalPillarAfterHoursTime;
@@ -2387,6 +2396,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("nodeColorCapacities")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/util/List<Lcom/draravan/jopt/config/types/NodeColorCapacity;>;>;)V")]
 			public void setNodeColorCapacities(Optional nodeColorCapacities)
 			{
 				this.nodeColorCapacitiesValue = nodeColorCapacities;
@@ -2394,6 +2404,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonProperty("workingHoursConstraints")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/util/List<Lcom/draravan/jopt/config/types/Constraint;>;>;)V")]
 			public void setWorkingHoursConstraints(Optional workingHoursConstraints)
 			{
 				this.workingHoursConstraintsValue = workingHoursConstraints;
@@ -2401,6 +2412,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonProperty("multiWorkingHoursConstraints")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/util/List<Lcom/draravan/jopt/config/types/Constraint;>;>;)V")]
 			public void setMultiWorkingHoursConstraints(Optional multiWorkingHoursConstraints)
 			{
 				this.multiWorkingHoursConstraintsValue = multiWorkingHoursConstraints;
@@ -2408,6 +2420,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonProperty("qualifications")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/util/List<Lcom/draravan/jopt/config/types/Qualification;>;>;)V")]
 			public void setQualifications(Optional qualifications)
 			{
 				this.qualificationsValue = qualifications;
@@ -2429,6 +2442,7 @@ namespace com.draravan.jopt.config.types
 			}
 
 			[JsonProperty("routeStartTimeHook"), JsonFormat(shape = JsonFormat.Shape.STRING)]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/time/Duration;>;)V")]
 			public void setRouteStartTimeHook(Optional routeStartTimeHook)
 			{
 				this.routeStartTimeHookValue = routeStartTimeHook;
@@ -2436,6 +2450,7 @@ namespace com.draravan.jopt.config.types
 			}
 			
 			[JsonProperty("hookElementConnections")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/unit/nodeedge/reduced/ReducedNodeEdgeConnectorItem;>;)V")]
 			public void setHookElementConnections(List hookElementConnections)
 			{
 				// Takes the list as given. fromJson copies its elements into the builder.

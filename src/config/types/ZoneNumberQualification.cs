@@ -211,6 +211,7 @@ namespace com.draravan.jopt.config.types
 				this.myCodeValue = myCode;
 			}
 
+			[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/ZoneNumber;>;)V")]
 			[JsonProperty("myExtraCodes")] public void setMyExtraCodes(java.util.List myExtraCodes)
 			{
 				this.myExtraCodesValue = myExtraCodes;

@@ -40,14 +40,6 @@ namespace com.fasterxml.jackson.core
         protected JsonParseException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
-    /// <summary>JsonGenerationException: a write call out of order.</summary>
-    [Serializable]
-    public class JsonGenerationException : JsonProcessingException
-    {
-        public JsonGenerationException(string message) : base(message) { }
-        protected JsonGenerationException(SerializationInfo info, StreamingContext context) : base(info, context) { }
-    }
-
     /// <summary>JsonToken: the kinds of token a parser stands on; compared by reference.</summary>
     public sealed class JsonToken
     {
@@ -74,7 +66,6 @@ namespace com.fasterxml.jackson.core
 
         public string name() { return nameValue; }
         public int ordinal() { return ordinalValue; }
-        public bool isScalarValue() { return ordinalValue >= 7; }
         public override string ToString() { return nameValue; }
 
         /// <summary>The token a JToken value starts with.</summary>
@@ -121,24 +112,15 @@ namespace com.fasterxml.jackson.core
     {
         internal JToken Current;
         internal ObjectCodec Codec;
-        internal string CurrentName;
 
-        internal JsonParser(JToken current, ObjectCodec codec, string currentName)
+        internal JsonParser(JToken current, ObjectCodec codec)
         {
             Current = current;
             Codec = codec;
-            CurrentName = currentName;
         }
 
         public virtual ObjectCodec getCodec() { return Codec; }
-        public virtual void setCodec(ObjectCodec c) { Codec = c; }
         public virtual JsonToken getCurrentToken() { return JsonToken.Of(Current); }
-        public virtual JsonToken currentToken() { return getCurrentToken(); }
-        public virtual JsonToken nextToken() { return getCurrentToken(); }
-        public virtual string getCurrentName() { return CurrentName; }
-        public virtual string currentName() { return CurrentName; }
-        public virtual bool hasToken(JsonToken t) { return (object)getCurrentToken() == (object)t; }
-        public virtual bool isExpectedStartArrayToken() { return Current != null && Current.Type == JTokenType.Array; }
 
         /// <summary>Text of the current token: a string's value, a number's or boolean's JSON text, null for structures.</summary>
         public virtual string getText()
@@ -150,30 +132,6 @@ namespace com.fasterxml.jackson.core
             if (v.Type == JTokenType.String) return (string)v.Value;
             return com.fasterxml.jackson.databind.JsonText.Write(v, false);
         }
-
-        public virtual string getValueAsString()
-        {
-            if (Current == null || Current.Type == JTokenType.Null || Current is JContainer) return null;
-            return getText();
-        }
-
-        public virtual int getIntValue() { return (int)Number("int"); }
-        public virtual long getLongValue() { return (long)Number("long"); }
-        public virtual double getDoubleValue() { return Number("double"); }
-        public virtual bool getBooleanValue()
-        {
-            if (Current != null && Current.Type == JTokenType.Boolean) return (bool)((JValue)Current).Value;
-            throw new JsonParseException("Current token (" + getCurrentToken() + ") not of boolean type");
-        }
-
-        private double Number(string what)
-        {
-            if (Current != null && (Current.Type == JTokenType.Integer || Current.Type == JTokenType.Float))
-                return System.Convert.ToDouble(((JValue)Current).Value, System.Globalization.CultureInfo.InvariantCulture);
-            throw new JsonParseException("Current token (" + getCurrentToken() + ") not numeric, can not use numeric value accessors");
-        }
-
-        public virtual void close() { }
     }
 
     /// <summary>
@@ -199,77 +157,13 @@ namespace com.fasterxml.jackson.core
             tvy = WRITE_BIGDECIMAL_AS_PLAIN
         }
 
-        private readonly Stack<JContainer> open = new Stack<JContainer>();
-        private string pendingName;
         internal JToken Result;
-        internal readonly Func<object, JToken> ObjectWriter;
 
-        internal JsonGenerator(Func<object, JToken> objectWriter)
+        internal JsonGenerator()
         {
-            ObjectWriter = objectWriter;
         }
 
-        private void Put(JToken value)
-        {
-            if (open.Count == 0)
-            {
-                Result = value;
-                return;
-            }
-            JContainer top = open.Peek();
-            var obj = top as JObject;
-            if (obj != null)
-            {
-                if (pendingName == null) throw new JsonGenerationException("Can not write a value, expecting a field name");
-                obj[pendingName] = value;
-                pendingName = null;
-            }
-            else
-            {
-                ((JArray)top).Add(value);
-            }
-        }
-
-        public virtual void writeNull() { Put(JValue.CreateNull()); }
-        public virtual void writeString(string text) { Put(text == null ? JValue.CreateNull() : new JValue(text)); }
-        public virtual void writeBoolean(bool state) { Put(new JValue(state)); }
-        public virtual void writeNumber(int v) { Put(new JValue((long)v)); }
-        public virtual void writeNumber(long v) { Put(new JValue(v)); }
-        public virtual void writeNumber(double v) { Put(new JValue(v)); }
-        public virtual void writeNumber(float v) { Put(new JValue((double)v)); }
-        public virtual void writeNumber(string encodedValue) { Put(new JRaw(encodedValue)); }
-        public virtual void writeRawValue(string text) { Put(new JRaw(text)); }
-        public virtual void writeObject(object pojo) { Put(ObjectWriter(pojo)); }
-        public virtual void writeTree(TreeNode node) { Put(ObjectWriter(node)); }
-
-        public virtual void writeFieldName(string name)
-        {
-            if (open.Count == 0 || !(open.Peek() is JObject)) throw new JsonGenerationException("Can not write a field name, expecting a value");
-            pendingName = name;
-        }
-
-        public virtual void writeStringField(string name, string value) { writeFieldName(name); writeString(value); }
-        public virtual void writeNumberField(string name, long value) { writeFieldName(name); writeNumber(value); }
-        public virtual void writeNumberField(string name, double value) { writeFieldName(name); writeNumber(value); }
-        public virtual void writeBooleanField(string name, bool value) { writeFieldName(name); writeBoolean(value); }
-        public virtual void writeObjectField(string name, object value) { writeFieldName(name); writeObject(value); }
-
-        public virtual void writeStartObject() { var o = new JObject(); Put(o); open.Push(o); }
-        public virtual void writeStartArray() { var a = new JArray(); Put(a); open.Push(a); }
-
-        public virtual void writeEndObject()
-        {
-            if (open.Count == 0 || !(open.Peek() is JObject)) throw new JsonGenerationException("Current context not Object");
-            open.Pop();
-        }
-
-        public virtual void writeEndArray()
-        {
-            if (open.Count == 0 || !(open.Peek() is JArray)) throw new JsonGenerationException("Current context not Array");
-            open.Pop();
-        }
-
-        public virtual void flush() { }
-        public virtual void close() { }
+        public virtual void writeNull() { Result = JValue.CreateNull(); }
+        public virtual void writeString(string text) { Result = text == null ? JValue.CreateNull() : new JValue(text); }
     }
 }

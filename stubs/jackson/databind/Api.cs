@@ -53,18 +53,6 @@ namespace com.fasterxml.jackson.databind
         ADJUST_DATES_TO_CONTEXT_TIME_ZONE
     }
 
-    /// <summary>MapperFeature: settings of the introspection.</summary>
-    public enum MapperFeature
-    {
-        AUTO_DETECT_GETTERS,
-        AUTO_DETECT_IS_GETTERS,
-        AUTO_DETECT_SETTERS,
-        AUTO_DETECT_FIELDS,
-        SORT_PROPERTIES_ALPHABETICALLY,
-        ACCEPT_CASE_INSENSITIVE_PROPERTIES,
-        DEFAULT_VIEW_INCLUSION
-    }
-
     /// <summary>JavaType: a class with its type parameters (generics are erased in .NET, so the mapper carries them here).</summary>
     public class JavaType : java.lang.Object
     {
@@ -85,11 +73,6 @@ namespace com.fasterxml.jackson.databind
         internal JavaType Arg(int i) { return i < Args.Length ? Args[i] : null; }
 
         public virtual java.lang.Class getRawClass() { return java.lang.Class.of(Raw); }
-        public virtual int containedTypeCount() { return Args.Length; }
-        public virtual JavaType containedType(int index) { return Arg(index); }
-        public virtual bool hasRawClass(java.lang.Class c) { return c != null && c.NetType == Raw; }
-        public virtual bool isAbstract() { return Raw.IsAbstract; }
-        public virtual bool isInterface() { return Raw.IsInterface; }
 
         public override string toString()
         {
@@ -196,9 +179,7 @@ namespace com.fasterxml.jackson.databind
         }
 
         public virtual JsonParser getParser() { return Parser; }
-        public virtual DeserializationConfig getConfig() { return new DeserializationConfig(Mapper); }
         public virtual type.TypeFactory getTypeFactory() { return Mapper.getTypeFactory(); }
-        public virtual bool isEnabled(DeserializationFeature f) { return Mapper.IsEnabled(f); }
 
         /// <summary>The exception for a token that does not fit the target type.</summary>
         public virtual JsonMappingException wrongTokenException(JsonParser p, java.lang.Class targetType, JsonToken expToken, string msg)
@@ -211,13 +192,6 @@ namespace com.fasterxml.jackson.databind
         public virtual JsonMappingException wrongTokenException(JsonParser p, JavaType targetType, JsonToken expToken, string msg)
         {
             return wrongTokenException(p, targetType == null ? null : targetType.getRawClass(), expToken, msg);
-        }
-
-        public virtual JsonMappingException mappingException(string message) { return new JsonMappingException(message); }
-
-        public virtual JsonMappingException weirdStringException(string value, java.lang.Class instClass, string msg)
-        {
-            return new exc.InvalidFormatException("Cannot deserialize value of type `" + (instClass == null ? "?" : JavaNames.Of(instClass.NetType)) + "` from String \"" + value + "\": " + msg);
         }
 
         public virtual object readValue(JsonParser p, java.lang.Class type)
@@ -267,17 +241,6 @@ namespace com.fasterxml.jackson.databind.type
             return new JavaType(parametrized.NetType, parameterTypes);
         }
 
-        public virtual JavaType constructType(java.lang.Class c) { return new JavaType(c.NetType); }
-
-        public virtual JavaType constructCollectionType(java.lang.Class collectionClass, java.lang.Class elementClass)
-        {
-            return new JavaType(collectionClass.NetType, new JavaType(elementClass.NetType));
-        }
-
-        public virtual JavaType constructMapType(java.lang.Class mapClass, java.lang.Class keyClass, java.lang.Class valueClass)
-        {
-            return new JavaType(mapClass.NetType, new JavaType(keyClass.NetType), new JavaType(valueClass.NetType));
-        }
     }
 }
 
@@ -328,11 +291,6 @@ namespace com.fasterxml.jackson.databind.deser
             return NOT_HANDLED;
         }
 
-        public virtual object handleWeirdNumberValue(DeserializationContext ctxt, java.lang.Class targetType, object valueToConvert, string failureMsg)
-        {
-            return NOT_HANDLED;
-        }
-
         public virtual JavaType handleMissingTypeId(DeserializationContext ctxt, JavaType baseType, jsontype.TypeIdResolver idResolver, string failureMsg)
         {
             return null;
@@ -367,7 +325,6 @@ namespace com.fasterxml.jackson.databind.deser.std
         public static void sld() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(StdDeserializer).TypeHandle); }
 
         public override java.lang.Class handledType() { return _valueClass == null ? null : java.lang.Class.of(_valueClass); }
-        public virtual java.lang.Class getValueClass() { return handledType(); }
     }
 
     /// <summary>StdScalarDeserializer: base for deserializers of scalar (single token) values.</summary>

@@ -11,6 +11,36 @@ using Newtonsoft.Json.Linq;
 
 namespace com.fasterxml.jackson.databind
 {
+    /// <summary>
+    /// UTF-8 text of a stream with one read of the stream per call (a StreamReader reads on until a
+    /// request is filled), so parsing stops at the end of the value as Jackson's parser does, and a
+    /// pipe whose writer is done but has not closed it is not read again. A leading BOM is skipped.
+    /// </summary>
+    internal sealed class StreamText : TextReader
+    {
+        private readonly Stream stream;
+        private readonly Decoder decoder = new UTF8Encoding(false).GetDecoder();
+        private readonly byte[] bytes = new byte[4096];
+        private bool atStart = true;
+
+        internal StreamText(Stream stream) { this.stream = stream; }
+
+        public override int Read(char[] buffer, int index, int count)
+        {
+            int chars;
+            do
+            {
+                // At most count - 4 bytes, so the chars of bytes held back from the last read still fit.
+                int n = stream.Read(bytes, 0, Math.Min(bytes.Length, Math.Max(1, count - 4)));
+                chars = decoder.GetChars(bytes, 0, n, buffer, index, n == 0);
+                if (atStart && chars > 0 && buffer[index] == '\uFEFF') Array.Copy(buffer, index + 1, buffer, index, --chars);
+                atStart &= chars == 0;
+                if (n == 0) return chars;
+            } while (chars == 0);
+            return chars;
+        }
+    }
+
     internal static class JsonText
     {
         internal static string Write(JToken token, bool pretty)

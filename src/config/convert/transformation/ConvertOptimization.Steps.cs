@@ -72,6 +72,12 @@ namespace com.draravan.jopt.config.convert.transformation
             }
         }
 
+        // Core load and capacity arrays stay null until set; null exports as an empty list.
+        private static java.util.List AsList(double[] values)
+        {
+            return values == null ? com.google.common.collect.ImmutableList.of() : com.google.common.primitives.Doubles.asList(values);
+        }
+
         /// <summary>
         /// The config node of a core node: its type (built by toNode), opening hours, visit
         /// durations, the converted qualifications and constraints, and every flag and value the
@@ -92,7 +98,7 @@ namespace com.draravan.jopt.config.convert.transformation
                 .extraInfo(element.getExtraInfo())
                 .locationId(java.util.Optional.ofNullable(element.getLocationId()))
                 .constraintAliasId(element.getConstraintAliasId())
-                .addAllLoad(com.google.common.primitives.Doubles.asList(node.getLoad()))
+                .addAllLoad(AsList(node.getLoad()))
                 .lockdownTime(node.getLockdownTime())
                 .fixCost(java.lang.Double.valueOf(node.getFixCost()))
                 .priority(node.getImportance())
@@ -150,10 +156,10 @@ namespace com.draravan.jopt.config.convert.transformation
                 .extraInfo(element.getExtraInfo())
                 .locationId(java.util.Optional.ofNullable(element.getLocationId()))
                 .constraintAliasId(element.getConstraintAliasId())
-                .addAllCapacity(com.google.common.primitives.Doubles.asList(resource.getCapacity()))
-                .addAllInitialLoad(com.google.common.primitives.Doubles.asList(resource.getInitialLoad()))
-                .addAllMinDegratedCapacity(com.google.common.primitives.Doubles.asList(resource.getMinimalDegratedCapacity()))
-                .addAllCapacityDegPerStop(com.google.common.primitives.Doubles.asList(resource.getCapacityDegradationPerStop()))
+                .addAllCapacity(AsList(resource.getCapacity()))
+                .addAllInitialLoad(AsList(resource.getInitialLoad()))
+                .addAllMinDegratedCapacity(AsList(resource.getMinimalDegratedCapacity()))
+                .addAllCapacityDegPerStop(AsList(resource.getCapacityDegradationPerStop()))
                 .maxPillarAfterHoursTime(resource.getMaxPillarAfterHoursTime())
                 .maxDriveTimeFirstNode(resource.getMaxDrivingTimeFirstNode())
                 .maxDriveDistanceFirstNode(resource.getMaxDrivingDistanceFirstNode())

@@ -62,6 +62,7 @@ namespace com.draravan.jopt.config.json.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonProperty(@value = "creatorSetting")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/json/types/CreatorSetting;>;)V")]
 			public void setCreatorSetting(java.util.Optional creatorSetting)
 			{
 				this.CreatorSettingOptional = creatorSetting;
@@ -71,6 +72,7 @@ namespace com.draravan.jopt.config.json.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonProperty(@value = "textSolution")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/json/types/TextSolution;>;)V")]
 			public void setTextSolution(java.util.Optional textSolution)
 			{
 				this.TextSolutionOptional = textSolution;
@@ -78,6 +80,7 @@ namespace com.draravan.jopt.config.json.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonProperty(@value = "keySetting")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/json/types/OptimizationKeySetting;>;)V")]
 			public void setKeySetting(java.util.Optional keySetting)
 			{
 				this.KeySettingOptional = keySetting;
@@ -85,6 +88,7 @@ namespace com.draravan.jopt.config.json.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonProperty(@value = "persistenceSetting")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/json/types/OptimizationPersistenceSetting;>;)V")]
 			public void setPersistenceSetting(java.util.Optional persistenceSetting)
 			{
 				this.PersistenceSettingOptional = persistenceSetting;
@@ -92,6 +96,7 @@ namespace com.draravan.jopt.config.json.types
 			}
 
 			[global::com.fasterxml.jackson.annotation.JsonProperty(@value = "pluginSettings")]
+			[global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/json/types/PluginSettings;>;)V")]
 			public void setPluginSettings(java.util.Optional pluginSettings)
 			{
 				this.PluginSettingsOptional = pluginSettings;

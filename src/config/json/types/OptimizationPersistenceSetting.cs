@@ -371,6 +371,7 @@ namespace com.draravan.jopt.config.json.types {
                     "Lcom/fasterxml/jackson/annotation/JsonProperty;",
                     "value",
                     "mongoSettings"})]
+            [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/json/types/MongoOptimizationPersistenceSetting;>;)V")]
             public void setMongoSettings(global::java.util.Optional mongoSettings) {
                 // A null Optional is stored as given but marks the property as unset, so fromJson
                 // never forwards it to the builder.

@@ -174,6 +174,39 @@ namespace TourOptimizer.Tests
             Assert.True(((JSONConfig)resultConfig.extension().get()).textSolution().isPresent());
         }
 
+        [Fact]
+        public void MultiRouteWorkingHoursConstraintKeepsItsLinkedRoutesThroughTheConfig()
+        {
+            // All nodes red, at most 1 % of the hours joined over Jack's and John's first days:
+            // the limit sits on Jack's first day and mirrors John's.
+            var limit = new com.draravan.jopt.member.unit.condition.workinghour.MultiRouteConstraints.NodeColorMultiRouteConstraint2();
+            var red = new com.draravan.jopt.member.unit.color.NodeColor(7, "red");
+            limit.AddColorItem(new com.draravan.jopt.member.unit.color.NodeColorLimit(red, 0.01));
+            Optimization original = Example();
+            java.util.Iterator it = original.getAllElements().iterator();
+            while (it.hasNext())
+            {
+                object element = it.next();
+                if (element is com.draravan.jopt.member.unit.node.INode node) node.setNodeColor(red);
+            }
+            ((WorkingHours)Find(original, "Jack").getDutyHours().get(0)).addConstraint(limit);
+            foreach (string id in new[] { "Jack", "John" }) limit.MatchesOwnerHours(id, (WorkingHours)Find(original, id).getDutyHours().get(0));
+            IOptimizationResult originalResult = Assess(original);
+
+            OptimizationConfig exported = Converter.ExportConfig(ExportTarget.of(original));
+            var jack = (com.draravan.jopt.config.types.Resource)exported.resources().get(0);
+            var exportedHours = (com.draravan.jopt.config.types.WorkingHours)jack.workingHours().get(0);
+            var exportedLimit = (NodeColorMultiRouteConstraint)((Constraint)((java.util.List)exportedHours.multiWorkingHoursConstraints().get()).get(0)).type();
+            Assert.Equal("Jack", jack.id());
+            Assert.Equal(java.util.Arrays.asList(StringIntegerPair.of("Jack", java.lang.Integer.valueOf(0)), StringIntegerPair.of("John", java.lang.Integer.valueOf(2))), exportedLimit.mirrorItem().pairs());
+
+            IOptimizationResult result = Assess(Converter.CreateOptimization(ReadBack(ConfigSerialization.serialize(exported))));
+
+            Assert.Equal(Violations(originalResult), Violations(result));
+            Assert.Contains("Jack/0: OVERUSAGE OF COLOR CODED NODES", Violations(result));
+            Assert.Equal(originalResult.getJobCost(), result.getJobCost(), 9);
+        }
+
         // ---- the rules the jobs rest on ----
 
         [Fact]
@@ -250,6 +283,21 @@ namespace TourOptimizer.Tests
             Assert.NotEqual(json, older);
 
             Assert.Equal(config, ReadBack(older));
+        }
+
+        /// <summary>Each route violation as "resource/working hours index: attribute", sorted.</summary>
+        private static List<string> Violations(IOptimizationResult result)
+        {
+            var violations = new List<string>();
+            java.util.Iterator it = result.getRoutes().iterator();
+            while (it.hasNext())
+            {
+                ILogicEntityRoute route = (ILogicEntityRoute)it.next();
+                java.util.Iterator v = result.getRouteViolations(route).iterator();
+                while (v.hasNext()) violations.Add(((IOptimizationElement)route.getCurrentVisitingResource()).getId() + "/" + route.getCurrentVisitingResourceWorkingHoursIndex() + ": " + ((com.draravan.jopt.member.unit.violation.IViolation)v.next()).getAttribute());
+            }
+            violations.Sort(StringComparer.Ordinal);
+            return violations;
         }
 
         private static IOptimizationElement Find(IOptimization optimization, string id)

@@ -133,8 +133,8 @@ namespace com.draravan.jopt.config.convert.transformation
 		}
 
 		/// <summary>
-		/// A multi-route config constraint as a core working-hours penalty with its colour items;
-		/// a type that has no multi-route form converts to null.
+		/// A multi-route config constraint as a core working-hours penalty with its colour items and
+		/// its linked routes (mirror pairs); a type that has no multi-route form converts to null.
 		/// </summary>
 		private static object toMultiWorkingHoursLevelConstraint(Types.Constraint constraint)
 		{
@@ -143,12 +143,14 @@ namespace com.draravan.jopt.config.convert.transformation
 			{
 				NodeColorMultiRouteConstraint2 penalty = new NodeColorMultiRouteConstraint2();
 				((Types.NodeColorMultiRouteConstraint)type).nodeColorCapacities().stream().map(new NodeColorCapacityConverter()).forEach(new NodeColorCapacityForwarder(penalty));
+				penalty.SetMirrorItem((List)((Types.NodeColorMultiRouteConstraint)type).mirrorItem().pairs().stream().map(new StringIntegerPairToPair()).collect(Collectors.toList()));
 				return penalty;
 			}
 			if (type is Types.AbsoluteNodeColorMultiRouteConstraint)
 			{
 				AbsoluteNodeColorMultiRouteConstraint2 penalty = new AbsoluteNodeColorMultiRouteConstraint2();
 				((Types.AbsoluteNodeColorMultiRouteConstraint)type).absoluteNodeColorCapacities().stream().map(new AbsoluteNodeColorCapacityConverter()).forEach(new AbsoluteNodeColorCapacityForwarder(penalty));
+				penalty.SetMirrorItem((List)((Types.AbsoluteNodeColorMultiRouteConstraint)type).mirrorItem().pairs().stream().map(new StringIntegerPairEntryConverter()).collect(Collectors.toList()));
 				return penalty;
 			}
 			return null;

@@ -159,6 +159,18 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.MirrorSync
 			return Optional.ofNullable((object)mirrorItem);
 		}
 
+		// Sets the mirror registry (owner id, route index) from the given pairs, e.g. those read
+		// from a configuration; the master registry is rebuilt from it on the next assessment.
+		[MethodParameters(new Modifiers[] { Modifiers.Default })]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(Ljava/util/List<Lorg/apache/commons/lang3/tuple/Pair<Ljava/lang/String;Ljava/lang/Integer;>;>;)V")]
+		public virtual void SetMirrorItem(List pairs)
+		{
+			SlaveIdentityRegistry mirror = new SlaveIdentityRegistry(indexEqualityPredicate);
+			((java.lang.Iterable)pairs).forEach(new SlaveConsumer(mirror));
+			mirrorItem = mirror;
+		}
+
 		[MethodParameters(new Modifiers[] { Modifiers.Default })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Lcom/draravan/jopt/member/bucket/entity/IEntity;)Ljava/util/Optional<Lcom/draravan/jopt/member/unit/condition/workinghour/MirrorSync/SlaveIdentityRegistry<Lcom/draravan/jopt/member/unit/hours/IWorkingHours;>;>;")]

@@ -7,7 +7,17 @@ using com.draravan.jopt.framework.codedefinition;
 using com.draravan.jopt.framework.outcomewrapper;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.bucket.route.controller.detail;
+using com.draravan.jopt.assessment.costassessor;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber;
 using com.draravan.jopt.member.unit.converter.openlocation;
+using com.draravan.jopt.member.unit.Lockdown;
+using com.draravan.jopt.member.unit.node;
+using com.draravan.jopt.member.unit.node.@event;
+using com.draravan.jopt.member.unit.nodeedge;
+using com.draravan.jopt.member.unit.nodeedge.time;
+using com.draravan.jopt.member.unit.relation.node2node.tempus;
+using com.draravan.jopt.member.unit.relation.node2nodes.multiday;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node.geo;
 using com.draravan.jopt.member.unit.pnd.capacity.simple;
@@ -76,8 +86,18 @@ namespace TourOptimizer.Tests
                 run.addElement(node);
             }
             run.addElement(van);
+            var (result, routes) = AssessAll(run);
+            var first = routes.FirstOrDefault(r => r.stops.Count > 0);
+            return (result, first.route, first.stops ?? new List<ILogicRouteElementDetailItem>());
+        }
+
+        // Runs the single assessment of a prepared run and returns every route with its per-stop
+        // details, in route order.
+        private static (IOptimizationResult result, List<(ILogicEntityRoute route, List<ILogicRouteElementDetailItem> stops)> routes) AssessAll(Run run)
+        {
             run.setOptimizationScheme(new EmptyOptimizationScheme(run));
             IOptimizationResult result = (IOptimizationResult)run.startRunAsync().get();
+            var all = new List<(ILogicEntityRoute, List<ILogicRouteElementDetailItem>)>();
             java.util.Iterator routes = result.getRoutes().iterator();
             while (routes.hasNext())
             {
@@ -88,12 +108,9 @@ namespace TourOptimizer.Tests
                 {
                     stops.Add((ILogicRouteElementDetailItem)items.next());
                 }
-                if (stops.Count > 0)
-                {
-                    return (result, route, stops);
-                }
+                all.Add((route, stops));
             }
-            return (result, null, new List<ILogicRouteElementDetailItem>());
+            return (result, all);
         }
 
         private static List<IViolation> Violations(ILogicEntityRoute route, string nodeId)
@@ -215,6 +232,217 @@ namespace TourOptimizer.Tests
             // A ten-digit code is a cell of 1/8000 degree; its centre is within half of that.
             Assert.InRange(System.Math.Abs(decoded.latitude() - cologne.latitude()), 0.0, 0.0000625);
             Assert.InRange(System.Math.Abs(decoded.longitude() - cologne.longitude()), 0.0, 0.0000625);
+        }
+
+        [Fact]
+        public void PillarAndEventNodesAreScheduledInTheirWindows()
+        {
+            // P (a located pillar, 12:00-13:00) and Q (an event pillar without location,
+            // 14:00-15:00) are attached to the van; E is a plain event node.
+            CapacityResource van = Van(1);
+            Run run = new Run();
+            run.addElement(Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0)));
+            java.util.List eventHours = new java.util.ArrayList();
+            eventHours.add(Open(1, 8, 0, 17, 0));
+            run.addElement(new EventNode("E", eventHours, java.time.Duration.ofMinutes(45), 1));
+            PillarTimeWindowGeoNode p = new PillarTimeWindowGeoNode("P", 51.45, 7.01, Open(1, 12, 0, 13, 0), java.time.Duration.ofMinutes(30));
+            p.attachResource(van);
+            run.addElement((IPillarNode)p);
+            PillarEventNode q = new PillarEventNode("Q", Open(1, 14, 0, 15, 0), java.time.Duration.ofMinutes(30));
+            q.attachResource(van);
+            run.addElement((IPillarNode)q);
+            // R lies on a day the van does not work: it fits no route and is left unassigned.
+            PillarTimeWindowGeoNode r = new PillarTimeWindowGeoNode("R", 51.45, 7.01, Open(3, 12, 0, 13, 0), java.time.Duration.ofMinutes(30));
+            r.attachResource(van);
+            run.addElement((IPillarNode)r);
+            run.addElement(van);
+
+            var (_, routes) = AssessAll(run);
+
+            Assert.Equal("R", ((IOptimizationElement)Assert.Single((System.Collections.IEnumerable)run.getUnassignNodeManager().getUnassignedNodes())).getId());
+
+            var (route, stops) = Assert.Single(routes);
+            Assert.Equal(new[] { "A", "E", "P", "Q" }, stops.Select(s => s.getElement().getId()).OrderBy(id => id).ToArray());
+            ILogicRouteElementDetailItem Stop(string id) => stops.Single(s => s.getElement().getId() == id);
+            foreach (var (id, hour) in new[] { ("P", 12), ("Q", 14) })
+            {
+                Assert.Equal(At(1, hour).toInstant().toEpochMilli(), Stop(id).getArrivalTime() + Stop(id).getIdleTime());
+                Assert.Equal(At(1, hour, 30).toInstant().toEpochMilli(), Stop(id).getDepartureTime());
+            }
+            foreach (string id in new[] { "E", "Q" })
+            {
+                // Event nodes have no location: no way to them, they start where the van is.
+                Assert.Equal(0L, Stop(id).getTransitionTime());
+                Assert.Equal(0.0, Stop(id).getTransitionDistance());
+            }
+            Assert.Equal(45 * Minute, Stop("E").getDurationTime());
+            Assert.All(stops, s => Assert.Empty(Violations(route, s.getElement().getId())));
+        }
+
+        [Fact]
+        public void NodeRelationsArePenalizedByTheirRules()
+        {
+            // B has to start at most 30 minutes after A starts.
+            TimeWindowGeoNode a = Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0));
+            TimeWindowGeoNode b = Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0));
+            RelativeTimeWindow2RelatedNodeRelation within = new RelativeTimeWindow2RelatedNodeRelation(java.time.Duration.ZERO, java.time.Duration.ofMinutes(30));
+            within.setMasterNode(a);
+            within.setRelatedNode(b);
+            a.addNode2NodeRelation(within);
+
+            var (result, route, stops) = Assess(Van(1), a, b);
+
+            long startGap = (stops[1].getDepartureTime() - stops[1].getDurationTime()) - (stops[0].getDepartureTime() - stops[0].getDurationTime());
+            IViolation late = Assert.Single(Violations(route, "B"));
+            Assert.Equal("RELATIONSHIP", late.getAttribute());
+            Assert.Equal((startGap / 1000 - 1800) / 60.0, double.Parse(late.getViolationValue(), System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Single(Violations(route, "A"));
+            Assert.True(result.getJobCost() > route.getRouteCostAndViolationController().getCost());
+
+            // Multi-day: A on day 1 and B two working days later with the same van is a gap
+            // breach; on two vans the same day the visits overlap and the visitor differs.
+            string[] MultiDay(CapacityResource[] vans, params TimeWindowGeoNode[] nodes)
+            {
+                Node2NodesMultiDayRelation relation = new Node2NodesMultiDayRelation();
+                relation.setMasterNode(nodes[0]);
+                java.util.List related = new java.util.ArrayList();
+                related.add(nodes[nodes.Length - 1]);
+                relation.setRelatedNodes(related);
+                nodes[0].addNode2NodeRelation(relation);
+                Run run = new Run();
+                foreach (TimeWindowGeoNode node in nodes)
+                {
+                    run.addElement(node);
+                }
+                foreach (CapacityResource v in vans)
+                {
+                    run.addElement(v);
+                }
+                var (_, routes) = AssessAll(run);
+                string[] Of(INode node) => routes.SelectMany(r => Violations(r.route, node.getId())).Select(v => v.getSubAttribute()).OrderBy(x => x).ToArray();
+                // Master and related node carry the same violations.
+                Assert.Equal(Of(nodes[0]), Of(nodes[nodes.Length - 1]));
+                return Of(nodes[0]);
+            }
+            Assert.Equal(new[] { "RELATIONSHIP_WOH_GAP_VIOLATION" }, MultiDay(new[] { Van(1, 2, 3) },
+                Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0)), Node("C", 51.45, 7.01, 30, Open(2, 8, 0, 17, 0)), Node("B", 51.45, 7.01, 30, Open(3, 8, 0, 17, 0))));
+            Assert.Equal(new[] { "RELATIONSHIP_DIFFERENT_RESOURCE_ROUTE_VIOLATION", "RELATIONSHIP_OVERLAP_VIOLATION" }, MultiDay(
+                new[] { Van(1), new CapacityResource("Van2", 50.775, 6.08, 9.0, 1200.0, new[] { new WorkingHours(At(1, 8), At(1, 17)) }) },
+                Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0)), Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0))));
+        }
+
+        [Fact]
+        public void ZoneNumberOfANodeIsMatchedAgainstTheWorkingHoursZoneCodes()
+        {
+            ZoneNumberConstraint zones = new ZoneNumberConstraint();
+            zones.addZoneCode(new ZoneNumber(5));
+            WorkingHours hours = new WorkingHours(At(1, 8), At(1, 17));
+            hours.addConstraint(zones);
+            CapacityResource van = new CapacityResource("Van", 50.775, 6.08, 9.0, 1200.0, new[] { hours });
+            TimeWindowGeoNode a = Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0));
+            a.addQualification(new ZoneNumberQualification(new ZoneNumber(5)));
+            TimeWindowGeoNode b = Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0));
+            b.addQualification(new ZoneNumberQualification(new ZoneNumber(9)));
+            TimeWindowGeoNode c = Node("C", 50.78, 6.10, 20, Open(1, 8, 0, 17, 0));
+
+            var (_, route, _) = Assess(van, a, b, c);
+
+            Assert.Empty(Violations(route, "A"));
+            // The penalty is the distance to the nearest zone code; a node without a zone number
+            // counts as the largest assumed distance.
+            Assert.Equal("4", Assert.Single(Violations(route, "B")).getViolationValue());
+            Assert.Equal("50", Assert.Single(Violations(route, "C")).getViolationValue());
+        }
+
+        [Fact]
+        public void TimeDependentConnectionGivesTransitByTimeOfDay()
+        {
+            // Before 09:00 the way takes 10 minutes over 1 km, from 09:00 on 60 minutes over 5 km;
+            // without an entry the static 30 minutes / 20 km would hold.
+            long[] times = new long[24];
+            double[] metres = new double[24];
+            for (int hour = 0; hour < 24; hour++)
+            {
+                times[hour] = (hour < 9 ? 10 : 60) * Minute;
+                metres[hour] = hour < 9 ? 1000 : 5000;
+            }
+            CapacityResource van = Van(1);
+            TimeWindowGeoNode a = Node("A", 50.94, 6.96, 60, Open(1, 8, 0, 17, 0));
+            TimeWindowGeoNode b = Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0));
+            Run run = new Run();
+            run.addElement(a);
+            run.addElement(b);
+            run.addElement(van);
+            foreach (var (from, to) in new (IOptimizationElement, IOptimizationElement)[] { (van, a), (a, b) })
+            {
+                NodeEdgeConnectorItem connection = new NodeEdgeConnectorItem();
+                connection.setFromOptimizationElement(from);
+                connection.setToOptimizationElement(to);
+                connection.setDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(20000.0), tec.units.ri.unit.Units.METRE));
+                connection.setDrivingTime(java.time.Duration.ofMinutes(30));
+                java.util.List everyDay = new java.util.ArrayList();
+                everyDay.add(EveryDayDef.of());
+                connection.setConnectionByTimeStore(new TimeDependentMatrix(new TimeIndexer(everyDay), times, metres));
+                run.getNodeConnector().putNodeConnection(connection);
+            }
+
+            var (_, routes) = AssessAll(run);
+
+            var stops = Assert.Single(routes).stops;
+            Assert.Equal(new[] { "A", "B" }, stops.Select(s => s.getElement().getId()).ToArray());
+            // The van leaves at 08:00 (10 minutes), A is left at 09:10 (60 minutes).
+            Assert.Equal(10 * Minute, stops[0].getTransitionTime());
+            Assert.Equal(1000.0, stops[0].getTransitionDistance());
+            Assert.Equal(At(1, 9, 10).toInstant().toEpochMilli(), stops[0].getDepartureTime());
+            Assert.Equal(60 * Minute, stops[1].getTransitionTime());
+            Assert.Equal(5000.0, stops[1].getTransitionDistance());
+            Assert.Equal(At(1, 10, 10).toInstant().toEpochMilli(), stops[1].getArrivalTime());
+        }
+
+        [Fact]
+        public void LockedDownRouteKeepsItsStops()
+        {
+            // The van works on the 1st and the 2nd; the first day's route (A, C and pillar P) is
+            // locked down at 12:00 after the single assessment.
+            CapacityResource van = Van(1, 2);
+            Run run = new Run();
+            foreach (string id in new[] { "A", "B", "C" })
+            {
+                run.addElement(Node(id, 50.94 + (id[0] - 'A') * 0.2, 6.96, 30, Open(1, 8, 0, 17, 0), Open(2, 8, 0, 17, 0)));
+            }
+            PillarTimeWindowGeoNode p = new PillarTimeWindowGeoNode("P", 51.45, 7.01, Open(1, 12, 0, 13, 0), java.time.Duration.ofMinutes(30));
+            p.attachResource(van);
+            run.addElement((IPillarNode)p);
+            run.addElement(van);
+            var (_, routes) = AssessAll(run);
+            var (locked, before) = routes[0];
+            var open = routes[1].route;
+            long lockTime = At(1, 12).toInstant().toEpochMilli();
+            java.util.List entities = new java.util.ArrayList();
+            entities.add(run.getWorkEntity());
+            IEntityCostAssessor assessor = run.getOptimizationScheme().getCostAssessor();
+
+            RouteLockdownProcessor lockdown = new RouteLockdownProcessor();
+            lockdown.LockdownEntities(entities, locked, assessor, java.util.Optional.of(java.lang.Long.valueOf(lockTime)), java.util.Optional.empty(), true);
+            run.getWorkEntity().setIsUnassessed(true);
+            assessor.assess(run.getWorkEntity(), true);
+
+            Assert.True(locked.isLockedDown());
+            Assert.False(open.isLockedDown());
+            Assert.Empty((IEnumerable<object>)locked.getRouteOptimizableElements().toArray());
+            Assert.Equal(new[] { "A", "C", "P" }, before.Select(s => s.getElement().getId()).ToArray());
+            foreach (ILogicRouteElementDetailItem stop in before)
+            {
+                ILogicRouteElementDetailItem now = locked.getRouteElementsDetailController().getElementDetails(stop.getElement());
+                Assert.Equal(stop.getArrivalTime(), now.getArrivalTime());
+                Assert.Equal(stop.getDepartureTime(), now.getDepartureTime());
+                Assert.False(((INode)stop.getElement()).isOptimizable());
+            }
+            Assert.Equal(lockTime, (long)((java.lang.Long)p.getLockdownTime().get()).longValue());
+            Assert.True(((INode)routes[1].stops.Single().getElement()).isOptimizable());
+            // A locked-down route never blocks finalizing its index.
+            Assert.True(lockdown.TryFinalizeRoute(entities, 0, assessor, java.util.Optional.of(java.lang.Long.valueOf(lockTime))));
+            Assert.True(locked.isLockedDown());
         }
 
         // --- rules the model rests on ---

@@ -97,9 +97,10 @@ namespace com.draravan.jopt.framework.firstentitycreation
 					route.addOptimizableElement((IOptimizationElement) nodes.get(i), route.getRouteOptimizableElementCount());
 				}
 				List pillars = new ArrayList((Collection) getPillars());
-				if (!pillars.isEmpty())
+				// Pillars that fit no route are left unassigned, as the construction algorithms do.
+				if (!pillars.isEmpty() && !new PillarDroper().dropPillars(en, pillars, assessor, com.draravan.jopt.framework.codedefinition.ErrorCodeValidationSetting.builder().build()) && unassigner != null)
 				{
-					new PillarDroper().dropPillars(en, pillars, assessor, com.draravan.jopt.framework.codedefinition.ErrorCodeValidationSetting.builder().build());
+					unassigner.addUnassignedNodes(PillarDroper.getNonDroppedPillars(en, pillars));
 				}
 			}
 			else if (!nodes.isEmpty() && unassigner != null)

@@ -24,7 +24,7 @@ namespace com.draravan.jopt.framework.Filters.a
 		public static readonly BiPredicate IsApplicable = new TwoOptRule();
 
 		public DefaultOperatorPicker()
-			: base(new OperatorFactory(), new NoOperatorOfClass(), new AcceptAll())
+			: base(new OperatorFactory(), new b.DefaultRestrictionRegistry.NoInstanceOfClass(), new b.DefaultRestrictionRegistry.AcceptAll())
 		{
 			RegisterFilter(ikvm.@internal.ClassLiteral<global::com.draravan.jopt.revision.@operator.a.c.TwoOptOperator>.Value, IsApplicable);
 		}
@@ -82,63 +82,6 @@ namespace com.draravan.jopt.framework.Filters.a
 			public BiPredicate or(BiPredicate other)
 			{
 				return BiPredicate.__DefaultMethods.or(this, other);
-			}
-		}
-
-		/// <summary>
-		/// True when no operator of the given class is in the current list.
-		/// </summary>
-		private sealed class NoOperatorOfClass : BiPredicate
-		{
-			public bool test(object operatorClass, object current)
-			{
-				Iterator iterator = ((List)current).iterator();
-				while (iterator.hasNext())
-				{
-					if (((java.lang.Class)operatorClass).isInstance(iterator.next()))
-					{
-						return false;
-					}
-				}
-				return true;
-			}
-
-			public BiPredicate and(BiPredicate other)
-			{
-				return BiPredicate.__DefaultMethods.and(this, other);
-			}
-
-			public BiPredicate negate()
-			{
-				return BiPredicate.__DefaultMethods.negate(this);
-			}
-
-			public BiPredicate or(BiPredicate other)
-			{
-				return BiPredicate.__DefaultMethods.or(this, other);
-			}
-		}
-
-		private sealed class AcceptAll : Predicate
-		{
-			public bool test(object value)
-			{
-				return true;
-			}
-
-			public Predicate and(Predicate other)
-			{
-				return Predicate.__DefaultMethods.and(this, other);
-			}
-
-			public Predicate negate()
-			{
-				return Predicate.__DefaultMethods.negate(this);
-			}
-
-			public Predicate or(Predicate other)
-			{
-				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 

@@ -54,11 +54,11 @@ namespace TourOptimizer.Tests
             return (IOptimizationResult)opti.startRunAsync().get();
         }
 
-        // Route of each resource id -> ids of its stops in order.
-        private static Dictionary<string, List<string>> Routes(IOptimizationResult result)
+        // Route of each resource id -> ids of its stops in order (of the result's entity, or of en).
+        private static Dictionary<string, List<string>> Routes(IOptimizationResult result, com.draravan.jopt.member.bucket.entity.IEntity en = null)
         {
             var map = new Dictionary<string, List<string>>();
-            java.util.Iterator routes = result.getRoutes().iterator();
+            java.util.Iterator routes = (en == null ? result.getRoutes() : en.getRoutes()).iterator();
             while (routes.hasNext())
             {
                 ILogicEntityRoute route = (ILogicEntityRoute)routes.next();
@@ -321,6 +321,22 @@ namespace TourOptimizer.Tests
             Kml(os => exporter.export(first, os));
             var (_, points) = ParseKml(Kml(os => exporter.export(second, os)));
             Assert.Equal(new[] { "End - Jack", "Essen", "Start - Jack" }, points.OrderBy(p => p));
+        }
+
+        [Fact]
+        public void EntityContainerRoundTripKeepsRoutesStopsAndCost()
+        {
+            IOptimizationResult result = Run(Problem());
+            var bytes = new java.io.ByteArrayOutputStream();
+            Assert.True(new com.draravan.jopt.io.exporting.container.EntityContainerExporter().export(result.getContainer(), bytes));
+
+            var importer = new com.draravan.jopt.io.importing.container.EntityContainerImporter();
+            Assert.True(importer.read(new java.io.ByteArrayInputStream(bytes.toByteArray())).isPresent());
+            var back = importer.getEntityContainer();
+            Assert.True(back.validate());
+            Assert.Equal(Show(Routes(result)), Show(Routes(result, back.getEntity())));
+            Assert.Equal(result.getJobCost(), back.getEntity().getJoinedCost());
+            Assert.Equal(result.getContainer().getOptimizationProperties(), back.getOptimizationProperties());
         }
     }
 }

@@ -10,8 +10,10 @@
 // views). Java's hooks are honoured: private writeObject/readObject(stream),
 // writeReplace and readResolve. The class library's own
 // collections and maps, and .NET dictionaries and hash sets inside stand-ins, travel as their
-// elements and entries (rebuilt by add/put, so hash-based ones rehash as Java's do); stateless
-// helper objects of the stand-ins (comparers) travel as their type.
+// elements and entries (rebuilt by add/put, so hash-based ones rehash as Java's do), Guava's
+// tables as their cells (rebuilt by put into the class's create()); log4j's loggers are
+// Serializable, as in log4j 2; stateless helper objects of the stand-ins (comparers) travel as
+// their type.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -39,6 +41,7 @@ namespace java.io
         internal const byte TNetCollection = 0x6E;
         internal const byte TStateless = 0x6C;
         internal const byte TClass = 0x43;
+        internal const byte TTable = 0x54;
 
         internal const BindingFlags Declared = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
@@ -141,7 +144,7 @@ namespace java.io
             if (t.IsValueType) return true;
             if (typeof(java.io.Serializable.__Interface).IsAssignableFrom(t)) return true;
             if (typeof(java.lang.Enum).IsAssignableFrom(t) || typeof(Exception).IsAssignableFrom(t)) return true;
-            if (t.IsSerializable) return true;
+            if (t.IsSerializable || typeof(org.apache.logging.log4j.Logger).IsAssignableFrom(t)) return true;
             // The class library's public value and collection classes are Serializable in Java;
             // its streams, threads, executors, futures, iterators and private views are not.
             string ns = t.Namespace ?? "";
@@ -345,6 +348,24 @@ namespace java.io
                     return;
                 }
                 throw new NotSerializableException(t.FullName);
+            }
+            if (o is com.google.common.collect.Table table)
+            {
+                @out.write(ObjectStreamFormat.TTable);
+                WriteType(t);
+                var cells = new List<object>();
+                for (java.util.Iterator rows = table.rowKeySet().iterator(); rows.hasNext();)
+                {
+                    object r = rows.next();
+                    for (java.util.Iterator it = table.row(r).entrySet().iterator(); it.hasNext();)
+                    {
+                        var cell = (java.util.Map.Entry)it.next();
+                        cells.AddRange(new[] { r, cell.getKey(), cell.getValue() });
+                    }
+                }
+                WriteIntRaw(cells.Count / 3);
+                foreach (object item in cells) WriteValue(item);
+                return;
             }
             if (ObjectStreamFormat.IsLibraryContainer(t))
             {
@@ -650,6 +671,16 @@ namespace java.io
                         int n = ReadIntRaw();
                         for (int i = 0; i < n; i++) c.add(ReadValue());
                         return c;
+                    }
+                case ObjectStreamFormat.TTable:
+                    {
+                        int h = NewHandle(null);
+                        Type t = ReadType();
+                        var table = (com.google.common.collect.Table)t.GetMethod("create", BindingFlags.Public | BindingFlags.Static, Type.EmptyTypes).Invoke(null, null);
+                        handles[h] = table;
+                        int n = ReadIntRaw();
+                        for (int i = 0; i < n; i++) table.put(ReadValue(), ReadValue(), ReadValue());
+                        return table;
                     }
                 case ObjectStreamFormat.TObject:
                     return ReadPlainObject();

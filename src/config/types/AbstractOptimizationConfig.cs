@@ -359,7 +359,7 @@ namespace com.draravan.jopt.config.types
 
 		}
 
-		public abstract partial class AbstractGeoAddress : global::java.lang.Object
+		public abstract partial class AbstractGeoAddress : global::java.lang.Object, global::java.io.Serializable.__Interface
 		{
 			internal AbstractGeoAddress() { }
 
@@ -822,7 +822,7 @@ namespace com.draravan.jopt.config.types
 
 		}
 
-		public abstract partial class AbstractPosition : global::java.lang.Object
+		public abstract partial class AbstractPosition : global::java.lang.Object, global::java.io.Serializable.__Interface
 		{
 			internal AbstractPosition() { }
 

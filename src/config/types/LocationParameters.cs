@@ -8,7 +8,7 @@ namespace com.draravan.jopt.config.types
 	/// Unknown JSON properties are ignored.
 	/// </summary>
 	[JsonIgnoreProperties(ignoreUnknown = true)]
-	public sealed class LocationParameters : global::java.lang.Object
+	public sealed class LocationParameters : global::java.lang.Object, global::java.io.Serializable.__Interface
 	{
 		[JsonCreator]
 		public LocationParameters()

@@ -15,7 +15,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster
 	/// Groups consecutive joint visits that lie within the configured radius into clusters and
 	/// accumulates a score from the cluster sizes.
 	/// </summary>
-	public sealed class JointVisitTracker : Object, IRouteClusterController
+	public sealed class JointVisitTracker : Object, IRouteClusterController, global::java.io.Serializable.__Interface
 	{
 		private int currentClusterIndex;
 

@@ -843,7 +843,7 @@ namespace com.draravan.jopt.config.types
 
 			public virtual string toOpenLocationCode(int i)
 			{
-				return toOpenLocationCode(this);
+				return toOpenLocationCode(this, i);
 			}
 
 			public virtual string toOpenLocationCode()

@@ -125,5 +125,29 @@ namespace TourOptimizer.Tests
             Assert.Equal(new List<string> { "Essen", "Koeln" }, RoutedNodeIds(secondResult));
             Assert.True(secondResult.getUnassignedNodes().isEmpty());
         }
+
+        private sealed class ResultListeningOptimization : Optimization
+        {
+            public readonly System.Threading.Tasks.TaskCompletionSource<IOptimizationResult> Delivered = new System.Threading.Tasks.TaskCompletionSource<IOptimizationResult>();
+
+            public override void onAsynchronousOptimizationResult(IOptimizationResult rapoptResult)
+            {
+                Delivered.TrySetResult(rapoptResult);
+            }
+        }
+
+        [Fact]
+        public void SingleAssessment_HandsTheResultToTheListener()
+        {
+            ResultListeningOptimization optimization = new ResultListeningOptimization();
+            optimization.addElement(Customer("Koeln", 50.9333, 6.95));
+            optimization.addElement(Van("Jack"));
+
+            IOptimizationResult result = RunSingleAssessment(optimization);
+
+            // The listener is called from the completing thread, possibly just after get() returns.
+            Assert.True(optimization.Delivered.Task.Wait(5000));
+            Assert.Same(result, optimization.Delivered.Task.Result);
+        }
     }
 }

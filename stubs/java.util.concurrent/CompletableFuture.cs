@@ -196,6 +196,22 @@ namespace java.util.concurrent
             return d;
         }
 
+        // Runs action(result) once this stage completes normally; the returned stage completes
+        // with null, or fails when this stage or the action fails.
+        public virtual CompletableFuture thenAccept(java.util.function.Consumer action)
+        {
+            if (action == null) throw Npe();
+            var d = NewIncompleteFuture();
+            OnDone(() =>
+            {
+                if (failure != null) { d.CompleteWith(null, Wrap(failure)); return; }
+                try { action.accept(value); }
+                catch (Exception e) { d.CompleteWith(null, Wrap(e)); return; }
+                d.CompleteWith(null, null);
+            });
+            return d;
+        }
+
         // Completes with fn(this result, other result) once both are done; fails if either fails
         // (this stage's failure first).
         public virtual CompletableFuture thenCombine(CompletionStage other, java.util.function.BiFunction fn)

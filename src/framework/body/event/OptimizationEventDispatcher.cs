@@ -89,6 +89,8 @@ namespace com.draravan.jopt.framework.body.@event
             {
                 subjects[i].subscribe(consumers[i], onError, done);
             }
+            // The final result reaches the listener once the outcome future completes.
+            events.resultFuture().thenAccept(new AsynchronousResultConsumer(listener));
             return jobDone;
         }
 

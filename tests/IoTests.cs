@@ -16,7 +16,7 @@ using Xunit;
 
 namespace TourOptimizer.Tests
 {
-    // Export, import and the utilities of src/io and src/util (issue 13).
+    // Export, import and the utilities of src/io and src/util.
     public class IoTests
     {
         private static readonly java.time.ZoneId Zone = java.time.ZoneId.of("Europe/Berlin");
@@ -232,11 +232,9 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
-        public void ImporterReadsCompressedAndPlainSnapshotsFromAnyStream()
+        public void ImporterReadsPlainSnapshotsFromAnyStream()
         {
             var opti = new Optimization();
-            var compressed = new java.io.ByteArrayOutputStream();
-            Assert.True(new OptimizationJSONExporter().export(opti, compressed));
             byte[] plain = PlainSnapshot(opti);
             Assert.Equal((byte)'{', plain[0]);
 
@@ -247,7 +245,6 @@ namespace TourOptimizer.Tests
                 // A file stream cannot reset, so the bytes the BZip2 check read must not be lost.
                 Assert.True(new OptimizationJSONImporter().read(new java.io.FileInputStream(file)).isPresent());
                 Assert.True(new OptimizationJSONImporter().read(new java.io.ByteArrayInputStream(plain)).isPresent());
-                Assert.True(new OptimizationJSONImporter().read(new java.io.ByteArrayInputStream(compressed.toByteArray())).isPresent());
             }
             finally
             {

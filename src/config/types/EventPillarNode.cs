@@ -9,6 +9,7 @@ namespace com.draravan.jopt.config.types
     using java.util;
     using java.util.function;
     using javax.annotation;
+    using System = global::System;
 
     /// <summary>
     /// Immutable value type for one event pillar node. Every instance comes from a factory, the
@@ -57,11 +58,11 @@ namespace com.draravan.jopt.config.types
         // default that calls back into a getter during construction goes through the shim's
         // cycle-checked resolution instead of reading a field that is still unset. It is nulled at
         // the end of every constructor, so a finished instance always reads its plain fields.
-        [global::System.NonSerialized]
+        [System.NonSerialized]
         private volatile com.draravan.jopt.config.types.EventPillarNode.InitShim initShim;
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::System.Runtime.CompilerServices.SpecialName]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
         public static void TriggerStaticInit()
         {
         }
@@ -72,7 +73,7 @@ namespace com.draravan.jopt.config.types
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
         private static com.draravan.jopt.config.types.EventPillarNode INSTANCE;
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "attachedResourceId" })]
         public sealed override java.util.Optional attachedResourceId()
@@ -80,7 +81,7 @@ namespace com.draravan.jopt.config.types
             return java.util.Optional.ofNullable((object)attachedResourceIdValue);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isExtendableEnd" })]
         public sealed override bool isExtendableEnd()
         {
@@ -95,7 +96,7 @@ namespace com.draravan.jopt.config.types
             return extendableEndValue;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isOverwritingRouteTermination" })]
         public sealed override bool isOverwritingRouteTermination()
         {
@@ -108,7 +109,7 @@ namespace com.draravan.jopt.config.types
             return overwritingRouteTerminationValue;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isSchedulableAfterWorkingHours" })]
         public sealed override bool isSchedulableAfterWorkingHours()
         {
@@ -121,7 +122,7 @@ namespace com.draravan.jopt.config.types
             return schedulableAfterValue;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isSchedulableBeforeWorkingHours" })]
         public sealed override bool isSchedulableBeforeWorkingHours()
         {
@@ -134,7 +135,7 @@ namespace com.draravan.jopt.config.types
             return schedulableBeforeValue;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isTimeAdjustableAnchor" })]
         public sealed override bool isTimeAdjustableAnchor()
         {
@@ -147,7 +148,7 @@ namespace com.draravan.jopt.config.types
             return timeAdjustableAnchorValue;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "onlyScheduledInCompany" })]
         public sealed override bool onlyScheduledInCompany()
         {
@@ -160,7 +161,7 @@ namespace com.draravan.jopt.config.types
             return onlyScheduledInCompanyValue;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/EventPillarNode;")]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public static com.draravan.jopt.config.types.EventPillarNode of(java.util.Optional attachedResourceId)
@@ -172,7 +173,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsExtendableEnd(bool value)
         {
@@ -189,7 +190,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsOverwritingRouteTermination(bool value)
         {
@@ -202,7 +203,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsSchedulableAfterWorkingHours(bool value)
         {
@@ -215,7 +216,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsSchedulableBeforeWorkingHours(bool value)
         {
@@ -228,7 +229,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withIsTimeAdjustableAnchor(bool value)
         {
@@ -241,7 +242,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withOnlyScheduledInCompany(bool value)
         {
@@ -254,7 +255,7 @@ namespace com.draravan.jopt.config.types
             ));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static com.draravan.jopt.config.types.EventPillarNode.Builder builder()
         {
             // Each call returns a fresh, strict builder. Each attribute may be set at most once,
@@ -262,26 +263,26 @@ namespace com.draravan.jopt.config.types
             return new EventPillarNode.Builder((com.draravan.jopt.config.types.EventPillarNode.Builder)null);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Synthetic)]
         internal EventPillarNode(com.draravan.jopt.config.types.EventPillarNode.Builder builder, com.draravan.jopt.config.types.EventPillarNode unused) : this(builder)
         {
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static com.draravan.jopt.config.types.EventPillarNode Canonicalize(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return validate(node);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private EventPillarNode()
         {
             initShim = new EventPillarNode.InitShim(this, (com.draravan.jopt.config.types.EventPillarNode.InitShim)null);
             // The barrier publishes the shim before any default is evaluated, so a getter called
             // from a base-class default sees the shim and not the unset field.
-            global::System.Threading.Thread.MemoryBarrier();
+            System.Threading.Thread.MemoryBarrier();
             attachedResourceIdValue = null;
             // Each flag is pulled through the shim, which calls the base-class default the first
             // time and records the stage. A default that reads another flag is resolved in turn,
@@ -295,15 +296,15 @@ namespace com.draravan.jopt.config.types
             // Clearing the shim makes the getters read the fields from now on. The barrier after
             // it publishes both the fields and the cleared shim together.
             initShim = null;
-            global::System.Threading.Thread.MemoryBarrier();
+            System.Threading.Thread.MemoryBarrier();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         private EventPillarNode(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
         {
             initShim = new EventPillarNode.InitShim(this, (com.draravan.jopt.config.types.EventPillarNode.InitShim)null);
-            global::System.Threading.Thread.MemoryBarrier();
+            System.Threading.Thread.MemoryBarrier();
             // The builder's id is copied as is, so it is null when it was never set or was set
             // from an empty Optional.
             attachedResourceIdValue = EventPillarNode.Builder.ReadAttachedResourceId(builder);
@@ -350,10 +351,10 @@ namespace com.draravan.jopt.config.types
             overwritingRouteTerminationValue = initShim.isOverwritingRouteTermination();
             timeAdjustableAnchorValue = initShim.isTimeAdjustableAnchor();
             initShim = null;
-            global::System.Threading.Thread.MemoryBarrier();
+            System.Threading.Thread.MemoryBarrier();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0, (Modifiers)0 })]
         [RuntimeVisibleTypeAnnotations(new byte[] { (byte)0, (byte)1, (byte)22, (byte)0, (byte)0, (byte)0, (byte)246, (byte)0, (byte)0 })]
         private EventPillarNode([Nullable(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })] string attachedResourceId, bool onlyScheduledInCompany, bool isExtendableEnd, bool isSchedulableBeforeWorkingHours, bool isSchedulableAfterWorkingHours, bool isOverwritingRouteTermination, bool isTimeAdjustableAnchor)
@@ -368,16 +369,16 @@ namespace com.draravan.jopt.config.types
             timeAdjustableAnchorValue = isTimeAdjustableAnchor;
             // The shim is cleared right away, since no getter is called during this constructor.
             initShim = null;
-            global::System.Threading.Thread.MemoryBarrier();
+            System.Threading.Thread.MemoryBarrier();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         private EventPillarNode(java.util.Optional attachedResourceId)
         {
             initShim = new EventPillarNode.InitShim(this, (com.draravan.jopt.config.types.EventPillarNode.InitShim)null);
-            global::System.Threading.Thread.MemoryBarrier();
+            System.Threading.Thread.MemoryBarrier();
             // An empty Optional is stored as null, which is the form attachedResourceId turns back
             // into an empty Optional. The Optional itself must not be null, because orElse is
             // called on it.
@@ -389,10 +390,10 @@ namespace com.draravan.jopt.config.types
             overwritingRouteTerminationValue = initShim.isOverwritingRouteTermination();
             timeAdjustableAnchorValue = initShim.isTimeAdjustableAnchor();
             initShim = null;
-            global::System.Threading.Thread.MemoryBarrier();
+            System.Threading.Thread.MemoryBarrier();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0, (Modifiers)0 })]
         private bool equalTo(int synthetic, EventPillarNode another)
         {
@@ -404,7 +405,7 @@ namespace com.draravan.jopt.config.types
             return false;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         private static com.draravan.jopt.config.types.EventPillarNode validate(com.draravan.jopt.config.types.EventPillarNode instance)
         {
@@ -425,7 +426,7 @@ namespace com.draravan.jopt.config.types
             INSTANCE = validate(new EventPillarNode());
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withAttachedResourceId(string value)
         {
@@ -441,7 +442,7 @@ namespace com.draravan.jopt.config.types
             return validate(new com.draravan.jopt.config.types.EventPillarNode(value, onlyScheduledInCompanyValue, extendableEndValue, schedulableBeforeValue, schedulableAfterValue, overwritingRouteTerminationValue, timeAdjustableAnchorValue));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/EventPillarNode;")]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         public com.draravan.jopt.config.types.EventPillarNode withAttachedResourceId(java.util.Optional optional)
@@ -457,7 +458,7 @@ namespace com.draravan.jopt.config.types
             return validate(new com.draravan.jopt.config.types.EventPillarNode(value, onlyScheduledInCompanyValue, extendableEndValue, schedulableBeforeValue, schedulableAfterValue, overwritingRouteTerminationValue, timeAdjustableAnchorValue));
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         [RuntimeVisibleTypeAnnotations(new byte[] { (byte)0, (byte)1, (byte)22, (byte)0, (byte)0, (byte)0, (byte)246, (byte)0, (byte)0 })]
         public sealed override bool equals([Nullable(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })] object another)
@@ -478,7 +479,7 @@ namespace com.draravan.jopt.config.types
             return false;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public sealed override int hashCode()
         {
             // This is a djb2-style hash: each step sets h to h*33 plus the next field's hash, and
@@ -497,7 +498,7 @@ namespace com.draravan.jopt.config.types
             return h;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public sealed override string toString()
         {
             // omitNullValues leaves out attachedResourceId when it is absent. The six flags are
@@ -505,8 +506,8 @@ namespace com.draravan.jopt.config.types
             return com.google.common.@base.MoreObjects.toStringHelper("EventPillarNode").omitNullValues().@add("attachedResourceId", (object)attachedResourceIdValue).@add("onlyScheduledInCompany", onlyScheduledInCompanyValue).@add("isExtendableEnd", extendableEndValue).@add("isSchedulableBeforeWorkingHours", schedulableBeforeValue).@add("isSchedulableAfterWorkingHours", schedulableAfterValue).@add("isOverwritingRouteTermination", overwritingRouteTerminationValue).@add("isTimeAdjustableAnchor", timeAdjustableAnchorValue).toString();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::System.Obsolete]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Obsolete]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         [Deprecated(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
         [JsonCreator(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonCreator;", "mode", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonCreator+Mode, jopt/core-7/5/1-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "DELEGATING" } })]
@@ -561,7 +562,7 @@ namespace com.draravan.jopt.config.types
             return INSTANCE;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [MethodParameters(new Modifiers[] { (Modifiers)0 })]
         internal static com.draravan.jopt.config.types.EventPillarNode copyOf(com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractEventPillarNode instance)
         {
@@ -577,7 +578,7 @@ namespace com.draravan.jopt.config.types
             return builder().attachedResourceId(instance.attachedResourceId()).onlyScheduledInCompany(instance.onlyScheduledInCompany()).isExtendableEnd(instance.isExtendableEnd()).isSchedulableBeforeWorkingHours(instance.isSchedulableBeforeWorkingHours()).isSchedulableAfterWorkingHours(instance.isSchedulableAfterWorkingHours()).isOverwritingRouteTermination(instance.isOverwritingRouteTermination()).isTimeAdjustableAnchor(instance.isTimeAdjustableAnchor()).build();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadOnlyScheduledInCompany(com.draravan.jopt.config.types.EventPillarNode node)
         {
@@ -586,35 +587,35 @@ namespace com.draravan.jopt.config.types
             return node.BaseOnlyScheduledInCompany();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadExtendableEnd(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return node.BaseExtendableEnd();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadSchedulableBeforeWorkingHours(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return node.BaseSchedulableBeforeWorkingHours();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadSchedulableAfterWorkingHours(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return node.BaseSchedulableAfterWorkingHours();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadOverwritingRouteTermination(com.draravan.jopt.config.types.EventPillarNode node)
         {
             return node.BaseOverwritingRouteTermination();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
         internal static bool ReadTimeAdjustableAnchor(com.draravan.jopt.config.types.EventPillarNode node)
         {
@@ -698,7 +699,7 @@ namespace com.draravan.jopt.config.types
 
             private bool timeAdjustableAnchorValue;
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/EventPillarNode$Builder;")]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "attachedResourceId" })]
@@ -714,7 +715,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public com.draravan.jopt.config.types.EventPillarNode build()
             {
                 // A new node is built from this builder's current state each time, so build may be
@@ -722,7 +723,7 @@ namespace com.draravan.jopt.config.types
                 return EventPillarNode.Canonicalize(new EventPillarNode(this, (com.draravan.jopt.config.types.EventPillarNode)null));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private Builder()
             {
             }
@@ -737,7 +738,7 @@ namespace com.draravan.jopt.config.types
                 return false;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0, (Modifiers)0 })]
             private static void checkNotIsSet(bool isSet, string name)
             {
@@ -810,7 +811,7 @@ namespace com.draravan.jopt.config.types
                 return false;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder attachedResourceId(string attachedResourceId)
             {
@@ -822,7 +823,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "onlyScheduledInCompany" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder onlyScheduledInCompany(bool onlyScheduledInCompany)
@@ -833,7 +834,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isExtendableEnd" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isExtendableEnd(bool isExtendableEnd)
@@ -844,7 +845,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isSchedulableBeforeWorkingHours" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isSchedulableBeforeWorkingHours(bool isSchedulableBeforeWorkingHours)
@@ -855,7 +856,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isSchedulableAfterWorkingHours" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isSchedulableAfterWorkingHours(bool isSchedulableAfterWorkingHours)
@@ -866,7 +867,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isOverwritingRouteTermination" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isOverwritingRouteTermination(bool isOverwritingRouteTermination)
@@ -877,7 +878,7 @@ namespace com.draravan.jopt.config.types
                 return this;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { (Modifiers)0 })]
             [JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "isTimeAdjustableAnchor" })]
             public com.draravan.jopt.config.types.EventPillarNode.Builder isTimeAdjustableAnchor(bool isTimeAdjustableAnchor)
@@ -895,7 +896,7 @@ namespace com.draravan.jopt.config.types
                 return builder.attachedResourceIdValue;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadOnlyScheduledInCompanyIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -908,7 +909,7 @@ namespace com.draravan.jopt.config.types
                 return builder.onlyScheduledInCompanyValue;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadExtendableEndIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -921,7 +922,7 @@ namespace com.draravan.jopt.config.types
                 return builder.extendableEndValue;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadSchedulableBeforeWorkingHoursIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -934,7 +935,7 @@ namespace com.draravan.jopt.config.types
                 return builder.schedulableBeforeValue;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadSchedulableAfterWorkingHoursIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -947,7 +948,7 @@ namespace com.draravan.jopt.config.types
                 return builder.schedulableAfterValue;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadOverwritingRouteTerminationIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -960,7 +961,7 @@ namespace com.draravan.jopt.config.types
                 return builder.overwritingRouteTerminationValue;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Static | Modifiers.Synthetic)]
             internal static bool ReadTimeAdjustableAnchorIsSet(com.draravan.jopt.config.types.EventPillarNode.Builder builder)
             {
@@ -973,7 +974,7 @@ namespace com.draravan.jopt.config.types
                 return builder.timeAdjustableAnchorValue;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Synthetic)]
             internal Builder(com.draravan.jopt.config.types.EventPillarNode.Builder unused) : this()
             {
@@ -1018,13 +1019,13 @@ namespace com.draravan.jopt.config.types
             [Modifiers(Modifiers.Final | Modifiers.Synthetic)]
             internal EventPillarNode owner;
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Synthetic)]
             internal InitShim(EventPillarNode owner, com.draravan.jopt.config.types.EventPillarNode.InitShim unused) : this(owner)
             {
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isExtendableEnd()
             {
                 // Reaching this attribute again while its own default is still being computed
@@ -1059,7 +1060,7 @@ namespace com.draravan.jopt.config.types
                 isExtendableEndBuildStage = STAGE_INITIALIZED;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isOverwritingRouteTermination()
             {
                 if (isOverwritingRouteTerminationBuildStage == STAGE_INITIALIZING)
@@ -1085,7 +1086,7 @@ namespace com.draravan.jopt.config.types
                 isOverwritingRouteTerminationBuildStage = STAGE_INITIALIZED;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isSchedulableAfterWorkingHours()
             {
                 if (isSchedulableAfterWorkingHoursBuildStage == STAGE_INITIALIZING)
@@ -1111,7 +1112,7 @@ namespace com.draravan.jopt.config.types
                 isSchedulableAfterWorkingHoursBuildStage = STAGE_INITIALIZED;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isSchedulableBeforeWorkingHours()
             {
                 if (isSchedulableBeforeWorkingHoursBuildStage == STAGE_INITIALIZING)
@@ -1137,7 +1138,7 @@ namespace com.draravan.jopt.config.types
                 isSchedulableBeforeWorkingHoursBuildStage = STAGE_INITIALIZED;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool isTimeAdjustableAnchor()
             {
                 if (isTimeAdjustableAnchorBuildStage == STAGE_INITIALIZING)
@@ -1163,7 +1164,7 @@ namespace com.draravan.jopt.config.types
                 isTimeAdjustableAnchorBuildStage = STAGE_INITIALIZED;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool onlyScheduledInCompany()
             {
                 if (onlyScheduledInCompanyBuildStage == STAGE_INITIALIZING)
@@ -1189,7 +1190,7 @@ namespace com.draravan.jopt.config.types
                 onlyScheduledInCompanyBuildStage = STAGE_INITIALIZED;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [MethodParameters(new Modifiers[] { Modifiers.Final | Modifiers.Synthetic })]
             private InitShim(EventPillarNode owner)
             {
@@ -1204,7 +1205,7 @@ namespace com.draravan.jopt.config.types
                 isTimeAdjustableAnchorBuildStage = STAGE_UNINITIALIZED;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private string formatInitCycleMessage()
             {
                 // Every attribute still in the initializing stage is part of the current chain of
@@ -1248,7 +1249,7 @@ namespace com.draravan.jopt.config.types
         // Mutable holder that Jackson fills by setter before fromJson turns it into a node. Field
         // auto-detection is off, so only the annotated setters bind. Each value has an IsSet flag
         // so that a missing property is not confused with false.
-        [global::System.Obsolete]
+        [System.Obsolete]
         [SourceFile((string)null)]
         [Deprecated(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
         [JsonDeserialize(new object[] { (byte)64, "Lcom/fasterxml/jackson/databind/annotation/JsonDeserialize;" })]
@@ -1285,7 +1286,7 @@ namespace com.draravan.jopt.config.types
 
             internal bool isTimeAdjustableAnchorIsSet;
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Json()
             {
                 // The id starts out as an empty Optional, but fromJson reads it only when
@@ -1353,7 +1354,7 @@ namespace com.draravan.jopt.config.types
                 isTimeAdjustableAnchorIsSet = true;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
             public sealed override java.util.Optional attachedResourceId()
             {
@@ -1362,37 +1363,37 @@ namespace com.draravan.jopt.config.types
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool onlyScheduledInCompany()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isExtendableEnd()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isSchedulableBeforeWorkingHours()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isSchedulableAfterWorkingHours()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isOverwritingRouteTermination()
             {
                 throw new java.lang.UnsupportedOperationException();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public sealed override bool isTimeAdjustableAnchor()
             {
                 throw new java.lang.UnsupportedOperationException();

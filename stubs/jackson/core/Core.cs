@@ -4,7 +4,6 @@
 // Newtonsoft.Json; com.fasterxml.jackson.databind.ObjectMapper drives these types.
 using System;
 using System.Collections.Generic;
-using System.Runtime.Serialization;
 using Newtonsoft.Json.Linq;
 
 namespace com.fasterxml.jackson.core
@@ -15,7 +14,6 @@ namespace com.fasterxml.jackson.core
     {
         protected JacksonException(string message) : base(message) { }
         protected JacksonException(string message, Exception cause) : base(message, cause) { }
-        protected JacksonException(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
         /// <summary>The message without location (Jackson's getOriginalMessage()).</summary>
         public virtual string getOriginalMessage() { return Message; }
@@ -28,7 +26,6 @@ namespace com.fasterxml.jackson.core
         public JsonProcessingException(string message) : base(message) { }
         public JsonProcessingException(string message, Exception cause) : base(message, cause) { }
         public JsonProcessingException(Exception cause) : base(cause == null ? null : cause.Message, cause) { }
-        protected JsonProcessingException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>JsonParseException: the text is not well-formed JSON.</summary>
@@ -37,7 +34,6 @@ namespace com.fasterxml.jackson.core
     {
         public JsonParseException(string message) : base(message) { }
         public JsonParseException(string message, Exception cause) : base(message, cause) { }
-        protected JsonParseException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>JsonToken: the kinds of token a parser stands on; compared by reference.</summary>
@@ -95,7 +91,6 @@ namespace com.fasterxml.jackson.core
     public abstract class ObjectCodec : java.lang.Object
     {
         protected ObjectCodec() { }
-        protected ObjectCodec(SerializationInfo info, StreamingContext context) { }
 
         /// <summary>Reads the value the parser stands on as a tree.</summary>
         public abstract TreeNode readTree(JsonParser p);

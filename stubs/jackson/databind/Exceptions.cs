@@ -2,7 +2,6 @@
 // problems surface as JsonMappingException and its subclasses, all JsonProcessingException and so
 // java.io.IOException, as the callers catch them.
 using System;
-using System.Runtime.Serialization;
 using com.fasterxml.jackson.core;
 
 namespace com.fasterxml.jackson.databind
@@ -13,7 +12,6 @@ namespace com.fasterxml.jackson.databind
     {
         protected DatabindException(string message) : base(message) { }
         protected DatabindException(string message, Exception cause) : base(message, cause) { }
-        protected DatabindException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>JsonMappingException: a value could not be bound to or from JSON.</summary>
@@ -22,7 +20,6 @@ namespace com.fasterxml.jackson.databind
     {
         public JsonMappingException(string message) : base(message) { }
         public JsonMappingException(string message, Exception cause) : base(message, cause) { }
-        protected JsonMappingException(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
         public static JsonMappingException from(JsonParser p, string msg) { return new JsonMappingException(msg); }
         public static JsonMappingException from(DeserializationContext ctxt, string msg) { return new JsonMappingException(msg); }
@@ -37,7 +34,6 @@ namespace com.fasterxml.jackson.databind.exc
     {
         public MismatchedInputException(string message) : base(message) { }
         public MismatchedInputException(string message, Exception cause) : base(message, cause) { }
-        protected MismatchedInputException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>InvalidFormatException: a text or number that cannot become the target value.</summary>
@@ -46,7 +42,6 @@ namespace com.fasterxml.jackson.databind.exc
     {
         public InvalidFormatException(string message) : base(message) { }
         public InvalidFormatException(string message, Exception cause) : base(message, cause) { }
-        protected InvalidFormatException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>UnrecognizedPropertyException: a JSON property the bound class does not know.</summary>
@@ -54,7 +49,6 @@ namespace com.fasterxml.jackson.databind.exc
     public class UnrecognizedPropertyException : MismatchedInputException
     {
         public UnrecognizedPropertyException(string message) : base(message) { }
-        protected UnrecognizedPropertyException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>InvalidTypeIdException: a polymorphic value with a missing or unknown type id.</summary>
@@ -62,7 +56,6 @@ namespace com.fasterxml.jackson.databind.exc
     public class InvalidTypeIdException : MismatchedInputException
     {
         public InvalidTypeIdException(string message) : base(message) { }
-        protected InvalidTypeIdException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>InvalidDefinitionException: the class cannot be bound at all (no properties, no creator).</summary>
@@ -70,7 +63,6 @@ namespace com.fasterxml.jackson.databind.exc
     public class InvalidDefinitionException : JsonMappingException
     {
         public InvalidDefinitionException(string message) : base(message) { }
-        protected InvalidDefinitionException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     /// <summary>ValueInstantiationException: the creator (or constructor) of a value threw.</summary>
@@ -78,6 +70,5 @@ namespace com.fasterxml.jackson.databind.exc
     public class ValueInstantiationException : JsonMappingException
     {
         public ValueInstantiationException(string message, Exception cause) : base(message, cause) { }
-        protected ValueInstantiationException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 }

@@ -285,24 +285,44 @@ namespace TourOptimizer.Tests
             Assert.Equal(0, propertiesOnly.getAllElements().size());
         }
 
-        [Fact]
-        public void SerializerReRunsASavedSnapshot()
+        // Saves the state of opti to a file and re-runs it through the serializer with the tasks.
+        private static IOptimizationResult ReRun(IOptimization opti, java.util.List tasks)
         {
-            Optimization opti = Problem();
-            var routes = Routes(Run(opti));
             string file = System.IO.Path.GetTempFileName();
             try
             {
                 var fos = new java.io.FileOutputStream(file);
                 opti.requestExportState(fos, "save");
                 fos.close();
-                var rerun = new com.draravan.jopt.util.Runners.OptimizationSerializer().RunOptimization(new java.io.FileInputStream(file), new java.util.ArrayList());
-                Assert.Equal(Show(routes), Show(Routes(rerun)));
+                return new com.draravan.jopt.util.Runners.OptimizationSerializer().RunOptimization(new java.io.FileInputStream(file), tasks);
             }
             finally
             {
                 System.IO.File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void SerializerReRunsASavedSnapshot()
+        {
+            Optimization opti = Problem();
+            var routes = Routes(Run(opti));
+            Assert.Equal(Show(routes), Show(Routes(ReRun(opti, new java.util.ArrayList()))));
+        }
+
+        [Fact]
+        public void SerializerReRunAppliesMoveAndRemoveTasks()
+        {
+            Optimization opti = Problem();
+            var routes = Routes(Run(opti));
+            string moved = routes["John/0"][0], after = routes["Jack/0"][0], removed = routes["Jack/0"][1];
+            // The last task names no existing node and leaves the entity as the others made it.
+            var rerun = ReRun(opti, JList(new com.draravan.jopt.util.EntityTasks.MoveNodesTask(JList(moved), "Jack", 0, java.util.Optional.of(after)),
+                new com.draravan.jopt.util.EntityTasks.RemoveNodesTask(JList(removed)), new com.draravan.jopt.util.EntityTasks.RemoveNodesTask(JList("Nowhere"))));
+            routes["John/0"].Remove(moved);
+            routes["Jack/0"].Remove(removed);
+            routes["Jack/0"].Insert(1, moved);
+            Assert.Equal(Show(routes), Show(Routes(rerun)));
         }
 
         [Fact]

@@ -538,10 +538,10 @@ namespace com.draravan.jopt.util.EntityTasks
             }
             if (newResWorkingHoursIndex != -1)
             {
-                // addAll at the after pillar's index places the moved pillars in front of it and
-                // pushes it back. For example, with pillars [A, B, C], after B at index 1 and
-                // moved [X], the result is [A, X, B, C].
-                routeOut.getRoutePillars().addAll(newResWorkingHoursIndex, iOptElements);
+                // addAll behind the after pillar's index places the moved pillars right after it.
+                // For example, with pillars [A, B, C], after B at index 1 and moved [X], the
+                // result is [A, B, X, C].
+                routeOut.getRoutePillars().addAll(newResWorkingHoursIndex + 1, iOptElements);
                 routeOut.setIsUnassessed(true);
             }
             else
@@ -606,9 +606,9 @@ namespace com.draravan.jopt.util.EntityTasks
             }
             if (newResWorkingHoursIndex != -1)
             {
-                // Inserting at the after element's index places the moved nodes before that
-                // element, which shifts back.
-                routeOut.addAllToOptimizableElements(newResWorkingHoursIndex, iOptElements2);
+                // Inserting behind the after element's index places the moved nodes right after
+                // that element.
+                routeOut.addAllToOptimizableElements(newResWorkingHoursIndex + 1, iOptElements2);
                 routeOut.setIsUnassessed(true);
             }
             else

@@ -1,8 +1,7 @@
 namespace com.draravan.jopt.util.EntityTasks
 {
     /// <summary>
-    /// Task that swaps two stops, identified by their node ids. Instances come only from the
-    /// private constructor, so callers cannot build one directly.
+    /// Task that swaps two stops, identified by their node ids.
     /// </summary>
     public sealed class ExchangeTask : ModeBase
     {
@@ -17,7 +16,7 @@ namespace com.draravan.jopt.util.EntityTasks
             return secondNodeId;
         }
 
-        private ExchangeTask(string nodeOneId, string nodeTwoId) {
+        public ExchangeTask(string nodeOneId, string nodeTwoId) {
             firstNodeId = nodeOneId;
             secondNodeId = nodeTwoId;
         }

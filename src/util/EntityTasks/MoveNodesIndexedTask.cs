@@ -38,7 +38,7 @@ namespace com.draravan.jopt.util.EntityTasks
             return afterNodeId;
         }
 
-        private MoveNodesIndexedTask(List moveNodes, string newResId, int newResWorkingHoursIndex, Optional afterNodeId)
+        public MoveNodesIndexedTask(List moveNodes, string newResId, int newResWorkingHoursIndex, Optional afterNodeId)
         {
             this.moveNodes = moveNodes;
             this.newResId = newResId;

@@ -33,7 +33,7 @@ namespace com.draravan.jopt.util.EntityTasks
             return afterNodeId;
         }
 
-        private MoveNodesTask(List moveNodes, string newResId, int newResWorkingHoursIndex, Optional afterNodeId) {
+        public MoveNodesTask(List moveNodes, string newResId, int newResWorkingHoursIndex, Optional afterNodeId) {
             this.moveNodes = moveNodes;
             this.newResId = newResId;
             this.newResWorkingHoursIndex = newResWorkingHoursIndex;

@@ -37,7 +37,7 @@ namespace com.draravan.jopt.util.EntityTasks
             return afterNodeId;
         }
 
-        private MovePillarTask(string movePillar, string newResId, int newResWorkingHoursIndex, Optional afterNodeId)
+        public MovePillarTask(string movePillar, string newResId, int newResWorkingHoursIndex, Optional afterNodeId)
         {
             this.movePillar = movePillar;
             this.newResId = newResId;

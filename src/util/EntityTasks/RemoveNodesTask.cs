@@ -14,7 +14,7 @@ namespace com.draravan.jopt.util.EntityTasks
             return removeNodes;
         }
 
-        private RemoveNodesTask(List removeNodes)
+        public RemoveNodesTask(List removeNodes)
         {
             this.removeNodes = removeNodes;
         }

@@ -37,7 +37,7 @@ namespace com.draravan.jopt.util.EntityTasks
             return addToExistingOffset;
         }
 
-        private TimeOffsetTask(string resId, int workingHoursIndex, Duration newOffset, bool addtoExistingOffset)
+        public TimeOffsetTask(string resId, int workingHoursIndex, Duration newOffset, bool addtoExistingOffset)
         {
             // The Duration is reduced to whole milliseconds here; any finer part is lost, so 1.5
             // ms is stored as 1.

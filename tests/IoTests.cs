@@ -256,15 +256,24 @@ namespace TourOptimizer.Tests
         public void SnapshotRoundTripRunsToTheSameRoutes()
         {
             Optimization opti = Problem();
-            var routes = Routes(Run(opti));
-            var snapshot = new java.io.ByteArrayOutputStream();
-            Assert.True(new OptimizationJSONExporter().export(opti, snapshot));
+            IOptimizationResult result = Run(opti);
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                Assert.True(new OptimizationJSONExporter().export(opti, new java.io.FileOutputStream(file)));
 
-            java.util.Optional back = new OptimizationJSONImporter().read(new java.io.ByteArrayInputStream(snapshot.toByteArray()));
-            Assert.True(back.isPresent());
-            IOptimization reread = (IOptimization)back.get();
-            Assert.Equal(opti.getAllElements().size(), reread.getAllElements().size());
-            Assert.Equal(Show(routes), Show(Routes(Run(reread))));
+                java.util.Optional back = new OptimizationJSONImporter().read(new java.io.FileInputStream(file));
+                Assert.True(back.isPresent());
+                IOptimization reread = (IOptimization)back.get();
+                Assert.Equal(opti.getAllElements().size(), reread.getAllElements().size());
+                IOptimizationResult again = Run(reread);
+                Assert.Equal(Show(Routes(result)), Show(Routes(again)));
+                Assert.Equal(result.getJobCost(), again.getJobCost());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
         }
 
         [Fact]

@@ -130,12 +130,6 @@ namespace java.io
             catch (Exception e) when (!(e is java.lang.Throwable)) { throw IOException.From(e); }
         }
 
-        public override void flush()
-        {
-            try { stream.Flush(); }
-            catch (Exception e) when (!(e is java.lang.Throwable)) { throw IOException.From(e); }
-        }
-
         public override void close()
         {
             try { stream.Dispose(); }

@@ -158,6 +158,28 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void UnsetOvertimeLimitStaysUnsetThroughTheConfig()
+        {
+            // A van with at most 3 h on a longer route and no overtime of its own: the global
+            // margin applies to it before and after the conversion, and the re-export reads back
+            // equal.
+            Optimization original = new Optimization();
+            original.addElement(Customer("Koeln", 50.9333, 6.95, 40));
+            original.addElement(Customer("Wuppertal", 51.2667, 7.1833, 30));
+            original.addElement(new CapacityResource("Jack", 50.775346, 6.083887, 3.0, 1200.0, new[] { (WorkingHours)Van("Jack").getDutyHours().get(0) }));
+            var properties = new java.util.Properties();
+            properties.setProperty("JOpt.AutoFilter.WorkingHoursExceedMargin", "3600");
+            original.addElement(properties);
+            IOptimizationResult originalResult = Assess(original);
+            OptimizationConfig config = ReadBack(ConfigSerialization.serialize(Converter.ExportConfig(ExportTarget.of(original))));
+
+            IOptimization converted = Converter.CreateOptimization(config);
+            Assert.Equal(originalResult.getJobCost(), Assess(converted).getJobCost(), 9);
+            OptimizationConfig again = Converter.ExportConfig(ExportTarget.of(converted));
+            Assert.Equal(again, ReadBack(ConfigSerialization.serialize(again)));
+        }
+
+        [Fact]
         public void JsonOptimizationRunsConfigToResultConfig()
         {
             Optimization original = Example();

@@ -250,9 +250,12 @@ namespace com.draravan.jopt.config.convert.transformation
 			{
 				basicResource.setInitialLoad(resource.initialLoad().stream().mapToDouble(new Co2FactorUnboxer()).toArray());
 			}
-			// The resource-wide pre-work driving time and its driving-only flag come first; an
-			// explicit start reduction definition below replaces them.
-			basicResource.setMaxRouteStartReductionTime(resource.preWorkDrivingTime(), resource.isReductionTimeOnlyUsedForDriving());
+			// The resource-wide pre-work driving time and its driving-only flag come first, where the
+			// config holds one; an explicit start reduction definition below replaces them.
+			if (!resource.preWorkDrivingTime().isZero())
+			{
+				basicResource.setMaxRouteStartReductionTime(resource.preWorkDrivingTime(), resource.isReductionTimeOnlyUsedForDriving());
+			}
 			basicResource.setReductionTimeIsIncludedInWorkingTime(resource.isReductionTimeIncludedInTotalWorkingTime());
 			resource.startReductionTimeDefinition().ifPresent(new ResourceStartReductionSetter(basicResource));
 			resource.startReductionTimePillarDefinition().ifPresent(new ResourceStartReductionPillarSetter(basicResource));
@@ -269,10 +272,24 @@ namespace com.draravan.jopt.config.convert.transformation
 			basic.setPerHourProductionCost(resource.productionHourCost());
 			basic.setFixCost(resource.fixCost());
 			basic.setSkillEfficiencyFactor(resource.skillEfficiencyFactor());
-			basic.setAcceptableOvertime(resource.acceptableOvertime());
-			basic.setStrictOvertimeLimit(resource.strictOvertime());
-			basic.setAcceptableOverdistance(resource.acceptableOverdistance());
-			basic.setStrictOverdistanceLimit(resource.strictOverdistance());
+			// -1 is the config's "not set": the resource keeps its own unset limit, which the setters
+			// would store as 0.
+			if (resource.acceptableOvertime().getSeconds() != -1L)
+			{
+				basic.setAcceptableOvertime(resource.acceptableOvertime());
+			}
+			if (resource.strictOvertime().getSeconds() != -1L)
+			{
+				basic.setStrictOvertimeLimit(resource.strictOvertime());
+			}
+			if (resource.acceptableOverdistance().getValue().doubleValue() != -1d)
+			{
+				basic.setAcceptableOverdistance(resource.acceptableOverdistance());
+			}
+			if (resource.strictOverdistance().getValue().doubleValue() != -1d)
+			{
+				basic.setStrictOverdistanceLimit(resource.strictOverdistance());
+			}
 			basic.setAvgSpeed(resource.averageSpeed());
 			basicResource.setConnectionTimeEfficiencyFactor(resource.connectionTimeEfficiencyFactor());
 			basicResource.setOverallVisitDurationEfficiencyFactor(resource.overallVisitDurationEfficiency());

@@ -91,10 +91,18 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			}
 			if (en.getRouteCount() > 0)
 			{
+				// Optional nodes are dealt in turn to the routes' optional elements, the others to
+				// their optimizable elements.
+				List optionalNodes = (List) nodes.stream().filter(new OptionalNodeFilter()).collect(java.util.stream.Collectors.toList());
+				nodes.removeAll((Collection) optionalNodes);
 				for (int i = 0; i < nodes.size(); i++)
 				{
 					ILogicEntityRoute route = en.getRoute(i % en.getRouteCount());
 					route.addOptimizableElement((IOptimizationElement) nodes.get(i), route.getRouteOptimizableElementCount());
+				}
+				for (int i = 0; i < optionalNodes.size(); i++)
+				{
+					en.getRoute(i % en.getRouteCount()).addOptionalOptimizableElement((IOptimizationElement) optionalNodes.get(i));
 				}
 				List pillars = new ArrayList((Collection) getPillars());
 				// Pillars that fit no route are left unassigned, as the construction algorithms do.

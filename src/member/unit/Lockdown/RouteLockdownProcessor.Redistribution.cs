@@ -18,11 +18,11 @@ namespace com.draravan.jopt.member.unit.Lockdown
 			}
 			List routeElements = new ArrayList((Collection)route.getRouteOptimizableElements());
 			routeElements.addAll((Collection)route.getRouteNoneOptimizableElements());
-			if (!Collections.disjoint((Collection)routeElements, (Collection)optElements) || !Collections.disjoint((Collection)routeElements, (Collection)noneOptElements))
+			if (routeElements.stream().anyMatch(new ElementListFilter(optElements)) || routeElements.stream().anyMatch(new ElementListFilter(noneOptElements)))
 			{
 				return true;
 			}
-			return !Collections.disjoint((Collection)route.getRoutePillars(), (Collection)pillars);
+			return route.getRoutePillars().stream().anyMatch(new PillarListFilter(pillars));
 		}
 	}
 }

@@ -107,25 +107,16 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 		/// </summary>
 		private static bool IsCoveringBucket(ImmutableList missingCostBuckets, CostBucket bucket)
 		{
-			return !java.util.Collections.disjoint(bucket.Steps(), missingCostBuckets);
+			return bucket.Steps().stream().anyMatch(new CostContributions.ListMembershipFilter(missingCostBuckets));
 		}
 
 		/// <summary>
-		/// The number of missing weight items the bucket leaves uncovered, so buckets covering
-		/// more sort first and a bucket covering all of them gives 0.
+		/// The number of missing weight items the bucket covers, negated, so buckets covering
+		/// more sort first.
 		/// </summary>
 		private static long CoverageOf(ImmutableList missingCostBuckets, CostBucket bucket)
 		{
-			long uncovered = 0L;
-			java.util.Iterator iterator = missingCostBuckets.iterator();
-			while (iterator.hasNext())
-			{
-				if (!bucket.Steps().contains(iterator.next()))
-				{
-					uncovered++;
-				}
-			}
-			return uncovered;
+			return -bucket.Steps().stream().filter(new CostContributions.ContainsItemFilter(missingCostBuckets)).count();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

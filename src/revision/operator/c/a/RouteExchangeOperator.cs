@@ -440,7 +440,7 @@ namespace com.draravan.jopt.revision.@operator.c.a {
         /// </summary>
         private static bool IsRouteInList(global::java.util.List elements, global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
         {
-            return !global::java.util.Collections.disjoint((global::java.util.Collection)route.getRouteOptimizableElements(), (global::java.util.Collection)elements);
+            return route.getRouteOptimizableElements().stream().anyMatch(new global::com.draravan.jopt.revision.@operator.c.a.RouteExchangeOperator.ElementInListPredicate(elements));
         }
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.ModifiersAttribute((global::IKVM.Attributes.Modifiers)4106)]

@@ -240,13 +240,23 @@ namespace TourOptimizer.Tests
             var first = (com.draravan.jopt.config.types.Route)routes.get(0);
             var reversed = new java.util.ArrayList(first.optimizableElementIds());
             java.util.Collections.reverse(reversed);
+            // The solution's first stop is taken off its route and its node marked unassigned.
+            string unassigned = (string)reversed.remove(0);
             routes.set(0, first.withOptimizableElementIds(reversed));
+            var nodes = new java.util.ArrayList();
+            java.util.Iterator it = config.nodes().iterator();
+            while (it.hasNext())
+            {
+                var node = (com.draravan.jopt.config.types.Node)it.next();
+                nodes.add(node.id() == unassigned ? node.withIsUnassigned(true) : node);
+            }
 
-            IOptimization converted = Converter.CreateOptimization(config.withSolution(solution.withRoutes(routes)));
-            List<string> assessed = Routes(Assess(converted));
+            IOptimization converted = Converter.CreateOptimization(config.withNodes(nodes).withSolution(solution.withRoutes(routes)));
+            IOptimizationResult result = Assess(converted);
 
             string expected = first.resourceId() + "/0: " + string.Join(",", ToList(reversed));
-            Assert.Contains(expected, assessed);
+            Assert.Contains(expected, Routes(result));
+            Assert.Equal(unassigned, ((IOptimizationElement)Assert.Single((System.Collections.IEnumerable)result.getUnassignedNodes())).getId());
         }
 
         [Fact]

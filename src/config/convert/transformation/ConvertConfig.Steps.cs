@@ -308,6 +308,8 @@ namespace com.draravan.jopt.config.convert.transformation
 		private static void ApplyToOptimization(List nodes, Map nodeMap, Map resourceMap, List relations, List connections, Optional solution, Types.OptimizationConfig config, Consumer extensionConsumer, com.draravan.jopt.framework.body.IOptimization optimization)
 		{
 			((Collection)nodes).stream().forEach(new NodeElementAdder(optimization));
+			// Nodes a carried solution left unassigned stay unassigned.
+			optimization.getUnassignNodeManager().addUnassignedNodes((List)((Collection)nodes).stream().filter(new UnassignedNodePredicate()).collect(Collectors.toList()));
 			((Collection)resourceMap.values()).stream().forEach(new ResourceElementAdder(optimization));
 			((Collection)relations).stream().forEach(new RelationRegistrar());
 			((Collection)connections).stream().forEach(new NodeConnectionPutter(optimization.getNodeConnector()));

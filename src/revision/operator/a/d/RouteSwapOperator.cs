@@ -176,7 +176,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 		/// <summary>
 		/// Swaps the stops of a random non-empty route with those of another route; with fewer
-		/// than two routes, or no second route found, the entity is returned unchanged.
+		/// than two routes, or no second route found, the entity is returned unchanged. The stops
+		/// that share a multi-day relation with a stop of either route follow it to the other
+		/// route's visitor: the route holding such a stop swaps with the route of that visitor that
+		/// overlaps the stop's chosen hours, or else with the nearest one overlapping its hours that
+		/// is not taken yet. When a related stop finds no such route, or only one swapped already,
+		/// or a route is finalized, the entity is returned unchanged.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private com.draravan.jopt.member.bucket.entity.IEntity ApplyRouteSwap(com.draravan.jopt.member.bucket.entity.IEntity e)
@@ -196,7 +201,68 @@ namespace com.draravan.jopt.revision.@operator.a.d
 			{
 				return e;
 			}
-			return SwapRouteContents(new com.draravan.jopt.revision.@operator.helper.condition.ConditionWatchdog(), this.getAssessor(), e, srcIndex, targetIndex);
+			java.lang.Class relationType = ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation>.Value;
+			int[] routeIndices = new int[] { srcIndex, targetIndex };
+			java.util.ArrayList moves = new java.util.ArrayList();
+			// The two swapped routes and the targets found so far are not given to a move again.
+			java.util.ArrayList excludedIndices = new java.util.ArrayList();
+			excludedIndices.add(java.lang.Integer.valueOf(srcIndex));
+			excludedIndices.add(java.lang.Integer.valueOf(targetIndex));
+			java.util.function.Predicate distinctMoves = DistinctByKey(moveKeyExtractor);
+			for (int side = 0; side < 2; side++)
+			{
+				// The stops related to one route's stops follow the other route's visitor; that
+				// visitor's routes are searched outward from the other route's index.
+				int otherIndex = routeIndices[1 - side];
+				com.draravan.jopt.member.bucket.route.ILogicEntityRoute followedRoute = e.getRoute(otherIndex);
+				java.util.ArrayList relatedNodes = new java.util.ArrayList();
+				java.util.Iterator elements = e.getRoute(routeIndices[side]).getRouteOptimizableElements().iterator();
+				while (elements.hasNext())
+				{
+					if (elements.next() is com.draravan.jopt.member.unit.node.INode node)
+					{
+						java.util.Iterator relations = ((java.util.Collection)node.getNode2NodeRelations()).stream().filter(new NodeRelationTypeFilter(relationType)).map(new MultiDayRelationCast(relationType)).iterator();
+						while (relations.hasNext())
+						{
+							com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation relation = (com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation)relations.next();
+							relatedNodes.add(relation.getMasterNode());
+							relatedNodes.addAll(relation.getRelatedNodes());
+						}
+					}
+				}
+				java.util.List sideMoves = (java.util.List)relatedNodes.stream().map(new RelationDetailsLookup(e.getRelationshipController())).filter(new OptionalPresentFilter()).map(new OptionalDetailUnwrapper()).map(new CandidateFactory(e, followedRoute, e.getRouteCount(), otherIndex)).filter(distinctMoves).collect(java.util.stream.Collectors.toList());
+				excludedIndices.addAll((java.util.Collection)sideMoves.stream().filter(new AssignedFilter()).map(new TargetIndexSelector()).collect(java.util.stream.Collectors.toList()));
+				((java.util.Collection)sideMoves).stream().filter(new UnassignedFilter()).forEach(new CostAssigner(e, followedRoute, e.getRouteCount(), otherIndex, excludedIndices));
+				moves.addAll(sideMoves);
+			}
+			com.draravan.jopt.revision.@operator.helper.condition.IConditionWatchdog dog = new com.draravan.jopt.revision.@operator.helper.condition.ConditionWatchdog();
+			com.draravan.jopt.member.bucket.entity.IEntity swapped = SwapRouteContents(dog, this.getAssessor(), e, srcIndex, targetIndex);
+			java.util.HashSet swappedIndices = new java.util.HashSet();
+			swappedIndices.add(java.lang.Integer.valueOf(srcIndex));
+			swappedIndices.add(java.lang.Integer.valueOf(targetIndex));
+			java.util.Iterator iterator = moves.iterator();
+			while (swapped != e && iterator.hasNext())
+			{
+				RouteMove move = (RouteMove)iterator.next();
+				// A stop on no route, on its target route already, or on a route swapped already (it
+				// moved with that route) needs no swap of its own.
+				if (move.SourceIndex < 0 || move.SourceIndex == move.TargetIndex || swappedIndices.contains(java.lang.Integer.valueOf(move.SourceIndex)))
+				{
+					continue;
+				}
+				if (IsUnassigned(move) || !swappedIndices.add(java.lang.Integer.valueOf(move.TargetIndex)))
+				{
+					return e;
+				}
+				swappedIndices.add(java.lang.Integer.valueOf(move.SourceIndex));
+				com.draravan.jopt.member.bucket.entity.IEntity next = SwapRouteContents(dog, this.getAssessor(), swapped, move.SourceIndex, move.TargetIndex);
+				if (next == swapped)
+				{
+					return e;
+				}
+				swapped = next;
+			}
+			return swapped;
 		}
 
 		/// <summary>

@@ -1,0 +1,105 @@
+using com.draravan.jopt.assessment.costassessor;
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.body.scheme;
+using com.draravan.jopt.member.bucket.entity;
+using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.unit.hours;
+using com.draravan.jopt.member.unit.node.geo;
+using com.draravan.jopt.member.unit.relation.node2nodes.multiday;
+using com.draravan.jopt.revision.algorithm.heuristic.Annealing;
+using com.draravan.jopt.revision.@operator.a.d;
+using Xunit;
+
+namespace TourOptimizer.Tests
+{
+    /// <summary>
+    /// Operators as a run reaches them: inside a heuristic, begun right behind the licence check.
+    /// </summary>
+    public class OperatorTests
+    {
+        /// <summary>The route swap as simulated annealing calls it; counts the visitor changes of two stops.</summary>
+        private sealed class WatchedSwap : RouteSwapOperator
+        {
+            public IOptimizationElement P, Q;
+            public int Moved, Split;
+
+            public WatchedSwap(IEntityCostAssessor ca) : base(ca) { }
+
+            private string Visitor(java.util.List entities, IOptimizationElement node)
+            {
+                java.util.Iterator routes = ((IEntity)entities.get(0)).getRoutes().iterator();
+                while (routes.hasNext())
+                {
+                    ILogicEntityRoute route = (ILogicEntityRoute)routes.next();
+                    if (route.getRouteOptimizableElements().contains(node)) return route.getCurrentVisitingResource().getId();
+                }
+                return null;
+            }
+
+            public override java.util.List invoke(java.util.List entities)
+            {
+                string p = Visitor(entities, P), q = Visitor(entities, Q);
+                java.util.List result = base.invoke(entities);
+                bool pMoved = p != Visitor(result, P), qMoved = q != Visitor(result, Q);
+                if (pMoved) Moved++;
+                if (pMoved != qMoved) Split++;
+                return result;
+            }
+        }
+
+        private sealed class SwapScheme : OptimizationSchemeBase
+        {
+            public WatchedSwap Swap;
+
+            public SwapScheme(IOptimization optimization) : base(optimization) { }
+
+            public override void create()
+            {
+                Swap = new WatchedSwap(getCostAssessor());
+                SimulatedAnnealingAlgorithm annealing = new SimulatedAnnealingAlgorithm(getCostAssessor(), getOptimization(), java.util.Optional.of(com.google.common.collect.ImmutableList.of(Swap)));
+                annealing.init();
+                java.util.ArrayList algorithms = new java.util.ArrayList();
+                algorithms.add(annealing);
+                setOptimizationAlgorithms(algorithms);
+            }
+        }
+
+        private static TimeWindowGeoNode OnDay(string id, int day, double latitude, double longitude)
+        {
+            java.time.ZoneId zone = java.time.ZoneId.of("Europe/Berlin");
+            java.util.List hours = new java.util.ArrayList();
+            hours.add(new OpeningHours(java.time.ZonedDateTime.of(2027, 3, day, 8, 0, 0, 0, zone).toInstant(), java.time.ZonedDateTime.of(2027, 3, day, 17, 0, 0, 0, zone).toInstant(), zone));
+            return new TimeWindowGeoNode(id, latitude, longitude, hours, java.time.Duration.ofMinutes(30), 1);
+        }
+
+        [Fact]
+        public void RouteSwap_InAnnealing_MovesAMultiDayRelatedPairTogether()
+        {
+            // P opens on day 1 only and Q on day 2 only; their multi-day relation is registered on
+            // both, as the config conversion does.
+            Optimization optimization = AlgorithmTests.AroundCologne(new Optimization());
+            TimeWindowGeoNode p = OnDay("P", 1, 50.88, 7.05), q = OnDay("Q", 2, 50.88, 7.05);
+            Node2NodesMultiDayRelation relation = new Node2NodesMultiDayRelation();
+            relation.setMasterNode(p);
+            relation.setRelatedNode(q);
+            p.addNode2NodeRelation(relation);
+            q.addNode2NodeRelation(relation);
+            optimization.addElement(p);
+            optimization.addElement(q);
+            SwapScheme scheme = new SwapScheme(optimization);
+            optimization.setOptimizationScheme(scheme);
+            java.util.Properties properties = new java.util.Properties();
+            properties.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "300");
+            optimization.addElement(properties);
+
+            OptimizationRunner runner = BehindLicence.Prepare(optimization);
+            scheme.Swap.P = p;
+            scheme.Swap.Q = q;
+            runner.run();
+
+            Assert.True(scheme.Swap.Moved > 0, "P never changed vans");
+            Assert.Equal(0, scheme.Swap.Split);
+        }
+    }
+}

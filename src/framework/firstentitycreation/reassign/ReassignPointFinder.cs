@@ -55,36 +55,30 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 
         /// <summary>
         /// Reassigns one left-over node into the entity at the best point found on the routes
-        /// whose duty hours overlap the node's opening hours, and reassesses the entity. With
-        /// doLazy the first valid point (in route order) is taken instead of the cheapest one. When
-        /// no valid point exists the node goes to the unassigner if directlyUnassign is set, and
-        /// otherwise stays out of the entity.
+        /// whose duty hours overlap the node's opening hours, and reassesses the entity. Without
+        /// doLazy the cheapest valid point over all these routes is taken. With doLazy the routes
+        /// that already have stops are tried before the empty ones, and the cheapest valid point
+        /// of the first route that has one is taken. When no valid point exists the node goes to
+        /// the unassigner if directlyUnassign is set, and otherwise stays out of the entity.
         /// </summary>
         public void Reassign(IEntity en, INode node, IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, bool doLazy, bool directlyUnassign)
         {
             List candidates = FindCandidates(en, node);
-            IReassignPoint best = null;
-            for (int i = 0; i < candidates.size(); i++)
+            java.util.stream.Stream routes = candidates.stream();
+            if (doLazy)
+                routes = java.util.stream.Stream.concat(candidates.stream().filter(new NonEmptyCandidatePredicate()), candidates.stream().filter(new NonEmptyCandidatePredicate().negate()));
+            // Each route's points come sorted by cost. The stream is lazy, so a lazy reassign
+            // stops at the first route with a valid point; otherwise all points are sorted again.
+            java.util.stream.Stream points = routes.mapToInt(new CandidateIndexSelector())
+                .mapToObj(new ReassignPointsMapper(this, ca, node, en))
+                .filter(new NonNullListPredicate())
+                .flatMap(new ListToStreamFunction());
+            if (!doLazy)
+                points = points.sorted(new ReassignPointComparerWrapper(joinedCostComparator));
+            Optional best = points.filter(new ValidPointPredicate()).findFirst();
+            if (best.isPresent())
             {
-                int routeIndex = ReadRouteIntraIndex((ReassignCandidate)candidates.get(i));
-                List points = FindReassignPoints(ca, node, en, routeIndex);
-                for (int j = 0; j < points.size(); j++)
-                {
-                    IReassignPoint point = (IReassignPoint)points.get(j);
-                    if (!IsValidPoint(point))
-                        continue;
-                    if (best == null || point.getJoinedCost() < best.getJoinedCost())
-                        best = point;
-                    // Points are sorted by cost, so the first valid one is the cheapest of this
-                    // route.
-                    break;
-                }
-                if (doLazy && best != null)
-                    break;
-            }
-            if (best != null)
-            {
-                InjectAtPoint(ca, en, node, best);
+                InjectAtPoint(ca, en, node, (IReassignPoint)best.get());
                 return;
             }
             if (directlyUnassign && unassigner != null)

@@ -70,26 +70,32 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
         [MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0, 0, 0 })]
         public static com.draravan.jopt.member.bucket.entity.IEntity FindBestReassignedEntity(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, bool doLazy, bool isDirecltyUnassign)
         {
-            // Without a node set, the arranger's nodes that no route of the entity holds are
-            // reassigned.
-            generics::ArrayList leftOvers = new generics::ArrayList();
-            if (en.getEntityArranger() != null)
+            int lazy = doLazy ? 1 : 0;
+            generics::ArrayList candidates = new generics::ArrayList();
+            // The copy is taken before the first round changes en, so the original state stays
+            // available as a candidate.
+            com.draravan.jopt.member.bucket.entity.IEntity initialCopy = en.copy();
+            ca.assess(initialCopy, true);
+            ((generics::List)candidates).add((object)initialCopy);
+            for (int round = 0; round < 10; round++)
             {
-                generics::Iterator iterator = ((generics::Collection)en.getEntityArranger().getNodesSet()).iterator();
-                while (iterator.hasNext())
-                {
-                    com.draravan.jopt.member.unit.node.INode node = (com.draravan.jopt.member.unit.node.INode)iterator.next();
-                    if (!en.getFirstMatchingRoute(node).isPresent())
-                    {
-                        leftOvers.add(node);
-                    }
-                }
+                // isDirecltyUnassign is not passed on here. Every round is called with false.
+                b(en, ca, unassigner, myReassigner, lazy != 0, false);
+                // Each round's state is copied and then assessed, so its stored cost matches that
+                // snapshot. Later rounds keep changing en, not the copy.
+                com.draravan.jopt.member.bucket.entity.IEntity roundCopy = en.copy();
+                ((generics::List)candidates).add((object)roundCopy);
+                ca.assess(roundCopy, true);
             }
-            return FindBestReassignedEntity(en, ca, unassigner, myReassigner, leftOvers, doLazy, isDirecltyUnassign);
+
+            // Sorting puts the cheapest candidate at index 0. The list always holds at least the
+            // first copy, so get(0) cannot fail.
+            generics::Collections.sort((generics::List)candidates, com.draravan.jopt.member.bucket.entity.EntityComparators.CostOrder);
+            return (com.draravan.jopt.member.bucket.entity.IEntity)(object)((generics::List)candidates).get(0);
         }
 
         /// <summary>
-        /// Same as above, for the given nodes.
+        /// Same as above, where each round reassigns those of the given nodes that no route holds yet.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [MethodParameters(new global::IKVM.Attributes.Modifiers[] { 0, 0, 0, 0, 0, 0, 0 })]
@@ -151,27 +157,71 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
         }
 
         /// <summary>
+        /// One improvement round: every route whose cost per element is at least the average over
+        /// the routes gives up its tail stops, the costliest route first. The point finder then
+        /// reassigns these stops, lowest implausible score first; a stop that finds no point goes
+        /// back to the end of its route.
+        /// </summary>
+        private static void b(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, bool doLazy, bool directlyUnassign)
+        {
+            ca.assess(en, false);
+            generics::List selectors = (generics::List)en.getRoutes().stream().map(new TwoOptImprover.RouteWrapperMapper()).collect(global::java.util.stream.Collectors.toList());
+            double threshold = ((generics::Collection)selectors).stream().mapToDouble(new TwoOptImprover.ScoreSelector()).average().orElse(0.0);
+            generics::List costly = (generics::List)((generics::Collection)selectors).stream().filter(new TwoOptImprover.ScoreThresholdPredicate(threshold)).sorted(scoreDescendingComparator).collect(global::java.util.stream.Collectors.toList());
+            lang::Class nodeClass = global::ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value;
+            generics::ArrayList movedNodes = new generics::ArrayList();
+            generics::HashMap fromRoute = new generics::HashMap();
+            for (int i = 0; i < costly.size(); i++)
+            {
+                com.draravan.jopt.member.bucket.route.ILogicEntityRoute route = ((RouteElementSelector)costly.get(i)).Route();
+                generics::List tail = (generics::List)((generics::Collection)((RouteElementSelector)costly.get(i)).TailElements()).stream().filter(new TwoOptImprover.TypeFilterPredicate(nodeClass)).map(new TwoOptImprover.NodeCaster(nodeClass)).collect(global::java.util.stream.Collectors.toList());
+                for (int j = 0; j < tail.size(); j++)
+                {
+                    route.removeOptimizableElement((com.draravan.jopt.member.unit.IOptimizationElement)tail.get(j));
+                    fromRoute.put(tail.get(j), route);
+                    movedNodes.add(tail.get(j));
+                }
+                route.setIsUnassessed(true);
+            }
+            if (movedNodes.isEmpty())
+            {
+                return;
+            }
+            en.setIsUnassessed(true);
+            ca.assess(en, false);
+            generics::Collections.sort((generics::List)movedNodes, implausibleScoreComparator);
+            ((generics::Collection)movedNodes).stream().forEach(new TwoOptImprover.ReassignConsumer(myReassigner, en, ca, unassigner, doLazy, directlyUnassign));
+            for (int i = 0; i < movedNodes.size(); i++)
+            {
+                com.draravan.jopt.member.unit.node.INode node = (com.draravan.jopt.member.unit.node.INode)movedNodes.get(i);
+                if (!en.getFirstMatchingRoute(node).isPresent())
+                {
+                    com.draravan.jopt.member.bucket.route.ILogicEntityRoute route = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)fromRoute.get(node);
+                    route.addOptimizableElement((com.draravan.jopt.member.unit.IOptimizationElement)node, route.getRouteOptimizableElementCount());
+                    route.setIsUnassessed(true);
+                    en.setIsUnassessed(true);
+                }
+            }
+        }
+
+        /// <summary>
         /// One reassignment round: the given nodes that no route holds yet, lowest implausible
         /// score first, are each reassigned into the entity by the point finder.
         /// </summary>
         private static void b(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, generics::Collection nodes, bool doLazy, bool directlyUnassign)
         {
             generics::ArrayList sortedNodes = new generics::ArrayList();
-            generics::Iterator iterator = nodes.iterator();
+            generics::Iterator iterator = ((generics::Collection)nodes.stream().filter(new TwoOptImprover.NodePredicate()).collect(global::java.util.stream.Collectors.toList())).iterator();
             while (iterator.hasNext())
             {
                 object element = iterator.next();
-                if (element is com.draravan.jopt.member.unit.node.INode && !en.getFirstMatchingRoute((com.draravan.jopt.member.unit.node.INode)element).isPresent())
+                if (!en.getFirstMatchingRoute((com.draravan.jopt.member.unit.node.INode)element).isPresent())
                 {
                     sortedNodes.add(element);
                 }
             }
             generics::Collections.sort((generics::List)sortedNodes, implausibleScoreComparator);
-            iterator = sortedNodes.iterator();
-            while (iterator.hasNext())
-            {
-                ReassignNode(myReassigner, en, ca, unassigner, doLazy, directlyUnassign, (com.draravan.jopt.member.unit.node.INode)iterator.next());
-            }
+            ((generics::Collection)sortedNodes).stream().forEach(new TwoOptImprover.ReassignConsumer(myReassigner, en, ca, unassigner, doLazy, directlyUnassign));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

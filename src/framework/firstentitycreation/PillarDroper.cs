@@ -230,9 +230,8 @@ namespace com.draravan.jopt.framework.firstentitycreation
 		/// <summary>
 		/// Drops every pillar into the entity and returns, per pillar, the error codes of its drop
 		/// (an empty list for a clean drop). Unattached forced stays are first bound as route
-		/// ends/starts; the rest are dropped resource-attached first, located before unlocated,
-		/// and shorter time windows first. A missing or short arrival list counts as 0 for each
-		/// pillar without an entry.
+		/// ends/starts; the rest are dropped in the order given below. A missing or short arrival
+		/// list counts as 0 for each pillar without an entry.
 		/// </summary>
 		public virtual Map dropPillarsWithCodes(IEntity en, List pillars, List earliestExternalArrivalsMillis,
 			IEntityCostAssessor assessor, ErrorCodeValidationSetting validationSetting)
@@ -266,10 +265,12 @@ namespace com.draravan.jopt.framework.firstentitycreation
 				}
 			}
 
+			List sortedPillars = (List)pillars.stream().filter(new IsNonNullPillar())
+				.sorted(new PillarAttachmentComparator()).collect(Collectors.toList());
 			java.lang.Class twClass = ikvm.@internal.ClassLiteral<IPillarTimeWindowGeoNode>.Value;
-			List forcedStays = (List)pillars.stream().filter(new IsNonNullPillar())
-				.filter(new IsPillarOfClass(twClass)).map(new CastToTimeWindowGeoNode(twClass))
-				.filter(new IsUnattachedForcedStay2()).collect(Collectors.toList());
+			List twPillars = (List)sortedPillars.stream().filter(new IsPillarOfClass(twClass))
+				.map(new CastToTimeWindowGeoNode(twClass)).collect(Collectors.toList());
+			List forcedStays = (List)twPillars.stream().filter(new IsUnattachedForcedStay2()).collect(Collectors.toList());
 			if (!forcedStays.isEmpty())
 			{
 				bool bound = invokeForcedStayPillar(en, forcedStays);
@@ -284,11 +285,27 @@ namespace com.draravan.jopt.framework.firstentitycreation
 				}
 			}
 
-			List ordered = (List)pillars.stream().filter(new IsNonNullPillar())
-				.filter(new NotIn(forcedStays))
+			// Drop order: attached forced stays, the other attached non-work pillars, pillars that
+			// overwrite a route start or end (located first), then the located and last the
+			// unlocated pillars; in each group resource-attached first, then shorter time windows.
+			ArrayList ordered = new ArrayList((Collection)twPillars.stream().filter(new IsAttachedForcedStay2())
+				.collect(Collectors.toList()));
+			ArrayList rest = new ArrayList(twPillars);
+			rest.removeAll(ordered);
+			ordered.addAll((Collection)rest.stream().filter(new IsAttachedNonWork2()).collect(Collectors.toList()));
+			rest = new ArrayList(sortedPillars);
+			rest.removeAll(forcedStays);
+			rest.removeAll(ordered);
+			ordered.addAll((Collection)rest.stream().filter(new IsOverwritingStartOrEnd2())
 				.sorted(new PillarAttachmentComparator().thenComparing(new RealGeoLocationComparator())
 					.thenComparing(new Start2EndDurationComparator()))
-				.collect(Collectors.toList());
+				.collect(Collectors.toList()));
+			rest.removeAll(ordered);
+			Comparator byWindow = new PillarAttachmentComparator().thenComparing(new Start2EndDurationComparator());
+			ordered.addAll((Collection)rest.stream().filter(new HasRealGeoLocation2()).sorted(byWindow)
+				.collect(Collectors.toList()));
+			ordered.addAll((Collection)rest.stream().filter(new LacksRealGeoLocation2()).sorted(byWindow)
+				.collect(Collectors.toList()));
 			for (int i = 0; i < ordered.size(); i++)
 			{
 				IPillarNode pillar = (IPillarNode)ordered.get(i);
@@ -312,21 +329,6 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			{
 				ILogicEntityRoute route = (ILogicEntityRoute)c;
 				return routeContainsPillar(pillar, route) || route.getRouteStart() == pillar || route.getRouteTermination() == pillar;
-			}
-		}
-
-		private sealed class NotIn : PredicateBase
-		{
-			private readonly List excluded;
-
-			internal NotIn(List excluded)
-			{
-				this.excluded = excluded;
-			}
-
-			public override bool test(object c)
-			{
-				return !excluded.contains(c);
 			}
 		}
 

@@ -27,7 +27,27 @@ namespace com.draravan.jopt.config.convert.transformation
                 entityOpt.ifPresent(new LogWithoutOptimizationConsumer());
             }
 
-            java.util.List elements = (java.util.List)target.matchOptimization(new AllElementsFunction()).orElseGet(new EntityElementsSupplier(target));
+            // An optimization's entity goes to the entity consumer the optimization gives.
+            java.util.Optional entityConsumer = target.matchOptimization(new OptimizationConsumerFactory());
+            if (entityConsumer.isPresent())
+            {
+                entityOpt.ifPresent((java.util.function.Consumer)entityConsumer.get());
+            }
+
+            java.util.Optional targetElements = target.matchOptimization(new AllElementsFunction());
+            if (!targetElements.isPresent())
+            {
+                targetElements = target.matchEntity(new AllEntityElementsFunction());
+            }
+            // The elements of the target's entity arranger (nodes, resources, pillars) that the
+            // target does not hold itself, such as an entity's nodes that no route holds, are
+            // exported too.
+            java.util.Optional arranger = target.matchOptimization(new ArrangerOfOptimizationFunction());
+            if (!arranger.isPresent())
+            {
+                arranger = target.matchEntity(new EntityArrangerFunction());
+            }
+            java.util.List elements = (java.util.List)java.util.stream.Stream.concat(((java.util.Collection)targetElements.get()).stream(), ((java.util.Collection)arranger.map(new ArrangerElementsFunction()).orElse(com.google.common.collect.ImmutableList.of())).stream()).distinct().collect(java.util.stream.Collectors.toList());
             java.util.List coreNodes = (java.util.List)elements.stream().filter(new InstanceOfElementPredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).map(new NodeCastFunction(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).collect(java.util.stream.Collectors.toList());
             Result nodes = Result.sequence(coreNodes.stream().map(new ToNodeFunction()));
             Result resources = Result.sequence(elements.stream().filter(new ElementInstancePredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.resource.IResource>.Value)).map(new ResourceCastFunction(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.resource.IResource>.Value)).map(new ToResourceFunction()));
@@ -40,21 +60,6 @@ namespace com.draravan.jopt.config.convert.transformation
             Result connections = Result.sequence(coreConnections.stream().map(new ToElementConnectionFunction()));
             java.lang.Long createdTimeStamp = java.lang.Long.valueOf(java.lang.System.currentTimeMillis());
             return Result.map(nodes, resources, relations, connections, manifest.convertToConfig(target), new BuildRouteFunctionFactory(attachAllDetails, target, createdTimeStamp, entityOpt));
-        }
-
-        private sealed class EntityElementsSupplier : object, java.util.function.Supplier
-        {
-            private readonly ExportTarget target;
-
-            internal EntityElementsSupplier(ExportTarget target)
-            {
-                this.target = target;
-            }
-
-            public object get()
-            {
-                return target.matchEntity(new AllEntityElementsFunction()).orElse(com.google.common.collect.ImmutableList.of());
-            }
         }
 
         private sealed class CachedConnectionsSupplier : object, java.util.function.Supplier

@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using System.Linq;
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.body.scheme;
+using com.draravan.jopt.framework.body.scheme.helper;
+using com.draravan.jopt.framework.outcomewrapper;
+using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.bucket.route.controller.detail;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.unit.hours;
+using com.draravan.jopt.member.unit.node;
+using com.draravan.jopt.member.unit.node.geo;
+using com.draravan.jopt.member.unit.resource;
+using Xunit;
+using Construction = com.draravan.jopt.framework.body.scheme.helper.AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm;
+
+namespace TourOptimizer.Tests
+{
+    /// <summary>
+    /// Placing nodes into an entity: reassigning left-over nodes, the improvement rounds after a
+    /// construction, and exporting an entity alone.
+    /// </summary>
+    public class FirstEntityTests
+    {
+        private static readonly java.time.ZoneId Zone = java.time.ZoneId.of("Europe/Berlin");
+
+        private static java.time.ZonedDateTime At(int day, int hour)
+        {
+            return java.time.ZonedDateTime.of(2027, 3, day, hour, 0, 0, 0, Zone);
+        }
+
+        private static TimeWindowGeoNode Customer(string id, double latitude, double longitude)
+        {
+            java.util.List openingHours = new java.util.ArrayList();
+            openingHours.add(new OpeningHours(At(1, 8), At(1, 17)));
+            return new TimeWindowGeoNode(id, latitude, longitude, openingHours, java.time.Duration.ofMinutes(30), 1);
+        }
+
+        private static CapacityResource Van(string id, double latitude, double longitude)
+        {
+            java.util.List workingHours = new java.util.ArrayList();
+            workingHours.add(new WorkingHours(At(1, 8), At(1, 17)));
+            return new CapacityResource(id, latitude, longitude, java.time.Duration.ofHours(9),
+                tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(1200.0), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE)), workingHours);
+        }
+
+        private static IOptimizationResult Assess(Optimization optimization)
+        {
+            optimization.setOptimizationScheme(new EmptyOptimizationScheme(optimization));
+            return (IOptimizationResult)optimization.startRunAsync().get(30, java.util.concurrent.TimeUnit.SECONDS);
+        }
+
+        private static List<string> Stops(IOptimizationResult result, ILogicEntityRoute route)
+        {
+            return ((IEnumerable<object>)result.getOrderedRouteItems(route).toArray()).Select(i => ((ILogicRouteElementDetailItem)i).getElement().getId()).ToList();
+        }
+
+        [Fact]
+        public void ReassignedNode_LandsOnTheRouteThePointFinderPicks()
+        {
+            // Jack (Cologne) already serves Koeln; John (Munich) joins with an empty route, and
+            // Augsburg, next to Munich, is cheapest on John's route.
+            Optimization first = new Optimization();
+            first.addElement(Customer("Koeln", 50.94, 6.96));
+            first.addElement(Van("Jack", 50.94, 6.96));
+            IOptimizationResult firstResult = Assess(first);
+
+            Optimization second = new Optimization();
+            second.setInitialEntity(firstResult.getResultEntity());
+            second.addReassignResources(java.util.Collections.singletonList(Van("John", 48.14, 11.58)));
+            second.addReassignNodes(java.util.Collections.singletonList(Customer("Augsburg", 48.37, 10.90)));
+            IOptimizationResult result = Assess(second);
+
+            ILogicEntityRoute john = ((IEnumerable<object>)result.getRoutes().toArray()).Cast<ILogicEntityRoute>()
+                .Single(r => ((IOptimizationElement)r.getCurrentVisitingResource()).getId() == "John");
+            Assert.Equal(new[] { "Augsburg" }, Stops(result, john));
+        }
+
+        [Fact]
+        public void ImprovementRoundsAfterTheAssignmentConstruction_KeepEveryNodeOnce()
+        {
+            // One van, one day, eight stops: the rounds after the construction take the tail stops
+            // of the route out and put them back in at the points the point finder picks.
+            Optimization optimization = new Optimization();
+            string[] names = { "Koeln", "Bonn", "Leverkusen", "Duesseldorf", "Bergheim", "Bruehl", "Frechen", "Troisdorf" };
+            double[,] positions = { { 50.94, 6.96 }, { 50.73, 7.10 }, { 51.03, 6.98 }, { 51.23, 6.78 }, { 50.96, 6.64 }, { 50.83, 6.90 }, { 50.91, 6.81 }, { 50.82, 7.16 } };
+            for (int i = 0; i < names.Length; i++)
+            {
+                optimization.addElement(Customer(names[i], positions[i, 0], positions[i, 1]));
+            }
+            optimization.addElement(Van("Jack", 50.94, 6.96));
+            ConstructionOptimizationAlgorithmConfig construction = ConstructionOptimizationAlgorithmConfig.builder().algorithm(Construction.FULL_ASSIGNMENT_BASED_ALGO).build();
+            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, java.util.Optional.of(construction), java.util.Optional.of(new java.util.ArrayList())));
+
+            IOptimizationResult result = BehindLicence.Run(optimization);
+
+            List<string> stops = ((IEnumerable<object>)result.getRoutes().toArray()).SelectMany(r => Stops(result, (ILogicEntityRoute)r)).OrderBy(id => id).ToList();
+            Assert.Equal(names.OrderBy(id => id).ToList(), stops);
+        }
+
+        [Fact]
+        public void EntityExportedAlone_CarriesThePillarNoRouteHolds()
+        {
+            // R lies on a day the van does not work, so no route of the entity holds it; the
+            // entity's arranger still knows it.
+            Optimization optimization = new Optimization();
+            optimization.addElement(Customer("A", 50.94, 6.96));
+            CapacityResource van = Van("Jack", 50.94, 6.96);
+            PillarTimeWindowGeoNode r = new PillarTimeWindowGeoNode("R", 51.45, 7.01, new OpeningHours(At(3, 12), At(3, 13)), java.time.Duration.ofMinutes(30));
+            r.attachResource(van);
+            optimization.addElement((IPillarNode)r);
+            optimization.addElement(van);
+            Assess(optimization);
+
+            com.draravan.jopt.config.types.OptimizationConfig config = com.draravan.jopt.config.convert.OptimizationConfiguration.exportConfig(
+                com.draravan.jopt.config.convert.ExportTarget.of(optimization.getWorkEntity()), new com.draravan.jopt.config.types.ext.CoreExtensionManifest(), false);
+
+            Assert.Equal(new[] { "A", "R" }, ((IEnumerable<object>)config.nodes().toArray()).Select(n => ((com.draravan.jopt.config.types.Node)n).id()).OrderBy(id => id).ToArray());
+        }
+    }
+}

@@ -56,24 +56,27 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
-        public void ReassignedNode_LandsOnTheRouteThePointFinderPicks()
+        public void ReassignedNodes_LandWhereThePointFinderPicks()
         {
-            // Jack (Cologne) already serves Koeln; John (Munich) joins with an empty route, and
-            // Augsburg, next to Munich, is cheapest on John's route.
+            // Jack (Aachen) already serves Koeln and Bonn; John (Munich) joins with an empty
+            // route. Augsburg, next to Munich, is cheapest on John's route; Koblenz, beyond Bonn,
+            // right behind Jack's last stop.
             Optimization first = new Optimization();
             first.addElement(Customer("Koeln", 50.94, 6.96));
-            first.addElement(Van("Jack", 50.94, 6.96));
+            first.addElement(Customer("Bonn", 50.73, 7.10));
+            first.addElement(Van("Jack", 50.78, 6.08));
             IOptimizationResult firstResult = Assess(first);
 
             Optimization second = new Optimization();
             second.setInitialEntity(firstResult.getResultEntity());
             second.addReassignResources(java.util.Collections.singletonList(Van("John", 48.14, 11.58)));
-            second.addReassignNodes(java.util.Collections.singletonList(Customer("Augsburg", 48.37, 10.90)));
+            second.addReassignNodes(java.util.Arrays.asList(Customer("Augsburg", 48.37, 10.90), Customer("Koblenz", 50.36, 7.59)));
             IOptimizationResult result = Assess(second);
 
-            ILogicEntityRoute john = ((IEnumerable<object>)result.getRoutes().toArray()).Cast<ILogicEntityRoute>()
-                .Single(r => ((IOptimizationElement)r.getCurrentVisitingResource()).getId() == "John");
-            Assert.Equal(new[] { "Augsburg" }, Stops(result, john));
+            List<string> RouteOf(string resource) => Stops(result, ((IEnumerable<object>)result.getRoutes().toArray()).Cast<ILogicEntityRoute>()
+                .Single(r => ((IOptimizationElement)r.getCurrentVisitingResource()).getId() == resource));
+            Assert.Equal(new[] { "Augsburg" }, RouteOf("John"));
+            Assert.Equal(new[] { "Koeln", "Bonn", "Koblenz" }, RouteOf("Jack"));
         }
 
         [Fact]

@@ -419,9 +419,9 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
             ILogicEntityRoute route1 = en.getRoute(bestOverAllPoint.getRouteIndex());
             if (!route1.getRouteOptimizableElements().contains(e))
             {
-                // The stored position is used only when it is below the element count minus one.
-                // In every other case the node goes to the front of the route.
-                if (route1.getRouteOptimizableElementCount() - 1 > bestOverAllPoint.getElemetInterRouteIndex())
+                // The stored position is used when the route has it, "after the last element"
+                // included. In every other case the node goes to the front of the route.
+                if (route1.getRouteOptimizableElementCount() >= bestOverAllPoint.getElemetInterRouteIndex())
                 {
                     route1.addOptimizableElement((IOptimizationElement)e, bestOverAllPoint.getElemetInterRouteIndex());
                     route1.setIsUnassessed(true);

@@ -113,16 +113,22 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 
 		/// <summary>
 		/// Builds the polar resource clusters (distance rings, resource-count and duty-hours
-		/// splits, angular sectors), gives each a deputy, offers the nodes to every cluster (a node
-		/// claimed by several is settled by ResolveSharedNodes), force-realizes the nodes no
-		/// cluster took and keeps those that still fail as orphans (GetElements).
+		/// splits, angular sectors), gives each a deputy and offers the nodes to every cluster (a
+		/// node claimed by several is settled by ResolveSharedNodes), in rounds: round curRound
+		/// offers preferred-day nodes only the duty hours within curRound of their preferred day,
+		/// the last round all of them. A round that leaves orphans marks them implausible and is
+		/// dropped: its clusters give up their nodes and the next round starts on their copies,
+		/// whose deputies hold nothing yet. The orphans of the last round run are force-realized;
+		/// those that still fail are kept (GetElements).
 		/// </summary>
 		public List CreateClusters(IEntityCostAssessor ca, ClusterInfo allResClusterCOG, ClusterInfo allNodeClusterCOG, List resources, List nodes, List pillars)
 		{
+			java.lang.Class resourceClass = ikvm.@internal.ClassLiteral<IResource>.Value;
+			java.lang.Class nodeClass = ikvm.@internal.ClassLiteral<INode>.Value;
 			adoptedNodes.clear();
 			orphanedNodes.clear();
-			List built = BuildPolarClusters(resources, allResClusterCOG, allNodeClusterCOG);
-			ArrayList clusters = new ArrayList(built.size());
+			List built = BuildPolarClusters((List)((Collection)resources).stream().filter(new ElementClassFilter(resourceClass)).map(new ResourceCaster(resourceClass)).collect(Collectors.toList()), allResClusterCOG, allNodeClusterCOG);
+			List clusters = new ArrayList(built.size());
 			for (int i = 0; i < built.size(); i++)
 			{
 				PolarCluster polar = (PolarCluster)built.get(i);
@@ -135,7 +141,26 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 				cluster.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(cluster, java.lang.String.valueOf(i)));
 				clusters.add(cluster);
 			}
-			AssessClusters(ca, clusters, nodes, maxDurationUtilizationPercent, maxDistanceUtilizationPercent, adoptedNodes, orphanedNodes);
+			List preferredDayNodes = (List)((Collection)nodes).stream().filter(new ElementTypeFilter(nodeClass)).map(new NodeCaster(nodeClass)).filter(new PreferredDayNodeFilter()).collect(Collectors.toList());
+			for (int curRound = 0; curRound < dutyHoursSplitValue; curRound++)
+			{
+				if (curRound > 0)
+				{
+					((java.lang.Iterable)clusters).forEach(new NodeResetter());
+					clusters = (List)((Collection)clusters).stream().map(new ClusterCopier()).collect(Collectors.toList());
+					adoptedNodes.clear();
+					orphanedNodes.clear();
+				}
+				((java.lang.Iterable)preferredDayNodes).forEach(new DutyHoursRearranger(curRound, dutyHoursSplitValue));
+				AssessClusters(ca, clusters, nodes, maxDurationUtilizationPercent, maxDistanceUtilizationPercent, adoptedNodes, orphanedNodes);
+				if (orphanedNodes.isEmpty())
+				{
+					break;
+				}
+				List orphanIds = (List)((Collection)orphanedNodes.keySet()).stream().map(new NodeTempIncreaser()).map(new ElementIdMapper()).collect(Collectors.toList());
+				log.debug("Nodes no cluster took in round " + curRound + ": " + orphanIds);
+			}
+			((java.lang.Iterable)preferredDayNodes).forEach(new DutyHoursResetter());
 			RealizeOrphanedNodes(ca, orphanedNodes);
 			adoptedNodes.clear();
 			orphanedNodes.clear();
@@ -921,16 +946,9 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		/// </summary>
 		private static bool IsNearby(IOptimizationElement element, double maxDistance, ClusterNodePair pair)
 		{
-			Iterator iterator = pair.GetCluster().getNodes().iterator();
-			while (iterator.hasNext())
-			{
-				object member = iterator.next();
-				if (member is INode && (object)member != (object)element && ((INode)member).isUseJointVisitDuration() && IsNearby(element, maxDistance, (INode)member))
-				{
-					return true;
-				}
-			}
-			return false;
+			List nearby = (List)((Collection)pair.GetCluster().getNodes()).stream().filter(new JointVisitNodeFilter()).filter(new NearbyNodeFilter(element, maxDistance)).collect(Collectors.toList());
+			nearby.remove(element);
+			return !nearby.isEmpty();
 		}
 
 		private static bool HasPreferredDay(INode node)

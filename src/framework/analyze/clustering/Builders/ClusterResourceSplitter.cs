@@ -1921,15 +1921,20 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 
 		/// <summary>
 		/// Builds the resource clusters (distance rings, resource-count and duty-hours splits,
-		/// angular sectors), gives each a deputy, offers the nodes to every cluster (a node
-		/// accepted by several stays with the nearest), force-realizes the nodes no cluster
-		/// accepted and keeps those that still fail as orphans (GetElements).
+		/// angular sectors), gives each a deputy and offers the nodes to every cluster (a node
+		/// accepted by several stays with the nearest), in rounds: round curRound offers
+		/// preferred-day nodes only the working hours within curRound of their preferred day, the
+		/// last round all of them, and each round offers only the nodes no cluster accepted yet
+		/// (marked implausible). Those left after the rounds are force-realized; the ones that
+		/// still fail are kept as orphans (GetElements).
 		/// </summary>
 		public List CreateClusters(IEntityCostAssessor ca, ClusterInfo allResClusterCOG, ClusterInfo allNodeClusterCOG, List resources, List nodes, List pillars)
 		{
+			java.lang.Class resourceClass = ClassLiteral<IResource>.Value;
+			java.lang.Class nodeClass = ClassLiteral<INode>.Value;
 			acceptedCandidates.clear();
 			rejectedCandidates.clear();
-			List built = this.BuildResourceClusters(resources, allResClusterCOG, allNodeClusterCOG);
+			List built = this.BuildResourceClusters((List) ((Collection) resources).stream().filter(new ElementClassFilter(resourceClass)).map(new CastToResourceFunction(resourceClass)).collect(Collectors.toList()), allResClusterCOG, allNodeClusterCOG);
 			ArrayList clusters = new ArrayList(built.size());
 			for (int i = 0; i < built.size(); i++)
 			{
@@ -1943,7 +1948,16 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 				cluster.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(cluster, java.lang.String.valueOf(i)));
 				clusters.add(cluster);
 			}
-			this.AssignNodesToClusters(ca, clusters, nodes, 60.0, 200.0);
+			List preferredDayNodes = (List) ((Collection) nodes).stream().filter(new ElementClassMatcher(nodeClass)).map(new CastToNodeFunction(nodeClass)).filter(new HasPreferredDayFilter()).collect(Collectors.toList());
+			List remaining = nodes;
+			for (int curRound = 0; curRound < maxDutyHoursCount && !remaining.isEmpty(); curRound++)
+			{
+				((java.lang.Iterable) preferredDayNodes).forEach(new RoundSplitConsumer(curRound, maxDutyHoursCount));
+				remaining = this.AssignNodesToClusters(ca, clusters, remaining, 60.0, 200.0);
+				List remainingIds = (List) ((Collection) remaining).stream().filter(new NodeTypePredicate()).map(new MarkImplausibleMapper()).map(new ElementIdMapper()).collect(Collectors.toList());
+				LOGGER.debug(new java.lang.StringBuilder("Nodes no cluster accepted in round ").append(curRound).append(": ").append((object) remainingIds).toString());
+			}
+			((java.lang.Iterable) preferredDayNodes).forEach(new ResetTempActivationConsumer());
 			this.CollectOrphanedNodes(ca, rejectedCandidates);
 			rejectedCandidates.clear();
 			((java.lang.Iterable) clusters).forEach(new LogClusterConsumer());
@@ -2626,16 +2640,9 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		/// </summary>
 		private bool IsJointVisitCandidate(IOptimizationElement element, ClusterCandidate candidate)
 		{
-			Iterator iterator = candidate.GetCluster().getNodes().iterator();
-			while (iterator.hasNext())
-			{
-				object member = iterator.next();
-				if (member is INode && (object) member != (object) element && ((INode) member).isUseJointVisitDuration() && IsWithinJointVisitRadius(element, (INode) member))
-				{
-					return true;
-				}
-			}
-			return false;
+			List jointNodes = (List) ((Collection) candidate.GetCluster().getNodes()).stream().filter(new JointVisitNodeFilter()).filter(new JointVisitNodeMatcher(this, element)).collect(Collectors.toList());
+			jointNodes.remove(element);
+			return !jointNodes.isEmpty();
 		}
 
 		private bool IsNodeWithinJointVisitRadius(INode m, INode n)

@@ -550,6 +550,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
             nodeLoadComparator = (Comparator) new NodeLoadComparator();
             entryDistanceComparator = Comparator.comparingDouble((ToDoubleFunction) new EntryDistanceFunction());
             entryDistanceOrderComparator = (Comparator) new EntryDistanceOrderComparator();
+            entryDeputyComparator = (Comparator) new EntryDeputyComparator();
         }
         
         /// <summary>
@@ -609,61 +610,95 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
         
         /// <summary>
         /// Builds the resource clusters (distance bands, resource-count and duty-hours splits,
-        /// angular sectors), gives each a deputy, assigns the nodes to the clusters that accept
-        /// them (a node accepted by several stays with the nearest), force-realizes the nodes no
-        /// cluster accepted and keeps those that still fail as orphans.
+        /// angular sectors), gives each a deputy and assigns the nodes to the clusters that accept
+        /// them (ResolveMultiAssignments settles a node accepted by several), in rounds: round
+        /// curRound offers preferred-day nodes only the duty hours within curRound of their
+        /// preferred day, the last round all of them, and each round offers only the nodes no
+        /// cluster accepted yet (marked implausible). Those left after the rounds are
+        /// force-realized; the ones that still fail are kept as orphans.
         /// </summary>
         public List CreateClusters(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, ClusterInfo allResClusterCOG, ClusterInfo allNodeClusterCOG, List resources, List nodes, List pillars) {
+            Class r = ikvm.@internal.ClassLiteral<IResource>.Value;
+            Class s = ikvm.@internal.ClassLiteral<INode>.Value;
             acceptedNodesMap.clear();
             rejectedNodesMap.clear();
-            List built = this.BuildResourceClusters(resources, allResClusterCOG, allNodeClusterCOG);
-            ArrayList clusters = new ArrayList(built.size());
-            for (int i = 0; i < built.size(); i++) {
-                ResourceCluster resourceCluster = (ResourceCluster) built.get(i);
-                com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster cluster = new com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster();
+            List t = this.BuildResourceClusters((List) (object) ((Collection) resources).stream().filter(new IsElementInstancePredicate(r)).map(new CastToResourceFunction(r)).collect(java.util.stream.Collectors.toList()), allResClusterCOG, allNodeClusterCOG);
+            ArrayList u = new ArrayList(t.size());
+            for (int v = 0; v < t.size(); v++) {
+                ResourceCluster w = (ResourceCluster) t.get(v);
+                com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster x = new com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster();
                 // Resources and the local centre must be set before the deputy, which reads both.
-                cluster.setResources(resourceCluster.GetElements());
-                cluster.setGlobalResourceClusterCOG(resourceCluster.GetGlobalClusterCOG());
-                cluster.setLocalResourceClusterCOG(resourceCluster.GetLocalClusterCOG());
-                cluster.setGlobalNodeClusterCOG(allNodeClusterCOG);
-                cluster.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(cluster, java.lang.String.valueOf(i)));
-                clusters.add(cluster);
+                x.setResources(w.GetElements());
+                x.setGlobalResourceClusterCOG(w.GetGlobalClusterCOG());
+                x.setLocalResourceClusterCOG(w.GetLocalClusterCOG());
+                x.setGlobalNodeClusterCOG(allNodeClusterCOG);
+                x.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(x, java.lang.String.valueOf(v)));
+                ((List) u).add((object) x);
             }
-            this.AssignNodesToClusters(ca, clusters, nodes, maxDurationUtilization, maxDistanceUtilization);
+            List y = (List) (object) ((Collection) nodes).stream().filter(new IsElementTypePredicate(s)).map(new CastToNodeFunction(s)).filter(new HasPreferredDayPredicate()).collect(java.util.stream.Collectors.toList());
+            List z = nodes;
+            for (int ab = 0; ab < maxDutyHoursCount && !z.isEmpty(); ab++) {
+                ((Iterable) y).forEach(new ApplyDutyHoursWindowConsumer(ab, maxDutyHoursCount));
+                z = this.AssignNodesToClusters(ca, u, z, maxDurationUtilization, maxDistanceUtilization);
+                List ac = (List) (object) ((Collection) z).stream().map(new MarkImplausibleFunction()).map(new GetIdFunction()).collect(java.util.stream.Collectors.toList());
+                logger.debug((object) new StringBuilder().append((object) "Nodes no cluster accepted in round ").append(ab).append((object) ": ").append((object) ac).toString());
+            }
+            ((Iterable) y).forEach(new ResetDutyHoursConsumer());
             this.CollectOrphanedNodes(ca, rejectedNodesMap);
             rejectedNodesMap.clear();
-            ((Iterable) clusters).forEach(new LogClusterConsumer());
-            return clusters;
+            ((Iterable) u).forEach(new LogClusterConsumer());
+            return u;
         }
         
         /// <summary>
-        /// Offers the nodes to one cluster, nearest to its local centre of gravity first.
+        /// Offers the nodes to one cluster, nearest to its local centre of gravity first. Joint-visit
+        /// nodes at one position form a group, whose members share their distance when the divider
+        /// is on (AddNodeToCluster).
         /// </summary>
         private void RealizeClusterNodes(List nodes, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, double maxDurationUtilizationPercent, double maxDistanceUtilizationPercent, IElementsCluster cluster) {
-            ArrayList members = new ArrayList(nodes.size());
-            ArrayList jointVisitGroups = new ArrayList();
-            Iterator iterator = nodes.iterator();
-            while (iterator.hasNext()) {
-                AddNodeToCluster(cluster, useJointVisitDurationDistanceDivider, jointVisitGroups, members, (IOptimizationElement) iterator.next());
+            List r = (List) (object) ((Collection) nodes).stream().filter(new UsesJointVisitPredicate()).collect(java.util.stream.Collectors.toList());
+            Iterator s = ((List) (object) ((Collection) r).stream().map(new GetPositionFunction()).filter(DistinctByPosition(new PositionSumFunction())).collect(java.util.stream.Collectors.toList())).iterator();
+            ArrayList t = new ArrayList();
+            while (s.hasNext()) {
+                ((List) t).add((object) ((Collection) r).stream().filter(new MatchesPositionPredicate(new SamePositionPredicate(), (Position) s.next())).collect(java.util.stream.Collectors.toList()));
             }
-            Collections.sort(members, ClusterMember.distanceComparer);
-            this.TryAcceptCandidates(ca, cluster, members, maxDurationUtilizationPercent, maxDistanceUtilizationPercent);
+            ArrayList u = new ArrayList(nodes.size());
+            ((Iterable) nodes).forEach(new AddNodeToClusterConsumer(cluster, useJointVisitDurationDistanceDivider, t, u));
+            Collections.sort(u, ClusterMember.distanceComparer);
+            this.TryAcceptCandidates(ca, cluster, u, maxDurationUtilizationPercent, maxDistanceUtilizationPercent);
         }
         
         /// <summary>
-        /// A node accepted by several clusters stays with the nearest one and is taken out of the
-        /// others.
+        /// A node accepted by several clusters stays with the nearest (on equal distance, the
+        /// deputy with more room) that lies within the maximum entry distance and already holds a
+        /// node it belongs with: a node of its forced-same-visitor multi-day relations or, for a
+        /// joint-visit node, a joint-visit node within the joint-visit radius. Without such a
+        /// cluster it stays with the nearest. Every other cluster gives it up.
         /// </summary>
         private void ResolveMultiAssignments(Map multiAcceptedNodes) {
-            Iterator iterator = ((Collection) multiAcceptedNodes.values()).iterator();
-            while (iterator.hasNext()) {
-                List entries = new ArrayList((Collection) ((EntryGroup) iterator.next()).GetEntries());
-                Collections.sort(entries, entryDistanceComparator);
-                IElementsCluster kept = ((NodeClusterEntry) entries.get(0)).GetCluster();
-                ArrayList removed = new ArrayList();
-                for (int i = 1; i < entries.size(); i++) {
-                    RemoveEntry(kept, removed, (NodeClusterEntry) entries.get(i));
+            Class r = ikvm.@internal.ClassLiteral<INode>.Value;
+            Class s = ikvm.@internal.ClassLiteral<Node2NodesMultiDayRelation>.Value;
+            Iterator t = ((Collection) multiAcceptedNodes.entrySet()).iterator();
+            while (t.hasNext()) {
+                Map.Entry u = (Map.Entry) t.next();
+                IOptimizationElement v = (IOptimizationElement) u.getKey();
+                List w = (List) (object) ((Collection) ((EntryGroup) u.getValue()).GetEntries()).stream().sorted(entryDistanceComparator.thenComparing(entryDeputyComparator)).collect(java.util.stream.Collectors.toList());
+                List x = new ArrayList();
+                if (v is INode) {
+                    x = (List) (object) ((Collection) ((INode) v).getNode2NodeRelations()).stream().filter(new IsNode2NodeRelationPredicate(s)).map(new CastToMultiDayRelationFunction(s)).filter(new IsForcedSameVisitorPredicate()).map(new GetRelatedNodesFunction()).flatMap(new NodeListStreamFunction()).collect(java.util.stream.Collectors.toList());
+                    if (((INode) v).isUseJointVisitDuration()) {
+                        Iterator y = w.iterator();
+                        while (y.hasNext()) {
+                            x.addAll((Collection) ((Collection) ((NodeClusterEntry) y.next()).GetCluster().getNodes()).stream().filter(new IsElementOfClassFilter(r)).map(new CastToNodeMapper(r)).filter(new UsesJointVisitTester()).filter(new IsWithinRadiusPredicate(this, v)).collect(java.util.stream.Collectors.toList()));
+                        }
+                    }
                 }
+                // The node itself lies in every cluster that accepted it.
+                x.removeAll((Collection) Collections.singletonList((object) v));
+                List z = (List) (object) ((Collection) w).stream().filter(new IsElementNearEntryPredicate(this, v)).filter(new IsEntryInListPredicate(x)).collect(java.util.stream.Collectors.toList());
+                IElementsCluster ab = ((NodeClusterEntry) (z.isEmpty() ? w : z).get(0)).GetCluster();
+                ab.setLostNodeDuringPokering(false);
+                ((Iterable) w).forEach(new RemoveEntryConsumer(ab, x));
             }
         }
         

@@ -87,6 +87,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Clustering
 			java.util.ArrayList resources = new java.util.ArrayList((java.util.Collection)((java.util.Collection)en.getEntityArranger().getResourcesSet()).stream().map((java.util.function.Function)new ResourceIdentity()).collect(java.util.stream.Collectors.toList()));
 			java.util.ArrayList nodes = new java.util.ArrayList(en.getEntityArranger().getNodesSet());
 			java.util.ArrayList pillars = new java.util.ArrayList(en.getEntityArranger().getPillars());
+			// Important nodes go first, so the greedy assignment offers them first among equally
+			// near nodes.
+			java.util.List important = (java.util.List)((java.util.Collection)nodes).stream().filter((java.util.function.Predicate)new ElementTypeFilter(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).filter((java.util.function.Predicate)new ImportantElementFilter()).collect(java.util.stream.Collectors.toList());
+			nodes.removeAll(important);
+			nodes.addAll(0, important);
 			java.util.Collections.sort(resources, com.draravan.jopt.member.unit.resource.ResourceComparers.ByResourceOrder);
 			java.util.ArrayList allNodes = new java.util.ArrayList(nodes);
 			allNodes.addAll(pillars);

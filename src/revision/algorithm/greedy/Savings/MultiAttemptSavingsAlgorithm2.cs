@@ -1032,8 +1032,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			SetClusters(analyzer.PlanClusters(getAssessor(), sourceEntity));
 			clusters.forEach(new ClusterCountLogger(this));
 			clusterLeftOverNodes = new java.util.ArrayList(analyzer.GetClusterAlgorithm().GetElements());
-			TrackNodes(new java.util.ArrayList(sourceEntity.getEntityArranger().getNodesSet()));
-			TrackResources(new java.util.ArrayList(analyzer.GetResources()));
+			new java.util.ArrayList(sourceEntity.getEntityArranger().getNodesSet()).forEach(new NodeTracker(this));
+			new java.util.ArrayList(analyzer.GetResources()).forEach(new ResourceTracker(this));
 			SetPillars(new java.util.ArrayList(sourceEntity.getEntityArranger().getPillars()));
 			java.lang.Class nodeClass = ikvm.@internal.ClassLiteral<INode>.Value;
 			// Relations and joint visits change how savings are weighted, so both flags are set
@@ -1051,20 +1051,16 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 					resourceRouteOffsets.put(route.getCurrentVisitingResource(), java.lang.Integer.valueOf(i));
 				}
 			}
-			ApplyResourceConstraints(resources, entity);
+			resources.stream().map(new ElementToResourceMapper()).map(new ResourceIdentityMapper()).forEach(new EntityResourceBinder(entity));
 			SetConstructedEntity(entity);
 			java.util.List droppablePillars = (java.util.List)pillars.stream().filter(new PillarFilter()).collect(java.util.stream.Collectors.toList());
 			if (!droppablePillars.isEmpty() && !((IPillarDropper)new PillarDroper()).dropPillars(entity, droppablePillars, getAssessor(), ErrorCodeValidationSetting.builder().build()))
 			{
 				nonDroppedPillars = PillarDroper.getNonDroppedPillars(entity, droppablePillars);
 			}
-			if (getOptimization() != null && getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCode() && clusters.size() > 1)
+			if (getOptimization() != null && getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCode())
 			{
-				bool isHard = getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCodeIsHard();
-				for (int i = 0; i < clusters.size(); i++)
-				{
-					ApplyZoneConstraint((IElementsCluster)clusters.get(i), i, isHard);
-				}
+				ApplyZoneConstraints(clusters, getAssessor(), getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCodeIsHard());
 			}
 			AdjacencyChecker.CreateClusterElementConnectionsExternalProvider(getAssessor().getNodeConnector(), clusters);
 			clusters.forEach(new ClusterSavingsCalculator(this));
@@ -1086,8 +1082,9 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		}
 
 		/// <summary>
-		/// Savings chained by node-to-node relations are boosted by their chain size × 1000, so
-		/// related nodes are merged first.
+		/// Savings chained by node-to-node relations, each chain started from a node with a
+		/// time-relative (tempus) relation, are boosted by their chain size × 1000, so related
+		/// nodes are merged first.
 		/// </summary>
 		private void AssignRelatedNodesFirst(java.util.List saveList)
 		{
@@ -1097,7 +1094,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			while (iterator.hasNext())
 			{
 				ISavingsItem saving = (ISavingsItem)iterator.next();
-				if (!remaining.contains(saving) || !HasNodeEndpoints(saving))
+				if (!remaining.contains(saving) || !HasNodeEndpoints(saving) || !((INode)saving.GetFirstNode()).getNode2NodeRelations().stream().anyMatch(new Node2NodeRelationFilter(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.relation.node2node.tempus.INode2NodeTempusRelation>.Value)))
 				{
 					continue;
 				}

@@ -1079,8 +1079,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterCountLogger(this));
 			// Elements the clustering could not place are handed to the reassignment in settleRun.
 			this.leftOverElements = new ArrayList((Collection)analyzer.GetClusterAlgorithm().GetElements());
+			Class nodeClass = ClassLiteral<INode>.Value;
+			Class resourceClass = ClassLiteral<IResource>.Value;
 			this.nodes = new ArrayList((Collection)sourceEntity.getEntityArranger().getNodesSet());
-			this.resources = new ArrayList((Collection)analyzer.GetResources());
+			this.resources = (List)((Collection)analyzer.GetResources()).stream().filter((Predicate)(object)new ElementClassFilter(resourceClass)).map((Function)(object)new ElementToResourceMapper(resourceClass)).collect(Collectors.toList());
 			this.SetPillars(new ArrayList((Collection)sourceEntity.getEntityArranger().getPillars()));
 			IEntity entity = new Entity();
 			((Collection)this.resources).stream().map((Function)(object)new ElementDutyRouteMapper()).flatMap((Function)(object)new ListStreamMapper()).forEach((Consumer)(object)new EntityRouteAdder(entity));
@@ -1101,9 +1103,9 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 			{
 				this.nonDroppedPillars = PillarDroper.getNonDroppedPillars(entity, droppablePillars);
 			}
-			Class nodeClass = ClassLiteral<INode>.Value;
 			// With automatic zone codes, cluster i gets zone i: its nodes are qualified for it and
-			// its resources' working hours require it, so nodes stay with their cluster.
+			// its resources' working hours require it (a restriction the assessor adds if it
+			// lacks it), so nodes stay with their cluster.
 			if (this.getOptimization() != null && this.getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCode() && this.clusters.size() > 1)
 			{
 				bool isHard = this.getOptimization().getPropertyProvider().getPropertyProviderHelper().isClusterAutoZoneCodeIsHard();
@@ -1111,16 +1113,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 				{
 					IElementsCluster cluster = (IElementsCluster)this.clusters.get(i);
 					ZoneNumber zoneNumber = new ZoneNumber(i);
-					((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).forEach((Consumer)(object)new QualificationApplier(new ZoneNumberQualification(zoneNumber)));
+					((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new ElementInstanceFilter(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).forEach((Consumer)(object)new QualificationApplier(new ZoneNumberQualification(zoneNumber)));
 					ZoneNumberConstraint constraint = new ZoneNumberConstraint();
 					constraint.addZoneCode(zoneNumber);
 					constraint.setIsHard(isHard);
 					((Collection)cluster.getResources()).stream().forEach((Consumer)(object)new ZoneResourceApplier(constraint));
+					this.getAssessor().addMissingRestrictions((List)((Collection)cluster.getResources()).stream().map((Function)(object)new ResourceToElementMapper(ClassLiteral<IOptimizationElement>.Value)).collect(Collectors.toList()));
 				}
 			}
 			// The first round only joins joint visits when there are any; their savings are then
 			// boosted as well.
-			this.jointVisitsOnly = ((Collection)this.nodes).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).anyMatch((Predicate)(object)new JointDurationNodeFilter());
+			this.jointVisitsOnly = ((Collection)this.nodes).stream().filter((Predicate)(object)new ElementKindFilter(nodeClass)).map((Function)(object)new NodeCaster(nodeClass)).anyMatch((Predicate)(object)new JointDurationNodeFilter());
 			ConnectionMapper.ApplyExternalConnections(this.getAssessor().getNodeConnector(), this.clusters);
 			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterSavingsAssigner(this));
 			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterRouteCreator(this));
@@ -1166,13 +1169,14 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 
 		/// <summary>
 		/// Fills the cluster's savings with every likely-connected pair of its nodes and the
-		/// pillars (each unordered pair once, both directions weighed), boosts joint-visit chains
-		/// and sorts the savings best first.
+		/// pillars (each unordered pair once, both directions weighed), boosts chains of related
+		/// savings (each started from a node with a time-relative relation) by chain size × (1000
+		/// + visit minutes) and joint-visit chains, and sorts the savings best first.
 		/// </summary>
 		private void AssignClusterSavings(IElementsCluster cluster)
 		{
 			Class nodeClass = ClassLiteral<INode>.Value;
-			List candidates = (List)((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).collect(Collectors.toList());
+			List candidates = (List)((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new NodeRelationFilter(nodeClass)).map((Function)(object)new NodeMapper(nodeClass)).collect(Collectors.toList());
 			candidates.addAll((Collection)this.pillars);
 			int size = candidates.size();
 			for (int index = 0; index < size; index++)
@@ -1180,6 +1184,24 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 				IOptimizationElement element = (IOptimizationElement)candidates.get(index);
 				((Iterable)candidates.subList(index, size)).forEach((Consumer)(object)new SavingsPairEvaluator(this, element, cluster));
 			}
+			// Each saving lands in at most one chain: a chain's savings leave the remaining pool.
+			ArrayList remaining = new ArrayList((Collection)cluster.getSavings());
+			ArrayList chains = new ArrayList();
+			Iterator iterator = cluster.getSavings().iterator();
+			while (iterator.hasNext())
+			{
+				ISavingsItem savings = (ISavingsItem)iterator.next();
+				if (((List)remaining).contains((object)savings) && BothEndsAreNodes(savings) && ((Collection)((INode)savings.GetFirstNode()).getNode2NodeRelations()).stream().anyMatch((Predicate)(object)new NodeRelationInstanceFilter(ClassLiteral<com.draravan.jopt.member.unit.relation.node2node.tempus.INode2NodeTempusRelation>.Value)))
+				{
+					List chain = this.CollectRelatedSavings((INode)savings.GetFirstNode(), (List)new ArrayList(), (List)remaining);
+					((List)remaining).removeAll((Collection)chain);
+					if (!chain.isEmpty())
+					{
+						((List)chains).add(chain);
+					}
+				}
+			}
+			((Iterable)chains).forEach((Consumer)(object)new SavingsCostConsumer(1000));
 			if (this.jointVisitsOnly)
 			{
 				this.WeightJointSavings(cluster.getSavings());

@@ -1,0 +1,65 @@
+using com.draravan.jopt.framework.body;
+using com.draravan.jopt.framework.body.scheme;
+using com.draravan.jopt.framework.body.scheme.helper;
+using com.draravan.jopt.framework.outcomewrapper;
+using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.bucket.route.controller.detail;
+using com.draravan.jopt.member.unit.hours;
+using com.draravan.jopt.member.unit.node.geo;
+using com.draravan.jopt.member.unit.resource;
+using Xunit;
+
+namespace TourOptimizer.Tests
+{
+    /// <summary>
+    /// The clustered constructions, begun right behind the licence check (BehindLicence).
+    /// </summary>
+    public class ConstructionTests
+    {
+        private static readonly java.time.ZoneId Zone = java.time.ZoneId.of("Europe/Berlin");
+
+        /// <summary>
+        /// Three customers around Cologne and three around Munich, a van in each city: the
+        /// construction alone (no heuristic) gives each group to the van near it. Null stands for
+        /// the default, the smart construction.
+        /// </summary>
+        [Theory]
+        [InlineData("CLUSTERED_SEQUENTIAL_SPACE_SAVINGS_ALGO")]
+        [InlineData("CLUSTERED_SEQUENTIAL_SPACE_SAVINGS_WITH_REASSIGNMENT_ALGO")]
+        [InlineData("CLUSTERED_MULTI_LAYER_SEQUENTIAL_SPACE_SAVINGS_ALGO")]
+        [InlineData(null)]
+        public void ClusteredConstruction_GivesEachFarApartGroupToTheVanNearIt(string algorithm)
+        {
+            Optimization optimization = new Optimization();
+            string[] names = { "K-Koeln", "K-Leverkusen", "K-Bruehl", "M-Muenchen", "M-Freising", "M-Dachau" };
+            double[,] positions = { { 50.94, 6.96 }, { 51.03, 6.98 }, { 50.83, 6.90 }, { 48.14, 11.58 }, { 48.40, 11.74 }, { 48.26, 11.43 } };
+            for (int i = 0; i < names.Length; i++)
+            {
+                java.util.List openingHours = new java.util.ArrayList();
+                openingHours.add(new OpeningHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, Zone).toInstant(), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, Zone).toInstant(), Zone));
+                optimization.addElement(new TimeWindowGeoNode(names[i], positions[i, 0], positions[i, 1], openingHours, java.time.Duration.ofMinutes(30), 1));
+            }
+            WorkingHours[] day = { new WorkingHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, Zone), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, Zone)) };
+            optimization.addElement(new CapacityResource("K-Van", 50.93, 6.95, 9.0, 1200.0, day));
+            optimization.addElement(new CapacityResource("M-Van", 48.14, 11.57, 9.0, 1200.0, (WorkingHours[])day.Clone()));
+            java.util.Optional construction = algorithm == null ? java.util.Optional.empty()
+                : java.util.Optional.of(ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.valueOf(algorithm)));
+            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, construction, java.util.Optional.of(new java.util.ArrayList())));
+
+            IOptimizationResult result = BehindLicence.Run(optimization);
+
+            Assert.Equal(6, AlgorithmTests.RoutedNodeCount(result));
+            java.util.Iterator routes = result.getRoutes().iterator();
+            while (routes.hasNext())
+            {
+                ILogicEntityRoute route = (ILogicEntityRoute)routes.next();
+                java.util.Iterator items = result.getOrderedRouteItems(route).iterator();
+                while (items.hasNext())
+                {
+                    string node = ((ILogicRouteElementDetailItem)items.next()).getElement().getId();
+                    Assert.True(node[0] == route.getCurrentVisitingResource().getId()[0], node + " on " + route.getCurrentVisitingResource().getId());
+                }
+            }
+        }
+    }
+}

@@ -1,9 +1,12 @@
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.body.scheme;
 using com.draravan.jopt.framework.body.scheme.helper;
+using com.draravan.jopt.framework.analyze.clustering.cluster;
+using com.draravan.jopt.revision.algorithm.greedy.Clustering;
 using com.draravan.jopt.framework.outcomewrapper;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.bucket.route.controller.detail;
+using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node.geo;
 using com.draravan.jopt.member.unit.resource;
@@ -30,18 +33,7 @@ namespace TourOptimizer.Tests
         [InlineData(null)]
         public void ClusteredConstruction_GivesEachFarApartGroupToTheVanNearIt(string algorithm)
         {
-            Optimization optimization = new Optimization();
-            string[] names = { "K-Koeln", "K-Leverkusen", "K-Bruehl", "M-Muenchen", "M-Freising", "M-Dachau" };
-            double[,] positions = { { 50.94, 6.96 }, { 51.03, 6.98 }, { 50.83, 6.90 }, { 48.14, 11.58 }, { 48.40, 11.74 }, { 48.26, 11.43 } };
-            for (int i = 0; i < names.Length; i++)
-            {
-                java.util.List openingHours = new java.util.ArrayList();
-                openingHours.add(new OpeningHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, Zone).toInstant(), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, Zone).toInstant(), Zone));
-                optimization.addElement(new TimeWindowGeoNode(names[i], positions[i, 0], positions[i, 1], openingHours, java.time.Duration.ofMinutes(30), 1));
-            }
-            WorkingHours[] day = { new WorkingHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, Zone), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, Zone)) };
-            optimization.addElement(new CapacityResource("K-Van", 50.93, 6.95, 9.0, 1200.0, day));
-            optimization.addElement(new CapacityResource("M-Van", 48.14, 11.57, 9.0, 1200.0, (WorkingHours[])day.Clone()));
+            Optimization optimization = TwoGroups();
             java.util.Optional construction = algorithm == null ? java.util.Optional.empty()
                 : java.util.Optional.of(ConstructionOptimizationAlgorithmConfig.of(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.valueOf(algorithm)));
             optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, construction, java.util.Optional.of(new java.util.ArrayList())));
@@ -60,6 +52,48 @@ namespace TourOptimizer.Tests
                     Assert.True(node[0] == route.getCurrentVisitingResource().getId()[0], node + " on " + route.getCurrentVisitingResource().getId());
                 }
             }
+        }
+
+        /// <summary>The greedy cluster planner, as a caller uses it on an assessed entity.</summary>
+        [Fact]
+        public void GreedyClusterer_PlansEachFarApartGroupWithTheVanNearIt()
+        {
+            Optimization optimization = TwoGroups();
+            optimization.setOptimizationScheme(new EmptyOptimizationScheme(optimization));
+            IOptimizationResult result = (IOptimizationResult)optimization.startRunAsync().get(30, java.util.concurrent.TimeUnit.SECONDS);
+
+            java.util.List clusters = new GreedyClusterer(optimization.getPropertyProvider()).PlanClusters(optimization.getOptimizationScheme().getCostAssessor(), result.getResultEntity());
+
+            int nodes = 0;
+            java.util.Iterator it = clusters.iterator();
+            while (it.hasNext())
+            {
+                IElementsCluster cluster = (IElementsCluster)it.next();
+                string van = ((IOptimizationElement)Assert.Single((System.Collections.IEnumerable)cluster.getResources())).getId();
+                foreach (object node in (System.Collections.IEnumerable)cluster.getNodes())
+                {
+                    Assert.Equal(van[0], ((IOptimizationElement)node).getId()[0]);
+                    nodes++;
+                }
+            }
+            Assert.Equal(6, nodes);
+        }
+
+        private static Optimization TwoGroups()
+        {
+            Optimization optimization = new Optimization();
+            string[] names = { "K-Koeln", "K-Leverkusen", "K-Bruehl", "M-Muenchen", "M-Freising", "M-Dachau" };
+            double[,] positions = { { 50.94, 6.96 }, { 51.03, 6.98 }, { 50.83, 6.90 }, { 48.14, 11.58 }, { 48.40, 11.74 }, { 48.26, 11.43 } };
+            for (int i = 0; i < names.Length; i++)
+            {
+                java.util.List openingHours = new java.util.ArrayList();
+                openingHours.add(new OpeningHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, Zone).toInstant(), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, Zone).toInstant(), Zone));
+                optimization.addElement(new TimeWindowGeoNode(names[i], positions[i, 0], positions[i, 1], openingHours, java.time.Duration.ofMinutes(30), 1));
+            }
+            WorkingHours[] day = { new WorkingHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, Zone), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, Zone)) };
+            optimization.addElement(new CapacityResource("K-Van", 50.93, 6.95, 9.0, 1200.0, day));
+            optimization.addElement(new CapacityResource("M-Van", 48.14, 11.57, 9.0, 1200.0, (WorkingHours[])day.Clone()));
+            return optimization;
         }
     }
 }

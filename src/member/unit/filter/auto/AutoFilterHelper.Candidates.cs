@@ -11,7 +11,7 @@ public sealed partial class AutoFilterHelper
 	/// stops and stops that cannot be optimized are never returned.
 	/// </summary>
 	private static java.util.List FindCandidatesByDetail(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, java.util.function.ToDoubleFunction costFunction, java.lang.Class constraintClass, java.util.function.Predicate detailPredicate){
-		if(!IsFilterApplicable(route, costFunction, constraintClass)){
+		if(!IsFilterApplicable(route, (java.util.function.ToDoubleFunction)new RouteCostWrapper(costFunction), constraintClass)){
 			return new java.util.ArrayList();
 		}
 		ReassessWithDetails(en, route, assessor);
@@ -23,7 +23,7 @@ public sealed partial class AutoFilterHelper
 	/// each stop.
 	/// </summary>
 	private static java.util.List FindCandidatesByViolation(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, java.util.function.ToDoubleFunction costFunction, java.lang.Class constraintClass, java.util.function.Predicate violationPredicate){
-		if(!IsFilterApplicable(route, costFunction, constraintClass)){
+		if(!IsFilterApplicable(route, (java.util.function.ToDoubleFunction)new RouteCostAdapter(costFunction), constraintClass)){
 			return new java.util.ArrayList();
 		}
 		ReassessWithDetails(en, route, assessor);
@@ -42,7 +42,7 @@ public sealed partial class AutoFilterHelper
 	/// given class.
 	/// </summary>
 	private static bool HasConstraintOfType(java.util.List elements, java.lang.Class clazz){
-		return ((java.util.Collection)elements).stream().filter((java.util.function.Predicate)new ElementClassPredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).map((java.util.function.Function)new TargetCastFunction(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).map((java.util.function.Function)new NodeClassCheckFunction(clazz)).anyMatch((java.util.function.Predicate)new PairHasConstraintPredicate());
+		return ((java.util.Collection)elements).stream().filter((java.util.function.Predicate)new ElementClassPredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).map((java.util.function.Function)new TargetCastFunction(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).map((java.util.function.Function)new NodeClassCheckFunction(clazz)).filter((java.util.function.Predicate)new PairHasConstraintPredicate()).map((java.util.function.Function)new PairRebuildFunction()).findFirst().isPresent();
 	}
 
 	/// <summary>

@@ -515,7 +515,7 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             return (global::com.draravan.jopt.member.unit.node.INode)((global::com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem)cluster.items.get(0)).getElement();
         }
         
-        private static java.util.List CollectKickNodes(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider pp, global::com.draravan.jopt.member.bucket.entity.IEntity ten, java.util.Map kicknodeAspirants2Routes, java.util.List kickNodesAspirants) {
+        internal static java.util.List CollectKickNodes(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider pp, global::com.draravan.jopt.member.bucket.entity.IEntity ten, java.util.Map kicknodeAspirants2Routes, java.util.List kickNodesAspirants) {
             // Each map entry is evaluated to a list of nodes. The lists are flattened and
             // duplicates removed, keeping the first occurrence.
             return (java.util.List)((java.util.Collection)kicknodeAspirants2Routes.entrySet()).stream().map(new KickNodeRouteMapper(kickNodesAspirants, assessor, pp, ten)).flatMap(new ListToStreamFunction()).distinct().collect(java.util.stream.Collectors.toList());

@@ -618,36 +618,36 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
         /// force-realized; the ones that still fail are kept as orphans.
         /// </summary>
         public List CreateClusters(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, ClusterInfo allResClusterCOG, ClusterInfo allNodeClusterCOG, List resources, List nodes, List pillars) {
-            Class r = ikvm.@internal.ClassLiteral<IResource>.Value;
-            Class s = ikvm.@internal.ClassLiteral<INode>.Value;
+            Class resourceType = ikvm.@internal.ClassLiteral<IResource>.Value;
+            Class nodeType = ikvm.@internal.ClassLiteral<INode>.Value;
             acceptedNodesMap.clear();
             rejectedNodesMap.clear();
-            List t = this.BuildResourceClusters((List) (object) ((Collection) resources).stream().filter(new IsElementInstancePredicate(r)).map(new CastToResourceFunction(r)).collect(java.util.stream.Collectors.toList()), allResClusterCOG, allNodeClusterCOG);
-            ArrayList u = new ArrayList(t.size());
-            for (int v = 0; v < t.size(); v++) {
-                ResourceCluster w = (ResourceCluster) t.get(v);
-                com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster x = new com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster();
+            List builtClusters = this.BuildResourceClusters((List) (object) ((Collection) resources).stream().filter(new IsElementInstancePredicate(resourceType)).map(new CastToResourceFunction(resourceType)).collect(java.util.stream.Collectors.toList()), allResClusterCOG, allNodeClusterCOG);
+            ArrayList clusters = new ArrayList(builtClusters.size());
+            for (int i = 0; i < builtClusters.size(); i++) {
+                ResourceCluster resourceCluster = (ResourceCluster) builtClusters.get(i);
+                com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster cluster = new com.draravan.jopt.framework.analyze.clustering.cluster.ResourceCluster();
                 // Resources and the local centre must be set before the deputy, which reads both.
-                x.setResources(w.GetElements());
-                x.setGlobalResourceClusterCOG(w.GetGlobalClusterCOG());
-                x.setLocalResourceClusterCOG(w.GetLocalClusterCOG());
-                x.setGlobalNodeClusterCOG(allNodeClusterCOG);
-                x.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(x, java.lang.String.valueOf(v)));
-                ((List) u).add((object) x);
+                cluster.setResources(resourceCluster.GetElements());
+                cluster.setGlobalResourceClusterCOG(resourceCluster.GetGlobalClusterCOG());
+                cluster.setLocalResourceClusterCOG(resourceCluster.GetLocalClusterCOG());
+                cluster.setGlobalNodeClusterCOG(allNodeClusterCOG);
+                cluster.setDeputyResource(new com.draravan.jopt.framework.analyze.clustering.cluster.Assignment.DeputyCluster(cluster, java.lang.String.valueOf(i)));
+                ((List) clusters).add((object) cluster);
             }
-            List y = (List) (object) ((Collection) nodes).stream().filter(new IsElementTypePredicate(s)).map(new CastToNodeFunction(s)).filter(new HasPreferredDayPredicate()).collect(java.util.stream.Collectors.toList());
-            List z = nodes;
-            for (int ab = 0; ab < maxDutyHoursCount && !z.isEmpty(); ab++) {
-                ((Iterable) y).forEach(new ApplyDutyHoursWindowConsumer(ab, maxDutyHoursCount));
-                z = this.AssignNodesToClusters(ca, u, z, maxDurationUtilization, maxDistanceUtilization);
-                List ac = (List) (object) ((Collection) z).stream().map(new MarkImplausibleFunction()).map(new GetIdFunction()).collect(java.util.stream.Collectors.toList());
-                logger.debug((object) new StringBuilder().append((object) "Nodes no cluster accepted in round ").append(ab).append((object) ": ").append((object) ac).toString());
+            List preferredDayNodes = (List) (object) ((Collection) nodes).stream().filter(new IsElementTypePredicate(nodeType)).map(new CastToNodeFunction(nodeType)).filter(new HasPreferredDayPredicate()).collect(java.util.stream.Collectors.toList());
+            List remainingNodes = nodes;
+            for (int round = 0; round < maxDutyHoursCount && !remainingNodes.isEmpty(); round++) {
+                ((Iterable) preferredDayNodes).forEach(new ApplyDutyHoursWindowConsumer(round, maxDutyHoursCount));
+                remainingNodes = this.AssignNodesToClusters(ca, clusters, remainingNodes, maxDurationUtilization, maxDistanceUtilization);
+                List rejectedIds = (List) (object) ((Collection) remainingNodes).stream().map(new MarkImplausibleFunction()).map(new GetIdFunction()).collect(java.util.stream.Collectors.toList());
+                logger.debug((object) new StringBuilder().append((object) "Nodes no cluster accepted in round ").append(round).append((object) ": ").append((object) rejectedIds).toString());
             }
-            ((Iterable) y).forEach(new ResetDutyHoursConsumer());
+            ((Iterable) preferredDayNodes).forEach(new ResetDutyHoursConsumer());
             this.CollectOrphanedNodes(ca, rejectedNodesMap);
             rejectedNodesMap.clear();
-            ((Iterable) u).forEach(new LogClusterConsumer());
-            return u;
+            ((Iterable) clusters).forEach(new LogClusterConsumer());
+            return clusters;
         }
         
         /// <summary>
@@ -656,16 +656,16 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
         /// is on (AddNodeToCluster).
         /// </summary>
         private void RealizeClusterNodes(List nodes, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, double maxDurationUtilizationPercent, double maxDistanceUtilizationPercent, IElementsCluster cluster) {
-            List r = (List) (object) ((Collection) nodes).stream().filter(new UsesJointVisitPredicate()).collect(java.util.stream.Collectors.toList());
-            Iterator s = ((List) (object) ((Collection) r).stream().map(new GetPositionFunction()).filter(DistinctByPosition(new PositionSumFunction())).collect(java.util.stream.Collectors.toList())).iterator();
-            ArrayList t = new ArrayList();
-            while (s.hasNext()) {
-                ((List) t).add((object) ((Collection) r).stream().filter(new MatchesPositionPredicate(new SamePositionPredicate(), (Position) s.next())).collect(java.util.stream.Collectors.toList()));
+            List jointVisitNodes = (List) (object) ((Collection) nodes).stream().filter(new UsesJointVisitPredicate()).collect(java.util.stream.Collectors.toList());
+            Iterator positions = ((List) (object) ((Collection) jointVisitNodes).stream().map(new GetPositionFunction()).filter(DistinctByPosition(new PositionSumFunction())).collect(java.util.stream.Collectors.toList())).iterator();
+            ArrayList jointVisitGroups = new ArrayList();
+            while (positions.hasNext()) {
+                ((List) jointVisitGroups).add((object) ((Collection) jointVisitNodes).stream().filter(new MatchesPositionPredicate(new SamePositionPredicate(), (Position) positions.next())).collect(java.util.stream.Collectors.toList()));
             }
-            ArrayList u = new ArrayList(nodes.size());
-            ((Iterable) nodes).forEach(new AddNodeToClusterConsumer(cluster, useJointVisitDurationDistanceDivider, t, u));
-            Collections.sort(u, ClusterMember.distanceComparer);
-            this.TryAcceptCandidates(ca, cluster, u, maxDurationUtilizationPercent, maxDistanceUtilizationPercent);
+            ArrayList members = new ArrayList(nodes.size());
+            ((Iterable) nodes).forEach(new AddNodeToClusterConsumer(cluster, useJointVisitDurationDistanceDivider, jointVisitGroups, members));
+            Collections.sort(members, ClusterMember.distanceComparer);
+            this.TryAcceptCandidates(ca, cluster, members, maxDurationUtilizationPercent, maxDistanceUtilizationPercent);
         }
         
         /// <summary>
@@ -676,29 +676,29 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
         /// cluster it stays with the nearest. Every other cluster gives it up.
         /// </summary>
         private void ResolveMultiAssignments(Map multiAcceptedNodes) {
-            Class r = ikvm.@internal.ClassLiteral<INode>.Value;
-            Class s = ikvm.@internal.ClassLiteral<Node2NodesMultiDayRelation>.Value;
-            Iterator t = ((Collection) multiAcceptedNodes.entrySet()).iterator();
-            while (t.hasNext()) {
-                Map.Entry u = (Map.Entry) t.next();
-                IOptimizationElement v = (IOptimizationElement) u.getKey();
-                List w = (List) (object) ((Collection) ((EntryGroup) u.getValue()).GetEntries()).stream().sorted(entryDistanceComparator.thenComparing(entryDeputyComparator)).collect(java.util.stream.Collectors.toList());
-                List x = new ArrayList();
-                if (v is INode) {
-                    x = (List) (object) ((Collection) ((INode) v).getNode2NodeRelations()).stream().filter(new IsNode2NodeRelationPredicate(s)).map(new CastToMultiDayRelationFunction(s)).filter(new IsForcedSameVisitorPredicate()).map(new GetRelatedNodesFunction()).flatMap(new NodeListStreamFunction()).collect(java.util.stream.Collectors.toList());
-                    if (((INode) v).isUseJointVisitDuration()) {
-                        Iterator y = w.iterator();
-                        while (y.hasNext()) {
-                            x.addAll((Collection) ((Collection) ((NodeClusterEntry) y.next()).GetCluster().getNodes()).stream().filter(new IsElementOfClassFilter(r)).map(new CastToNodeMapper(r)).filter(new UsesJointVisitTester()).filter(new IsWithinRadiusPredicate(this, v)).collect(java.util.stream.Collectors.toList()));
+            Class nodeType = ikvm.@internal.ClassLiteral<INode>.Value;
+            Class relationType = ikvm.@internal.ClassLiteral<Node2NodesMultiDayRelation>.Value;
+            Iterator iterator = ((Collection) multiAcceptedNodes.entrySet()).iterator();
+            while (iterator.hasNext()) {
+                Map.Entry multiAccepted = (Map.Entry) iterator.next();
+                IOptimizationElement element = (IOptimizationElement) multiAccepted.getKey();
+                List entries = (List) (object) ((Collection) ((EntryGroup) multiAccepted.getValue()).GetEntries()).stream().sorted(entryDistanceComparator.thenComparing(entryDeputyComparator)).collect(java.util.stream.Collectors.toList());
+                List relatedNodes = new ArrayList();
+                if (element is INode) {
+                    relatedNodes = (List) (object) ((Collection) ((INode) element).getNode2NodeRelations()).stream().filter(new IsNode2NodeRelationPredicate(relationType)).map(new CastToMultiDayRelationFunction(relationType)).filter(new IsForcedSameVisitorPredicate()).map(new GetRelatedNodesFunction()).flatMap(new NodeListStreamFunction()).collect(java.util.stream.Collectors.toList());
+                    if (((INode) element).isUseJointVisitDuration()) {
+                        Iterator entryIterator = entries.iterator();
+                        while (entryIterator.hasNext()) {
+                            relatedNodes.addAll((Collection) ((Collection) ((NodeClusterEntry) entryIterator.next()).GetCluster().getNodes()).stream().filter(new IsElementOfClassFilter(nodeType)).map(new CastToNodeMapper(nodeType)).filter(new UsesJointVisitTester()).filter(new IsWithinRadiusPredicate(this, element)).collect(java.util.stream.Collectors.toList()));
                         }
                     }
                 }
                 // The node itself lies in every cluster that accepted it.
-                x.removeAll((Collection) Collections.singletonList((object) v));
-                List z = (List) (object) ((Collection) w).stream().filter(new IsElementNearEntryPredicate(this, v)).filter(new IsEntryInListPredicate(x)).collect(java.util.stream.Collectors.toList());
-                IElementsCluster ab = ((NodeClusterEntry) (z.isEmpty() ? w : z).get(0)).GetCluster();
-                ab.setLostNodeDuringPokering(false);
-                ((Iterable) w).forEach(new RemoveEntryConsumer(ab, x));
+                relatedNodes.removeAll((Collection) Collections.singletonList((object) element));
+                List nearRelatedEntries = (List) (object) ((Collection) entries).stream().filter(new IsElementNearEntryPredicate(this, element)).filter(new IsEntryInListPredicate(relatedNodes)).collect(java.util.stream.Collectors.toList());
+                IElementsCluster kept = ((NodeClusterEntry) (nearRelatedEntries.isEmpty() ? entries : nearRelatedEntries).get(0)).GetCluster();
+                kept.setLostNodeDuringPokering(false);
+                ((Iterable) entries).forEach(new RemoveEntryConsumer(kept, relatedNodes));
             }
         }
         

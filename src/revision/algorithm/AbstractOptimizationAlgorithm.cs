@@ -683,6 +683,7 @@ namespace com.draravan.jopt.revision.algorithm {
                             }
                             setCurrentProcessStep((getCurrentProcessStep() + 1));
                             requestProgress();
+                            performProgressRequest(100 * step, getNumTotalIterations());
                             checkPause();
                             checkAsynchExecution();
                             if (isResultRequest()) {

@@ -259,6 +259,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 			getAssessor().assess(currentEntity, false);
 			candidateEntity = currentEntity.copy();
 			currentCost = currentEntity.getJoinedCost();
+			bestCost = currentCost;
 		}
 
 		private void SetBestEntity(IEntity bestEntity)
@@ -324,9 +325,8 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 			{
 				currentEntity = candidateEntity;
 				currentCost = candidateCost;
-				// bestCost starts at double.MaxValue and prepareRun does not set it, so the first
-				// accepted candidate always becomes the best, even if it costs more than the
-				// starting plan.
+				// bestCost starts at the starting plan's cost, so the best plan is never dearer than
+				// the start.
 				if (candidateCost < bestCost)
 				{
 					bestCost = candidateCost;

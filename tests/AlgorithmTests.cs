@@ -229,12 +229,10 @@ namespace TourOptimizer.Tests
         public void ControlDuringTheRun_RequestResult_ExportState_PauseProceed_JumpToNextStage_Stop()
         {
             // Annealing runs on until told otherwise, evolution for a million generations, then a second annealing.
-            // The savings construction, as the default one leaves connections of its cluster deputies
-            // ("Deputy0") in the node connector, which the snapshot then names but does not hold.
             RecordingOptimization optimization = ShortRun(AroundCologne(new RecordingOptimization()), "2000", "1000000");
             optimization.setOptimizationAlgorithmStart(IOptimizationAlgorithm.OptimizationAlgorithmStart.valueOf("STATE_MODE_CONTINIOUS"), IOptimizationAlgorithm.OptimizationAlgorithmStart.valueOf("STATE_MODE_BATCH"));
             var sa = AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.SIMULATED_ANNEALING_ALGO;
-            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, Construction("SIMULTANEOUS_SPACE_SAVINGS_ALGO"), Heuristics(sa, AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.GENETIC_EVOLUTION_ALGO, sa)));
+            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, java.util.Optional.empty(), Heuristics(sa, AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.GENETIC_EVOLUTION_ALGO, sa)));
             OptimizationRunner runner = BehindLicence.Prepare(optimization);
             System.Threading.Thread thread = new System.Threading.Thread(runner.run) { IsBackground = true };
             thread.Start();

@@ -1150,6 +1150,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 		/// </summary>
 		public override void settleRun()
 		{
+			// The deputies' connections, made on the fly while the savings were weighed, leave the
+			// connector with the rounds; the optimization knows no deputy.
+			for (int i = 0; i < this.clusters.size(); i++)
+			{
+				this.getAssessor().getNodeConnector().removeConnection(((IElementsCluster)this.clusters.get(i)).getDeputyResource().GetResource());
+			}
 			Class nodeClass = ClassLiteral<INode>.Value;
 			((Collection)this.getCurrentBestEntity().getAllEntityElements()).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).forEach((Consumer)(object)new DutyHoursActivationResetter());
 			HashSet leftOverNodes = new HashSet();

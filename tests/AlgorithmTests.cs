@@ -289,9 +289,7 @@ namespace TourOptimizer.Tests
             needsCrane.setIsHard(true);
             craneJob.addConstraint(needsCrane);
             optimization.addElement(craneJob);
-            // The savings construction, as the default one neither places nor unassigns a left-over node
-            // that fits no route: the node drops out of the result unreported.
-            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, Construction("SIMULTANEOUS_SPACE_SAVINGS_ALGO"), java.util.Optional.empty()));
+            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization));
             IOptimizationResult result = BehindLicence.Run(optimization);
 
             Assert.Equal(8, RoutedNodeCount(result));

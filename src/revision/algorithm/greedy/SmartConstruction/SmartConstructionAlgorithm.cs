@@ -1146,7 +1146,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 
 		/// <summary>
 		/// Clears the rounds' temporary duty hours, collects the nodes no route took (and those
-		/// the clustering left out), reassigns them and arranges the entity's conditions.
+		/// the clustering left out) and reassigns them. The conditions are arranged on the working
+		/// entity, which holds every node, so a node that fits no route is unassigned and reported.
 		/// </summary>
 		public override void settleRun()
 		{
@@ -1159,11 +1160,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 			this.ReassignLeftOverNodes(leftOverNodes, this.nonDroppedPillars);
 			if (this.getOptimization() != null)
 			{
-				this.conditionArranger.arrangeConditions(this.getCurrentBestEntity(), this.getAssessor(), this.getOptimization().getUnassignNodeManager(), this.getOptimization().getPropertyProvider());
+				this.conditionArranger.arrangeConditions(this.GetWorkingEntity(), this.getAssessor(), this.getOptimization().getUnassignNodeManager(), this.getOptimization().getPropertyProvider());
 			}
 			else
 			{
-				this.conditionArranger.arrangeConditions(this.getCurrentBestEntity(), this.getAssessor(), (com.draravan.jopt.member.unit.unassign.INodeUnassigner)null, (com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)null);
+				this.conditionArranger.arrangeConditions(this.GetWorkingEntity(), this.getAssessor(), (com.draravan.jopt.member.unit.unassign.INodeUnassigner)null, (com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)null);
 			}
 		}
 

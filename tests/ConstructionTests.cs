@@ -4,6 +4,7 @@ using com.draravan.jopt.framework.body.scheme.helper;
 using com.draravan.jopt.framework.analyze.clustering.cluster;
 using com.draravan.jopt.revision.algorithm.greedy.Clustering;
 using com.draravan.jopt.framework.outcomewrapper;
+using com.draravan.jopt.io.importing.json;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit;
@@ -24,7 +25,7 @@ namespace TourOptimizer.Tests
         /// <summary>
         /// Three customers around Cologne and three around Munich, a van in each city: the
         /// construction alone (no heuristic) gives each group to the van near it. Null stands for
-        /// the default, the smart construction.
+        /// the default, the smart construction. The state exported after it reads back (no deputy left behind).
         /// </summary>
         [Theory]
         [InlineData("CLUSTERED_SEQUENTIAL_SPACE_SAVINGS_ALGO")]
@@ -52,6 +53,9 @@ namespace TourOptimizer.Tests
                     Assert.True(node[0] == route.getCurrentVisitingResource().getId()[0], node + " on " + route.getCurrentVisitingResource().getId());
                 }
             }
+            java.io.ByteArrayOutputStream snapshot = new java.io.ByteArrayOutputStream();
+            optimization.requestExportState(snapshot, "snap");
+            Assert.Equal(8, ((IOptimization)new OptimizationJSONImporter().read(new java.io.ByteArrayInputStream(snapshot.toByteArray())).get()).getAllElements().size());
         }
 
         /// <summary>The greedy cluster planner, as a caller uses it on an assessed entity.</summary>

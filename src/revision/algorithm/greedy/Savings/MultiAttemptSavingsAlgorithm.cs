@@ -2430,6 +2430,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		/// </summary>
 		public override void settleRun()
 		{
+			// The deputies' on-the-fly connections leave the connector: the optimization knows no deputy.
+			for (int i = 0; i < clusters.size(); i++)
+			{
+				getAssessor().getNodeConnector().removeConnection(((IElementsCluster)clusters.get(i)).getDeputyResource().GetResource());
+			}
 			getCurrentBestEntity().getAllEntityElements().stream().filter(new IsNodeForSettlePredicate()).map(new AsNodeForSettleFunction()).forEach(new ResetNodeDutyHoursConsumer());
 			HashSet leftOverNodes = new HashSet();
 			clusters.forEach(new CollectLeftOverNodesConsumer(this, leftOverNodes));

@@ -1178,6 +1178,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		public override void settleRun()
 		{
+			// The deputies' on-the-fly connections leave the connector: the optimization knows no deputy.
+			for (int i = 0; i < clusters.size(); i++)
+			{
+				getAssessor().getNodeConnector().removeConnection(((IElementsCluster)clusters.get(i)).getDeputyResource().GetResource());
+			}
 			// Temporary duty-hour activations from the preferred-day rounds are cleared before
 			// reassignment. This lets leftovers use every duty-hours entry.
 			getCurrentBestEntity().getAllEntityElements().stream().filter(new NodeFilter())

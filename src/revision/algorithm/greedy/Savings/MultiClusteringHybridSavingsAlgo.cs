@@ -631,6 +631,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 		/// are arranged on the original entity.
 		/// </summary>
 		public override void settleRun() {
+			// The deputies' on-the-fly connections leave the connector: the optimization knows no deputy.
+			for (int i = 0; i < this.clusters.size(); i++) {
+				getAssessor().getNodeConnector().removeConnection(((IElementsCluster)this.clusters.get(i)).getDeputyResource().GetResource());
+			}
 			java.util.HashSet leftOverNodes = new java.util.HashSet();
 			((java.lang.Iterable)this.clusters).forEach(new CollectLeftOverNodesConsumer(leftOverNodes));
 			logger.debug("Total number of left over nodes by SavingsAlgo: " + ((java.util.Set)leftOverNodes).size());

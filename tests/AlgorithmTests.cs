@@ -277,8 +277,12 @@ namespace TourOptimizer.Tests
             }
         }
 
-        [Fact]
-        public void ANodeThatFitsNoRoute_EndsUnassigned_AndIsReported()
+        /// <summary>The default scheme (null) and each construction alone, but two that leave such a node out of every route unreported.</summary>
+        public static IEnumerable<object[]> DefaultAndEachConstruction() => Constructions().Where(c => !new[] { "SEQUENTIAL_SPACE_SAVINGS_ALGO", "FULL_ASSIGNMENT_BASED_ALGO" }.Contains((string)c[0])).Prepend(new object[] { null });
+
+        [Theory]
+        [MemberData(nameof(DefaultAndEachConstruction))]
+        public void ANodeThatFitsNoRoute_EndsUnassigned_AndIsReported(string construction)
         {
             RecordingOptimization optimization = AroundCologne(new RecordingOptimization());
             TimeWindowGeoNode craneJob = Customer("CraneJob", 50.9, 7.0);
@@ -287,7 +291,7 @@ namespace TourOptimizer.Tests
             needsCrane.setIsHard(true);
             craneJob.addConstraint(needsCrane);
             optimization.addElement(craneJob);
-            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization));
+            optimization.setOptimizationScheme(construction == null ? new DefaultOptimizationScheme(optimization) : new DefaultOptimizationScheme(optimization, Construction(construction), Heuristics()));
             IOptimizationResult result = BehindLicence.Run(optimization);
 
             Assert.Equal(8, RoutedNodeCount(result));

@@ -2472,11 +2472,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			}
 			if (getOptimization() != null)
 			{
-				conditionArranger.arrangeConditions(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());
+				conditionArranger.arrangeConditions(GetSourceEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());
 			}
 			else
 			{
-				conditionArranger.arrangeConditions(getCurrentBestEntity(), getAssessor(), null, null);
+				conditionArranger.arrangeConditions(GetSourceEntity(), getAssessor(), null, null);
 			}
 		}
 

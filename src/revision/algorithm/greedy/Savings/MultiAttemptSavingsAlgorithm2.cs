@@ -1199,11 +1199,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			// null properties.
 			if (getOptimization() != null)
 			{
-				conditionArranger.arrangeConditions(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());
+				conditionArranger.arrangeConditions(GetStartEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());
 			}
 			else
 			{
-				conditionArranger.arrangeConditions(getCurrentBestEntity(), getAssessor(), (INodeUnassigner)null, (com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)null);
+				conditionArranger.arrangeConditions(GetStartEntity(), getAssessor(), (INodeUnassigner)null, (com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)null);
 			}
 		}
 

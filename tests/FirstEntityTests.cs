@@ -29,13 +29,6 @@ namespace TourOptimizer.Tests
             return java.time.ZonedDateTime.of(2027, 3, day, hour, 0, 0, 0, Zone);
         }
 
-        private static TimeWindowGeoNode Customer(string id, double latitude, double longitude)
-        {
-            java.util.List openingHours = new java.util.ArrayList();
-            openingHours.add(new OpeningHours(At(1, 8), At(1, 17)));
-            return new TimeWindowGeoNode(id, latitude, longitude, openingHours, java.time.Duration.ofMinutes(30), 1);
-        }
-
         private static CapacityResource Van(string id, double latitude, double longitude)
         {
             java.util.List workingHours = new java.util.ArrayList();
@@ -62,15 +55,15 @@ namespace TourOptimizer.Tests
             // route. Augsburg, next to Munich, is cheapest on John's route; Koblenz, beyond Bonn,
             // right behind Jack's last stop.
             Optimization first = new Optimization();
-            first.addElement(Customer("Koeln", 50.94, 6.96));
-            first.addElement(Customer("Bonn", 50.73, 7.10));
+            first.addElement(RunTests.Customer("Koeln", 50.94, 6.96));
+            first.addElement(RunTests.Customer("Bonn", 50.73, 7.10));
             first.addElement(Van("Jack", 50.78, 6.08));
             IOptimizationResult firstResult = Assess(first);
 
             Optimization second = new Optimization();
             second.setInitialEntity(firstResult.getResultEntity());
             second.addReassignResources(java.util.Collections.singletonList(Van("John", 48.14, 11.58)));
-            second.addReassignNodes(java.util.Arrays.asList(Customer("Augsburg", 48.37, 10.90), Customer("Koblenz", 50.36, 7.59)));
+            second.addReassignNodes(java.util.Arrays.asList(RunTests.Customer("Augsburg", 48.37, 10.90), RunTests.Customer("Koblenz", 50.36, 7.59)));
             IOptimizationResult result = Assess(second);
 
             List<string> RouteOf(string resource) => Stops(result, ((IEnumerable<object>)result.getRoutes().toArray()).Cast<ILogicEntityRoute>()
@@ -89,7 +82,7 @@ namespace TourOptimizer.Tests
             double[,] positions = { { 50.94, 6.96 }, { 50.73, 7.10 }, { 51.03, 6.98 }, { 51.23, 6.78 }, { 50.96, 6.64 }, { 50.83, 6.90 }, { 50.91, 6.81 }, { 50.82, 7.16 } };
             for (int i = 0; i < names.Length; i++)
             {
-                optimization.addElement(Customer(names[i], positions[i, 0], positions[i, 1]));
+                optimization.addElement(RunTests.Customer(names[i], positions[i, 0], positions[i, 1]));
             }
             optimization.addElement(Van("Jack", 50.94, 6.96));
             ConstructionOptimizationAlgorithmConfig construction = ConstructionOptimizationAlgorithmConfig.builder().algorithm(Construction.FULL_ASSIGNMENT_BASED_ALGO).build();
@@ -107,7 +100,7 @@ namespace TourOptimizer.Tests
             // R lies on a day the van does not work, so no route of the entity holds it; the
             // entity's arranger still knows it.
             Optimization optimization = new Optimization();
-            optimization.addElement(Customer("A", 50.94, 6.96));
+            optimization.addElement(RunTests.Customer("A", 50.94, 6.96));
             CapacityResource van = Van("Jack", 50.94, 6.96);
             PillarTimeWindowGeoNode r = new PillarTimeWindowGeoNode("R", 51.45, 7.01, new OpeningHours(At(3, 12), At(3, 13)), java.time.Duration.ofMinutes(30));
             r.attachResource(van);

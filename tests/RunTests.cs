@@ -31,7 +31,7 @@ namespace TourOptimizer.Tests
 
         private static readonly java.time.ZoneId Zone = java.time.ZoneId.of("Europe/Berlin");
 
-        private static TimeWindowGeoNode Customer(string id, double latitude, double longitude)
+        internal static TimeWindowGeoNode Customer(string id, double latitude, double longitude)
         {
             java.util.List openingHours = new java.util.ArrayList();
             openingHours.add(new OpeningHours(

@@ -1032,8 +1032,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			SetClusters(analyzer.PlanClusters(getAssessor(), sourceEntity));
 			clusters.forEach(new ClusterCountLogger(this));
 			clusterLeftOverNodes = new java.util.ArrayList(analyzer.GetClusterAlgorithm().GetElements());
-			new java.util.ArrayList(sourceEntity.getEntityArranger().getNodesSet()).forEach(new NodeTracker(this));
-			new java.util.ArrayList(analyzer.GetResources()).forEach(new ResourceTracker(this));
+			TrackNodes(new java.util.ArrayList(sourceEntity.getEntityArranger().getNodesSet()));
+			TrackResources(new java.util.ArrayList(analyzer.GetResources()));
 			SetPillars(new java.util.ArrayList(sourceEntity.getEntityArranger().getPillars()));
 			java.lang.Class nodeClass = ikvm.@internal.ClassLiteral<INode>.Value;
 			// Relations and joint visits change how savings are weighted, so both flags are set
@@ -1051,7 +1051,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 					resourceRouteOffsets.put(route.getCurrentVisitingResource(), java.lang.Integer.valueOf(i));
 				}
 			}
-			resources.stream().map(new ElementToResourceMapper()).map(new ResourceIdentityMapper()).forEach(new EntityResourceBinder(entity));
+			ApplyResourceConstraints(resources, entity);
 			SetConstructedEntity(entity);
 			java.util.List droppablePillars = (java.util.List)pillars.stream().filter(new PillarFilter()).collect(java.util.stream.Collectors.toList());
 			if (!droppablePillars.isEmpty() && !((IPillarDropper)new PillarDroper()).dropPillars(entity, droppablePillars, getAssessor(), ErrorCodeValidationSetting.builder().build()))

@@ -1113,7 +1113,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 				{
 					IElementsCluster cluster = (IElementsCluster)this.clusters.get(i);
 					ZoneNumber zoneNumber = new ZoneNumber(i);
-					((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new ElementInstanceFilter(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).forEach((Consumer)(object)new QualificationApplier(new ZoneNumberQualification(zoneNumber)));
+					((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).forEach((Consumer)(object)new QualificationApplier(new ZoneNumberQualification(zoneNumber)));
 					ZoneNumberConstraint constraint = new ZoneNumberConstraint();
 					constraint.addZoneCode(zoneNumber);
 					constraint.setIsHard(isHard);
@@ -1123,7 +1123,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 			}
 			// The first round only joins joint visits when there are any; their savings are then
 			// boosted as well.
-			this.jointVisitsOnly = ((Collection)this.nodes).stream().filter((Predicate)(object)new ElementKindFilter(nodeClass)).map((Function)(object)new NodeCaster(nodeClass)).anyMatch((Predicate)(object)new JointDurationNodeFilter());
+			this.jointVisitsOnly = ((Collection)this.nodes).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).anyMatch((Predicate)(object)new JointDurationNodeFilter());
 			ConnectionMapper.ApplyExternalConnections(this.getAssessor().getNodeConnector(), this.clusters);
 			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterSavingsAssigner(this));
 			((Iterable)this.clusters).forEach((Consumer)(object)new ClusterRouteCreator(this));
@@ -1183,7 +1183,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 		private void AssignClusterSavings(IElementsCluster cluster)
 		{
 			Class nodeClass = ClassLiteral<INode>.Value;
-			List candidates = (List)((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new NodeRelationFilter(nodeClass)).map((Function)(object)new NodeMapper(nodeClass)).collect(Collectors.toList());
+			List candidates = (List)((Collection)cluster.getNodes()).stream().filter((Predicate)(object)new ElementKindChecker(nodeClass)).map((Function)(object)new NodeCastMapper(nodeClass)).collect(Collectors.toList());
 			candidates.addAll((Collection)this.pillars);
 			int size = candidates.size();
 			for (int index = 0; index < size; index++)

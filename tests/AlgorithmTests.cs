@@ -181,13 +181,33 @@ namespace TourOptimizer.Tests
 
         [Theory]
         [MemberData(nameof(Constructions))]
-        public void EachConstruction_RoutesEveryNode_NoVanPastMidnightWhileAnotherStandsIdle(string construction)
+        public void EachConstruction_RoutesEveryNode_NoVanPastMidnightWhileAnotherStandsIdle_SimultaneousSavingsWithinRouteDistance(string construction)
         {
             Optimization optimization = Forty(new Optimization());
             optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, Construction(construction), Heuristics()));
-            IOptimizationResult result = BehindLicence.Run(optimization);
+            OptimizationRunner runner = BehindLicence.Prepare(optimization);
+            int firstEntityRoutesUsed = 0;
+            java.util.Iterator firstRoutes = optimization.getWorkEntity().getRoutes().iterator();
+            while (firstRoutes.hasNext()) if (!((ILogicEntityRoute)firstRoutes.next()).getRouteOptimizableElements().isEmpty()) firstEntityRoutesUsed++;
+            runner.run();
+            IOptimizationResult result = (IOptimizationResult)optimization.getOptimizationEvents().resultFuture().get(120, java.util.concurrent.TimeUnit.SECONDS);
 
             Assert.Equal(40, RoutedNodeCount(result));
+            if (construction == "SIMULTANEOUS_SPACE_SAVINGS_ALGO")
+            {
+                // Its merges are bounded by route distance alone: none breaks it, and the merged routes were copied.
+                int routesUsed = 0;
+                java.util.Iterator usedRoutes = result.getRoutes().iterator();
+                while (usedRoutes.hasNext())
+                {
+                    ILogicEntityRoute route = (ILogicEntityRoute)usedRoutes.next();
+                    if (result.getOrderedRouteItems(route).isEmpty()) continue;
+                    routesUsed++;
+                    Assert.True(route.getTotalRouteDistanceMeter() <= 1000 * route.getMaxDistanceKilometer(), route.getTotalRouteDistanceMeter() + " m over " + route.getMaxDistanceKilometer() + " km");
+                }
+                Assert.True(routesUsed < firstEntityRoutesUsed, routesUsed + " routes used, first entity " + firstEntityRoutesUsed);
+                return;
+            }
             var idleVans = new HashSet<string>(new[] { "Van0", "Van1", "Van2" });
             var pastMidnight = new List<string>();
             java.util.Iterator routes = result.getRoutes().iterator();

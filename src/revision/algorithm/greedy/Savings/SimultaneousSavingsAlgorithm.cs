@@ -28,7 +28,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 		public SimultaneousSavingsAlgorithm(IEntityCostAssessor costAssessor, IOptimization optimization) : base(costAssessor, optimization)
 		{
-			this.routeFilter = new RouteFeasibilityFilter(costAssessor);
+			this.routeFilter = new RouteDistanceFilter();
 			this.nodeRouteMap = new HashMap();
 			this.conditionArranger = new EntityConditionArranger();
 			this.nodeConnector = costAssessor.getNodeConnector();

@@ -63,7 +63,7 @@ namespace com.draravan.jopt.assessment.costassessor
 						curResourceLoad[dimension] = 0.0;
 						// The recorded change excludes the clipped part. Example: load 5 and node
 						// load 8 give -3, which is clipped to 0, so the change is -5.
-						loadChange[dimension] = -(-node.getLoad()[dimension] - deltaUnderOverLoad[dimension]);
+						loadChange[dimension] = -node.getLoad()[dimension] - deltaUnderOverLoad[dimension];
 					}
 					else if (curResourceLoad[dimension] > capacity)
 					{
@@ -76,7 +76,7 @@ namespace com.draravan.jopt.assessment.costassessor
 							visitationUseful = true;
 						}
 						curResourceLoad[dimension] = capacity;
-						loadChange[dimension] = -(-node.getLoad()[dimension] - deltaUnderOverLoad[dimension]);
+						loadChange[dimension] = -node.getLoad()[dimension] - deltaUnderOverLoad[dimension];
 					}
 					else if (node.getLoad()[dimension] != 0.0)
 					{
@@ -149,6 +149,7 @@ namespace com.draravan.jopt.assessment.costassessor
 						curResourceLoad[node.getUnloadAllDimension()] = 0.0;
 						visitationUseful = true;
 						unloadAll = true;
+						continue;
 					}
 					else
 					{
@@ -620,7 +621,7 @@ namespace com.draravan.jopt.assessment.costassessor
 						}
 						else if (arrivalOffset >= 0L && curTravelTime > maxReductionTime)
 						{
-							whiteSpaceIdleTime = maxReductionTime - curTravelTime;
+							whiteSpaceIdleTime = curTravelTime - maxReductionTime;
 						}
 						else if (arrivalOffset < 0L && curTravelTime <= maxReductionTime)
 						{
@@ -793,7 +794,7 @@ namespace com.draravan.jopt.assessment.costassessor
 				}
 				else
 				{
-					curHolder.setLateDeviation(lateDeviation - visitDuration);
+					curHolder.setLateDeviation(curHolder.getLateDeviation() - visitDuration);
 				}
 			}
 			if (curHolder.getIdleTime() > 0L)

@@ -75,19 +75,20 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.a
 			{
 				return new global::java.util.ArrayList();
 			}
-			// The next level is made of the nodes related to the current masters. Only the
-			// elements of the level before (passed as previousNodes) are excluded. The first call
-			// passes an empty list, so nothing is excluded there.
-			previousNodes = global::com.draravan.jopt.assessment.costassessorrestriction.joblevel.a.EntityJobRestriction.GetNextLevelDetails(en, masterNodes, previousNodes);
-			if (previousNodes.isEmpty())
+			// The next level is made of the nodes related to the current masters. The elements
+			// of every level visited so far, the current masters included, are excluded. They
+			// accumulate in previousNodes, which the first call passes as an empty list.
+			previousNodes.addAll(masterNodes);
+			global::java.util.List nextLevel = global::com.draravan.jopt.assessment.costassessorrestriction.joblevel.a.EntityJobRestriction.GetNextLevelDetails(en, masterNodes, previousNodes);
+			if (nextLevel.isEmpty())
 			{
 				return new global::java.util.ArrayList();
 			}
-			allNextLevelsNodes.addAll(previousNodes);
-			// The arguments rotate: the new level becomes the masters, and the current masters
-			// become the exclusion list for the next step. For example, with levels L0 -> L1 ->
-			// L2, computing L2 excludes only the elements of L0.
-			return this.CollectAllNextLevels(en, previousNodes, masterNodes, allNextLevelsNodes);
+			allNextLevelsNodes.addAll(nextLevel);
+			// The new level becomes the masters, and the growing exclusion list is passed on.
+			// For example, with levels L0 -> L1 -> L2, computing L2 excludes the elements of L0
+			// and L1.
+			return this.CollectAllNextLevels(en, nextLevel, previousNodes, allNextLevelsNodes);
 		}
 		private void ProcessRelationsOfItem(global::com.draravan.jopt.member.bucket.entity.IEntity en, bool resultRequested, global::java.util.List relationsToDetach, global::com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem relationDetailItem)
 		{

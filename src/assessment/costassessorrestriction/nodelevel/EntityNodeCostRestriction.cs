@@ -58,7 +58,11 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 		{
 			long overrun = holder.getDepartureTime() - anchorDeparture;
 			// The overrun is capped at maxLateMillis (12 hours) so the exponential factor stays
-			// bounded. A negative overrun passes through unchanged and produces a negative cost.
+			// bounded. A negative overrun costs nothing.
+			if (overrun <= 0L)
+			{
+				return 0.0;
+			}
 			if (overrun > maxLateMillis)
 			{
 				overrun = maxLateMillis;
@@ -431,16 +435,19 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 				// differ by the visit duration.
 				long arrivalAfterAnchor = holder.getArrivalTime() - anchorDeparture;
 				double afterEndAnchorCost = 0.0;
-				// Pillar-extendable nodes are exempt from the after-end-anchor cost, but the
-				// violation counters below are still raised whenever an anchor exists.
+				// Pillar-extendable nodes are exempt from the after-end-anchor cost; the
+				// violation counters below are raised only when a cost arises.
 				if (!(node is IPillarExtendableNode))
 				{
 					afterEndAnchorCost = AfterEndAnchorCost(anchorDeparture, holder, route);
 				}
 				route.getRouteCostAndViolationController().addCost(afterEndAnchorCost);
 				route.getRouteCostAndViolationController().setCostAfterEndAnchor(route.getRouteCostAndViolationController().getCostAfterEndAnchor() + afterEndAnchorCost);
-				route.getRouteCostAndViolationController().setNumConstraintViolations(route.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
-				route.getRouteCostAndViolationController().setNumViolationsAterEndAnchor(route.getRouteCostAndViolationController().getNumViolationsAfterEndAnchor() + 1);
+				if (afterEndAnchorCost > 0.0)
+				{
+					route.getRouteCostAndViolationController().setNumConstraintViolations(route.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
+					route.getRouteCostAndViolationController().setNumViolationsAterEndAnchor(route.getRouteCostAndViolationController().getNumViolationsAfterEndAnchor() + 1);
+				}
 				if (propertyProvider.getPropertyProviderHelper().isGlobalAutoFilterNecessary())
 				{
 					if (afterEndAnchorCost > 0.0)

@@ -45,10 +45,10 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private double computeImportanceCost(INode node, int importanceMuliplier, ILogicEntityRoute route)
 		{
-			double jOptWeightNodeType = importanceMuliplier * node.getImportance() * (this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeType() * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance());
-			// Importance and the importance weight enter twice, once on each line. For example,
-			// multiplier 2, importance 3, type weight 1 and importance weight 2 give 2*3*(1*2)=12
-			// here, then 12*3*2=72 before adjustment.
+			double jOptWeightNodeType = importanceMuliplier * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeType();
+			// Importance and the importance weight enter once, on the second line. For example,
+			// multiplier 2, importance 3, type weight 1 and importance weight 2 give 2*1=2
+			// here, then 2*3*2=12 before adjustment.
 			double importance = jOptWeightNodeType * node.getImportance() * this.propertyProvider.getPropertyProviderHelper().getjOptWeightNodeImportance();
 			return this.costAdjuster.getAdjustedCost(route, importance, 4);
 		}

@@ -88,12 +88,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 			Optional maxDistance = Optional.empty();
 			Optional maxDrivingTime = Optional.empty();
 			bool checkFirstNode = false;
-			// The last node reads the resource's first-node limits here too; the first-node branch
+			// The last node reads the resource's last-node limits; the first-node branch
 			// below runs only when both limits are still empty.
 			if (isLastNode)
 			{
-				maxDistance = route.getCurrentVisitingResource().getMaxDrivingDistanceFirstNode();
-				maxDrivingTime = route.getCurrentVisitingResource().getMaxDrivingTimeFirstNode();
+				maxDistance = route.getCurrentVisitingResource().getMaxDrivingDistanceLastNode();
+				maxDrivingTime = route.getCurrentVisitingResource().getMaxDrivingTimeLastNode();
 			}
 			if (isFirstNode && !maxDistance.isPresent() && !maxDrivingTime.isPresent())
 			{

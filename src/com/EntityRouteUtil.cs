@@ -230,8 +230,12 @@ namespace com
 							global::java.util.List distinctDutyHours = (global::java.util.List) (object)((global::java.util.Collection) (allDutyHours = (global::java.util.List) (object)((global::java.util.Collection) (global::java.util.List) (object)((global::java.util.Collection) en.getRoutes()).stream().map((global::java.util.function.Function) (object) new EntityRouteUtil.RouteResourceMapper()).distinct().collect(global::java.util.stream.Collectors.toList())).stream().map((global::java.util.function.Function) (object) new EntityRouteUtil.ResourceDutyHoursMapper()).flatMap((global::java.util.function.Function) (object) new EntityRouteUtil.ListStreamMapper()).collect(global::java.util.stream.Collectors.toList()))).stream().distinct().collect(global::java.util.stream.Collectors.toList());
 							if (allDutyHours.size() != distinctDutyHours.size())
 							{
-								global::java.util.ArrayList duplicates;
-								((global::java.util.List) (duplicates = new global::java.util.ArrayList((global::java.util.Collection) allDutyHours))).retainAll((global::java.util.Collection) distinctDutyHours);
+								global::java.util.ArrayList duplicates = new global::java.util.ArrayList((global::java.util.Collection) allDutyHours);
+								// Removing one occurrence of each distinct entry leaves only the repeats.
+								for (int index = 0; index < distinctDutyHours.size(); index++)
+								{
+									((global::java.util.List) duplicates).remove(distinctDutyHours.get(index));
+								}
 								return duplicates;
 							}
 							return new global::java.util.ArrayList();
@@ -628,10 +632,9 @@ namespace com
 							// All routes in the list belong to one resource, so the first route
 							// stands for it. The list must not be empty.
 							global::java.util.List dutyHours = ((global::com.draravan.jopt.member.unit.IOptimizationElement) ((global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute) (object) routes.get(0)).getCurrentVisitingResource()).getDutyHours();
-							// The range follows the resource's duty count, not the route count.
-							// More duty entries than routes makes routes.get(index) go out of
-							// range.
-							return global::java.util.stream.IntStream.range(0, dutyHours.size()).anyMatch((global::java.util.function.IntPredicate) (object) new EntityRouteUtil.VisitingIndexFilter(routes));
+							// The range follows the resource's duty count, limited to the route
+							// count, so routes.get(index) stays in range.
+							return global::java.util.stream.IntStream.range(0, global::java.lang.Math.min(dutyHours.size(), routes.size())).anyMatch((global::java.util.function.IntPredicate) (object) new EntityRouteUtil.VisitingIndexFilter(routes));
 						}
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1056,15 +1059,14 @@ namespace com
 										}
 										return false;
 									}
-									// previous is index - 1, and the "previous > 0" guard skips
-									// the comparison for previous 0. So the first comparison is
-									// between entries 1 and 2 (index 2), not between entries 0 and
-									// 1.
+									// previous is index - 1, and the "previous >= 0" guard skips
+									// the comparison only for the first entry. So the first
+									// comparison is between entries 0 and 1 (index 1).
 									int previous = index - 1;
 									int previousIndex = previous;
 									// This flags an entry whose begin lies before the begin of the
 									// entry before it.
-									if (previous > 0 && ((global::com.draravan.jopt.member.unit.hours.IDutyHours) (global::com.draravan.jopt.member.unit.hours.IWorkingHours) (object) dutyHours.get(previousIndex)).getTimeWindow().getBegin().isAfter(((global::com.draravan.jopt.member.unit.hours.IDutyHours) hours).getTimeWindow().getBegin()))
+									if (previous >= 0 && ((global::com.draravan.jopt.member.unit.hours.IDutyHours) (global::com.draravan.jopt.member.unit.hours.IWorkingHours) (object) dutyHours.get(previousIndex)).getTimeWindow().getBegin().isAfter(((global::com.draravan.jopt.member.unit.hours.IDutyHours) hours).getTimeWindow().getBegin()))
 									{
 										if (reportErrors)
 										{
@@ -1077,7 +1079,7 @@ namespace com
 									// because isAfter is strict. This path streams its error
 									// whether or not reportErrors is set, so propertyProvider must
 									// hold a value here.
-									if (previousIndex > 0 && ((global::com.draravan.jopt.member.unit.hours.IDutyHours) (global::com.draravan.jopt.member.unit.hours.IWorkingHours) (object) dutyHours.get(previousIndex)).getTimeWindow().getEnd().isAfter(((global::com.draravan.jopt.member.unit.hours.IDutyHours) hours).getTimeWindow().getBegin()))
+									if (previousIndex >= 0 && ((global::com.draravan.jopt.member.unit.hours.IDutyHours) (global::com.draravan.jopt.member.unit.hours.IWorkingHours) (object) dutyHours.get(previousIndex)).getTimeWindow().getEnd().isAfter(((global::com.draravan.jopt.member.unit.hours.IDutyHours) hours).getTimeWindow().getBegin()))
 									{
 										((global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider) (object) this.propertyProvider.get()).getErrorStreamer().stream(global::com.draravan.jopt.framework.codedefinition.ErrorCode.RoutesWithMismatchDutyHours, (global::java.lang.Throwable) new global::java.lang.Throwable("duty hours overlap"));
 										return false;

@@ -2457,12 +2457,18 @@ namespace com.draravan.jopt.config.convert.transformation
         }
 
         /// <summary>
-        /// Elements without detail items contribute nothing instead of failing. This requires the
-        /// route's detail controller to be non-null.
+        /// Elements without detail items contribute nothing instead of failing. A route without a
+        /// detail controller also contributes nothing.
         /// </summary>
         private static java.util.stream.Stream GetElementDetails(com.draravan.jopt.member.bucket.route.controller.costandviolation.ILogicRouteCostAndViolationController costController, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, com.draravan.jopt.member.unit.IOptimizationElement element)
         {
-            return (java.util.stream.Stream)java.util.Optional.ofNullable(route.getRouteElementsDetailController().getElementDetails(element)).map(new ElementDetailStreamFunction(costController)).orElse(java.util.stream.Stream.empty());
+            com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailController detailController = route.getRouteElementsDetailController();
+            if (detailController == null)
+            {
+                return java.util.stream.Stream.empty();
+            }
+
+            return (java.util.stream.Stream)java.util.Optional.ofNullable(detailController.getElementDetails(element)).map(new ElementDetailStreamFunction(costController)).orElse(java.util.stream.Stream.empty());
         }
 
         private static java.util.stream.Stream ToElementDetailStream(com.draravan.jopt.member.bucket.route.controller.costandviolation.ILogicRouteCostAndViolationController costController, com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem item)

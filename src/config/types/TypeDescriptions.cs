@@ -257,8 +257,8 @@ namespace com.draravan.jopt.config.types
         }
 
         /// <summary>
-        /// Schema model named ZoneCodeType. It allows "Capacity" and "UKPostCode", and "Capacity"
-        /// is also the value allowed by ResourceType.
+        /// Schema model named ZoneCodeType. It allows "ZoneNumber" and "UKPostCode", matching the
+        /// zone qualification types.
         /// </summary>
         [global::IKVM.Attributes.SourceFile(null)]
         [global::IKVM.Attributes.DynamicAnnotation(new object[]
@@ -282,9 +282,9 @@ namespace com.draravan.jopt.config.types
                 "name",
                 "type",
                 "allowableValues",
-                new object[] { (byte)91, "Capacity", "UKPostCode" },
+                new object[] { (byte)91, "ZoneNumber", "UKPostCode" },
                 "example",
-                "Capacity",
+                "ZoneNumber",
                 "required",
                 true
             })]

@@ -571,7 +571,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 		/// </summary>
 		private static List AssessClusters(IEntityCostAssessor ca, List clusters, List nodes, double maxDurationUtilizationPercent, double maxDistanceUtilizationPercent, Map adoptedNodesMap, Map orphanedNodesMap)
 		{
-			((java.lang.Iterable)clusters).forEach(new ClusterAssessmentConsumer(nodes, ca, maxDurationUtilizationPercent, 200.0, adoptedNodesMap, orphanedNodesMap));
+			((java.lang.Iterable)clusters).forEach(new ClusterAssessmentConsumer(nodes, ca, maxDurationUtilizationPercent, maxDistanceUtilizationPercent, adoptedNodesMap, orphanedNodesMap));
 			ResolveSharedNodes(adoptedNodesMap, ca.getPropertyProvider().getPropertyProviderHelper().getJointVisitDurationMaxRadiusMeter());
 			return new ArrayList(orphanedNodesMap.keySet());
 		}

@@ -63,7 +63,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Centroids
                 IOptimizationElement node = (IOptimizationElement)lineIterator.next();
                 double distFromCenter = NodeEdgeConnector.distancePlacePlaceFlatEarth(myInfo.GetLongitude(), myInfo.GetLatitude(), node.getLongitude(), node.getLatitude());
                 // Auf welcher Line ist der Node
-                int lineId = (int)(distFromCenter / lineWidth - .5);
+                int lineId = Math.Min((int)(distFromCenter / lineWidth), mg - 1);
                 LineCount[lineId]++;
             }
             double maxAlgeb = 0;

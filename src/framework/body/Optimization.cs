@@ -382,11 +382,9 @@ namespace com.draravan.jopt.framework.body
                 {
                     errorlogger.fatal(exception.getMessage(), exception);
                 }
-                // The execution id is returned even when the write failed, so the caller cannot
-                // tell success from failure by this value alone. The failure is reported only
-                // through the log, the handler and the interrupt flag.
-                java.lang.Thread.currentThread().interrupt();
-                return executionId;
+                // The failure is rethrown after it is reported, so no execution id is returned for
+                // a failed write.
+                throw new java.util.concurrent.CompletionException(exception);
             }
         }
 

@@ -129,7 +129,7 @@ namespace com.draravan.jopt.framework.body.scheme
 			HybridOperator swapMoveEvolutionHybrid = new HybridOperator(operatorAssessor, ClassLiteral<SwapMoveOperator>.Value);
 			IOperator swapMoveEvolutionMulti = new DynamicMultiOperator(operatorAssessor, (IScoredOperator)swapMoveEvolutionHybrid, 2);
 			swapMoveEvolutionMulti.setProbabilityScore(5);
-			IOptimizationAlgorithm evolution = new GeneticEvolutionAlgorithm(evolutionAssessor, evolutionOptimization, emptyOption, Optional.of(ImmutableList.of(routeSizeEvolutionHybrid, swapMoveEvolutionHybrid, new SwapMoveOperator(operatorAssessor), new SingleMoveOperator(operatorAssessor), new ExchangeOperator(operatorAssessor), new ClusterTransferOperator(operatorAssessor), new RouteSizeOperator(operatorAssessor), new SegmentSwapOperator(operatorAssessor), new PurgeOperator(operatorAssessor), new HardNodeReinsertOperator(operatorAssessor), new BulkMoveOperator(operatorAssessor), new ShiftOperator(operatorAssessor), new IOperator[]
+			IOptimizationAlgorithm evolution = new GeneticEvolutionAlgorithm(evolutionAssessor, evolutionOptimization, emptyOption, Optional.of(ImmutableList.of(routeSizeEvolutionMulti, swapMoveEvolutionMulti, new SwapMoveOperator(operatorAssessor), new SingleMoveOperator(operatorAssessor), new ExchangeOperator(operatorAssessor), new ClusterTransferOperator(operatorAssessor), new RouteSizeOperator(operatorAssessor), new SegmentSwapOperator(operatorAssessor), new PurgeOperator(operatorAssessor), new HardNodeReinsertOperator(operatorAssessor), new BulkMoveOperator(operatorAssessor), new ShiftOperator(operatorAssessor), new IOperator[]
 			{
 				new ReversalOperator(operatorAssessor),
 				new RouteExchangeOperator(operatorAssessor),

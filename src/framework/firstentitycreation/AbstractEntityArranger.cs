@@ -265,6 +265,13 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			this.nodesSet = new LinkedHashSet();
 			this.subsequentNodesSet = new LinkedHashSet();
 			this.pillars = new LinkedHashSet();
+			this.hasConstraintsWasChecked = false;
+			this.constraintsInvolved = false;
+			this.subsequentNodesInvolved = false;
+			this.subsequentNodesWereCheckedAgainstNormalNodes = false;
+			this.duplicateNodes = new ArrayList();
+			this.duplicateSubsequentNodes = new ArrayList();
+			this.duplicateResources = new ArrayList();
 		}
 
 		[Signature("(Ljava/util/List<Ljava/lang/String;>;)V")]

@@ -245,6 +245,10 @@ namespace com.draravan.jopt.framework.firstentitycreation
 					lockedNodes.add(r);
 					nodesToSwapBack.add(node);
 				}
+				else if(!hasOpenRoute(en))
+				{
+					nodesToSwapBack.add(node);
+				}
 			}
 			if(!nodesToSwapBack.isEmpty())
 			{
@@ -269,14 +273,27 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			return nodesToSwapBack;
 		}
 
+		private static bool hasOpenRoute(IEntity en)
+		{
+			Iterator itroR = en.getRoutes().iterator();
+			while(itroR.hasNext())
+			{
+				if(!((ILogicEntityRoute) itroR.next()).isFinalized())
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
 		/// <summary>
 		/// Insert the hard conditioned node into the first non-finalized route that accepts it.
 		/// Returns null on success, otherwise the last violated constraint.
 		/// </summary>
 		private IConstraint lazyInjectHardNode(IEntity en, IEntityCostAssessor ca, IOptimizationElement hardNode)
 		{
-			// Stays null when every route is finalized, so in that case the node is reported as
-			// placed even though it was not added anywhere.
+			// Stays null when every route is finalized, although the node was not added anywhere;
+			// the caller checks for an open route in that case.
 			IConstraint constraint = null;
 			Iterator itroR = en.getRoutes().iterator();
 			while(itroR.hasNext())

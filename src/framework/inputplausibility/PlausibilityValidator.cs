@@ -168,7 +168,7 @@ namespace com.draravan.jopt.framework.inputplausibility
                 // Routes blocked in the wrong order are repaired by the same sorting as routes out
                 // of duty-hours order.
                 SortResourceRoutes(en, blockedRouteResources);
-                if (!EntityRouteUtil.GetMultiRouteResources(en).isEmpty())
+                if (!EntityRouteUtil.GetBlockedRouteResources(en).isEmpty())
                 {
                     ReportError(pprovider, ErrorCode.EntityCorruptCorrectionFailed, String.valueOf(mismatchedResources));
                     return Optional.empty();
@@ -202,7 +202,7 @@ namespace com.draravan.jopt.framework.inputplausibility
                 // Route ids are renumbered to their position in the entity route list, starting at
                 // 0.
                 RenumberRoutes(en);
-                if (!EntityRouteUtil.GetSplitRouteResources(en).isEmpty())
+                if (!EntityRouteUtil.GetResourcesByRouteIndex(en).isEmpty())
                 {
                     ReportError(pprovider, ErrorCode.EntityCorruptCorrectionFailed, String.valueOf(mismatchedResources));
                     return Optional.empty();

@@ -431,6 +431,12 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 					helpInt = this.intMin;
 					this.setValidatedPropertyValue(global::java.lang.String.valueOf(helpInt));
 				}
+				else if (helpInt > this.intMax)
+				{
+					this.setHasRangeProblemToBig(true);
+					helpInt = this.intMax;
+					this.setValidatedPropertyValue(global::java.lang.String.valueOf(helpInt));
+				}
 			}
 			else if (this.hasDoubleRange)
 			{

@@ -92,9 +92,8 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 			})]
 		public void MarkRelationError(bool hasRelationError)
 		{
-			// This always sets the flag to true, whatever the argument is. Once marked, an error
-			// cannot be cleared on this instance.
-			this.hasRelationError = true;
+			// This sets the flag to the given argument, so passing false clears a marked error.
+			this.hasRelationError = hasRelationError;
 		}
 		
 		public double Factor()

@@ -64,9 +64,16 @@ namespace com.draravan.jopt.framework.stream.info
 			}
 			if (getOptimization() != null)
 			{
-				// Only the optimization receives the event itself; print streams only get an empty
-				// line here.
+				// The optimization receives the event itself; without one, the print streams do.
 				stream(getOptimization(), t);
+			}
+			else
+			{
+				Iterator it = getPrintStreamer().iterator();
+				while (it.hasNext())
+				{
+					((PrintStream)it.next()).print(String.valueOf(t));
+				}
 			}
 			((Iterable)getPrintStreamer()).forEach(new NewLineConsumer());
 		}

@@ -904,9 +904,9 @@ namespace com.draravan.jopt.member.bucket.entity
                 }
                 routeViolationsResult.append("\n-------------------------------------");
             }
-            // Unlike toString, this reads the unassign manager without a null check, so one must
-            // be set before calling.
-            if (this.getJoinedDetailController().getUnassignNodeManager().hasUnassignedNodes())
+            // As in toString, the unassigned-node section is skipped when no unassign manager is
+            // set.
+            if (this.getJoinedDetailController().getUnassignNodeManager() != null && this.getJoinedDetailController().getUnassignNodeManager().hasUnassignedNodes())
             {
                 routeViolationsResult.append("\n\n-----------------------------------------------------------");
                 routeViolationsResult.append("\n--------------------- Unassigned nodes --------------------");

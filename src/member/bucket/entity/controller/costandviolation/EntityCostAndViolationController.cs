@@ -120,9 +120,13 @@ namespace com.draravan.jopt.member.bucket.entity.controller.costandviolation
 		public virtual IEntityCostAndViolationController copy()
 		{
 			try {
-				// The clone is shallow, so the copy and the original share the same job violation
-				// list object; adding to one list shows in both.
-				return (EntityCostAndViolationController)clone();
+				// The clone is shallow, so the copy is given its own job violation list holding
+				// the same violations; adding to one list does not show in the other.
+				EntityCostAndViolationController result = (EntityCostAndViolationController)clone();
+				if (jobViolations != null) {
+					result.jobViolations = new java.util.ArrayList(jobViolations);
+				}
+				return result;
 			} catch (java.lang.CloneNotSupportedException ex) {
 	            LogManager.getLogger(ClassLiteral<EntityCostAndViolationController>.Value).error(
 	                 "CostViolationController was not copied succesfully!", 

@@ -125,10 +125,11 @@ namespace com.draravan.jopt.member.bucket.entity.controller.invokedoperator
             // following lines set the costs again.
             value.setLastJoinedCost(lastJoinedCost);
             value.setCostAfterInvocation(lastJoinedCostAfterInvocation);
-            // The beneficial operator itself is never copied directly; it only appears when the
-            // copied costs show a drop.
+            // The beneficial operator and the counter are copied directly, after the setters above.
             value.setLastBeneficialJoinedCost(lastBeneficialJoinedCost);
             value.setLastBeneficialJoinedCostAfterInvocation(lastBeneficialJoinedCostAfterInvocation);
+            value.lastBeneficialInvokedOp = lastBeneficialInvokedOp;
+            value.noBenefitCounter = noBenefitCounter;
 			return value;
 		}
 

@@ -127,6 +127,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster
 								}
 
 								this.AddCluster(1);
+								currentClusterIndex = clusterCounts.size() - 1;
 							}
 						}
 						else
@@ -140,7 +141,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.Cluster
 							this.AddCluster(1);
 							// An out-of-radius visit makes the newly added cluster the current
 							// one.
-							++currentClusterIndex;
+							currentClusterIndex = clusterCounts.size() - 1;
 						}
 					}
 				}

@@ -544,8 +544,12 @@ namespace com.draravan.jopt.member.bucket.route.controller.costandviolation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void addConstraintViolation([In] string violation)
 		{
-			// Requires setConstraintViolations to have supplied a list first, because the
-			// constructor never assigns one.
+			// Creates the list on first use when setConstraintViolations has not supplied one,
+			// because the constructor never assigns one.
+			if (constraintViolations == null)
+			{
+				constraintViolations = new java.util.ArrayList();
+			}
 			constraintViolations.add((object)violation);
 		}
 
@@ -558,7 +562,8 @@ namespace com.draravan.jopt.member.bucket.route.controller.costandviolation
 		[Signature("()Ljava/util/List<Ljava/lang/String;>;")]
 		public virtual List getConstraintViolations()
 		{
-			// Returns the live list, which is null until setConstraintViolations is called.
+			// Returns the live list, which is null until setConstraintViolations or
+			// addConstraintViolation is called.
 			return constraintViolations;
 		}
 

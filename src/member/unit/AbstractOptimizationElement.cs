@@ -326,9 +326,9 @@ namespace com.draravan.jopt.member.unit
 				return false;
 			}
 			var sameElement = (global::com.draravan.jopt.member.unit.IOptimizationElement)obj;
-			// Two elements are equal exactly when their IDs are equal. The flavour and the
+			// Two elements with an ID are equal exactly when their IDs are equal. The flavour and the
 			// position are not compared.
-			return global::java.lang.String.instancehelper_equals(getId(), (object)sameElement.getId());
+			return getId() != null && global::java.lang.String.instancehelper_equals(getId(), (object)sameElement.getId());
 		}
 
 		[LineNumberTable(new byte[] {

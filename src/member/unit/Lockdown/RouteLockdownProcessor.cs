@@ -188,9 +188,9 @@ namespace com.draravan.jopt.member.unit.Lockdown
 					{
 						slavePillars.remove((object)slaveLastPillar);
 					}
-					// If the lists differ even without the trailing pillar, the master's last
-					// pillar is still added to the slave, and the full sync is skipped.
-					if (!slavePillars.equals(masterPillars))
+					// If the lists match without the trailing pillar, the master's last pillar
+					// is added to the slave, and the full sync is skipped.
+					if (slavePillars.equals(masterPillars))
 					{
 						slaveRoute.addRoutePillar(masterLastPillar);
 						needsSync = false;
@@ -530,7 +530,7 @@ namespace com.draravan.jopt.member.unit.Lockdown
 
 		private static void PrependEntity(List entities, IEntity masterEntity, IEntity entity)
 		{
-			entities.add(0, masterEntity);
+			entities.add(0, entity);
 		}
 
 		/// <summary>
@@ -552,6 +552,11 @@ namespace com.draravan.jopt.member.unit.Lockdown
 			if (!optElements.isEmpty())
 			{
 				route.removeAllFromOptimizableElements(optElements);
+				route.setIsUnassessed(true);
+			}
+			if (!noneOptElements.isEmpty())
+			{
+				route.getRouteNoneOptimizableElements().removeAll(noneOptElements);
 				route.setIsUnassessed(true);
 			}
 			if (!pillars.isEmpty())
@@ -651,7 +656,7 @@ namespace com.draravan.jopt.member.unit.Lockdown
 
 		private static void RelocateEntity(List entities, IEntity masterEntity, IEntity entity)
 		{
-			entities.add(0, masterEntity);
+			entities.add(0, entity);
 		}
 
 		private static void LockdownRouteNodes(List finalizeElements, Optional prevLockdownTime, Long lockdownTime)

@@ -84,9 +84,9 @@ namespace com.draravan.jopt.member.unit
 		/// </summary>
 		static OptimizationElementComparers()
 		{
-			Comparator ascendingComparator = new AscendingIdComparer();
-			Comparator descendingComparator = new DescendingIdComparer();
-			Comparator locationComparator = new LocationComparer();
+			ascendingIdComparer = new AscendingIdComparer();
+			descendingIdComparer = new DescendingIdComparer();
+			locationComparer = new LocationComparer();
 		}
 
 		/// <summary>

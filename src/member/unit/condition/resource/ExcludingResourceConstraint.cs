@@ -76,9 +76,8 @@ namespace com.draravan.jopt.member.unit.condition.resource
 				return entityRestrictionResult;
 			}
 			double adjustedCost = (double)cad.getAdjustedCost(route, getNodeTypeMatchCost(propertyProvider, (double)num2), 4);
-			// The preferred-resource cost is set from the unpreferred-resource cost plus this
-			// adjustment.
-			route.getRouteCostAndViolationController().setCostPreferredResource(route.getRouteCostAndViolationController().getCostUnPreferredResource() + adjustedCost);
+			// The unpreferred-resource cost is raised by this adjustment.
+			route.getRouteCostAndViolationController().setCostUnPreferredResource(route.getRouteCostAndViolationController().getCostUnPreferredResource() + adjustedCost);
 			route.getRouteCostAndViolationController().setNumConstraintViolations(route.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
 			route.getRouteCostAndViolationController().setNumViolationsNodeType(route.getRouteCostAndViolationController().getNumViolationsNodeType() + 1);
 			route.getRouteCostAndViolationController().addCost(adjustedCost);

@@ -314,11 +314,10 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
 
 					if (qual != null && TypeWithExpertise.hasViolation(((TypeWithExpertiseQualification)qual).getTypes(), expertiseType))
 					{
-						// The running total is multiplied by importance on every failing
-						// requirement, so earlier failures are rescaled again. With importance 2
-						// and an adjusted cost c, two failures add 2c and then (2c + c) * 2 = 6c
-						// to the route.
-						cost = (cost + cad.getAdjustedCost(route, getNodeTypeNoMatchCost(propertyProvider), 4)) * node.getImportance();
+						// Each failing requirement adds its own adjusted cost, scaled by
+						// importance. With importance 2 and an adjusted cost c, two failures add
+						// 2c each to the route.
+						cost = cad.getAdjustedCost(route, getNodeTypeNoMatchCost(propertyProvider), 4) * node.getImportance();
 						route.getRouteCostAndViolationController().setCostNodeType(route.getRouteCostAndViolationController().getCostNodeType() + cost);
 						route.getRouteCostAndViolationController().addCost(cost);
 
@@ -329,10 +328,9 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
 
 					if (qual != null && isMatching == 0)
 					{
-						// Same running-total pattern as the violation branch: the cumulative cost2
-						// is re-added to the route on each matching requirement, not just the new
-						// increment.
-						cost2 = (cost2 + cad.getAdjustedCost(route, getNodeTypeMatchCost(node, route, propertyProvider, ((TypeWithExpertiseQualification)qual).getTypes(), expertiseType), 4)) * node.getImportance();
+						// Same pattern as the violation branch: each matching requirement adds
+						// only its own scaled cost to the route.
+						cost2 = cad.getAdjustedCost(route, getNodeTypeMatchCost(node, route, propertyProvider, ((TypeWithExpertiseQualification)qual).getTypes(), expertiseType), 4) * node.getImportance();
 						route.getRouteCostAndViolationController().setCostNodeType(route.getRouteCostAndViolationController().getCostNodeType() + cost2);
 						route.getRouteCostAndViolationController().addCost(cost2);
 					}	

@@ -446,9 +446,9 @@ public sealed partial class AutoFilterHelper : java.lang.Object
 				margin = (double)((com.draravan.jopt.member.unit.resource.IBasicResource)route.getCurrentVisitingResource()).getAcceptableOverdistanceMeter();
 			}
 		}
-		// Whenever the resource sets a strict over-distance limit, it decides the margin here,
-		// regardless of which branch ran above.
-		if(((com.draravan.jopt.member.unit.resource.IBasicResource)route.getCurrentVisitingResource()).getStrictOverdistanceLimitMeter() > -1.0)
+		// When the strict margin is used and the resource sets a strict over-distance limit, that
+		// limit decides the margin here.
+		if(isUseStrictMarign && ((com.draravan.jopt.member.unit.resource.IBasicResource)route.getCurrentVisitingResource()).getStrictOverdistanceLimitMeter() > -1.0)
 		{
 			margin = (double)((com.draravan.jopt.member.unit.resource.IBasicResource)route.getCurrentVisitingResource()).getStrictOverdistanceLimitMeter();
 		}

@@ -132,9 +132,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
             this.executeStrictFilterRun(en, optAlgo, ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.WorkingHoursExceededAutoFilterConstraint>.Value);
             en.setIsUnassessed(true);
             base.getAssessor().assess(en, false);
-            // Maximal distance and capacity overload run back to back with no reassessment between
-            // them. Capacity therefore sees the state assessed before the distance run.
+            // Maximal distance runs before capacity overload. The entity is reassessed between
+            // them, so capacity sees the routes after the distance run.
             this.executeStrictFilterRun(en, optAlgo, ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.MaximalDistanceExceededAutoFilterConstraint>.Value);
+            en.setIsUnassessed(true);
+            base.getAssessor().assess(en, false);
             this.executeStrictFilterRun(en, optAlgo, ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.CapacityOverloadAutoFilterConstraint>.Value);
             en.setIsUnassessed(true);
             base.getAssessor().assess(en, false);

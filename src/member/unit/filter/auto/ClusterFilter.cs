@@ -209,8 +209,13 @@ namespace com.draravan.jopt.member.unit.filter.auto {
         /// </summary>
         internal static java.util.List CollectValidatedElements(java.util.List route, java.util.List routeClusters) {
             java.util.ArrayList validated = new java.util.ArrayList();
-            java.util.Map elementClusters;
-            ((java.util.Collection)(elementClusters = (java.util.Map)((java.util.Collection)routeClusters).stream().collect(java.util.stream.Collectors.toMap(new IdentityElementFunction(), new ElementToClusterMapper(route)))).entrySet()).removeIf(new NullValueEntryPredicate());
+            java.util.Map elementClusters = new java.util.HashMap();
+            java.util.Iterator elementIterator = routeClusters.iterator();
+            while (elementIterator.hasNext()) {
+                global::com.draravan.jopt.member.unit.IOptimizationElement element = (global::com.draravan.jopt.member.unit.IOptimizationElement)elementIterator.next();
+                elementClusters.put(element, FindClusterOfElement(route, element));
+            }
+            ((java.util.Collection)elementClusters.entrySet()).removeIf(new NullValueEntryPredicate());
             java.util.Map multiNodeClusters = (java.util.Map)((java.util.Collection)elementClusters.entrySet()).stream().filter(new MultiNodeEntryPredicate()).collect(java.util.stream.Collectors.toMap(new EntryKeyFunction(), new EntryValueFunction()));
             elementClusters = (java.util.Map)((java.util.Collection)elementClusters.entrySet()).stream().filter(new SingleNodeEntryPredicate()).collect(java.util.stream.Collectors.toMap(new EntryKeyFunction(), new EntryValueFunction()));
             elementClusters = (java.util.Map)((java.util.Collection)elementClusters.entrySet()).stream().filter(new NonJointVisitEntryPredicate()).filter(new UnprotectedKeyEntryPredicate()).collect(java.util.stream.Collectors.toMap(new EntryKeyFunction(), new EntryValueFunction()));
@@ -522,11 +527,11 @@ namespace com.draravan.jopt.member.unit.filter.auto {
         }
         
         private static void ExcludeJointVisitNodes(java.util.List clusters, java.util.List orgKickNodesAspirants) {
-            ((java.util.List)((java.util.Collection)clusters).stream().filter(new SingleNodeRouteClusterPredicate()).filter(new FilterByFlagPredicate(true)).map(new ClusterFirstNodeMapper()).collect(java.util.stream.Collectors.toList())).removeAll(orgKickNodesAspirants);
+            orgKickNodesAspirants.removeAll((java.util.List)((java.util.Collection)clusters).stream().filter(new SingleNodeRouteClusterPredicate()).filter(new FilterByFlagPredicate(true)).map(new ClusterFirstNodeMapper()).collect(java.util.stream.Collectors.toList()));
         }
         
         private static java.util.List GetSingleNodeClusterNodes(java.util.List clusters, bool filterForNonVisitDuration) {
-            return (java.util.List)((java.util.Collection)clusters).stream().filter(new SingleNodeMatchPredicate()).filter(new FlagClusterPredicate(true)).map(new ClusterNodeMapper()).collect(java.util.stream.Collectors.toList());
+            return (java.util.List)((java.util.Collection)clusters).stream().filter(new SingleNodeMatchPredicate()).filter(new FlagClusterPredicate(filterForNonVisitDuration)).map(new ClusterNodeMapper()).collect(java.util.stream.Collectors.toList());
         }
         
         private sealed class KickNodeRouteMapper : java.util.function.Function {

@@ -996,9 +996,9 @@ namespace com.draravan.jopt.member.unit.node
 			                                                                                      .filter(new ResourceIdRemovalPredicate(resId))
 			                                                                                      .collect(java.util.stream.Collectors.toList());
 			// The emptied constraints are recorded before removal. Because resId has already been
-			// taken off them, only the ids they still hold are appended, and at this point that
-			// set is empty.
+			// taken off them, it is appended once for each emptied constraint.
 			invokeDetachedResourceConstraints(conRes);
+			lastKnownAttachedRess.addAll((java.util.Collection)java.util.Collections.nCopies(conRes.size(), (object)resId));
 			getConstraints().removeAll((java.util.Collection)conRes);
 		}
 

@@ -456,9 +456,9 @@ namespace com.draravan.jopt.member.unit.node.@event
 
         public override bool equals(object? obj)
         {
-            // Two nodes with null ids are never equal, even to themselves, while hashCode falls
+            // Two distinct nodes with null ids are never equal, while hashCode falls
             // back to the latitude text.
-            return obj != null && this.GetType() == obj.GetType()
+            return this == obj || obj != null && this.GetType() == obj.GetType()
             && this.getId() != null && this.getId().Equals(((IOptimizationElement)obj).getId());
         }
 

@@ -207,9 +207,9 @@ namespace com.draravan.jopt.member.unit.nodeedge
 
 		public virtual bool hasConnectionToOrFrom(string elementId)
 		{
-			// Looks only at column keys, which are the to-location ids, so an id that appears only
-			// as a from-location is not found.
-			return myTalbe.columnKeySet().contains(elementId);
+			// Looks at row keys, which are the from-location ids, and at column keys, which are the
+			// to-location ids.
+			return myTalbe.rowKeySet().contains(elementId) || myTalbe.columnKeySet().contains(elementId);
 		}
 
 		public virtual java.util.List getNodeConnections()

@@ -100,7 +100,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 					capacityDegradation = 0;
 				}
 			}
-			double visitedLoadAmount = signedLoadValue;
+			double visitedLoadAmount = direction * signedLoadValue;
 			// The resulting load would drop below zero. A fuzzy visit takes all of the current
 			// load; a strict visit moves nothing.
 			if (getCurrentLoad() - signedLoadValue < 0)
@@ -141,8 +141,8 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 			// later visits follow SimpleLoadCapacity rules.
 			SimpleLoadCapacity loadCapacity = new SimpleLoadCapacity(this.getId(), (int)(getMaximalIndividualLoadCapacity() - capacityDegradation), (int)(getCurrentLoad() - direction * visitedLoadAmount));
 			// The load records the amount actually moved, which is 0 on a strict under- or
-			// overload.
-			load = load.visited(this, visitedLoadAmount, resourceArrivalTime);
+			// overload. It is passed signed by direction, as SimpleLoadCapacity passes it.
+			load = load.visited(this, direction * visitedLoadAmount, resourceArrivalTime);
 			ArrayList arrayList = new ArrayList();
 			if (hasUnderload != 0)
 			{

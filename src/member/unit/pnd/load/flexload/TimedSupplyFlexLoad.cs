@@ -5,7 +5,7 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload {
 	/// merge and visit only ever produce 0 or 1.
 	/// </summary>
 	[global::IKVM.Attributes.SourceFileAttribute("TimedSapplyFlexLoad.kt")]
-	[global::com.fasterxml.jackson.annotation.JsonTypeNameAttribute(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "MixedFlexLoad"})]
+	[global::com.fasterxml.jackson.annotation.JsonTypeNameAttribute(new object[]{(byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "TimedSupplyFlexLoad"})]
 	public class TimedSupplyFlexLoad : global::com.draravan.jopt.member.unit.pnd.load.flexload.MixedFlexLoad {
 		// This is the serialized name returned by typeName.
 		public const string TYPE_NAME = "TimedSupplyFlexLoad";

@@ -80,13 +80,13 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 					java.lang.System.@out.println(new StringBuilder("Vio, deltatime: ").append(num5).append("\n   MASTER: ").append(masterDetails).append("\n   RELATED: ").append(iLogicRouteElementDetailItem).toString());
 				}
 				num2 = 1;
-				// The penalty is the larger of the two distances to the window edges. For example,
-				// with min 0, max 600 and gap 100, the distances are 100 and 500, so 500 s is
+				// The penalty is the smaller of the two distances to the window edges. For example,
+				// with min 0, max 600 and gap 100, the distances are 100 and 500, so 100 s is
 				// charged.
 				long num6 = num5 - this.getMinTimeDeviationSeconds();
 				long num7 = this.getMaxTimeDeviationSeconds() - num5;
 				long num9;
-				long num8 = ((num9 = num6) < num7) ? num7 : num6;
+				long num8 = ((num9 = num6) < num7) ? num6 : num7;
 				// A distance of 2 s or less counts as no penalty. The method returns early, so
 				// neither the no-violation auto-filter counters nor any requested violations are
 				// produced.
@@ -95,8 +95,8 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 					en.getRelationshipController().putRelation2CostItem(this, CostItem.CreateZero());
 					return new EntityRestrictionResult();
 				}
-				// The penalty in minutes, times 10, times the relationship weight. With the 500 s
-				// example this is 500/60*10, about 83.3 times the weight, before the adjuster is
+				// The penalty in minutes, times 10, times the relationship weight. With the 100 s
+				// example this is 100/60*10, about 16.7 times the weight, before the adjuster is
 				// applied.
 				double num10 = cad.getAdjustedCost((double)num8 / (double)60 * (double)10 * propertyProvider.getPropertyProviderHelper().getjOptWeightRelationships(), 1);
 				en.getEntityCostAndViolationController().setNumJobConstraintViolations(en.getEntityCostAndViolationController().getNumJobConstraintViolations() + 1);

@@ -154,8 +154,8 @@ namespace com.draravan.jopt.member.unit.relation.node2node.visitor
 			string value = logicRouteElementDetailItem.getVisitorId();
 			int num3 = ((!masterDetails.getVisitorId().Equals(value)) ? 1 : 0);
 			// Routes are compared by index: the related item's chosen working-hours index against
-			// the master's chosen opening-hours index. Unequal indices count as a different route.
-			int num4 = ((logicRouteElementDetailItem.getChosenWorkingHoursIndex() != masterDetails.getChosenOpeningHoursIndex()) ? 1 : 0);
+			// the master's chosen working-hours index. Unequal indices count as a different route.
+			int num4 = ((logicRouteElementDetailItem.getChosenWorkingHoursIndex() != masterDetails.getChosenWorkingHoursIndex()) ? 1 : 0);
 			if (num3 != 0 && needsForcedSameVisitor)
 			{
 				num2 = 1;

@@ -90,7 +90,7 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 		/// </summary>
 		public override bool hasValidRelatedItem()
 		{
-			if (getRelatedNodes().isEmpty() && getAnchorDetails().isEmpty())
+			if (getRelatedNodes().isEmpty() && mappedAnchorDetails.isEmpty())
 			{
 				return false;
 			}

@@ -63,8 +63,9 @@ namespace com.draravan.jopt.member.unit.unassign
 		{
 			if (myUnassignedNodes != null)
 			{
-				unassignedNodes.removeAll((Collection)(object)myUnassignedNodes);
-				myUnassignedNodes.addAll((Collection)(object)unassignedNodes);
+				List newNodes = new ArrayList((Collection)(object)unassignedNodes);
+				newNodes.removeAll((Collection)(object)myUnassignedNodes);
+				myUnassignedNodes.addAll((Collection)(object)newNodes);
 			}
 		}
 

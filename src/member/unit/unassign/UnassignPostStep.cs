@@ -30,11 +30,15 @@ namespace com.draravan.jopt.member.unit.unassign {
             if (nodeUnassigneManager != null) {
                 base.getOptimization().getPropertyProvider().getWarningStreamer().stream(global::com.draravan.jopt.framework.codedefinition.WarningCode.InvalidNodeWarning,
                     "Unassigning nodes.");
-                // The set is copied into a list before the call, so clearing it afterwards does
-                // not empty what the unassigner receives.
+                // The set is copied into a list and cleared under the same lock that guards queuing,
+                // so nodes queued meanwhile stay for a later call.
+                global::java.util.ArrayList batch;
+                lock (this) {
+                    batch = new global::java.util.ArrayList(pendingNodes);
+                    pendingNodes.clear();
+                }
                 nodeUnassigneManager.unassignNodes(optAlgo.getDistinctEntityWorkingList(),
-                    new global::java.util.ArrayList(pendingNodes));
-                pendingNodes.clear();
+                    batch);
             }
         }
     }

@@ -533,7 +533,10 @@ namespace com.draravan.jopt.revision.algorithm
             {
                 // Optional.of rejects null, so a null emission raises an exception inside the
                 // subscriber.
-                this.result = java.util.Optional.of(newResult);
+                lock (this)
+                {
+                    this.result = java.util.Optional.of(newResult);
+                }
             }
             /// <summary>
             /// Creates a new instance subscribing to the {@link io.reactivex.rxjava3.subjects.ReplaySubject} instance received from the {@link CallbackContentService} 
@@ -568,13 +571,20 @@ namespace com.draravan.jopt.revision.algorithm
             {
                 // Only the latest callback value is held. Values arriving between two steps
                 // overwrite each other, so ProcessEvent sees at most one value per step.
-                if (this.result.isPresent())
+                java.util.Optional current = this.result;
+                if (current.isPresent())
                 {
-                    ProcessEvent(this.result.get(), optAlgo);
-                    // The value is cleared after processing, so each callback result is handled
-                    // once. If ProcessEvent throws, the value stays and is retried on the next
-                    // step.
-                    this.result = java.util.Optional.empty();
+                    ProcessEvent(current.get(), optAlgo);
+                    // The value is cleared after processing unless a newer value arrived meanwhile,
+                    // so each callback result is handled once. If ProcessEvent throws, the value
+                    // stays and is retried on the next step.
+                    lock (this)
+                    {
+                        if (this.result == current)
+                        {
+                            this.result = java.util.Optional.empty();
+                        }
+                    }
                 }
             }
             [System.Runtime.CompilerServices.SpecialName]
@@ -589,7 +599,7 @@ namespace com.draravan.jopt.revision.algorithm
                 public void accept(object value)
                 {
                     // This runs on the emitting thread, not the optimization thread. The result
-                    // field has no synchronization or volatile marker.
+                    // field is written under the owner's lock.
                     this.owner.SetResult(value);
                 }
             }

@@ -166,9 +166,9 @@ public class AsynchExecution : Object, Runnable, Callable
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public virtual void run()
 	{
-		// The subscription is made before waiting and is never disposed, so this consumer stays
-		// attached to the subject after run() returns.
-		optimization.getOptimizationEvents().requestCodeExecutionDoneSubject().subscribe((global::io.reactivex.rxjava3.functions.Consumer)new ExecutionDoneConsumer(this));
+		// The subscription is made before waiting and is disposed once waiting ends, so this
+		// consumer does not stay attached to the subject after run() returns.
+		global::io.reactivex.rxjava3.disposables.Disposable doneSubscription = optimization.getOptimizationEvents().requestCodeExecutionDoneSubject().subscribe((global::io.reactivex.rxjava3.functions.Consumer)new ExecutionDoneConsumer(this));
 		Exception failure;
 		try
 		{
@@ -188,6 +188,10 @@ public class AsynchExecution : Object, Runnable, Callable
 		catch (TimeoutException te)
 		{
 			failure = te;
+		}
+		finally
+		{
+			doneSubscription.dispose();
 		}
 		ReportFailure(failure);
 		logger.error(new StringBuilder().append("Failed to finish AsynchExecution task with id: ").append(executionId).toString());

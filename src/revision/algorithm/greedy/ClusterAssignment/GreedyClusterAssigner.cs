@@ -377,6 +377,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
                 // so every resource stays in one sector.
                 double t = (double) ((double) compareLengthMeter / (s * 6.283185307179586 / (double) 360));
                 ResourceCluster u = new ResourceCluster(this);
+                u.SetAngle(parentCluster.GetAngle());
+                u.SetCOGTargetDistance(s);
                 // The sector anchor starts at 0°. A first resource with an angle above t therefore
                 // opens a fresh sector, and the empty starting sector is dropped by the isEmpty
                 // check.
@@ -390,6 +392,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
                         }
                         u = new ResourceCluster(this);
                         v = (double) x.GetAngle();
+                        u.SetAngle(x.GetDuration());
+                        u.SetCOGTargetDistance(s);
                     }
                     u.AddElement(x);
                     // The last resource never meets a larger gap, so its sector is added here. The

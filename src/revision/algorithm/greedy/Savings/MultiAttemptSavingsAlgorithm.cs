@@ -1626,7 +1626,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		}
 
 		/// <summary>
-		/// Builds a new route with routeOne's elements after addRoute's, in each list. The flag
+		/// Builds a new route with routeOne's elements before addRoute's, in each list. The flag
 		/// chooses which route supplies the visitor, start and end. A pillar-contributing route
 		/// whose start is not a resource overrides the start.
 		/// </summary>
@@ -1661,10 +1661,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 					merged.setRouteStart(addRoute.getRouteStart());
 				}
 			}
-			merged.addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
 			merged.addAllToNoneOptimizableElements(routeOne.getRouteNoneOptimizableElements());
-			merged.addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
+			merged.addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
 			merged.addAllToOptimizableElements(routeOne.getRouteOptimizableElements());
+			merged.addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
 			return merged;
 		}
 
@@ -1996,8 +1996,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			}
 			// If PrepareClusterRoute threw, clusterRoute is still null at this point.
 			getAssessor().assessRouteIgnoreEntity(clusterRoute, false, true);
-			// The sorted list is taken once, before the loop, so the ends compared below stay as
-			// they were before this pass, even after merges.
+			// The sorted list is taken before the loop and refreshed after each accepted merge,
+			// so the ends compared below are the current route ends.
 			List sortedElements = clusterRoute.getRouteElementsDetailController().getAsSortedListByArrival();
 			if (!sortedElements.isEmpty())
 			{
@@ -2036,6 +2036,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 								realizedSavings.add(item);
 								CopyRouteElements(merged, clusterRoute, isPadwanProvidesVisitor: true);
 								c.getNode2route().remove(padawan);
+								getAssessor().assessRouteIgnoreEntity(clusterRoute, false, true);
+								sortedElements = clusterRoute.getRouteElementsDetailController().getAsSortedListByArrival();
 							}
 						}
 						else if (jediRoute != null && (object)((ILogicRouteElementDetailItem)sortedElements.get(sortedElements.size() - 1)).getElement() == (object)padawan)
@@ -2053,6 +2055,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 								CopyRouteElements(merged, clusterRoute, isPadwanProvidesVisitor: true);
 								c.getNode2route().remove(jedi);
 								reversalOperator.CanExceedThreshold(constructionEntity, routeIndex, OperatorThreshold);
+								getAssessor().assessRouteIgnoreEntity(clusterRoute, false, true);
+								sortedElements = clusterRoute.getRouteElementsDetailController().getAsSortedListByArrival();
 							}
 						}
 					}
@@ -2454,8 +2458,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			}
 			IEntity entity = getCurrentBestEntity();
 			IEntityCostAssessor assessor = getAssessor();
-			// getOptimization() is used here without a null check, unlike the later calls.
-			INodeUnassigner unassigner = getOptimization().getUnassignNodeManager();
+			// Without an optimization object no unassigner is available.
+			INodeUnassigner unassigner = getOptimization() != null ? getOptimization().getUnassignNodeManager() : null;
 			bool isReassignDisabled;
 			if (costAssessor.getPropertyProvider().getPropertyProviderHelper().isClusterReassignOrphaned())
 			{

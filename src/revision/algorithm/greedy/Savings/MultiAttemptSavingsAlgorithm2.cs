@@ -600,7 +600,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		{
 			ILogicEntityRoute val = new LogicEntityRoute();
 			// The visitor, start and termination come from addRoute or from routeOne depending on
-			// the flag. The elements of addRoute are always placed before those of routeOne.
+			// the flag. The elements of routeOne are always placed before those of addRoute.
 			if (isAddRouteProvidesVisitor)
 			{
 				val.setCurrentVisitingResource(addRoute.getCurrentVisitingResource(), addRoute.getCurrentVisitingResourceWorkingHoursIndex());
@@ -613,10 +613,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 				val.setRouteStart(routeOne.getRouteStart());
 				val.setRouteTermination(routeOne.getRouteTermination());
 			}
-			val.addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
 			val.addAllToNoneOptimizableElements(routeOne.getRouteNoneOptimizableElements());
-			val.addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
+			val.addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
 			val.addAllToOptimizableElements(routeOne.getRouteOptimizableElements());
+			val.addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
 			return val;
 		}
 
@@ -1226,7 +1226,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			}
 			// The flag passed on is the negation of the isClusterReassignOrphaned property.
 			bool reassignOrphaned = !costAssessor.getPropertyProvider().getPropertyProviderHelper().isClusterReassignOrphaned();
-			TwoOptImprover.FindBestReassignedEntity(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, leftOverNodes, num != 0, reassignOrphaned);
+			INodeUnassigner reassignUnassigner = getOptimization() != null ? getOptimization().getUnassignNodeManager() : null;
+			TwoOptImprover.FindBestReassignedEntity(getCurrentBestEntity(), getAssessor(), reassignUnassigner, reassignPointFinder, leftOverNodes, num != 0, reassignOrphaned);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);

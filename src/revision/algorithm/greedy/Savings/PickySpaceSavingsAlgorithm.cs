@@ -298,8 +298,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			{
 				reassignUnsignedSpaceSavingNodes = false;
 			}
-			// getOptimization() is dereferenced here before the null check below.
-			TwoOptImprover.FindBestReassignedEntity(entity, getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, assignedNodes, reassignUnsignedSpaceSavingNodes, false);
+			// Without an attached optimization no unassign node manager is passed.
+			TwoOptImprover.FindBestReassignedEntity(entity, getAssessor(), (getOptimization() != null) ? getOptimization().getUnassignNodeManager() : null, reassignPointFinder, assignedNodes, reassignUnsignedSpaceSavingNodes, false);
 			if (getOptimization() != null)
 			{
 				conditionArranger.arrangeConditions(entity, getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());

@@ -93,7 +93,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
         }
 
         /// <summary>
-        /// Builds a new route from both inputs. The stops of addRoute come first and routeOne's
+        /// Builds a new route from both inputs. The stops of routeOne come first and addRoute's
         /// stops follow. Start, termination and the visiting resource with its working-hours index
         /// are always taken from addRoute. Neither input route is changed.
         /// </summary>
@@ -103,8 +103,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
             ILogicEntityRoute logicEntityRoute;
             (logicEntityRoute = new LogicEntityRoute()).setCurrentVisitingResource(addRoute.getCurrentVisitingResource(), addRoute.getCurrentVisitingResourceWorkingHoursIndex());
             logicEntityRoute.setRouteStart(addRoute.getRouteStart());
-            logicEntityRoute.addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
             logicEntityRoute.addAllToOptimizableElements(routeOne.getRouteOptimizableElements());
+            logicEntityRoute.addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
             logicEntityRoute.setRouteTermination(addRoute.getRouteTermination());
             return logicEntityRoute;
         }
@@ -387,7 +387,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
                             logicEntityRouteOne.setCurrentVisitingResource(this.mainResource, this.workingHourIndex);
                             // Argument order matters. MergeRoutes takes its resource, start and
                             // termination from the second argument and puts that argument's stops
-                            // first.
+                            // last.
                             logicEntityRouteOne = MergeRoutes(logicEntityRouteOne, logicEntityRoute);
                             this.getAssessor().assessRouteIgnoreEntity(logicEntityRouteOne);
                             if (this.routeFilter.Accepts(logicEntityRouteOne))
@@ -501,7 +501,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
                 flag = false;
             }
             TwoOptImprover.FindBestReassignedEntity(this.entity, this.getAssessor(),
-                this.getOptimization().getUnassignNodeManager(), this.reassigner, keySet, flag, false);
+                this.getOptimization() != null ? this.getOptimization().getUnassignNodeManager() : null,
+                this.reassigner, keySet, flag, false);
             // Conditions are arranged after reassignment, and the two-opt passes then run again on
             // the final routes.
             if (this.getOptimization() != null)

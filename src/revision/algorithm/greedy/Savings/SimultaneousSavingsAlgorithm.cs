@@ -142,7 +142,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			this.nodesSet = this.entity.getEntityArranger().getNodesSet();
 			this.resourceSet = this.entity.getEntityArranger().getResourcesSet();
 			// When the entity has no routes, mainResource stays unset and no savings are computed.
-			// The item count then stays at whatever savingsItems already holds.
+			// The item count then stays at zero.
+			this.savingsItems.clear();
 			if (!this.entity.getRoutes().isEmpty())
 			{
 				this.mainResource = this.entity.getRoute(0).getCurrentVisitingResource();

@@ -79,8 +79,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
             ((generics::List)candidates).add((object)initialCopy);
             for (int round = 0; round < 10; round++)
             {
-                // isDirecltyUnassign is not passed on here. Every round is called with false.
-                b(en, ca, unassigner, myReassigner, lazy != 0, false);
+                // isDirecltyUnassign is passed on to every round.
+                b(en, ca, unassigner, myReassigner, lazy != 0, isDirecltyUnassign);
                 // Each round's state is copied and then assessed, so its stored cost matches that
                 // snapshot. Later rounds keep changing en, not the copy.
                 com.draravan.jopt.member.bucket.entity.IEntity roundCopy = en.copy();
@@ -110,8 +110,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
             ((generics::List)candidates).add((object)initialCopy);
             for (int round = 0; round < 10; round++)
             {
-                // isDirecltyUnassign is not passed on here. Every round is called with false.
-                b(en, ca, unassigner, myReassigner, nodes, lazy != 0, false);
+                // isDirecltyUnassign is passed on to every round.
+                b(en, ca, unassigner, myReassigner, nodes, lazy != 0, isDirecltyUnassign);
                 // Each round's state is copied and then assessed, so its stored cost matches that
                 // snapshot. Later rounds keep changing en, not the copy.
                 com.draravan.jopt.member.bucket.entity.IEntity roundCopy = en.copy();

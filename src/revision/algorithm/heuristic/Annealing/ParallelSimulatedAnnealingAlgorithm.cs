@@ -86,8 +86,8 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 				this.workers.add(worker);
 			}
 			// Integer division: 1000 iterations gives 10 steps per exchange, and any total below
-			// 100 gives 0.
-			stepsPerExchange = propertyProviderHelper.getJoptNumIterations() / 100;
+			// 200 gives 1.
+			stepsPerExchange = global::System.Math.Max(1, propertyProviderHelper.getJoptNumIterations() / 100);
 			recombinationOperators = new java.util.ArrayList(2);
 			RouteRecombinationOperator recombinationOperator = new RouteRecombinationOperator(ca);
 			((IOperator)recombinationOperator).setProbabilityScore(2);
@@ -201,8 +201,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 			// Exchange rounds happen only on calls where stepCounter is a positive multiple of
 			// stepsPerExchange; every other call only advances the counter. Each round drives
 			// every worker through stepsPerExchange steps of its own, so one exchange is
-			// stepsPerExchange worker steps per worker. If stepsPerExchange is zero the modulo
-			// throws on the first call.
+			// stepsPerExchange worker steps per worker.
 			if (stepCounter % stepsPerExchange == 0 && stepCounter > 0)
 			{
 				((BaseStream)((java.util.Collection)workers).stream()).parallel();
@@ -240,10 +239,9 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 			IEntity master = (IEntity)list.get(0);
 			for (int round = 0; round < recombinationRounds; round++)
 			{
-				// The last entry in the ranking is never used as a recombination partner: with
-				// three workers only index 1 is paired with the master, and with two workers the
-				// inner loop runs zero times, so the ranking is only re-sorted.
-				for (int index = 1; index < size - 1; index++)
+				// Every entry after the master is used as a recombination partner: with three
+				// workers indices 1 and 2 are paired with the master, and with two workers index 1.
+				for (int index = 1; index < size; index++)
 				{
 					IEntity child = Recombine(master, (IEntity)list.get(index));
 					// Children are assessed right away so that the cost sort below sees their real
@@ -255,8 +253,8 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 					list.add(child);
 				}
 			}
-			// The ranking holds the workers' bests plus recombinationRounds * (size - 2) children;
-			// with three workers and 10 rounds that is 3 + 10 = 13 entries, cheapest first.
+			// The ranking holds the workers' bests plus recombinationRounds * (size - 1) children;
+			// with three workers and 10 rounds that is 3 + 20 = 23 entries, cheapest first.
 			return (List)((java.util.Collection)list).stream().sorted(EntityComparators.CostOrder).collect(Collectors.toList());
 		}
 

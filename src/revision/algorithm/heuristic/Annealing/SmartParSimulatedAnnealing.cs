@@ -175,14 +175,14 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
             // The candidate is the first element, which is the cheapest because
             // getEntityWorkingList returns a cost-sorted list.
             IEntity candidate = (IEntity)individuals.get(0);
-            // Each round pairs the candidate with the individuals at indices 1 through size-2. For
-            // 5 individuals and 10 rounds, that adds 3 × 10 = 30 progeny.
+            // Each round pairs the candidate with the individuals at indices 1 through size-1. For
+            // 5 individuals and 10 rounds, that adds 4 × 10 = 40 progeny.
             for (i = 0; i < numRecombinationRounds; ++i)
             {
                 // The bound uses the size captured before the loop, so progeny appended to the
-                // list are never paired themselves. With exactly two individuals, no progeny are
-                // produced.
-                for (loopEnd = 1; loopEnd < numOfIndividuals - 1; ++loopEnd)
+                // list are never paired themselves. With exactly two individuals, each round
+                // produces one progeny.
+                for (loopEnd = 1; loopEnd < numOfIndividuals; ++loopEnd)
                 {
                     IEntity progeny = this.Recombine(candidate, (IEntity)individuals.get(loopEnd));
                     // Progeny must be assessed before the final sort, because sorting by cost

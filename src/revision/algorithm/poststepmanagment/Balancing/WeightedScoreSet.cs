@@ -81,11 +81,11 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
         }
 
         /// <summary>
-        /// Every step is set to the constant 0.
+        /// Every step is set to the given constant value.
         /// </summary>
         public void ResetValues(com.draravan.jopt.framework.inputplausibility.properties.PropertyProviderHelper ph, double value)
         {
-            this.Steps().forEach((java.util.function.Consumer)new ResetValueConsumer(ph, 0d));
+            this.Steps().forEach((java.util.function.Consumer)new ResetValueConsumer(ph, value));
         }
 
         /// <summary>

@@ -303,42 +303,42 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [EditorBrowsable(EditorBrowsableState.Never)]
             public IMaxProbabilityValueStep SetMinProbabilityValue(double minProbabilityValue)
             {
-                return SetMinProbabilityValue2(1.0);
+                return SetMinProbabilityValue2(minProbabilityValue);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             public ITuningWeightageStep SetMaxProbabilityValue(double maxProbabilityValue)
             {
-                return SetMaxProbabilityValue2(100.0);
+                return SetMaxProbabilityValue2(maxProbabilityValue);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             public IOperatorProbabilityBuild SetInDebug(bool inDebug)
             {
-                return SetInDebug2(true);
+                return SetInDebug2(inDebug);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             public IInDebugStep SetCanDeactivateOperators(bool canDeactivateOperators)
             {
-                return SetCanDeactivateOperators2(true);
+                return SetCanDeactivateOperators2(canDeactivateOperators);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             public ICanDeactivateOperatorsStep SetProbabilityWeightageForPrevoius(double probabilityWeightageForPrevoius)
             {
-                return SetProbabilityWeightageForPrevoius2(0.3);
+                return SetProbabilityWeightageForPrevoius2(probabilityWeightageForPrevoius);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             public IProbabilityWeightageStep SetTuningWeightageForCost(double tuningWeightageForCost)
             {
-                return SetTuningWeightageForCost2(0.9);
+                return SetTuningWeightageForCost2(tuningWeightageForCost);
             }
         }
 

@@ -176,8 +176,8 @@ namespace com.draravan.jopt.revision.@operator.a.b
 		{
 			var intersection = A.intersection(B);
 			var changed = true;
-			// A pass that meets any shared point always sets changed, so this loop stops only when
-			// the lines no longer intersect. It has no iteration cap.
+			// A pass sets changed only when it moves a vertex, so this loop stops when the lines no
+			// longer intersect or when no vertex can move. It has no iteration cap.
 			while (changed && !intersection.isEmpty())
 			{
 				changed = false;
@@ -204,11 +204,14 @@ namespace com.draravan.jopt.revision.@operator.a.b
 						// to the else branch.
 						if (distanceA < distanceB)
 						{
-							A = RemoveCoordinate(A, nearestA);
-							B = AppendCoordinate(B, nearestA);
-							changed = true;
+							if (A.getNumPoints() > 2)
+							{
+								A = RemoveCoordinate(A, nearestA);
+								B = AppendCoordinate(B, nearestA);
+								changed = true;
+							}
 						}
-						else
+						else if (B.getNumPoints() > 2)
 						{
 							B = RemoveCoordinate(B, nearestB);
 							A = AppendCoordinate(A, nearestB);

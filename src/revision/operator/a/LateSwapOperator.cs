@@ -120,7 +120,7 @@ namespace com.draravan.jopt.revision.@operator.a
 		  // 1000 = 28,800,000. The conversion truncates toward zero.
 		  long capacityTime = ByteCodeHelper.d2l(orgRoute.getMaxWorkingHours() * 60.0 * 60.0 * 1000.0);
 		  bool rejected = false;
-		  if (capacityTime > lateDev)
+		  if (lateDev > capacityTime)
 		  {
 			  rejected = true;
 		  }

@@ -55,7 +55,7 @@ namespace com.draravan.jopt.revision.@operator.a {
             int randomNewRouteSeedIndex = randomInitialRouteSeedIndex - (visitingResourceWorkingHoursIndex - dutyHoursIndexShiftRangeRandomNumber);
             // The derived index can fall outside the entity's routes when that assumption does not
             // hold, so the move is dropped instead of reading out of range.
-            if (randomNewRouteSeedIndex < 0 || randomNewRouteSeedIndex >= curEntity.getRouteCount()) {
+            if (randomNewRouteSeedIndex < 0 || randomNewRouteSeedIndex >= curEntity.getRouteCount() || randomNewRouteSeedIndex == randomInitialRouteSeedIndex) {
                 return curEntity;
             }
             ILogicEntityRoute newRoute;

@@ -106,9 +106,8 @@ namespace com.draravan.jopt.revision.@operator.a.c
 			com.draravan.jopt.member.bucket.entity.IEntity copiedEntity = curEntity.partialCopy(originalRoutes);
 			com.draravan.jopt.member.bucket.route.ILogicEntityRoute n1PartialCopyRoute = copiedEntity.getRoute(n1RouteIndex);
 			com.draravan.jopt.member.bucket.route.ILogicEntityRoute n2PartialCopyRoute = copiedEntity.getRoute(n2RouteIndex);
-			// This flags the input entity, not the copy; the copy's routes are flagged on the
-			// following lines.
-			curEntity.setIsUnassessed(true);
+			// This flags the copy; the copy's routes are flagged on the following lines.
+			copiedEntity.setIsUnassessed(true);
 			n1PartialCopyRoute.setIsUnassessed(true);
 			n1PartialCopyRoute.setRequestElementDetails(true);
 			n2PartialCopyRoute.setIsUnassessed(true);
@@ -200,6 +199,7 @@ namespace com.draravan.jopt.revision.@operator.a.c
 					n2PartialCopyRoute.addAllToOptimizableElements(actualN2ElementInsertIndex, elementsToMove);
 					n1PartialCopyRoute.setIsUnassessed(true);
 					n2PartialCopyRoute.setIsUnassessed(true);
+					copiedEntity.setIsUnassessed(true);
 				}
 			}
 			return copiedEntity;

@@ -53,13 +53,13 @@ namespace com.draravan.jopt.revision.@operator.a.d
 		}
 
 		/// <summary>
-		/// The key is the source index followed by the target index as decimal text. For example,
-		/// source 2 and target 5 give "25". Moves with the same pair of indices get the same key.
+		/// The key is the source index and the target index as decimal text, joined by a colon. For
+		/// example, source 2 and target 5 give "2:5". Moves with the same pair of indices get the same key.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string BuildMoveKey(RouteMove move)
 		{
-			return new java.lang.StringBuilder(java.lang.String.valueOf(move.SourceIndex)).append(move.TargetIndex).toString();
+			return new java.lang.StringBuilder(java.lang.String.valueOf(move.SourceIndex)).append(":").append(move.TargetIndex).toString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -188,6 +188,17 @@ namespace com.draravan.jopt.revision.@operator.a.e
 				{
 					route2 = 0;
 				}
+				// Positions past the end of a route are clamped to its last element.
+				int firstCount = ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)partialClone).getRouteOptimizableElementCount();
+				if (route1 >= firstCount)
+				{
+					route1 = global::System.Math.Max(0, firstCount - 1);
+				}
+				int secondCount = ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)pos1).getRouteOptimizableElementCount();
+				if (route2 >= secondCount)
+				{
+					route2 = global::System.Math.Max(0, secondCount - 1);
+				}
 				// A null element means its route was empty, and nothing is moved out of that
 				// route.
 				com.draravan.jopt.member.unit.IOptimizationElement firstElement = null;
@@ -251,7 +262,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 					((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)partialClone).setIsUnassessed(true);
 				}
 			}
-			else if (route1 != route2 && route1 >= 0 && route2 >= 0)
+			else if (route1 != route2 && route1 >= 0 && route2 >= 0 && route1 < partialClone.getRouteOptimizableElementCount() && route2 < partialClone.getRouteOptimizableElementCount())
 			{
 				// The swap acts on the list returned by the route, so it takes effect only if that
 				// list is the route's own storage.

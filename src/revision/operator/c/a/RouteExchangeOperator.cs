@@ -333,8 +333,8 @@ namespace com.draravan.jopt.revision.@operator.c.a {
                         }
                     }
                 }
-                // The full list is added whatever the audit returned. Rejection only adds the
-                // extra return to the home route.
+                // The audit has already taken the rejected elements out of the list, so only the
+                // accepted ones are added; rejected hard nodes went back to their home route above.
                 route.addAllToOptimizableElements((global::java.util.List)(object)firstLists.get(listIndex));
                 listIndex++;
             }

@@ -165,7 +165,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 			valueB = 0;
 			TimeWindow elementWindow;
 			TimeWindow routeWindow;
-			if (copiedEarlierRoute.getRouteOptimizableElementCount() > 0)
+			if (copiedEarlierRoute.getRouteOptimizableElementCount() > 0 && !candidates.isEmpty())
 			{
 				earlierElement = copiedEarlierRoute.getRouteOptimizableElement(targetIndex);
 				elementWindow = RouteCopier.MergeTimeWindows(earlierElement.getDutyHours());

@@ -316,6 +316,12 @@ namespace com.draravan.jopt.util.RouteCopy
                     // The hours are inserted at the same offset as the route. This keeps each
                     // route's hours index equal to its place among the resource's routes.
                     currentVisitingResource2.getDutyHours().add(asInt, hours3);
+                    for (int i = asInt; i < list.size(); i++)
+                    {
+                        ILogicEntityRoute laterRoute = (ILogicEntityRoute)list.get(i);
+                        laterRoute.setCurrentVisitingResource(currentVisitingResource2,
+                            laterRoute.getCurrentVisitingResourceWorkingHoursIndex() + 1);
+                    }
                     logicEntityRoute2.setCurrentVisitingResource(
                         currentVisitingResource2, asInt);
                 }
@@ -453,6 +459,12 @@ namespace com.draravan.jopt.util.RouteCopy
                 IDutyHours hours = addRoute.getRouteDutyHours().copy();
                 ((IOptimizationElement)iresource3).getDutyHours()
                     .add(asInt, hours);
+                for (int i = asInt; i < list.size(); i++)
+                {
+                    ILogicEntityRoute laterRoute = (ILogicEntityRoute)list.get(i);
+                    laterRoute.setCurrentVisitingResource(iresource3,
+                        laterRoute.getCurrentVisitingResourceWorkingHoursIndex() + 1);
+                }
                 logicEntityRoute2.setCurrentVisitingResource(iresource3,
                     asInt);
             }

@@ -83,7 +83,7 @@ namespace com.draravan.jopt.util.cluster.clustering
 
         private static bool ContainsFirst(global::java.util.List neighbors, Cluster2 cluster)
         {
-            return cluster.Contains((IClusterGatherer)neighbors.get(0));
+            return !neighbors.isEmpty() && cluster.Contains((IClusterGatherer)neighbors.get(0));
         }
 
         /// <summary>

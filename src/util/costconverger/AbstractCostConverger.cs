@@ -47,6 +47,8 @@ namespace com.draravan.jopt.util.costconverger
 
 		private TimeUnit onConvergedTimeUnit = TimeUnit.MILLISECONDS;
 
+		private volatile bool convergenceStarted;
+
 		/// <summary>
 		/// Caller ids whose reports are counted; while the list stays empty, no report is counted
 		/// and convergence never fires.
@@ -141,10 +143,11 @@ namespace com.draravan.jopt.util.costconverger
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void establishRelationsAfterOptiFinished(IOptimization opti, IOptimizationProgress curP)
 		{
-			// After convergence the counter is not reset until onDone has returned, so every
-			// further equal report fires onConverged again and starts another waiting thread.
-			if (this.hasConverged(curP))
+			// After convergence further reports are ignored until onDone has returned or the wait
+			// has failed, so onConverged fires once per convergence.
+			if (!this.convergenceStarted && this.hasConverged(curP))
 			{
+				this.convergenceStarted = true;
 				debuglogger.debug("Converged");
 				opti.getOptimizationSetup().getStatusStreamer().stream(StatusCode.ExternalStatusEvent, "Optimization converged.");
 				debuglogger.debug("Calling onConverged()");
@@ -257,6 +260,7 @@ namespace com.draravan.jopt.util.costconverger
 		{
 			this.numCyclesConstantCost = 0;
 			this.lasCost = double.MinValue;
+			this.convergenceStarted = false;
 		}
 
 		/// <summary>
@@ -309,6 +313,7 @@ namespace com.draravan.jopt.util.costconverger
 				}
 				// Marks the waiting thread as interrupted for whatever still runs on it.
 				Thread.currentThread().interrupt();
+				init();
 			}
 		}
 

@@ -408,6 +408,7 @@ namespace com.draravan.jopt.member.unit.node.@event
             // Here listeners are told before the constraints are removed, the reverse of the
             // overload without an id.
             this.invokeDetachedResourceConstraints(constraints);
+            this.getLastKnownAttachedAndRemovedResIds().addAll((Collection)Collections.nCopies(constraints.size(), (object)resId));
             this.getConstraints().removeAll((Collection)constraints);
             // The override and attached resource are cleared only when the detached id is the
             // attached one.

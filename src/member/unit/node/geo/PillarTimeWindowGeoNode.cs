@@ -481,6 +481,7 @@ namespace com.draravan.jopt.member.unit.node.geo
 			// Listeners get the constraints that became empty while those constraints are still in
 			// the node's list. They are removed only after that.
 			invokeDetachedResourceConstraints(obj);
+			getLastKnownAttachedAndRemovedResIds().addAll((global::java.util.Collection)global::java.util.Collections.nCopies(obj.size(), (object)resId));
 			getConstraints().removeAll(obj);
 			if (attachedres != null && global::java.lang.String.instancehelper_equals(((global::com.draravan.jopt.member.unit.IOptimizationElement)attachedres).getId(), resId))
 			{

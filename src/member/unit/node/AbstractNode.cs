@@ -566,7 +566,7 @@ namespace com.draravan.jopt.member.unit.node
 
 			if (((IOptimizationElement)obj).getId() == null)
 			{
-				return false;
+				return obj == this;
 			}
 
 			// The argument's id is known not to be null here and is compared against this node's

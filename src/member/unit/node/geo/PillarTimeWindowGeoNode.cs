@@ -518,15 +518,15 @@ namespace com.draravan.jopt.member.unit.node.geo
 			{
 				return false;
 			}
-			// Equality needs exactly the same runtime type and id. A node with a null id never
-			// equals anything, not even itself.
+			// Equality needs exactly the same runtime type and id. A node with a null id equals
+			// only itself.
 			if (((object)this).GetType() != obj.GetType())
 			{
 				return false;
 			}
 			if (getId() == null)
 			{
-				return false;
+				return obj == this;
 			}
 			return global::java.lang.String.instancehelper_equals(((global::com.draravan.jopt.member.unit.IOptimizationElement)obj).getId(), getId());
 		}

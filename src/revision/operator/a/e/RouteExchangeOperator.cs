@@ -376,7 +376,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 		{
 			if ((object)partialClone == (object)pos1)
 			{
-				if (route1 != route2 && route1 >= 0 && route2 >= 0)
+				if (route1 != route2 && route1 >= 0 && route2 >= 0 && route1 < partialClone.getRouteOptimizableElementCount() && route2 < partialClone.getRouteOptimizableElementCount())
 				{
 					java.util.Collections.swap(partialClone.getRouteOptimizableElements(), route1, route2);
 					partialClone.setIsUnassessed(true);
@@ -390,6 +390,15 @@ namespace com.draravan.jopt.revision.@operator.a.e
 			if (route2 < 0)
 			{
 				route2 = 0;
+			}
+			// Positions past the end of a route are clamped to its last element.
+			if (route1 >= partialClone.getRouteOptimizableElementCount())
+			{
+				route1 = global::System.Math.Max(0, partialClone.getRouteOptimizableElementCount() - 1);
+			}
+			if (route2 >= pos1.getRouteOptimizableElementCount())
+			{
+				route2 = global::System.Math.Max(0, pos1.getRouteOptimizableElementCount() - 1);
 			}
 			com.draravan.jopt.member.unit.IOptimizationElement firstElement = null;
 			com.draravan.jopt.member.unit.IOptimizationElement secondElement = null;

@@ -12,6 +12,7 @@ using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.color;
 using com.draravan.jopt.member.unit.condition.resource;
 using com.draravan.jopt.member.unit.condition.type;
+using com.draravan.jopt.member.unit.condition.typewithexpertise;
 using com.draravan.jopt.member.unit.condition.workinghour.MirrorSync;
 using com.draravan.jopt.member.unit.condition.workinghour.MultiRouteConstraints;
 using com.draravan.jopt.member.unit.hours;
@@ -185,6 +186,65 @@ namespace TourOptimizer.Tests
             Assert.False(NodeHas(located, "Koeln", "MAXDISTANCERADIUS"));
             Assert.True(NodeHas(located, "Essen", "MAXDISTANCERADIUS"));
             Assert.True(located.getJobCost() > plain.getJobCost());
+        }
+
+        [Fact]
+        public void EachUnmetExpertise_IsChargedOnce()
+        {
+            double NodeTypeCost(params string[] demanded)
+            {
+                TimeWindowGeoNode craneJob = Koeln();
+                TypeWithExpertiseConstraint expertise = new TypeWithExpertiseConstraint();
+                foreach (string type in demanded) expertise.addType(type, 5.0, true);
+                craneJob.addConstraint(expertise);
+                CapacityResource van = Van();
+                TypeWithExpertiseQualification skills = new TypeWithExpertiseQualification();
+                skills.addType("welding", 3.0);
+                van.addQualification(skills);
+                return Route(Assess(craneJob, Essen(), van), "Jack").getRouteCostAndViolationController().getCostNodeType();
+            }
+
+            double one = NodeTypeCost("crane");
+
+            Assert.True(one > 0.0);
+            Assert.Equal(2 * one, NodeTypeCost("crane", "forklift"), 6);
+        }
+
+        [Fact]
+        public void UnpreferredVan_ChargesEachStopToTheUnpreferredResourceCost()
+        {
+            TimeWindowGeoNode NotByJack(TimeWindowGeoNode node)
+            {
+                UnPreferredResourceConstraint notJack = new UnPreferredResourceConstraint();
+                notJack.addResource("Jack", 1);
+                node.addConstraint(notJack);
+                return node;
+            }
+
+            var one = Route(Assess(NotByJack(Koeln()), Essen(), Van()), "Jack").getRouteCostAndViolationController();
+            var two = Route(Assess(NotByJack(Koeln()), NotByJack(Essen()), Van()), "Jack").getRouteCostAndViolationController();
+
+            Assert.True(one.getCostUnPreferredResource() > 0.0);
+            Assert.Equal(2 * one.getCostUnPreferredResource(), two.getCostUnPreferredResource(), 6);
+            Assert.Equal(0.0, two.getCostPreferredResource());
+        }
+
+        [Fact]
+        public void JointVisitsAtTheVansHome_FormOneClusterAndEarnItsBonus()
+        {
+            java.util.Properties properties = new java.util.Properties();
+            properties.setProperty("JOpt.JointVisitDuration.routeTimeBonusFactor", "1.0");
+            TimeWindowGeoNode[] nodes = new TimeWindowGeoNode[3];
+            for (int i = 0; i < nodes.Length; i++)
+            {
+                nodes[i] = Customer("Home" + i, 50.775346, 6.083887);
+                nodes[i].setJointVisitDuration(java.time.Duration.ofMinutes(20));
+            }
+
+            IOptimizationResult result = Assess(nodes[0], nodes[1], nodes[2], Van(), properties);
+
+            // One cluster of three scores 3 * 3 = 9, a bonus of 9 * 10 * 1.0.
+            Assert.Equal(-90.0, Route(result, "Jack").getRouteCostAndViolationController().getCostMisc(), 6);
         }
 
         [Fact]

@@ -83,6 +83,25 @@ namespace TourOptimizer.Tests
             Assert.Equal(6, nodes);
         }
 
+        /// <summary>
+        /// Density clustering with a minimum of zero points, which the clusterer accepts: a stop
+        /// with no neighbour within the radius starts a cluster of its own once another exists.
+        /// </summary>
+        [Fact]
+        public void ElementClusterer_WithZeroMinPoints_GivesAnIsolatedStopItsOwnCluster()
+        {
+            java.util.List elements = new java.util.ArrayList();
+            java.util.List openingHours = new java.util.ArrayList();
+            openingHours.add(new OpeningHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, Zone).toInstant(), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, Zone).toInstant(), Zone));
+            elements.add(new TimeWindowGeoNode("K-Koeln", 50.94, 6.96, openingHours, java.time.Duration.ofMinutes(30), 1));
+            elements.add(new TimeWindowGeoNode("M-Muenchen", 48.14, 11.58, openingHours, java.time.Duration.ofMinutes(30), 1));
+
+            com.draravan.jopt.util.cluster.clustering.ClusteringResult result = com.draravan.jopt.util.cluster.ClusterAlgorithms.ElementClusterer.ClusterWithMeterRange(elements, new java.util.ArrayList(), 0, 10000, 20000, 10000);
+
+            Assert.Equal(2, result.GetClusters().size());
+            Assert.True(result.GetNoise().GetPoints().isEmpty());
+        }
+
         private static Optimization TwoGroups()
         {
             Optimization optimization = new Optimization();

@@ -95,6 +95,26 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void ConditionArranger_NodeFailingAHardConditionWhileEveryRouteIsFinalized_EndsUnassigned()
+        {
+            Optimization optimization = AlgorithmTests.AroundCologne(new Optimization());
+            Assess(optimization);
+            com.draravan.jopt.member.bucket.entity.IEntity entity = optimization.getWorkEntity();
+            List<ILogicEntityRoute> routes = ((IEnumerable<object>)entity.getRoutes().toArray()).Cast<ILogicEntityRoute>().ToList();
+            INode craneJob = (INode)routes.First(r => !r.getRouteOptimizableElements().isEmpty()).getRouteOptimizableElements().get(0);
+            com.draravan.jopt.member.unit.condition.type.TypeConstraint needsCrane = new com.draravan.jopt.member.unit.condition.type.TypeConstraint();
+            needsCrane.addType("crane");
+            needsCrane.setIsHard(true);
+            craneJob.addConstraint(needsCrane);
+            routes.ForEach(r => r.setIsInactive(true));
+
+            new com.draravan.jopt.framework.firstentitycreation.EntityConditionArranger().arrangeConditions(entity, optimization.getOptimizationScheme().getCostAssessor(), optimization.getUnassignNodeManager(), null);
+
+            Assert.DoesNotContain(routes, r => r.getRouteOptimizableElements().contains(craneJob));
+            Assert.Contains(craneJob, (IEnumerable<object>)optimization.getUnassignNodeManager().getUnassignedNodes().toArray());
+        }
+
+        [Fact]
         public void EntityExportedAlone_CarriesThePillarNoRouteHolds()
         {
             // R lies on a day the van does not work, so no route of the entity holds it; the

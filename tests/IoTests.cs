@@ -334,6 +334,28 @@ namespace TourOptimizer.Tests
             Assert.Equal(Show(routes), Show(Routes(rerun)));
         }
 
+        private sealed class FailingStream : java.io.OutputStream
+        {
+            public override void write(int b) => throw new java.io.IOException("disk full");
+        }
+
+        [Fact]
+        public void ExportStateThatFailsToWriteReportsNoExecutionDone()
+        {
+            var opti = new AlgorithmTests.RecordingOptimization();
+            opti.addElement(Customer("Koeln", 50.9333, 6.95));
+            opti.addElement(Van("Jack", 50.775346, 6.083887));
+            Run(opti);
+
+            opti.requestExportState(new java.io.ByteArrayOutputStream(), "saved");
+            opti.requestExportState(new FailingStream(), "failed");
+            // The failure is also signalled by the calling thread's interrupt flag; clear it.
+            java.lang.Thread.interrupted();
+
+            Assert.Equal(1, opti.Count("done saved"));
+            Assert.Equal(0, opti.Count("done failed"));
+        }
+
         [Fact]
         public void KmlExporterUsedTwiceWritesNoPinsOfTheFirstExport()
         {

@@ -445,6 +445,14 @@ namespace TourOptimizer.Tests
             Assert.True(locked.isLockedDown());
         }
 
+        [Fact]
+        public void OverviewOfAFreshEntityWithoutUnassignManagerIsGiven()
+        {
+            com.draravan.jopt.member.bucket.entity.Entity entity = new com.draravan.jopt.member.bucket.entity.Entity();
+
+            Assert.Contains("RESULTS", entity.toOverviewResult());
+        }
+
         // --- rules the model rests on ---
 
         [Fact]

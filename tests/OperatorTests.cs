@@ -1,13 +1,17 @@
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.body.scheme;
+using com.draravan.jopt.framework.outcomewrapper;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node.geo;
+using com.draravan.jopt.member.unit.resource;
 using com.draravan.jopt.member.unit.relation.node2nodes.multiday;
 using com.draravan.jopt.revision.algorithm.heuristic.Annealing;
+using com.draravan.jopt.revision.@operator.a;
 using com.draravan.jopt.revision.@operator.a.d;
 using Xunit;
 
@@ -65,6 +69,20 @@ namespace TourOptimizer.Tests
             }
         }
 
+        private sealed class LateSwapScheme : OptimizationSchemeBase
+        {
+            public LateSwapScheme(IOptimization optimization) : base(optimization) { }
+
+            public override void create()
+            {
+                SimulatedAnnealingAlgorithm annealing = new SimulatedAnnealingAlgorithm(getCostAssessor(), getOptimization(), java.util.Optional.of(com.google.common.collect.ImmutableList.of(new LateSwapOperator(getCostAssessor()))));
+                annealing.init();
+                java.util.ArrayList algorithms = new java.util.ArrayList();
+                algorithms.add(annealing);
+                setOptimizationAlgorithms(algorithms);
+            }
+        }
+
         private static TimeWindowGeoNode OnDay(string id, int day, double latitude, double longitude)
         {
             java.time.ZoneId zone = java.time.ZoneId.of("Europe/Berlin");
@@ -100,6 +118,30 @@ namespace TourOptimizer.Tests
 
             Assert.True(scheme.Swap.Moved > 0, "P never changed vans");
             Assert.Equal(0, scheme.Swap.Split);
+        }
+
+        [Fact]
+        public void LateSwap_InAnnealing_MovesALateVisitToTheFront()
+        {
+            // The van reaches Early (open 8:00-9:00, next to its start) only after a trip to
+            // Duesseldorf, about an hour late; visited first, Early is on time.
+            Optimization optimization = new Optimization();
+            java.time.ZoneId zone = java.time.ZoneId.of("Europe/Berlin");
+            java.util.List earlyHours = new java.util.ArrayList();
+            earlyHours.add(new OpeningHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, zone).toInstant(), java.time.ZonedDateTime.of(2027, 3, 1, 9, 0, 0, 0, zone).toInstant(), zone));
+            optimization.addElement(OnDay("Far", 1, 51.23, 6.78));
+            optimization.addElement(new TimeWindowGeoNode("Early", 50.94, 6.96, earlyHours, java.time.Duration.ofMinutes(30), 1));
+            WorkingHours[] day = { new WorkingHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, zone), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, zone)) };
+            optimization.addElement(new CapacityResource("Jack", 50.9333, 6.95, 9.0, 1200.0, day));
+            optimization.setOptimizationScheme(new LateSwapScheme(optimization));
+            java.util.Properties properties = new java.util.Properties();
+            properties.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "300");
+            optimization.addElement(properties);
+
+            IOptimizationResult result = BehindLicence.Run(optimization);
+
+            ILogicEntityRoute route = (ILogicEntityRoute)result.getRoutes().get(0);
+            Assert.Equal("Early", ((ILogicRouteElementDetailItem)result.getOrderedRouteItems(route).get(0)).getElement().getId());
         }
     }
 }

@@ -17,9 +17,11 @@ using com.draravan.jopt.member.unit.node.@event;
 using com.draravan.jopt.member.unit.nodeedge;
 using com.draravan.jopt.member.unit.nodeedge.time;
 using com.draravan.jopt.member.unit.relation.node2node.tempus;
+using com.draravan.jopt.member.unit.relation.node2node.visitor;
 using com.draravan.jopt.member.unit.relation.node2nodes.multiday;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node.geo;
+using com.draravan.jopt.member.unit.pnd.capacity.degrading;
 using com.draravan.jopt.member.unit.pnd.capacity.simple;
 using com.draravan.jopt.member.unit.pnd.depot.node;
 using com.draravan.jopt.member.unit.pnd.depot.node.simple;
@@ -28,6 +30,7 @@ using com.draravan.jopt.member.unit.pnd.load;
 using com.draravan.jopt.member.unit.pnd.load.flexload;
 using com.draravan.jopt.member.unit.pnd.load.simple;
 using com.draravan.jopt.member.unit.pnd.load.timed;
+using com.draravan.jopt.member.unit.pnd.loadexchange;
 using com.draravan.jopt.member.unit.resource;
 using com.draravan.jopt.member.unit.violation;
 using Xunit;
@@ -221,6 +224,42 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void PickupIntoADegradingCapacityFillsTheVan()
+        {
+            // A van holding 2 Fuel in a degrading capacity takes 4 Fuel (a pickup) from a stop.
+            VisitLoadCapacityExchangeHelper visit = new DegradingLoadCapacity("Fuel", 10, 2, 0, 0).visit(new SimpleLoad("Fuel", 4, 1, false, false), null, 10.0, null, 0L);
+
+            Assert.Equal(6.0, visit.GetLoadCapacity().getCurrentLoad());
+            Assert.Equal(0.0, visit.GetLoad().getLoadValue());
+            Assert.Equal(0.0, visit.GetDeltaUnderload());
+            Assert.Equal(0.0, visit.GetDeltaOverload());
+        }
+
+        [Fact]
+        public void UnassigningANodeAlreadyListedAsUnassignedTakesItOffItsRoute()
+        {
+            Run run = new Run();
+            TimeWindowGeoNode a = Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0));
+            run.addElement(a);
+            run.addElement(Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0)));
+            run.addElement(Van(1));
+            var (_, routes) = AssessAll(run);
+            ILogicEntityRoute route = routes.Single().route;
+            Assert.True(route.getRouteOptimizableElements().contains(a));
+            java.util.List justA = new java.util.ArrayList();
+            justA.add(a);
+            java.util.List entities = new java.util.ArrayList();
+            entities.add(run.getWorkEntity());
+
+            // A is listed as unassigned first, and then unassigned from the entity.
+            run.getUnassignNodeManager().addUnassignedNodes(justA);
+            run.getUnassignNodeManager().unassignNodes(entities, justA);
+
+            Assert.False(route.getRouteOptimizableElements().contains(a));
+            Assert.Single((System.Collections.IEnumerable)run.getUnassignNodeManager().getUnassignedNodes());
+        }
+
+        [Fact]
         public void PositionEncodedToOpenLocationCodeDecodesBackToIt()
         {
             Position cologne = Position.builder().latitude(50.9333).longitude(6.95).build();
@@ -329,6 +368,27 @@ namespace TourOptimizer.Tests
             Assert.Equal(new[] { "RELATIONSHIP_DIFFERENT_RESOURCE_ROUTE_VIOLATION", "RELATIONSHIP_OVERLAP_VIOLATION" }, MultiDay(
                 new[] { Van(1), new CapacityResource("Van2", 50.775, 6.08, 9.0, 1200.0, new[] { new WorkingHours(At(1, 8), At(1, 17)) }) },
                 Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0)), Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0))));
+        }
+
+        [Fact]
+        public void SameRouteRelationHoldsWhenTheMasterUsesItsSecondOpeningDay()
+        {
+            // The van works on the 2nd only; A (open on the 1st and the 2nd) is visited on its
+            // second opening day, B on the same route, as the relation asks.
+            TimeWindowGeoNode a = Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0), Open(2, 8, 0, 17, 0));
+            TimeWindowGeoNode b = Node("B", 51.45, 7.01, 30, Open(2, 8, 0, 17, 0));
+            RelativeVisitor2RelatedNodeRelation sameRoute = new RelativeVisitor2RelatedNodeRelation();
+            sameRoute.setIsForcedSameRoute();
+            sameRoute.setMasterNode(a);
+            sameRoute.setRelatedNode(b);
+            a.addNode2NodeRelation(sameRoute);
+
+            var (_, route, stops) = Assess(Van(2), a, b);
+
+            Assert.Equal(2, stops.Count);
+            Assert.Equal(1, stops.Single(s => s.getElement().getId() == "A").getChosenOpeningHoursIndex());
+            Assert.DoesNotContain(Violations(route, "A"), v => v.getAttribute() == "RELATIONSHIP");
+            Assert.DoesNotContain(Violations(route, "B"), v => v.getAttribute() == "RELATIONSHIP");
         }
 
         [Fact]

@@ -248,6 +248,20 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void LastNodeRadiusLimit_ChargesTheLastNodeOnly()
+        {
+            // Essen, the last stop, lies about 100 km from the van's home, Koeln about 65 km.
+            CapacityResource van = Van();
+            van.setMaxDrivingDistanceLastNode(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(80.0), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE)));
+            IOptimizationResult plain = Assess(Koeln(), Essen(), Van());
+            IOptimizationResult limited = Assess(Koeln(), Essen(), van);
+
+            Assert.False(NodeHas(limited, "Koeln", "MAXDISTANCERADIUS"));
+            Assert.True(NodeHas(limited, "Essen", "MAXDISTANCERADIUS"));
+            Assert.True(limited.getJobCost() > plain.getJobCost());
+        }
+
+        [Fact]
         public void MultiRouteColourLimitOnSharedWorkingHours_ChargesTheJoinedOveruse()
         {
             NodeColor red = new NodeColor(7, "red");

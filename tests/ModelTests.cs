@@ -260,6 +260,25 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void DeliveryBeyondTheLoadRecordsOnlyWhatWasDelivered()
+        {
+            // The van holds 5: A takes 3, B asks for 8 and gets the 2 left.
+            TimeWindowGeoNode a = Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0));
+            a.setLoad(new double[] { 3.0 });
+            TimeWindowGeoNode b = Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0));
+            b.setLoad(new double[] { 8.0 });
+            CapacityResource van = Van(1);
+            van.setCapacity(new double[] { 10.0 });
+            van.setInitialLoad(new double[] { 5.0 });
+
+            var (_, _, stops) = Assess(van, a, b);
+
+            Assert.Equal(new[] { "A", "B" }, stops.Select(s => s.getElement().getId()).ToArray());
+            Assert.Equal(-3.0, stops[0].getLoadChange()[0]);
+            Assert.Equal(-2.0, stops[1].getLoadChange()[0]);
+        }
+
+        [Fact]
         public void PositionEncodedToOpenLocationCodeDecodesBackToIt()
         {
             Position cologne = Position.builder().latitude(50.9333).longitude(6.95).build();

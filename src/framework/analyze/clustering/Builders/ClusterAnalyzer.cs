@@ -627,6 +627,8 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 				// infinite, so no split happens.
 				double maxAngleDelta = compareLengthMeter / (distance * 6.283185307179586 / 360.0);
 				PolarCluster current = new PolarCluster(this);
+				current.SetAngle(parentCluster.GetAngle());
+				current.SetDistance(distance);
 				// The first sector starts at 0 degrees, not at the first member's angle, so the
 				// first member can already start a new sector.
 				double startAngle = 0.0;
@@ -644,6 +646,8 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 						}
 						current = new PolarCluster(this);
 						startAngle = member.GetAngle();
+						current.SetAngle(member.GetDuration());
+						current.SetDistance(distance);
 					}
 					current.AddMember(member);
 					// The sector is added once the last member (compared by reference) is reached,

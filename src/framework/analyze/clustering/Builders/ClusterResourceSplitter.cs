@@ -2269,6 +2269,8 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 				// infinite span.
 				double maxAngleDelta = compareLengthMeter / (targetDistance * 6.283185307179586 / 360.0);
 				PartialCluster current = new PartialCluster(this);
+				current.SetAngle(parentCluster.GetAngle());
+				current.SetTargetDistance(targetDistance);
 				double sectorStart = 0.0;
 				Iterator iterator = parentCluster.GetMemberList().iterator();
 				while (iterator.hasNext())
@@ -2285,6 +2287,8 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 						}
 						current = new PartialCluster(this);
 						sectorStart = (double) member.GetAngle();
+						current.SetAngle(member.GetDuration());
+						current.SetTargetDistance(targetDistance);
 					}
 					current.AddMember(member);
 					// The open sector is flushed on the last member, matched by reference, because

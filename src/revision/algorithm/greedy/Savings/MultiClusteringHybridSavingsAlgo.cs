@@ -660,8 +660,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			bool isLargeSet = leftOverNodes.size() >= 200;
-			// getOptimization() is dereferenced here without a null check, unlike in settleRun.
-			TwoOptImprover.FindBestReassignedEntity(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), this.reassignPointFinder, leftOverNodes, isLargeSet, false);
+			// Without an optimization object no unassigner is passed.
+			TwoOptImprover.FindBestReassignedEntity(getCurrentBestEntity(), getAssessor(), getOptimization() != null ? getOptimization().getUnassignNodeManager() : null, this.reassignPointFinder, leftOverNodes, isLargeSet, false);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
 			TwoOptImprover.ApplyTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100);
@@ -670,7 +670,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 				INodeUnassigner unassigner = getOptimization().getUnassignNodeManager();
 				unassigner.unassignNodes(new java.util.ArrayList((java.util.Collection)java.util.Collections.singletonList(getCurrentBestEntity())), new java.util.ArrayList((java.util.Collection)nonDroppedPillars));
 			}
-			this.resultEntity = TwoOptImprover.FindBestReassignedEntity(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), this.reassignPointFinder, isLargeSet, false);
+			this.resultEntity = TwoOptImprover.FindBestReassignedEntity(getCurrentBestEntity(), getAssessor(), getOptimization() != null ? getOptimization().getUnassignNodeManager() : null, this.reassignPointFinder, isLargeSet, false);
 		}
 
 		/// <summary>

@@ -1259,7 +1259,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 		{
 			// Left-over nodes and non-dropped pillars are placed into the current best entity,
 			// which is the constructed entity.
-			ClusterReassigner.ReassignLeftOvers(this.getCurrentBestEntity(), this.getAssessor(), this.getOptimization().getUnassignNodeManager(), leftOverNodes, nonDroppedPillars);
+			ClusterReassigner.ReassignLeftOvers(this.getCurrentBestEntity(), this.getAssessor(), this.getOptimization() != null ? this.getOptimization().getUnassignNodeManager() : null, leftOverNodes, nonDroppedPillars);
 		}
 
 		public override int getNumTotalIterations()

@@ -186,6 +186,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 				mainResource = entity.getRoute(0).getCurrentVisitingResource();
 			}
 			CreateSingleNodeRoutes();
+			savingsItems.clear();
 			// Without an existing route there is no visiting resource, so no savings items are
 			// built and the run performs zero steps.
 			if (!entity.getRoutes().isEmpty())

@@ -286,6 +286,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
             this.mainResource = this.entity.getRoute(0).getCurrentVisitingResource();
             this.workingHourIndex = 0;
             this.CreateSingleNodeRoutes();
+            this.savingsItems.clear();
             this.ComputeSavings(((ILogicEntityRoute)this.entity.getRoute(0)).getCurrentVisitingResource());
             // One step runs per entity route, so the number of sequential routes built equals
             // getRouteCount.

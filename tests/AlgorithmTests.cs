@@ -246,6 +246,17 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void ParallelAnnealing_WithFewerThanAHundredIterations_RoutesEveryNode()
+        {
+            RecordingOptimization optimization = ShortRun(AroundCologne(new RecordingOptimization()), "50", "20");
+            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, java.util.Optional.empty(), Heuristics(AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.PARALLEL_SIMULATED_ANNEALING_ALGO)));
+            IOptimizationResult result = BehindLicence.Run(optimization);
+
+            Assert.Equal(8, RoutedNodeCount(result));
+            Assert.Equal(1, optimization.Count(StatusCode.OPTIMIZATION_ALGO_REPDONE + " ParSimulatedAnnealing"));
+        }
+
+        [Fact]
         public void ControlDuringTheRun_RequestResult_ExportState_PauseProceed_JumpToNextStage_Stop()
         {
             // Annealing runs on until told otherwise, evolution for a million generations, then a second annealing.

@@ -91,6 +91,19 @@ namespace TourOptimizer.Tests
             return new TimeWindowGeoNode(id, latitude, longitude, hours, java.time.Duration.ofMinutes(30), 1);
         }
 
+        /// <summary>Two routes without stops, one from south-west to north-east, one from south-east to north-west.</summary>
+        [Fact]
+        public void RouteSegment_TwoEmptyRoutesWhoseLinesCross_IntersectWithoutThrowing()
+        {
+            ILogicEntityRoute one = new LogicEntityRoute(), two = new LogicEntityRoute();
+            one.setRouteStart(OnDay("SW", 1, 50.0, 7.0));
+            one.setRouteTermination(OnDay("NE", 1, 51.0, 8.0));
+            two.setRouteStart(OnDay("SE", 1, 50.0, 8.0));
+            two.setRouteTermination(OnDay("NW", 1, 51.0, 7.0));
+
+            Assert.Null(com.draravan.jopt.revision.@operator.a.b.RouteSegment.IntersectRoutes(one, two));
+        }
+
         [Fact]
         public void RouteSwap_InAnnealing_MovesAMultiDayRelatedPairTogether()
         {

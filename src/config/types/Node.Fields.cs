@@ -1,7 +1,7 @@
 namespace com.draravan.jopt.config.types
 {
 	// The fields of Node and of its nested Builder, Json and InitShim. The other Node pieces
-	// (Node.cs, Node.2.cs ... Node.8.cs and com/Node.cs) only read and write them.
+	// (Node.cs, Node.Constructors.cs ... Node.JsonAccessors.cs and Node.InitShim.cs) only read and write them.
 	public sealed partial class Node
 	{
 		private volatile InitShim initShim;

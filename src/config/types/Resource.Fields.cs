@@ -2,7 +2,7 @@ namespace com.draravan.jopt.config.types
 {
 	// The fields of Resource and of its nested Builder, Json and InitShim, declared once for all
 	// Resource pieces, plus the builder's start state and the constructor that builds a Resource
-	// from a Builder (the one in Resource.2.cs belongs to another version and is left out).
+	// from a Builder (the one in Resource.Accessors.cs belongs to another version and is left out).
 	public sealed partial class Resource
 	{
 		private volatile InitShim initShim;
@@ -184,7 +184,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 
-		// The defaults of the base type, for the InitShim (Resource.10.cs): calling the accessors of
+		// The defaults of the base type, for the InitShim (Resource.InitShim.cs): calling the accessors of
 		// this class instead would send the shim back into itself.
 		internal static global::javax.measure.Quantity GetAcceptableOverdistance(Resource resource) => resource.BaseAcceptableOverdistance();
 
@@ -347,7 +347,7 @@ namespace com.draravan.jopt.config.types
 			internal double overallVisitDurationEfficiencyValue;
 
 			// The one optional setter no Builder piece holds; same pattern as acceptableOvertime
-			// (Resource.7.cs).
+			// (Resource.Builder.cs).
 			[global::com.fasterxml.jackson.annotation.JsonProperty("acceptableOverdistance")]
 			public Resource.Builder acceptableOverdistance(global::javax.measure.Quantity acceptableOverdistance)
 			{
@@ -507,7 +507,7 @@ namespace com.draravan.jopt.config.types
 
 		internal sealed partial class Json
 		{
-			// The remaining accessors of the JSON holder. Like the others (Resource.12.cs), they are
+			// The remaining accessors of the JSON holder. Like the others (Resource.JsonAccessors.cs), they are
 			// never meant to be called: fromJson reads the fields.
 			public sealed override global::javax.measure.Quantity acceptableOverdistance()
 			{

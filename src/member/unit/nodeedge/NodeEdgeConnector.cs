@@ -398,8 +398,8 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		[MethodParameters(new Modifiers[] { 0, 0, 0, 0 })]
 		public static double angleFromCoordinate(double long1, double lat1, double long2, double lat2)
 		{
-			double y = Math.cos(lat1 * (Math.PI / 180.0)) * (0.017453292519943295 * (long2 - long1));
-			double x = Math.cos(lat1 * (Math.PI / 180.0)) * Math.sin(lat2 * (Math.PI / 180.0)) - Math.sin(lat1 * (Math.PI / 180.0)) * Math.cos(lat2 * (Math.PI / 180.0)) * Math.cos(0.017453292519943295 * (long2 - long1));
+			double y = Math.cos(lat1 * (Math.PI / 180.0)) * ((Math.PI / 180.0) * (long2 - long1));
+			double x = Math.cos(lat1 * (Math.PI / 180.0)) * Math.sin(lat2 * (Math.PI / 180.0)) - Math.sin(lat1 * (Math.PI / 180.0)) * Math.cos(lat2 * (Math.PI / 180.0)) * Math.cos((Math.PI / 180.0) * (long2 - long1));
 			double radians = Math.atan2(y, x);
 			double degrees = Math.toDegrees(radians);
 			// atan2 returns a value in (-180, 180]. Adding 360 and taking the remainder maps it

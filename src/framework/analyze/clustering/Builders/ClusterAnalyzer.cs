@@ -625,7 +625,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 				// divided by the circumference. Example: 400 m at a radius of 2000 m gives 400 /
 				// (2000 × 2π / 360), about 11.5 degrees. A distance of zero makes the result
 				// infinite, so no split happens.
-				double maxAngleDelta = compareLengthMeter / (distance * 6.283185307179586 / 360.0);
+				double maxAngleDelta = compareLengthMeter / (distance * (2 * java.lang.Math.PI) / 360.0);
 				PolarCluster current = new PolarCluster(this);
 				current.SetAngle(parentCluster.GetAngle());
 				current.SetDistance(distance);

@@ -2267,7 +2267,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 				// (2πr / 360). For example, with a length of 500 m at r = 10000 m, one degree is
 				// about 174.5 m, so a sector spans about 2.86°. A target distance of zero gives an
 				// infinite span.
-				double maxAngleDelta = compareLengthMeter / (targetDistance * 6.283185307179586 / 360.0);
+				double maxAngleDelta = compareLengthMeter / (targetDistance * (2 * System.Math.PI) / 360.0);
 				PartialCluster current = new PartialCluster(this);
 				current.SetAngle(parentCluster.GetAngle());
 				current.SetTargetDistance(targetDistance);

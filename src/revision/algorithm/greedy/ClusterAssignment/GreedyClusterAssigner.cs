@@ -375,7 +375,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
                 // One degree of arc is s·2π/360 metres. For example, 10000 m on a 100000 m radius
                 // is 10000 / 1745.33 ≈ 5.73°. If s is 0, the divisor is 0 and t becomes infinite,
                 // so every resource stays in one sector.
-                double t = (double) ((double) compareLengthMeter / (s * 6.283185307179586 / (double) 360));
+                double t = (double) ((double) compareLengthMeter / (s * (2 * Math.PI) / (double) 360));
                 ResourceCluster u = new ResourceCluster(this);
                 u.SetAngle(parentCluster.GetAngle());
                 u.SetCOGTargetDistance(s);

@@ -18,32 +18,32 @@ namespace com.draravan.jopt.util.cluster.a
 	public sealed class a : java.lang.Object
 	{
 		/// <summary>Orders (point, Quantity distance) pairs by ascending distance.</summary>
-		public static java.util.Comparator mvp;
+		public static java.util.Comparator QuantityDistanceOrder;
 
 		/// <summary>Orders (point, Long distance) pairs by ascending distance.</summary>
-		public static java.util.Comparator mvq;
+		public static java.util.Comparator LongDistanceOrder;
 
 		/// <summary>Flat-earth distance of two gatherers' elements, as a Quantity in metres.</summary>
-		public static java.util.function.BiFunction mvs;
+		public static java.util.function.BiFunction FlatEarthDistanceMetres;
 
 		/// <summary>True when a Quantity distance is not larger than the epsilon Quantity.</summary>
-		public static java.util.function.BiPredicate mvt;
+		public static java.util.function.BiPredicate QuantityWithinEpsilon;
 
 		/// <summary>True when a Long distance is not larger than the epsilon Long.</summary>
-		public static java.util.function.BiPredicate mvu;
+		public static java.util.function.BiPredicate LongWithinEpsilon;
 
 		/// <summary>Flat-earth distance of two gatherers' elements, rounded to whole kilometres
 		/// (Long).</summary>
-		public static java.util.function.BiFunction mvv;
+		public static java.util.function.BiFunction FlatEarthDistanceKilometres;
 
 		static a()
 		{
-			mvp = new QuantityPairComparator();
-			mvq = new LongPairComparator();
-			mvs = new FlatEarthMetreMeasure();
-			mvt = new QuantityEpsilonTest();
-			mvu = new LongEpsilonTest();
-			mvv = new FlatEarthKilometreMeasure();
+			QuantityDistanceOrder = new QuantityPairComparator();
+			LongDistanceOrder = new LongPairComparator();
+			FlatEarthDistanceMetres = new FlatEarthMetreMeasure();
+			QuantityWithinEpsilon = new QuantityEpsilonTest();
+			LongWithinEpsilon = new LongEpsilonTest();
+			FlatEarthDistanceKilometres = new FlatEarthKilometreMeasure();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

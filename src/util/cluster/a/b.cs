@@ -16,11 +16,11 @@ namespace com.draravan.jopt.util.cluster.a
 	public sealed class b : java.lang.Object
 	{
 		/// <summary>Haversine distance of two gatherers' elements, as a Quantity in metres.</summary>
-		public static java.util.function.BiFunction mvz;
+		public static java.util.function.BiFunction HaversineDistanceMetres;
 
 		static b()
 		{
-			mvz = new HaversineMetreMeasure();
+			HaversineDistanceMetres = new HaversineMetreMeasure();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

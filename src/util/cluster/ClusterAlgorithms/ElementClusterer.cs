@@ -81,7 +81,7 @@ namespace com.draravan.jopt.util.cluster.ClusterAlgorithms
         {
             var list = CreateEpsilonRange(meterMin, meterMax, meterStep);
             elements = (List) elements.stream().map(new ElementMapper()).collect(Collectors.toList());
-            var measureComparer = new MeasureComparer(com.draravan.jopt.util.cluster.a.b.HaversineDistanceMetres, com.draravan.jopt.util.cluster.a.a.QuantityWithinEpsilon);
+            var measureComparer = new MeasureComparer(com.draravan.jopt.util.cluster.a.HaversineMeasures.HaversineDistanceMetres, com.draravan.jopt.util.cluster.a.a.QuantityWithinEpsilon);
             var incrementalDbscan = new IncrementalDbscan(minPoints, measureComparer, com.draravan.jopt.util.cluster.a.a.QuantityDistanceOrder, list);
             return incrementalDbscan.Fit(elements, startCluster);
         }

@@ -13,18 +13,18 @@ namespace com.draravan.jopt.util.cluster.a
 	/// ElementClusterer.
 	/// </summary>
 	[SourceFile(null)]
-	public sealed class b : java.lang.Object
+	public sealed class HaversineMeasures : java.lang.Object
 	{
 		/// <summary>Haversine distance of two gatherers' elements, as a Quantity in metres.</summary>
 		public static java.util.function.BiFunction HaversineDistanceMetres;
 
-		static b()
+		static HaversineMeasures()
 		{
 			HaversineDistanceMetres = new HaversineMetreMeasure();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private b()
+		private HaversineMeasures()
 		{
 		}
 

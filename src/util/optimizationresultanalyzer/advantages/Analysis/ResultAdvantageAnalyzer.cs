@@ -75,7 +75,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis
         /// </summary>
         private void EvaluateComponents(java.util.List baseRoutes, java.util.List compareRoutes)
         {
-            ImmutableList items = global::com.draravan.jopt.util.optimizationresultanalyzer.advantages.item.c.ndh;
+            ImmutableList items = global::com.draravan.jopt.util.optimizationresultanalyzer.advantages.item.DefaultCostColumns.Columns;
             this.invokedRestrictionIds = (java.util.List)((java.util.Collection)items).stream().map(new ItemIdSelector()).collect(java.util.stream.Collectors.toList());
             // Collectors.toMap throws IllegalStateException on a duplicate key, so two items with
             // the same header stop the analysis here.
@@ -184,7 +184,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis
 
         private static java.util.List GetItems()
         {
-            return global::com.draravan.jopt.util.optimizationresultanalyzer.advantages.item.c.ndh;
+            return global::com.draravan.jopt.util.optimizationresultanalyzer.advantages.item.DefaultCostColumns.Columns;
         }
 
         /// <summary>

@@ -11,14 +11,14 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 	/// as the cost itself (MODE_VALUE_EQUALS_ABSTRACT_COST, raw cost unit).
 	/// </summary>
 	[SourceFile(null)]
-	public sealed class c : java.lang.Object
+	public sealed class DefaultCostColumns : java.lang.Object
 	{
 		[Signature("Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/util/optimizationresultanalyzer/advantages/item/b;>;")]
-		public static com.google.common.collect.ImmutableList ndh;
+		public static com.google.common.collect.ImmutableList Columns;
 
-		static c()
+		static DefaultCostColumns()
 		{
-			ndh = com.google.common.collect.ImmutableList.copyOf(new object[]
+			Columns = com.google.common.collect.ImmutableList.copyOf(new object[]
 			{
 				CostItem("Cost Distance", m => m.DoubleMetric6()),
 				CostItem("Cost Pattern Distance", m => m.DoubleMetric27()),
@@ -50,7 +50,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private c()
+		private DefaultCostColumns()
 		{
 		}
 

@@ -193,14 +193,14 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
             [Nullable]
             private java.util.function.Function joinedCostFunction;
 
-            private global::com.google.common.collect.ImmutableList.Builder mmw;
+            private global::com.google.common.collect.ImmutableList.Builder weightItems;
 
             internal Builder2()
             {
                 // Both attribute bits start set (1 for name, 2 for joinedCostFunction). Each
                 // setter clears its own bit, and Build accepts only when initBits is 0.
                 initBits = 3L;
-                mmw = global::com.google.common.collect.ImmutableList.builder();
+                weightItems = global::com.google.common.collect.ImmutableList.builder();
             }
 
 
@@ -249,7 +249,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 
             public Builder2 AddWeightItems2(java.lang.Iterable elements)
             {
-                mmw.addAll(elements);
+                weightItems.addAll(elements);
                 return this;
             }
 
@@ -277,7 +277,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 
             private Builder2 AddWeightItem2(WeightItem element)
             {
-                mmw.add((object)element);
+                weightItems.add((object)element);
                 return this;
             }
 
@@ -286,7 +286,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
             {
                 // The array is appended element by element, in order. A null element is rejected
                 // by the list builder.
-                mmw.add((object[])elements);
+                weightItems.add((object[])elements);
                 return this;
             }
 
@@ -301,7 +301,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
                 }
                 // Build may be called again, and each call produces a new bucket from the items
                 // added so far.
-                return new CostBucket(name, mmw.build(), joinedCostFunction);
+                return new CostBucket(name, weightItems.build(), joinedCostFunction);
             }
 
 
@@ -323,14 +323,14 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 
             public IWeightItemsStep AddWeightItems(params WeightItem[] arr)
             {
-                mmw.add((object[])arr);
+                weightItems.add((object[])arr);
                 return this;
             }
 
 
             public IWeightItemsStep AddWeightItem(WeightItem element)
             {
-                mmw.add((object)element);
+                weightItems.add((object)element);
                 return this;
             }
 

@@ -78,14 +78,14 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 			// This is the union of WeightItems reached through the Steps of all listed buckets,
 			// without duplicates.
 			ImmutableList coveredItems = (ImmutableList)this.GetContributions().stream().flatMap(new CostContributions.BucketItemsMapper()).distinct().collect(ImmutableList.toImmutableList());
-			ImmutableList missingCostBuckets = (ImmutableList)ObjectiveCatalog.mpp.stream().filter(new CostContributions.UncoveredItemFilter(coveredItems)).collect(ImmutableList.toImmutableList());
+			ImmutableList missingCostBuckets = (ImmutableList)ObjectiveCatalog.WeightItems.stream().filter(new CostContributions.UncoveredItemFilter(coveredItems)).collect(ImmutableList.toImmutableList());
 			// Missing items are tolerated once two or more distinct buckets are listed. With one
 			// bucket or none, any missing item fails the check below.
 			if (!missingCostBuckets.isEmpty() && distinctBucketCount < 2L)
 			{
 				// These are the names of the uncovered items, shown in the error message.
 				ImmutableList notCoveredWeightsThatCanBeAdded = (ImmutableList)missingCostBuckets.stream().map(new CostContributions.ItemCostMapper()).collect(ImmutableList.toImmutableList());
-				ImmutableList recommendedOptions = (ImmutableList)BucketCatalog.mnh.stream().filter(new CostContributions.CoveredBucketFilter(missingCostBuckets)).sorted(java.util.Comparator.comparingLong(new CostContributions.BucketCoverageComparer(missingCostBuckets))).skip(1L).map(new CostContributions.BucketNameMapper()).collect(ImmutableList.toImmutableList());
+				ImmutableList recommendedOptions = (ImmutableList)BucketCatalog.Buckets.stream().filter(new CostContributions.CoveredBucketFilter(missingCostBuckets)).sorted(java.util.Comparator.comparingLong(new CostContributions.BucketCoverageComparer(missingCostBuckets))).skip(1L).map(new CostContributions.BucketNameMapper()).collect(ImmutableList.toImmutableList());
 				// In this branch missingCostBuckets is never empty, so this check always throws,
 				// carrying the names and suggested buckets in the message.
 				com.google.common.@base.Preconditions.checkState(missingCostBuckets.isEmpty(), new StringBuilder("An objective needs to cover at least two different cost weights.\nNot covered weights that can be added: ").append((object)notCoveredWeightsThatCanBeAdded).append("\nConsider adding one of the following buckets: ").append((object)recommendedOptions).append(" or [all].").toString());

@@ -75,22 +75,22 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing {
         }
 
         public sealed partial class ObjectiveBuilder : java.lang.Object {
-            private com.google.common.collect.ImmutableList.Builder mnw;
+            private com.google.common.collect.ImmutableList.Builder desiredCostContributions;
 
             private ObjectiveBuilder() {
                 // Elements accumulate across repeated AddAll calls in insertion order; an empty
                 // builder yields an Objective with an empty contribution list.
-                mnw = com.google.common.collect.ImmutableList.builder();
+                desiredCostContributions = com.google.common.collect.ImmutableList.builder();
             }
 
             public ObjectiveBuilder AddAll(java.lang.Iterable elements) {
-                mnw.addAll(elements);
+                desiredCostContributions.addAll(elements);
                 return this;
             }
 
             public Objective Build() {
                 // Every built instance goes through Seal, so validation runs on each Build.
-                return Objective.Seal(new Objective((Objective)null, mnw.build()));
+                return Objective.Seal(new Objective((Objective)null, desiredCostContributions.build()));
             }
 
             internal ObjectiveBuilder(byte marker) : this() 

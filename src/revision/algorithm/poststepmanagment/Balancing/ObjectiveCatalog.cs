@@ -37,7 +37,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 		/// <summary>
 		/// All balanceable weight items, in the order of the constants above.
 		/// </summary>
-		public static readonly ImmutableList mpp;
+		public static readonly ImmutableList WeightItems;
 
 		static ObjectiveCatalog()
 		{
@@ -46,7 +46,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 			{
 				items.add(((WeightItem.WeightItemBuilder)WeightItem.CreateBuilder()).SetName(Names[property]).SetGetterFunction(new WeightGetter(property)).SetSetterFunction(new WeightSetter(property)).Build());
 			}
-			mpp = items.build();
+			WeightItems = items.build();
 		}
 
 		private ObjectiveCatalog()
@@ -55,7 +55,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 
 		internal static WeightItem Item(int property)
 		{
-			return (WeightItem)mpp.get(property);
+			return (WeightItem)WeightItems.get(property);
 		}
 
 		private sealed class WeightGetter : Function
@@ -131,17 +131,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing
 	/// </summary>
 	public sealed class BucketCatalog : java.lang.Object
 	{
-		public static readonly ImmutableList mnh;
+		public static readonly ImmutableList Buckets;
 
 		static BucketCatalog()
 		{
-			mnh = ImmutableList.of(
+			Buckets = ImmutableList.of(
 				Bucket("distance", RouteCostMetric.Distance, ObjectiveCatalog.RouteDistance, ObjectiveCatalog.MaxDistanceExceeded, ObjectiveCatalog.DistanceVariationPattern),
 				Bucket("time", RouteCostMetric.Time, ObjectiveCatalog.RouteTime, ObjectiveCatalog.MaxTimeExceeded),
 				Bucket("punctuality", RouteCostMetric.Punctuality, ObjectiveCatalog.TimeWindow, ObjectiveCatalog.ServiceHours, ObjectiveCatalog.AfterEndAnchor),
 				Bucket("capacity", RouteCostMetric.Capacity, ObjectiveCatalog.Capacity, ObjectiveCatalog.ColorCapacity),
 				Bucket("resourceFit", RouteCostMetric.ResourceFit, ObjectiveCatalog.NodeType, ObjectiveCatalog.PreferableResource, ObjectiveCatalog.UnPreferableResource),
-				((CostBucket.Builder2)CostBucket.NewBuilder()).SetName("all").SetJoinedCostFunction(new RouteCostMetric(RouteCostMetric.All)).AddWeightItems((java.lang.Iterable)ObjectiveCatalog.mpp).Build());
+				((CostBucket.Builder2)CostBucket.NewBuilder()).SetName("all").SetJoinedCostFunction(new RouteCostMetric(RouteCostMetric.All)).AddWeightItems((java.lang.Iterable)ObjectiveCatalog.WeightItems).Build());
 		}
 
 		private BucketCatalog()

@@ -31,7 +31,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         private void ScaleCost(double mean, BucketWithDesiredContribution weightedProposition)
         {
             double value = weightedProposition.Index() / mean;
-            weightedProposition.Source().ScaleSteps(d(), value);
+            weightedProposition.Source().ScaleSteps(GetPropertyHelper(), value);
         }
 
         private static bool IsZeroCost(BucketWithDesiredContribution weightedProposition)
@@ -43,7 +43,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
 
         private void ResetCost(BucketWithDesiredContribution weightedProposition)
         {
-            ((WeightedScoreSet)weightedProposition.Source()).ResetValues(d(), 0.0);
+            ((WeightedScoreSet)weightedProposition.Source()).ResetValues(GetPropertyHelper(), 0.0);
         }
 
         private static bool HasCost(BucketWithDesiredContribution weightedProposition)
@@ -181,7 +181,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         public sealed override void CreateModel()
         {
             // Replaces the base model; CreateModel must run before any balancing uses the model.
-            model = new BackupWeightBalancer(c());
+            model = new BackupWeightBalancer(GetWeightBackups());
         }
 
         /// <summary>
@@ -191,14 +191,14 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         public sealed override void AverageAndScaleCosts()
         {
             // Each step opens a fresh stream, since a Java stream can be consumed only once.
-            Stream zeroSource = b().GetContributions().stream();
+            Stream zeroSource = GetObjective().GetContributions().stream();
             Stream zeroCosts = zeroSource.filter((Predicate)new ZeroCostFilter());
             zeroCosts.forEach((Consumer)new ResetCostConsumer(this));
-            Stream costSource = b().GetContributions().stream();
+            Stream costSource = GetObjective().GetContributions().stream();
             DoubleStream costs = costSource.mapToDouble((ToDoubleFunction)new CostValueMapper());
             double total = costs.sum();
 
-            Stream countSource = b().GetContributions().stream();
+            Stream countSource = GetObjective().GetContributions().stream();
             long count = countSource.count();
             // With no contributions there is nothing to average and nothing to scale.
             long divisor = count;
@@ -214,7 +214,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
             {
                 return;
             }
-            Stream scaleSource = b().GetContributions().stream();
+            Stream scaleSource = GetObjective().GetContributions().stream();
             Stream nonZeroCosts = scaleSource.filter((Predicate)new NonZeroCostFilter());
             nonZeroCosts.forEach((Consumer)new ScaledCostConsumer(this, mean));
         }

@@ -38,7 +38,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         /// </summary>
         public sealed override void CreateModel()
         {
-            model = new HeuristicWeightFactory(c());
+            model = new HeuristicWeightFactory(GetWeightBackups());
         }
 
         static DirectPostStep()

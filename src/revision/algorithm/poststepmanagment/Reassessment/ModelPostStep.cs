@@ -47,7 +47,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
             {
                 throw new AssertionError();
             }
-            item.ApplyFunction(d(), model.CreateDecayFunction(optAlgo, item, selPropTs));
+            item.ApplyFunction(GetPropertyHelper(), model.CreateDecayFunction(optAlgo, item, selPropTs));
         }
 
         private void ApplyMeanWeights(IOptimizationAlgorithm optAlgo, WeightItem item, List selPropTs)
@@ -56,12 +56,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
             {
                 throw new AssertionError();
             }
-            item.ApplyFunction(d(), model.CreateGeometricMeanFunction(optAlgo, item, selPropTs));
+            item.ApplyFunction(GetPropertyHelper(), model.CreateGeometricMeanFunction(optAlgo, item, selPropTs));
         }
 
         static ModelPostStep()
         {
-            PostStepBase.mlf();
+            PostStepBase.NoOp();
             // The assertion flag follows the JVM assertion settings for this class.
             assertionsDisabled = !global::ikvm.@internal.ClassLiteral<ModelPostStep>.Value.desiredAssertionStatus();
         }
@@ -75,7 +75,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
 
         public override void CreateModel()
         {
-            model = new ClampedWeightFactory(c());
+            model = new ClampedWeightFactory(GetWeightBackups());
         }
 
         public sealed override IWeightFunctionFactory GetModel()
@@ -88,7 +88,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         /// </summary>
         public sealed override void ProcessContributions(IOptimizationAlgorithm optAlgo, ImmutableList currentCostContributions)
         {
-            Optional optional = PostStepBase.b(PostStepBase.a(currentCostContributions));
+            Optional optional = PostStepBase.GroupByWeightItem(PostStepBase.FilterPositive(currentCostContributions));
             if (optional.isPresent())
             {
                 ((Map)optional.get()).forEach((BiConsumer)new ModelPrimaryConsumer(this, optAlgo));
@@ -100,7 +100,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         /// </summary>
         public sealed override void ProcessContributionsAlt(IOptimizationAlgorithm optAlgo, ImmutableList currentCostContributions)
         {
-            Optional optional = PostStepBase.b(PostStepBase.a(currentCostContributions));
+            Optional optional = PostStepBase.GroupByWeightItem(PostStepBase.FilterPositive(currentCostContributions));
             if (optional.isPresent())
             {
                 ((Map)optional.get()).forEach((BiConsumer)new ModelSecondaryConsumer(this, optAlgo));

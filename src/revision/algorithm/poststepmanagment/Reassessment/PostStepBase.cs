@@ -30,7 +30,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
 
         private bool isFirstRun;
 
-        public static void mlf()
+        public static void NoOp()
         {
         }
 
@@ -91,7 +91,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         /// <summary>
         /// Keeps the contributions with a positive share.
         /// </summary>
-        public static ImmutableList a(ImmutableList currentCostContributions)
+        public static ImmutableList FilterPositive(ImmutableList currentCostContributions)
         {
             return BucketBalancingStep.FilterPositive(currentCostContributions);
         }
@@ -99,12 +99,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         /// <summary>
         /// Groups the balance items by weight item; empty with fewer than two buckets.
         /// </summary>
-        public static Optional b(ImmutableList balancableBuckets)
+        public static Optional GroupByWeightItem(ImmutableList balancableBuckets)
         {
             return BucketBalancingStep.GroupRoutesByBucket(balancableBuckets);
         }
 
-        public CostContributions b()
+        public CostContributions GetObjective()
         {
             return objective;
         }
@@ -112,12 +112,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Reassessment
         /// <summary>
         /// The weights as they were when the step was built.
         /// </summary>
-        public List c()
+        public List GetWeightBackups()
         {
             return backups;
         }
 
-        public PropertyProviderHelper d()
+        public PropertyProviderHelper GetPropertyHelper()
         {
             return propertyHelper;
         }

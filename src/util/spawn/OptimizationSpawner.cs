@@ -115,7 +115,7 @@ namespace com.draravan.jopt.util.spawn
         /// Hands one run result to the export step and adds the routes of its entity to the joint
         /// entity.
         /// </summary>
-        private static void nfq(IEntity jointEntity, Consumer exportResult, IOptimizationResult result)
+        private static void ExportAndJoinResult(IEntity jointEntity, Consumer exportResult, IOptimizationResult result)
         {
             exportResult.accept(result);
             result.getContainer().getEntity().getRoutes().forEach(new RouteAdder(jointEntity));
@@ -708,7 +708,7 @@ namespace com.draravan.jopt.util.spawn
 
             public void accept(object g)
             {
-                nfq(entity, exportResult, (IOptimizationResult) g);
+                ExportAndJoinResult(entity, exportResult, (IOptimizationResult) g);
             }
 
             public Consumer andThen(Consumer g)

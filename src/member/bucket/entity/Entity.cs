@@ -38,7 +38,7 @@ namespace com.draravan.jopt.member.bucket.entity
         
         private global::com.draravan.jopt.member.bucket.entity.controller.multiroute.IMultiWorkingHoursConstraintController multiWorkingHoursConstraintController;
         
-        private global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.IEntityInvokedOperatorController opc;
+        private global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.IEntityInvokedOperatorController entityInvokedOperatorController;
         
         // Milliseconds since the epoch of the last build or copy; set in the constructor, in every
         // copy and in each batch route exchange.
@@ -135,11 +135,11 @@ namespace com.draravan.jopt.member.bucket.entity
         {
             // Creates a controller on first use so callers never receive null, even after
             // deserialisation left the field empty.
-            if (this.opc == null)
+            if (this.entityInvokedOperatorController == null)
             {
-                this.opc = new global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.EntityInvokedOperatorController();
+                this.entityInvokedOperatorController = new global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.EntityInvokedOperatorController();
             }
-            return this.opc;
+            return this.entityInvokedOperatorController;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -346,15 +346,15 @@ namespace com.draravan.jopt.member.bucket.entity
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public virtual void setEntityInvokedOperatorController(global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.IEntityInvokedOperatorController opc)
+        public virtual void setEntityInvokedOperatorController(global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.IEntityInvokedOperatorController entityInvokedOperatorController)
         {
             // A null argument is replaced with a new controller, so this field is never null after
             // the call.
-            if (opc == null)
+            if (entityInvokedOperatorController == null)
             {
-                opc = new global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.EntityInvokedOperatorController();
+                entityInvokedOperatorController = new global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.EntityInvokedOperatorController();
             }
-            this.opc = opc;
+            this.entityInvokedOperatorController = entityInvokedOperatorController;
         }
         
         public virtual void setIsUnassessed(bool isUnassessed)

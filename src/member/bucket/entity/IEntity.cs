@@ -163,7 +163,7 @@ namespace com.draravan.jopt.member.bucket.entity
 		void setRelationShipController(global::com.draravan.jopt.member.bucket.entity.controller.relationship.IRelationshipController relationshipController);
 		
 		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { (global::IKVM.Attributes.Modifiers)0 })]
-		void setEntityInvokedOperatorController(global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.IEntityInvokedOperatorController opc);
+		void setEntityInvokedOperatorController(global::com.draravan.jopt.member.bucket.entity.controller.invokedoperator.IEntityInvokedOperatorController entityInvokedOperatorController);
 		
 		[global::IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { (global::IKVM.Attributes.Modifiers)0 })]
 		void setMultiWorkingHoursConstraintController(global::com.draravan.jopt.member.bucket.entity.controller.multiroute.IMultiWorkingHoursConstraintController controller);

@@ -36,9 +36,9 @@ namespace com.draravan.jopt.util.Events
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string toString()
 		{
-			// The day is formatted with DateFormatter.a, and the resource and capacity are
+			// The day is formatted with DateFormatter.Format, and the resource and capacity are
 			// appended through their own string forms.
-			return new StringBuilder("CapacityWarning: on ").append(DateFormatter.a(day)).append(" looks like hotspot: capacity for ").append((object)resource).append(" is negative: ").append((object)capacity).toString();
+			return new StringBuilder("CapacityWarning: on ").append(DateFormatter.Format(day)).append(" looks like hotspot: capacity for ").append((object)resource).append(" is negative: ").append((object)capacity).toString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -24,7 +24,7 @@ namespace com.draravan.jopt.util.Events
 		public sealed override string toString()
 		{
 			// This repeats the base text but puts the node id in front of it.
-			return new StringBuilder("NegativeIntersection: with node ").append(((com.draravan.jopt.member.unit.IOptimizationElement)node).getId()).append(", ").append(DateFormatter.a(day)).append(" looks like hotspot: capacity for ").append((object)resource).append(" is negative: ").append((object)capacity).toString();
+			return new StringBuilder("NegativeIntersection: with node ").append(((com.draravan.jopt.member.unit.IOptimizationElement)node).getId()).append(", ").append(DateFormatter.Format(day)).append(" looks like hotspot: capacity for ").append((object)resource).append(" is negative: ").append((object)capacity).toString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

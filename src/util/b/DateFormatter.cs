@@ -19,7 +19,7 @@ namespace com.draravan.jopt.util.b
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string a(ZonedDateTime date)
+		public static string Format(ZonedDateTime date)
 		{
 			DateTimeFormatter formatter = DateTimeFormatter.ofPattern("dd.MM.yyyy HH:mm:ss");
 			return new StringBuilder().append(date.format(formatter)).append(" (").append(date.getZone().toString()).append(")").toString();

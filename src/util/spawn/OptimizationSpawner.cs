@@ -173,7 +173,7 @@ namespace com.draravan.jopt.util.spawn
         {
             var linkedList = new LinkedList();
             // The base problem is split into the runs that will be started in parallel.
-            List list = splt.a(baseOpti, OPTIMIZATION_TYPE.OptimizationConstant, SCHEME_TYPE.SingleAssessmentConstant);
+            List list = splt.SplitOptimization(baseOpti, OPTIMIZATION_TYPE.OptimizationConstant, SCHEME_TYPE.SingleAssessmentConstant);
             int count = 0;
             Iterator iterator = list.iterator();
             while (iterator.hasNext())
@@ -200,7 +200,7 @@ namespace com.draravan.jopt.util.spawn
             ClusterStrategy s)
         {
             // The split list is returned as is and no run is started here.
-            return s.a(baseOpti, optType, schemeType);
+            return s.SplitOptimization(baseOpti, optType, schemeType);
         }
 
         private List StartOptimizations(List optis)

@@ -37,7 +37,7 @@ namespace com.draravan.jopt.util.spawn.Clustering
 
 		/// <summary>Splits baseOpti into one optimization per cluster, each of kind optType with
 		/// a scheme of kind schemeType. No run is started.</summary>
-		public virtual List a(IOptimization baseOpti, FactoryKind optType, FactoryKind schemeType)
+		public virtual List SplitOptimization(IOptimization baseOpti, FactoryKind optType, FactoryKind schemeType)
 		{
 			Set nodes = new HashSet();
 			Set ress = new HashSet();

@@ -316,7 +316,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 			java.util.List list = java.util.Collections.singletonList(currentEntity);
 			java.util.function.Supplier supplier = new EntitySupplier(list);
 			IEntity entity = (IEntity)ReversalRecord
-				.a(list, supplier, operatorSelector, getAssessor(), operatorReselect, numOperatorReselects).get(0);
+				.ApplyOperator(list, supplier, operatorSelector, getAssessor(), operatorReselect, numOperatorReselects).get(0);
 			candidateEntity = entity;
 			double candidateCost = candidateEntity.getJoinedCost();
 			// Equal cost counts as acceptance, so the search can drift across plateaus. The best

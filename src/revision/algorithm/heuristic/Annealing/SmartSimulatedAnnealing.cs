@@ -241,7 +241,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 				java.util.function.Supplier supplier = new StartEntitySupplier(startList);
 				// Each sample applies operators to the current sampled plan. The walk moves on
 				// only when a move lowers the cost, so it is a greedy descent.
-				com.draravan.jopt.member.bucket.entity.IEntity movedEntity = (com.draravan.jopt.member.bucket.entity.IEntity) com.draravan.jopt.revision.@operator.e.ReversalRecord.a(startList, supplier, ops, @as, true, 3).get(0);
+				com.draravan.jopt.member.bucket.entity.IEntity movedEntity = (com.draravan.jopt.member.bucket.entity.IEntity) com.draravan.jopt.revision.@operator.e.ReversalRecord.ApplyOperator(startList, supplier, ops, @as, true, 3).get(0);
 				double delta = movedEntity.getJoinedCost() - startEn.getJoinedCost();
 				// Magnitudes are averaged, so improving and worsening moves both count toward the
 				// typical move size used to set the temperature.
@@ -537,7 +537,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 			temperature = org.apache.commons.math3.util.FastMath.pow(coolingRate, iterationCount) * startTemperature;
 			java.util.List currentList = java.util.Collections.singletonList(currentEntity);
 			java.util.function.Supplier supplier = new CurrentEntitySupplier(currentList);
-			com.draravan.jopt.member.bucket.entity.IEntity newEntity = (com.draravan.jopt.member.bucket.entity.IEntity) com.draravan.jopt.revision.@operator.e.ReversalRecord.a(currentList, supplier, operatorSelector, getAssessor(), operatorReselect, numOperatorReselects).get(0);
+			com.draravan.jopt.member.bucket.entity.IEntity newEntity = (com.draravan.jopt.member.bucket.entity.IEntity) com.draravan.jopt.revision.@operator.e.ReversalRecord.ApplyOperator(currentList, supplier, operatorSelector, getAssessor(), operatorReselect, numOperatorReselects).get(0);
 			candidateEntity = newEntity;
 			double newCost = candidateEntity.getJoinedCost();
 			double delta = newCost - currentCost;

@@ -230,7 +230,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Evolution
 		{
 			// Breeds one batch of offspring. BreedStream flattens the returned list into its
 			// output.
-			return global::com.draravan.jopt.revision.@operator.e.ReversalRecord.a(generation, entitySupplier, operatorSelector, assessor, doForceOperatorReselects, maxOperatorReselects);
+			return global::com.draravan.jopt.revision.@operator.e.ReversalRecord.ApplyOperator(generation, entitySupplier, operatorSelector, assessor, doForceOperatorReselects, maxOperatorReselects);
 		}
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

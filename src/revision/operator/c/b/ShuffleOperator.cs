@@ -459,7 +459,7 @@ namespace com.draravan.jopt.revision.@operator.e
 		/// result, or the entities it was given when it returned none.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static global::java.util.List a(global::java.util.List entities, global::java.util.function.Supplier supplier, com.draravan.jopt.revision.algorithm.heuristic.helper.operatorselection.IOperatorSelector selector, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, bool reselect, int maxReselects)
+		public static global::java.util.List ApplyOperator(global::java.util.List entities, global::java.util.function.Supplier supplier, com.draravan.jopt.revision.algorithm.heuristic.helper.operatorselection.IOperatorSelector selector, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, bool reselect, int maxReselects)
 		{
 			global::java.util.List input = entities;
 			global::java.util.List result = entities;

@@ -79,7 +79,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
     /// unchanged when nothing moved.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private IEntity a(IEntity curEntity)
+    private IEntity MoveRandomStops(IEntity curEntity)
     {
       if (curEntity.getRouteCount() < 2)
         return curEntity;
@@ -139,7 +139,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
     }
 
     /// <summary>
-    /// Stream adapter that sends each entity through the operator's a method, keeping the input
+    /// Stream adapter that sends each entity through the operator's MoveRandomStops method, keeping the input
     /// order.
     /// </summary>
     private sealed class RouteIndexMapper : Function
@@ -154,7 +154,7 @@ namespace com.draravan.jopt.revision.@operator.c.b
 
       public object apply(object m)
       {
-        return (object) this.routeOperator.a((IEntity) m);
+        return (object) this.routeOperator.MoveRandomStops((IEntity) m);
       }
 
       public Function compose(Function m)

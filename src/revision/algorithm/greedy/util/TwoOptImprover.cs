@@ -80,7 +80,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
             for (int round = 0; round < 10; round++)
             {
                 // isDirecltyUnassign is passed on to every round.
-                b(en, ca, unassigner, myReassigner, lazy != 0, isDirecltyUnassign);
+                RunUnassignReassignRound(en, ca, unassigner, myReassigner, lazy != 0, isDirecltyUnassign);
                 // Each round's state is copied and then assessed, so its stored cost matches that
                 // snapshot. Later rounds keep changing en, not the copy.
                 com.draravan.jopt.member.bucket.entity.IEntity roundCopy = en.copy();
@@ -111,7 +111,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
             for (int round = 0; round < 10; round++)
             {
                 // isDirecltyUnassign is passed on to every round.
-                b(en, ca, unassigner, myReassigner, nodes, lazy != 0, isDirecltyUnassign);
+                RunReassignRound(en, ca, unassigner, myReassigner, nodes, lazy != 0, isDirecltyUnassign);
                 // Each round's state is copied and then assessed, so its stored cost matches that
                 // snapshot. Later rounds keep changing en, not the copy.
                 com.draravan.jopt.member.bucket.entity.IEntity roundCopy = en.copy();
@@ -162,7 +162,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
         /// reassigns these stops, lowest implausible score first; a stop that finds no point goes
         /// back to the end of its route.
         /// </summary>
-        private static void b(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, bool doLazy, bool directlyUnassign)
+        private static void RunUnassignReassignRound(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, bool doLazy, bool directlyUnassign)
         {
             ca.assess(en, false);
             generics::List selectors = (generics::List)en.getRoutes().stream().map(new TwoOptImprover.RouteWrapperMapper()).collect(global::java.util.stream.Collectors.toList());
@@ -208,7 +208,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
         /// One reassignment round: the given nodes that no route holds yet, lowest implausible
         /// score first, are each reassigned into the entity by the point finder.
         /// </summary>
-        private static void b(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, generics::Collection nodes, bool doLazy, bool directlyUnassign)
+        private static void RunReassignRound(com.draravan.jopt.member.bucket.entity.IEntity en, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ca, com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder myReassigner, generics::Collection nodes, bool doLazy, bool directlyUnassign)
         {
             generics::ArrayList sortedNodes = new generics::ArrayList();
             generics::Iterator iterator = ((generics::Collection)nodes.stream().filter(new TwoOptImprover.NodePredicate()).collect(global::java.util.stream.Collectors.toList())).iterator();

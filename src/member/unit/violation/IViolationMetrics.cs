@@ -1,116 +1,110 @@
 namespace com.draravan.jopt.member.unit.violation
 {
     /// <summary>
-    /// The meaning of each metric is not set out here, and the numbers are not contiguous by type.
+    /// The violation counts, times and costs of a summary; each getter returns the value its name gives.
     /// </summary>
     [global::IKVM.Attributes.SourceFileAttribute(null)]
     public interface IViolationMetrics
     {
-        /// <summary>
-        /// The int and double metrics are numbered separately.
-        /// </summary>
-        int IntMetric1();
+        int GetNumViolations();
 
-        int IntMetric2();
+        int GetNumViolationsRouteTime();
 
-        int IntMetric3();
+        int GetNumViolationsRouteDistance();
 
-        int IntMetric4();
+        int GetNumViolationsRouteCapacity();
 
-        int IntMetric5();
+        int GetNumViolationsNodeTimewindow();
 
-        int IntMetric6();
+        int GetNumViolationsNodeTimewindowEarly();
 
-        int IntMetric7();
+        int GetNumViolationsNodeTimewindowLate();
 
-        int IntMetric8();
+        int GetNumViolationsNodeType();
 
-        int IntMetric9();
+        int GetNumViolationsRelationships();
 
         /// <summary>
         /// Obsolete.
         /// </summary>
         [global::System.Obsolete]
         [global::java.lang.DeprecatedAttribute]
-        int IntMetric10();
+        int GetNumViolationsDailyBreak();
 
-        int IntMetric11();
+        int GetNumViolationsColorNodeCapacity();
 
-        int IntMetric12();
+        int GetNumViolationsAfterEndAnchor();
 
-        int IntMetric13();
+        int GetNumViolationsMissedServiceHours();
 
-        /// <summary>
-        /// The double metrics start here, among the int metrics.
-        /// </summary>
-        double DoubleMetric1();
+        double GetCostMissedServiceHour();
 
-        int IntMetric14();
+        int GetTotalLateTime();
 
-        int IntMetric15();
+        int GetTotalEarlyTime();
 
-        double DoubleMetric2();
+        double GetCostEarly();
 
-        double DoubleMetric3();
+        double GetCostLate();
 
-        double DoubleMetric4();
+        double GetCostCapacity();
 
-        double DoubleMetric5();
+        double GetCostRelationship();
 
-        double DoubleMetric6();
+        double GetCostDistance();
 
-        double DoubleMetric7();
+        double GetCostMaxRouteDistance();
 
-        double DoubleMetric8();
+        double GetCostMaxRouteTime();
 
-        double DoubleMetric9();
+        double GetCostNodeType();
 
-        double DoubleMetric10();
+        double GetCostPreferredResource();
 
-        double DoubleMetric11();
+        double GetCostRouteTime();
 
-        double DoubleMetric12();
+        double GetCostUnPreferredResource();
 
-        double DoubleMetric13();
+        double GetCostMandatoryResource();
 
-        double DoubleMetric14();
+        double GetCostBannedResource();
 
-        double DoubleMetric15();
+        double GetCostTimeCompactness();
 
-        double DoubleMetric16();
+        double GetResourceFixCost();
 
         /// <summary>
         /// Obsolete.
         /// </summary>
         [global::System.Obsolete]
         [global::java.lang.DeprecatedAttribute]
-        double DoubleMetric17();
+        double GetCostGeoUnclustered();
 
         /// <summary>
         /// Obsolete.
         /// </summary>
         [global::System.Obsolete]
         [global::java.lang.DeprecatedAttribute]
-        double DoubleMetric18();
+        double GetCostIMove();
 
-        double DoubleMetric19();
+        double GetStayOutFixCost();
 
-        double DoubleMetric20();
+        double GetNodeFixCost();
 
-        double DoubleMetric21();
+        double GetCostResourceOutOfWork();
 
-        double DoubleMetric22();
+        double GetCostStayOvertime();
 
-        double DoubleMetric23();
+        double GetCostInjectedRestriction();
 
-        double DoubleMetric24();
+        double GetMiscCost();
 
-        double DoubleMetric25();
+        double GetCostColorCapacityUsage();
 
-        double DoubleMetric26();
+        double GetCostAfterEndAnchor();
 
-        double DoubleMetric27();
+        double GetCostRouteDistancePattern();
 
-        double DoubleMetric28();
+        double GetCostCapacityOverload();
     }
 }

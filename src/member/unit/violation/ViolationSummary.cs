@@ -380,13 +380,13 @@ namespace com.draravan.jopt.member.unit.violation
 		/// </summary>
 		private static double GetTotalCost(IViolationMetrics summary)
 		{
-			return summary.DoubleMetric6() + summary.DoubleMetric27() + summary.DoubleMetric11() + summary.DoubleMetric4()
-				+ summary.DoubleMetric28() + summary.DoubleMetric5() + summary.DoubleMetric3() + summary.DoubleMetric2()
-				+ summary.DoubleMetric7() + summary.DoubleMetric8() + summary.DoubleMetric9() + summary.DoubleMetric10()
-				+ summary.DoubleMetric12() + summary.DoubleMetric13() + summary.DoubleMetric14() + summary.DoubleMetric16()
-				+ summary.DoubleMetric15() + summary.DoubleMetric17() + summary.DoubleMetric18() + summary.DoubleMetric19()
-				+ summary.DoubleMetric20() + summary.DoubleMetric21() + summary.DoubleMetric22() + summary.DoubleMetric23()
-				+ summary.DoubleMetric24() + summary.DoubleMetric25() + summary.DoubleMetric26() + summary.DoubleMetric1();
+			return summary.GetCostDistance() + summary.GetCostRouteDistancePattern() + summary.GetCostRouteTime() + summary.GetCostCapacity()
+				+ summary.GetCostCapacityOverload() + summary.GetCostRelationship() + summary.GetCostLate() + summary.GetCostEarly()
+				+ summary.GetCostMaxRouteDistance() + summary.GetCostMaxRouteTime() + summary.GetCostNodeType() + summary.GetCostPreferredResource()
+				+ summary.GetCostUnPreferredResource() + summary.GetCostMandatoryResource() + summary.GetCostBannedResource() + summary.GetResourceFixCost()
+				+ summary.GetCostTimeCompactness() + summary.GetCostGeoUnclustered() + summary.GetCostIMove() + summary.GetStayOutFixCost()
+				+ summary.GetNodeFixCost() + summary.GetCostResourceOutOfWork() + summary.GetCostStayOvertime() + summary.GetCostInjectedRestriction()
+				+ summary.GetMiscCost() + summary.GetCostColorCapacityUsage() + summary.GetCostAfterEndAnchor() + summary.GetCostMissedServiceHour();
 		}
 
 		/// <summary>
@@ -421,217 +421,217 @@ namespace com.draravan.jopt.member.unit.violation
 		private static string Describe(IViolationMetrics summary, double minValue)
 		{
 			StringBuilder builder = new StringBuilder();
-			AppendIfAbove(builder, "NumViolations: ", summary.IntMetric1(), minValue);
-			AppendIfAbove(builder, ",TWV: ", summary.IntMetric5(), minValue);
-			AppendIfAbove(builder, ",EARLY: ", summary.IntMetric6(), minValue);
+			AppendIfAbove(builder, "NumViolations: ", summary.GetNumViolations(), minValue);
+			AppendIfAbove(builder, ",TWV: ", summary.GetNumViolationsNodeTimewindow(), minValue);
+			AppendIfAbove(builder, ",EARLY: ", summary.GetNumViolationsNodeTimewindowEarly(), minValue);
 			// The early time is converted by dividing by 3600 before printing, so 5400 prints as
 			// 1.5. The test uses the raw value.
-			if (summary.IntMetric15() > minValue)
+			if (summary.GetTotalEarlyTime() > minValue)
 			{
-				builder.append(",EARLYTIME: ").append(summary.IntMetric15() / 3600d);
+				builder.append(",EARLYTIME: ").append(summary.GetTotalEarlyTime() / 3600d);
 			}
-			AppendIfAbove(builder, ",LATE: ", summary.IntMetric7(), minValue);
+			AppendIfAbove(builder, ",LATE: ", summary.GetNumViolationsNodeTimewindowLate(), minValue);
 			// The late time gets the same division by 3600 as the early time. For example, 7200
 			// prints as 2.0.
-			if (summary.IntMetric14() > minValue)
+			if (summary.GetTotalLateTime() > minValue)
 			{
-				builder.append(",LATETIME: ").append(summary.IntMetric14() / 3600d);
+				builder.append(",LATETIME: ").append(summary.GetTotalLateTime() / 3600d);
 			}
-			AppendIfAbove(builder, ",TYV: ", summary.IntMetric8(), minValue);
-			AppendIfAbove(builder, ",CAV: ", summary.IntMetric4(), minValue);
-			AppendIfAbove(builder, ",MDV: ", summary.IntMetric3(), minValue);
-			AppendIfAbove(builder, ",MTV: ", summary.IntMetric2(), minValue);
-			AppendIfAbove(builder, ",REL: ", summary.IntMetric9(), minValue);
-			AppendIfAbove(builder, ",CCC: ", summary.IntMetric11(), minValue);
-			AppendIfAbove(builder, ",CAA: ", summary.IntMetric12(), minValue);
-			AppendIfAbove(builder, ",CMS: ", summary.IntMetric13(), minValue);
+			AppendIfAbove(builder, ",TYV: ", summary.GetNumViolationsNodeType(), minValue);
+			AppendIfAbove(builder, ",CAV: ", summary.GetNumViolationsRouteCapacity(), minValue);
+			AppendIfAbove(builder, ",MDV: ", summary.GetNumViolationsRouteDistance(), minValue);
+			AppendIfAbove(builder, ",MTV: ", summary.GetNumViolationsRouteTime(), minValue);
+			AppendIfAbove(builder, ",REL: ", summary.GetNumViolationsRelationships(), minValue);
+			AppendIfAbove(builder, ",CCC: ", summary.GetNumViolationsColorNodeCapacity(), minValue);
+			AppendIfAbove(builder, ",CAA: ", summary.GetNumViolationsAfterEndAnchor(), minValue);
+			AppendIfAbove(builder, ",CMS: ", summary.GetNumViolationsMissedServiceHours(), minValue);
 			// The total is printed before the parts and is skipped only when the sum is exactly
 			// zero. Parts that cancel out therefore hide the total while the parts are still
 			// listed.
 			builder.append("\n");
 			AppendIfNonZero(builder, "Cost TotalSum: ", GetTotalCost(summary));
-			AppendIfNonZero(builder, ",Cost Distance: ", summary.DoubleMetric6());
-			AppendIfNonZero(builder, ",Cost Pattern Distance: ", summary.DoubleMetric27());
-			AppendIfNonZero(builder, ",Cost RouteTime: ", summary.DoubleMetric11());
-			AppendIfNonZero(builder, ",Cost Capacity: ", summary.DoubleMetric4());
-			AppendIfNonZero(builder, ",Cost Capacity Overload: ", summary.DoubleMetric28());
-			AppendIfNonZero(builder, ",Cost Rel.: ", summary.DoubleMetric5());
-			AppendIfNonZero(builder, ",Cost Late: ", summary.DoubleMetric3());
-			AppendIfNonZero(builder, ",Cost Early: ", summary.DoubleMetric2());
-			AppendIfNonZero(builder, ",Cost MaxRouteDistance: ", summary.DoubleMetric7());
-			AppendIfNonZero(builder, ",Cost MaxRouteTime: ", summary.DoubleMetric8());
-			AppendIfNonZero(builder, ",Cost NodeType: ", summary.DoubleMetric9());
-			AppendIfNonZero(builder, ",Cost PreferredRes: ", summary.DoubleMetric10());
-			AppendIfNonZero(builder, ",Cost UnPreferredRes: ", summary.DoubleMetric12());
-			AppendIfNonZero(builder, ",Cost MandatoryRes: ", summary.DoubleMetric13());
-			AppendIfNonZero(builder, ",Cost BannedRes: ", summary.DoubleMetric14());
-			AppendIfNonZero(builder, ",Cost ResourceFixCost: ", summary.DoubleMetric16());
-			AppendIfNonZero(builder, ",Cost CompactInTime: ", summary.DoubleMetric15());
-			AppendIfNonZero(builder, ",Cost CompactInSpace: ", summary.DoubleMetric17());
-			AppendIfNonZero(builder, ",Cost IMove: ", summary.DoubleMetric18());
-			AppendIfNonZero(builder, ",Cost StayOut: ", summary.DoubleMetric19());
-			AppendIfNonZero(builder, ",Cost NodeFixCost: ", summary.DoubleMetric20());
-			AppendIfNonZero(builder, ",Cost ResourceOutOfWork: ", summary.DoubleMetric21());
-			AppendIfNonZero(builder, ",Cost StayOvertime: ", summary.DoubleMetric22());
-			AppendIfNonZero(builder, ",Cost InjectedRestriction: ", summary.DoubleMetric23());
-			AppendIfNonZero(builder, ",Cost MiscCost: ", summary.DoubleMetric24());
-			AppendIfNonZero(builder, ",Cost ColorCapacityUsage: ", summary.DoubleMetric25());
-			AppendIfNonZero(builder, ",Cost AfterEndAnchor: ", summary.DoubleMetric26());
-			AppendIfNonZero(builder, ",Cost MissedServiceHours: ", summary.DoubleMetric1());
+			AppendIfNonZero(builder, ",Cost Distance: ", summary.GetCostDistance());
+			AppendIfNonZero(builder, ",Cost Pattern Distance: ", summary.GetCostRouteDistancePattern());
+			AppendIfNonZero(builder, ",Cost RouteTime: ", summary.GetCostRouteTime());
+			AppendIfNonZero(builder, ",Cost Capacity: ", summary.GetCostCapacity());
+			AppendIfNonZero(builder, ",Cost Capacity Overload: ", summary.GetCostCapacityOverload());
+			AppendIfNonZero(builder, ",Cost Rel.: ", summary.GetCostRelationship());
+			AppendIfNonZero(builder, ",Cost Late: ", summary.GetCostLate());
+			AppendIfNonZero(builder, ",Cost Early: ", summary.GetCostEarly());
+			AppendIfNonZero(builder, ",Cost MaxRouteDistance: ", summary.GetCostMaxRouteDistance());
+			AppendIfNonZero(builder, ",Cost MaxRouteTime: ", summary.GetCostMaxRouteTime());
+			AppendIfNonZero(builder, ",Cost NodeType: ", summary.GetCostNodeType());
+			AppendIfNonZero(builder, ",Cost PreferredRes: ", summary.GetCostPreferredResource());
+			AppendIfNonZero(builder, ",Cost UnPreferredRes: ", summary.GetCostUnPreferredResource());
+			AppendIfNonZero(builder, ",Cost MandatoryRes: ", summary.GetCostMandatoryResource());
+			AppendIfNonZero(builder, ",Cost BannedRes: ", summary.GetCostBannedResource());
+			AppendIfNonZero(builder, ",Cost ResourceFixCost: ", summary.GetResourceFixCost());
+			AppendIfNonZero(builder, ",Cost CompactInTime: ", summary.GetCostTimeCompactness());
+			AppendIfNonZero(builder, ",Cost CompactInSpace: ", summary.GetCostGeoUnclustered());
+			AppendIfNonZero(builder, ",Cost IMove: ", summary.GetCostIMove());
+			AppendIfNonZero(builder, ",Cost StayOut: ", summary.GetStayOutFixCost());
+			AppendIfNonZero(builder, ",Cost NodeFixCost: ", summary.GetNodeFixCost());
+			AppendIfNonZero(builder, ",Cost ResourceOutOfWork: ", summary.GetCostResourceOutOfWork());
+			AppendIfNonZero(builder, ",Cost StayOvertime: ", summary.GetCostStayOvertime());
+			AppendIfNonZero(builder, ",Cost InjectedRestriction: ", summary.GetCostInjectedRestriction());
+			AppendIfNonZero(builder, ",Cost MiscCost: ", summary.GetMiscCost());
+			AppendIfNonZero(builder, ",Cost ColorCapacityUsage: ", summary.GetCostColorCapacityUsage());
+			AppendIfNonZero(builder, ",Cost AfterEndAnchor: ", summary.GetCostAfterEndAnchor());
+			AppendIfNonZero(builder, ",Cost MissedServiceHours: ", summary.GetCostMissedServiceHour());
 			return builder.toString();
 		}
 
-		public int IntMetric2()
+		public int GetNumViolationsRouteTime()
 		{
 			return numViolationsRouteTime;
 		}
 
-		public int IntMetric3()
+		public int GetNumViolationsRouteDistance()
 		{
 			return numViolationsRouteDistance;
 		}
 
-		public int IntMetric8()
+		public int GetNumViolationsNodeType()
 		{
 			return numViolationsNodeType;
 		}
 
-		public int IntMetric5()
+		public int GetNumViolationsNodeTimewindow()
 		{
 			return numViolationsNodeTimewindow;
 		}
 
-		public int IntMetric4()
+		public int GetNumViolationsRouteCapacity()
 		{
 			return numViolationsRouteCapacity;
 		}
 
-		public int IntMetric1()
+		public int GetNumViolations()
 		{
 			return numViolations;
 		}
 
-		public int IntMetric6()
+		public int GetNumViolationsNodeTimewindowEarly()
 		{
 			return numViolationsNodeTimewindowEarly;
 		}
 
-		public int IntMetric7()
+		public int GetNumViolationsNodeTimewindowLate()
 		{
 			return numViolationsNodeTimewindowLate;
 		}
 
-		public int IntMetric9()
+		public int GetNumViolationsRelationships()
 		{
 			return numViolationsRelationships;
 		}
 
-		public int IntMetric10()
+		public int GetNumViolationsDailyBreak()
 		{
 			return numViolationsDailyBreak;
 		}
 
-		public int IntMetric14()
+		public int GetTotalLateTime()
 		{
 			return totalLateTime;
 		}
 
-		public int IntMetric15()
+		public int GetTotalEarlyTime()
 		{
 			return totalEarlyTime;
 		}
 
-		public double DoubleMetric2()
+		public double GetCostEarly()
 		{
 			return costEarly;
 		}
 
-		public double DoubleMetric3()
+		public double GetCostLate()
 		{
 			return costLate;
 		}
 
-		public double DoubleMetric4()
+		public double GetCostCapacity()
 		{
 			return costCapacity;
 		}
 
-		public double DoubleMetric28()
+		public double GetCostCapacityOverload()
 		{
 			return costCapacityOverload;
 		}
 
-		public double DoubleMetric5()
+		public double GetCostRelationship()
 		{
 			return costRelationship;
 		}
 
-		public double DoubleMetric27()
+		public double GetCostRouteDistancePattern()
 		{
 			return costRouteDistancePattern;
 		}
 
-		public double DoubleMetric6()
+		public double GetCostDistance()
 		{
 			return costDistance;
 		}
 
-		public double DoubleMetric7()
+		public double GetCostMaxRouteDistance()
 		{
 			return costMaxRouteDistance;
 		}
 
-		public double DoubleMetric8()
+		public double GetCostMaxRouteTime()
 		{
 			return costMaxRouteTime;
 		}
 
-		public double DoubleMetric9()
+		public double GetCostNodeType()
 		{
 			return costNodeType;
 		}
 
-		public double DoubleMetric10()
+		public double GetCostPreferredResource()
 		{
 			return costPreferredResource;
 		}
 
-		public double DoubleMetric11()
+		public double GetCostRouteTime()
 		{
 			return costRouteTime;
 		}
 
-		public double DoubleMetric16()
+		public double GetResourceFixCost()
 		{
 			return resourceFixCost;
 		}
 
-		public int IntMetric11()
+		public int GetNumViolationsColorNodeCapacity()
 		{
 			return numViolationsColorNodeCapacity;
 		}
 
-		public double DoubleMetric25()
+		public double GetCostColorCapacityUsage()
 		{
 			return costColorCapacityUsage;
 		}
 
-		public int IntMetric12()
+		public int GetNumViolationsAfterEndAnchor()
 		{
 			return numViolationsAfterEndAnchor;
 		}
 
-		public double DoubleMetric26()
+		public double GetCostAfterEndAnchor()
 		{
 			return costAfterEndAnchor;
 		}
 
-		public int IntMetric13()
+		public int GetNumViolationsMissedServiceHours()
 		{
 			return numViolationsMissedServiceHours;
 		}
 
-		public double DoubleMetric1()
+		public double GetCostMissedServiceHour()
 		{
 			return costMissedServiceHour;
 		}
@@ -644,62 +644,62 @@ namespace com.draravan.jopt.member.unit.violation
 			return Describe(this, 0.0);
 		}
 
-		public double DoubleMetric15()
+		public double GetCostTimeCompactness()
 		{
 			return costTimeCompactness;
 		}
 
-		public double DoubleMetric17()
+		public double GetCostGeoUnclustered()
 		{
 			return costGeoUnclustered;
 		}
 
-		public double DoubleMetric18()
+		public double GetCostIMove()
 		{
 			return costIMove;
 		}
 
-		public double DoubleMetric19()
+		public double GetStayOutFixCost()
 		{
 			return stayOutFixCost;
 		}
 
-		public double DoubleMetric20()
+		public double GetNodeFixCost()
 		{
 			return nodeFixCost;
 		}
 
-		public double DoubleMetric24()
+		public double GetMiscCost()
 		{
 			return miscCost;
 		}
 
-		public double DoubleMetric21()
+		public double GetCostResourceOutOfWork()
 		{
 			return costResourceOutOfWork;
 		}
 
-		public double DoubleMetric22()
+		public double GetCostStayOvertime()
 		{
 			return costStayOvertime;
 		}
 
-		public double DoubleMetric23()
+		public double GetCostInjectedRestriction()
 		{
 			return costInjectedRestriction;
 		}
 
-		public double DoubleMetric12()
+		public double GetCostUnPreferredResource()
 		{
 			return costUnPreferredResource;
 		}
 
-		public double DoubleMetric14()
+		public double GetCostBannedResource()
 		{
 			return costBannedResource;
 		}
 
-		public double DoubleMetric13()
+		public double GetCostMandatoryResource()
 		{
 			return costMandatoryResource;
 		}
@@ -724,48 +724,48 @@ namespace com.draravan.jopt.member.unit.violation
 			ViolationSummary result = new ViolationSummary();
 			// Only these counts are carried over. The daily break, colour node capacity and
 			// after-end-anchor counts are not assigned here, so they stay zero in the result.
-			result.numViolations = first.IntMetric1() + sign * second.IntMetric1();
-			result.numViolationsNodeTimewindow = first.IntMetric5() + sign * second.IntMetric5();
-			result.numViolationsNodeTimewindowEarly = first.IntMetric6() + sign * second.IntMetric6();
-			result.totalEarlyTime = first.IntMetric15() + sign * second.IntMetric15();
-			result.numViolationsNodeTimewindowLate = first.IntMetric7() + sign * second.IntMetric7();
-			result.totalLateTime = first.IntMetric14() + sign * second.IntMetric14();
-			result.numViolationsNodeType = first.IntMetric8() + sign * second.IntMetric8();
-			result.numViolationsRouteCapacity = first.IntMetric4() + sign * second.IntMetric4();
-			result.numViolationsRouteDistance = first.IntMetric3() + sign * second.IntMetric3();
-			result.numViolationsRouteTime = first.IntMetric2() + sign * second.IntMetric2();
-			result.numViolationsRelationships = first.IntMetric9() + sign * second.IntMetric9();
-			result.numViolationsMissedServiceHours = first.IntMetric13() + sign * second.IntMetric13();
+			result.numViolations = first.GetNumViolations() + sign * second.GetNumViolations();
+			result.numViolationsNodeTimewindow = first.GetNumViolationsNodeTimewindow() + sign * second.GetNumViolationsNodeTimewindow();
+			result.numViolationsNodeTimewindowEarly = first.GetNumViolationsNodeTimewindowEarly() + sign * second.GetNumViolationsNodeTimewindowEarly();
+			result.totalEarlyTime = first.GetTotalEarlyTime() + sign * second.GetTotalEarlyTime();
+			result.numViolationsNodeTimewindowLate = first.GetNumViolationsNodeTimewindowLate() + sign * second.GetNumViolationsNodeTimewindowLate();
+			result.totalLateTime = first.GetTotalLateTime() + sign * second.GetTotalLateTime();
+			result.numViolationsNodeType = first.GetNumViolationsNodeType() + sign * second.GetNumViolationsNodeType();
+			result.numViolationsRouteCapacity = first.GetNumViolationsRouteCapacity() + sign * second.GetNumViolationsRouteCapacity();
+			result.numViolationsRouteDistance = first.GetNumViolationsRouteDistance() + sign * second.GetNumViolationsRouteDistance();
+			result.numViolationsRouteTime = first.GetNumViolationsRouteTime() + sign * second.GetNumViolationsRouteTime();
+			result.numViolationsRelationships = first.GetNumViolationsRelationships() + sign * second.GetNumViolationsRelationships();
+			result.numViolationsMissedServiceHours = first.GetNumViolationsMissedServiceHours() + sign * second.GetNumViolationsMissedServiceHours();
 			// All 28 cost parts are carried over, one line each. A new cost field needs a line
 			// here, a term in GetTotalCost and a line in Describe.
-			result.costDistance = first.DoubleMetric6() + sign * second.DoubleMetric6();
-			result.costRouteDistancePattern = first.DoubleMetric27() + sign * second.DoubleMetric27();
-			result.costRouteTime = first.DoubleMetric11() + sign * second.DoubleMetric11();
-			result.costCapacity = first.DoubleMetric4() + sign * second.DoubleMetric4();
-			result.costCapacityOverload = first.DoubleMetric28() + sign * second.DoubleMetric28();
-			result.costRelationship = first.DoubleMetric5() + sign * second.DoubleMetric5();
-			result.costLate = first.DoubleMetric3() + sign * second.DoubleMetric3();
-			result.costEarly = first.DoubleMetric2() + sign * second.DoubleMetric2();
-			result.costMaxRouteDistance = first.DoubleMetric7() + sign * second.DoubleMetric7();
-			result.costMaxRouteTime = first.DoubleMetric8() + sign * second.DoubleMetric8();
-			result.costNodeType = first.DoubleMetric9() + sign * second.DoubleMetric9();
-			result.costPreferredResource = first.DoubleMetric10() + sign * second.DoubleMetric10();
-			result.costUnPreferredResource = first.DoubleMetric12() + sign * second.DoubleMetric12();
-			result.costMandatoryResource = first.DoubleMetric13() + sign * second.DoubleMetric13();
-			result.costBannedResource = first.DoubleMetric14() + sign * second.DoubleMetric14();
-			result.resourceFixCost = first.DoubleMetric16() + sign * second.DoubleMetric16();
-			result.costTimeCompactness = first.DoubleMetric15() + sign * second.DoubleMetric15();
-			result.costGeoUnclustered = first.DoubleMetric17() + sign * second.DoubleMetric17();
-			result.costIMove = first.DoubleMetric18() + sign * second.DoubleMetric18();
-			result.stayOutFixCost = first.DoubleMetric19() + sign * second.DoubleMetric19();
-			result.nodeFixCost = first.DoubleMetric20() + sign * second.DoubleMetric20();
-			result.costResourceOutOfWork = first.DoubleMetric21() + sign * second.DoubleMetric21();
-			result.costStayOvertime = first.DoubleMetric22() + sign * second.DoubleMetric22();
-			result.costInjectedRestriction = first.DoubleMetric23() + sign * second.DoubleMetric23();
-			result.miscCost = first.DoubleMetric24() + sign * second.DoubleMetric24();
-			result.costColorCapacityUsage = first.DoubleMetric25() + sign * second.DoubleMetric25();
-			result.costAfterEndAnchor = first.DoubleMetric26() + sign * second.DoubleMetric26();
-			result.costMissedServiceHour = first.DoubleMetric1() + sign * second.DoubleMetric1();
+			result.costDistance = first.GetCostDistance() + sign * second.GetCostDistance();
+			result.costRouteDistancePattern = first.GetCostRouteDistancePattern() + sign * second.GetCostRouteDistancePattern();
+			result.costRouteTime = first.GetCostRouteTime() + sign * second.GetCostRouteTime();
+			result.costCapacity = first.GetCostCapacity() + sign * second.GetCostCapacity();
+			result.costCapacityOverload = first.GetCostCapacityOverload() + sign * second.GetCostCapacityOverload();
+			result.costRelationship = first.GetCostRelationship() + sign * second.GetCostRelationship();
+			result.costLate = first.GetCostLate() + sign * second.GetCostLate();
+			result.costEarly = first.GetCostEarly() + sign * second.GetCostEarly();
+			result.costMaxRouteDistance = first.GetCostMaxRouteDistance() + sign * second.GetCostMaxRouteDistance();
+			result.costMaxRouteTime = first.GetCostMaxRouteTime() + sign * second.GetCostMaxRouteTime();
+			result.costNodeType = first.GetCostNodeType() + sign * second.GetCostNodeType();
+			result.costPreferredResource = first.GetCostPreferredResource() + sign * second.GetCostPreferredResource();
+			result.costUnPreferredResource = first.GetCostUnPreferredResource() + sign * second.GetCostUnPreferredResource();
+			result.costMandatoryResource = first.GetCostMandatoryResource() + sign * second.GetCostMandatoryResource();
+			result.costBannedResource = first.GetCostBannedResource() + sign * second.GetCostBannedResource();
+			result.resourceFixCost = first.GetResourceFixCost() + sign * second.GetResourceFixCost();
+			result.costTimeCompactness = first.GetCostTimeCompactness() + sign * second.GetCostTimeCompactness();
+			result.costGeoUnclustered = first.GetCostGeoUnclustered() + sign * second.GetCostGeoUnclustered();
+			result.costIMove = first.GetCostIMove() + sign * second.GetCostIMove();
+			result.stayOutFixCost = first.GetStayOutFixCost() + sign * second.GetStayOutFixCost();
+			result.nodeFixCost = first.GetNodeFixCost() + sign * second.GetNodeFixCost();
+			result.costResourceOutOfWork = first.GetCostResourceOutOfWork() + sign * second.GetCostResourceOutOfWork();
+			result.costStayOvertime = first.GetCostStayOvertime() + sign * second.GetCostStayOvertime();
+			result.costInjectedRestriction = first.GetCostInjectedRestriction() + sign * second.GetCostInjectedRestriction();
+			result.miscCost = first.GetMiscCost() + sign * second.GetMiscCost();
+			result.costColorCapacityUsage = first.GetCostColorCapacityUsage() + sign * second.GetCostColorCapacityUsage();
+			result.costAfterEndAnchor = first.GetCostAfterEndAnchor() + sign * second.GetCostAfterEndAnchor();
+			result.costMissedServiceHour = first.GetCostMissedServiceHour() + sign * second.GetCostMissedServiceHour();
 			return result;
 		}
 	}

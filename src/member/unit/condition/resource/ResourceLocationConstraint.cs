@@ -29,7 +29,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 	{
 		private const long serialVersionUID = -5287703135164003869L;
 
-		private bool lif;
+		private bool hard;
 
 		private double maxRadiusMeter;
 
@@ -100,7 +100,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 
 		public ResourceLocationConstraint(Duration maxRadiusTime)
 		{
-			lif = false;
+			hard = false;
 			maxRadiusMeter = (double)(-1f);
 			maxRadiusTimeMillis = -1L;
 			// A zero duration passes this check, but a limit of 0 disables the time check later.
@@ -114,7 +114,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 		[Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
 		public ResourceLocationConstraint(Quantity maxRadiusDistance)
 		{
-            lif = false;
+            hard = false;
             maxRadiusMeter = (double)(-1f);
             maxRadiusTimeMillis = -1L;
             // Any length unit is converted to metres first.
@@ -128,7 +128,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 		[Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;Ljava/time/Duration;)V")]
 		public ResourceLocationConstraint(Quantity maxRadiusDistance, Duration maxRadiusTime)
 		{
-            lif = false;
+            hard = false;
             maxRadiusMeter = (double)(-1f);
             maxRadiusTimeMillis = -1L;
             maxRadiusMeter = (double)maxRadiusDistance.to(Units.METRE).getValue().doubleValue();
@@ -200,12 +200,12 @@ namespace com.draravan.jopt.member.unit.condition.resource
 		public virtual void setIsHard(bool isHard)
 		{
             int num = isHard ? 1 : 0;
-		    lif = num != 0;
+		    hard = num != 0;
 		}
 
 		public virtual bool isHard()
 		{
-			return lif;
+			return hard;
 		}
 
 		public virtual bool isSatisfied(IEntityCostAssessor ca, INode node, ILogicEntityRoute route)

@@ -82,10 +82,10 @@ namespace com.draravan.jopt.framework.body.setup
 		IWarningStreamer getWarningStreamer();
 		IStatusStreamer getStatusStreamer();
 		
-		/// <param name="exch">
-		/// the exch to set </param>
+		/// <param name="uncaughtExceptionHandler">
+		/// the uncaughtExceptionHandler to set </param>
 		[Obsolete]
-		void  setUncaughtExceptionHandler(IJOptUncaughtExceptionHandler exch);
+		void  setUncaughtExceptionHandler(IJOptUncaughtExceptionHandler uncaughtExceptionHandler);
 		
 		/// <summary>
 		/// Auto-filter events go to their own streamer, separate from the error, warning and status
@@ -99,7 +99,7 @@ namespace com.draravan.jopt.framework.body.setup
 		/// A handler for slave threads, kept apart from the one returned by
 		/// getUncaughtExceptionHandler.
 		/// </summary>
-		void  setSlaveUncaughtExceptionHandler(IJOptUncaughtExceptionHandler exch);
+		void  setSlaveUncaughtExceptionHandler(IJOptUncaughtExceptionHandler uncaughtExceptionHandler);
 
 	}
 }

@@ -37,7 +37,7 @@ namespace com.draravan.jopt.framework.body.setup
 
 		private IOptimization optimization;
 
-		private IJOptUncaughtExceptionHandler exch;
+		private IJOptUncaughtExceptionHandler uncaughtExceptionHandler;
 
 		public abstract void create();
 
@@ -65,14 +65,14 @@ namespace com.draravan.jopt.framework.body.setup
 		{
 			// Every setup starts with its own handler, so getUncaughtExceptionHandler never
 			// returns null before a setter replaces it.
-			exch = new JOptUncaughtExceptionHandler();
+			uncaughtExceptionHandler = new JOptUncaughtExceptionHandler();
 			setOptimization(null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public OptimizationSetupBase(IOptimization optimization)
 		{
-			exch = new JOptUncaughtExceptionHandler();
+			uncaughtExceptionHandler = new JOptUncaughtExceptionHandler();
 			setOptimization(optimization);
 		}
 
@@ -162,22 +162,22 @@ namespace com.draravan.jopt.framework.body.setup
 
 		public virtual IJOptUncaughtExceptionHandler getUncaughtExceptionHandler()
 		{
-			return exch;
+			return uncaughtExceptionHandler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void setSlaveUncaughtExceptionHandler(IJOptUncaughtExceptionHandler exch)
+		public virtual void setSlaveUncaughtExceptionHandler(IJOptUncaughtExceptionHandler uncaughtExceptionHandler)
 		{
 			// The given handler is wrapped as a slave inside a new handler rather than used
 			// directly.
-			this.exch = new JOptUncaughtExceptionHandler(exch);
+			this.uncaughtExceptionHandler = new JOptUncaughtExceptionHandler(uncaughtExceptionHandler);
 		}
 
 		[Obsolete]
-		public virtual void setUncaughtExceptionHandler(IJOptUncaughtExceptionHandler exch)
+		public virtual void setUncaughtExceptionHandler(IJOptUncaughtExceptionHandler uncaughtExceptionHandler)
 		{
 			// Replaces the handler outright, with no wrapping, and accepts null.
-			this.exch = exch;
+			this.uncaughtExceptionHandler = uncaughtExceptionHandler;
 		}
 	}
 

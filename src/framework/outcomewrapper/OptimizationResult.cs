@@ -13,7 +13,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 	{
 		private const long serialVersionUID = 1L;
 
-		private com.draravan.jopt.io.shared.IEntityContainer enc;
+		private com.draravan.jopt.io.shared.IEntityContainer container;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.MethodParameters(new global::IKVM.Attributes.Modifiers[] { global::IKVM.Attributes.Modifiers.None, global::IKVM.Attributes.Modifiers.None })]
@@ -22,9 +22,9 @@ namespace com.draravan.jopt.framework.outcomewrapper
 		{
 			// Holds the result entity together with the optimization in a container built
 			// separately from the stored entity reference.
-			enc = new com.draravan.jopt.io.shared.EntityContainer();
-			enc.setEntity(resultEntity);
-			enc.invokeOptimization(optimization);
+			container = new com.draravan.jopt.io.shared.EntityContainer();
+			container.setEntity(resultEntity);
+			container.invokeOptimization(optimization);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,7 +56,7 @@ namespace com.draravan.jopt.framework.outcomewrapper
 
 		public virtual com.draravan.jopt.io.shared.IEntityContainer getContainer()
 		{
-			return enc;
+			return container;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

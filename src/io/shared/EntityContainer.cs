@@ -24,7 +24,7 @@ namespace com.draravan.jopt.io.shared
 		}
 
 		private const long serialVersionUID = 2206919445832693035L;
-		private IEntity en;
+		private IEntity entity;
 		private string title;
 		private java.util.Properties props;
 		private INodeEdgeConnector nodeConnector;
@@ -59,7 +59,7 @@ namespace com.draravan.jopt.io.shared
 
 		public virtual IEntity getEntity()
 		{
-			return en;
+			return entity;
 		}
 
 		public virtual INodeEdgeConnector getNodeConnector()
@@ -95,7 +95,7 @@ namespace com.draravan.jopt.io.shared
 
 		public virtual void setEntity(IEntity en)
 		{
-			this.en = en;
+			this.entity = en;
 		}
 
 		public virtual void setTitle(string title)

@@ -43,9 +43,9 @@ namespace com.draravan.jopt.revision.algorithm {
         
         private bool optimizing;
         
-        private bool fPause;
+        private bool pauseRequested;
         
-        private bool fJump;
+        private bool jumpRequested;
         
         private bool fRequestResult;
         
@@ -238,7 +238,7 @@ namespace com.draravan.jopt.revision.algorithm {
                 return;
             }
             lock (this) {
-                while (fPause) {
+                while (pauseRequested) {
                     try {
                         this.wait();
                     }
@@ -425,7 +425,7 @@ namespace com.draravan.jopt.revision.algorithm {
         
         private void performSinglePercent(int singlePercentCount, int onProgressTriggerCount, int currentRep) {
             for (int c = 0; (c < singlePercentCount); c++) {
-                if (fJump) {
+                if (jumpRequested) {
                     break;
                 }
                 setIsOptimizing(true);
@@ -481,7 +481,7 @@ namespace com.draravan.jopt.revision.algorithm {
             // loop stops early once performSinglePercent sets isDone, which happens when the
             // process step count reaches the total iterations.
             for (int c = 0; (c <= 100); c++) {
-                if ((fJump || isDone)) {
+                if ((jumpRequested || isDone)) {
                     break;
                 }
                 this.performSinglePercent(singlePercentCount, onProgressTriggerCount, currentRep);
@@ -645,9 +645,9 @@ namespace com.draravan.jopt.revision.algorithm {
                 onProgressTriggerCount = 1;
             }
             // In batch mode only the first pass runs. In continuous mode passes repeat until
-            // jumpToEnd sets fJump.
+            // jumpToEnd sets jumpRequested.
             while (((!fIsRunBatch || fIsFirstRun) 
-                        && !fJump)) {
+                        && !jumpRequested)) {
                 reset();
                 if (fIsFirstRun) {
                     // Only the first pass after construction or resetAlgo gives post-step managers
@@ -666,7 +666,7 @@ namespace com.draravan.jopt.revision.algorithm {
                     if (((singlePercentCount == 0) 
                                 && (getNumTotalIterations() > 0))) {
                         for (int step = 0; (step < getNumTotalIterations()); step++) {
-                            if (fJump) {
+                            if (jumpRequested) {
                                 break;
                             }
                             setIsOptimizing(true);
@@ -737,7 +737,7 @@ namespace com.draravan.jopt.revision.algorithm {
         /// </summary>
         public virtual void jumpToEnd() {
             lock (this) {
-                fJump = true;
+                jumpRequested = true;
                 this.notifyAll();
             }
         }
@@ -747,7 +747,7 @@ namespace com.draravan.jopt.revision.algorithm {
         /// </summary>
         public virtual void proceed() {
             lock (this) {
-                fPause = false;
+                pauseRequested = false;
                 this.notifyAll();
             }
         }
@@ -757,7 +757,7 @@ namespace com.draravan.jopt.revision.algorithm {
         /// checkPause.
         /// </summary>
         public virtual void pause() {
-            fPause = true;
+            pauseRequested = true;
         }
         
         public virtual bool isOptimizing() {

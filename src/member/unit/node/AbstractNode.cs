@@ -123,7 +123,7 @@ namespace com.draravan.jopt.member.unit.node
 		[Signature("Ljava/util/List<Ljava/lang/Double;>;")]
 		private java.util.List load = (java.util.List)new java.util.ArrayList();
 
-		private double[] loadv;
+		private double[] loadArray;
 
 		private bool unloadAll = false;
 
@@ -1145,7 +1145,7 @@ namespace com.draravan.jopt.member.unit.node
 
 			// The array is kept by reference for getLoad and copied into the boxed list that
 			// setUnloadAll checks. A null array fails at the loop after the list has been cleared.
-			loadv = load;
+			loadArray = load;
 			for (int i = 0; i < load.Length; i++)
 			{
 				this.load.add((object)java.lang.Double.valueOf(load[i]));
@@ -1154,7 +1154,7 @@ namespace com.draravan.jopt.member.unit.node
 
 		public virtual double[] getLoad()
 		{
-			return loadv;
+			return loadArray;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

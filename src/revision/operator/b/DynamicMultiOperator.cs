@@ -178,10 +178,10 @@ namespace com.draravan.jopt.revision.@operator.b
 			this.numberOfInnerAssigns = 1;
 			this.maxAssignableProbabilityScore = 10000;
 			this.numberOfRequiredEntities = 1;
-			this.OP = targetOperator;
+			this.targetOperator = targetOperator;
 			// The entity count is taken from the wrapped operator once, here, and stays fixed
 			// afterwards.
-			this.numberOfRequiredEntities = this.OP.getNumRequiredEntites();
+			this.numberOfRequiredEntities = this.targetOperator.getNumRequiredEntites();
 			this.numberOfInnerAssigns = numExecutions;
 		}
 
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.revision.@operator.b
 			{
 				// getConstructor only finds a public constructor taking one IEntityCostAssessor.
 				// That constructor is given the same assessor as this wrapper.
-				this.OP = (IOperator)targetClass.getConstructor(new global::java.lang.Class[]{ikvm.@internal.ClassLiteral<JopEntityCostAssessor>.Value}, GetCallerId()).newInstance(new object[]{ca}, GetCallerId());
+				this.targetOperator = (IOperator)targetClass.getConstructor(new global::java.lang.Class[]{ikvm.@internal.ClassLiteral<JopEntityCostAssessor>.Value}, GetCallerId()).newInstance(new object[]{ca}, GetCallerId());
 			}
 			catch (global::java.lang.InstantiationException)
 			{
@@ -216,13 +216,13 @@ namespace com.draravan.jopt.revision.@operator.b
 			catch (global::java.lang.SecurityException)
 			{
 			}
-			// If reflection failed, OP is still null and this line throws, so a bad target class
+			// If reflection failed, targetOperator is still null and this line throws, so a bad target class
 			// is only reported here.
-			this.numberOfRequiredEntities = this.OP.getNumRequiredEntites();
+			this.numberOfRequiredEntities = this.targetOperator.getNumRequiredEntites();
 			this.numberOfInnerAssigns = numExecutions;
 		}
 
-		private IOperator OP;
+		private IOperator targetOperator;
 		private int numberOfInnerAssigns;
 		private int maxAssignableProbabilityScore;
 		private int numberOfRequiredEntities;
@@ -243,10 +243,10 @@ namespace com.draravan.jopt.revision.@operator.b
 			// The inner operator runs once unconditionally. The loop then repeats it
 			// numberOfInnerAssigns times, each run taking the previous result, so 2 gives three
 			// calls.
-			orginalEntities = this.OP.invoke(orginalEntities);
+			orginalEntities = this.targetOperator.invoke(orginalEntities);
 			for (int i = 0; i < this.numberOfInnerAssigns; i++)
 			{
-				orginalEntities = this.OP.invoke(orginalEntities);
+				orginalEntities = this.targetOperator.invoke(orginalEntities);
 			}
 
 			return orginalEntities;
@@ -273,7 +273,7 @@ namespace com.draravan.jopt.revision.@operator.b
 		{
 			// This uses the same "DynamicMulti" prefix as DynamicMultiOperator, so the two
 			// wrappers cannot be told apart by title alone.
-			return new global::java.lang.StringBuilder("DynamicMulti").append(this.OP.getTitle()).toString();
+			return new global::java.lang.StringBuilder("DynamicMulti").append(this.targetOperator.getTitle()).toString();
 		}
 
 		internal static CallerID GetCallerId()

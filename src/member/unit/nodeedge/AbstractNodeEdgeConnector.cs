@@ -36,7 +36,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 
 		private new const long serialVersionUID = -6261206588593844628L;
 
-		private com.google.common.collect.Table myTalbe;
+		private com.google.common.collect.Table nodeConnectorTable;
 
 		private IBackupElementConnector backUpConnector;
 
@@ -78,13 +78,13 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			setBackupElementConnector(backUpConnector);
 			// The table is created after the backup connector is checked, so a null backup
 			// connector throws before any state is built.
-			myTalbe = TreeBasedTable.create();
+			nodeConnectorTable = TreeBasedTable.create();
 		}
 
 		public virtual INodeConnectorItem getNodeConnection(string from, string too)
 		{
 			// Returns null when no connection is stored for this pair of location ids.
-			return (INodeConnectorItem) myTalbe.get(from, too);
+			return (INodeConnectorItem) nodeConnectorTable.get(from, too);
 		}
 
 		public virtual void putNodeConnection(INodeConnectorItem connection)
@@ -98,7 +98,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 				connection.getFromOptimizationElement().putNodeConnectionFromElement(connection);
         
 				// An existing connection for the same from and to ids is replaced.
-				myTalbe.put(from, too, connection);
+				nodeConnectorTable.put(from, too, connection);
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		{
 			// Unlike the single-argument form, this neither locks nor registers the connection on
 			// its from element.
-			myTalbe.put(from, too, connection);
+			nodeConnectorTable.put(from, too, connection);
 		}
 
 		/// <param name="connection"> the node connection </param>
@@ -126,7 +126,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 				{
 					// Unlike putNodeConnection, the connection is not registered on its from
 					// element.
-					myTalbe.put(from, too, connection);
+					nodeConnectorTable.put(from, too, connection);
 				}
 			}
 		}
@@ -166,14 +166,14 @@ namespace com.draravan.jopt.member.unit.nodeedge
 
 		protected internal virtual com.google.common.collect.Table getNodeConnectorTable()
 		{
-			return myTalbe;
+			return nodeConnectorTable;
 		}
 
 		public virtual void setNodeConnections(com.google.common.collect.Table table)
 		{
 			// The given table replaces the current one as is; the constructor checks do not apply
 			// to it.
-			this.myTalbe = table;
+			this.nodeConnectorTable = table;
 		}
 
 		public virtual IBackupElementConnector getBackupElementConnector()
@@ -209,13 +209,13 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		{
 			// Looks at row keys, which are the from-location ids, and at column keys, which are the
 			// to-location ids.
-			return myTalbe.rowKeySet().contains(elementId) || myTalbe.columnKeySet().contains(elementId);
+			return nodeConnectorTable.rowKeySet().contains(elementId) || nodeConnectorTable.columnKeySet().contains(elementId);
 		}
 
 		public virtual java.util.List getNodeConnections()
 		{
 			// A new list, so changes to it do not affect the table.
-			return new java.util.ArrayList(myTalbe.values());
+			return new java.util.ArrayList(nodeConnectorTable.values());
 		}
 
 		public virtual void putNodeConnections(java.util.List connections)

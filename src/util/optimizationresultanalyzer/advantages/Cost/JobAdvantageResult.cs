@@ -372,7 +372,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost {
             private global::java.util.Map restrictionIdSingleAdvantagesMap;
             
             // Collects the invoked restriction IDs in the order they are added.
-            private global::com.google.common.collect.ImmutableList.Builder n;
+            private global::com.google.common.collect.ImmutableList.Builder invokedRestrictionIds;
             
             /// <summary>
             /// The byte argument only separates this constructor from the private one; its value is
@@ -402,7 +402,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost {
                     throw u1;
                 }
                 // Restriction IDs keep the order in which they were added, duplicates included.
-                return new JobAdvantageResult((JobAdvantageResult)null, _.baseCost, _.compareCost, _.unitIdent, _.n.build(), _.joinedBaseRoutesSummary, _.joinedCompareRoutesSummary, _.joinedDiffRoutesSummary, _.routesSingleAdvantagesResults, _.restrictionIdSingleAdvantagesMap);
+                return new JobAdvantageResult((JobAdvantageResult)null, _.baseCost, _.compareCost, _.unitIdent, _.invokedRestrictionIds.build(), _.joinedBaseRoutesSummary, _.joinedCompareRoutesSummary, _.joinedDiffRoutesSummary, _.routesSingleAdvantagesResults, _.restrictionIdSingleAdvantagesMap);
             }
             
             public JobAdvantageResult.Builder2 SetUnitIdent(int unitIdent) {
@@ -427,7 +427,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost {
             /// on a null element.
             /// </summary>
             public JobAdvantageResult.Builder2 AddAllInvokedRestrictionIds(global::java.lang.Iterable elements) {
-                this.n.addAll(elements);
+                this.invokedRestrictionIds.addAll(elements);
                 return this;
             }
             
@@ -484,7 +484,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost {
                 JobAdvantageResult.Builder2 _ = this;
                 // Marks all three required values as missing and starts an empty ID list builder.
                 _.initBits = 7L;
-                _.n = global::com.google.common.collect.ImmutableList.builder();
+                _.invokedRestrictionIds = global::com.google.common.collect.ImmutableList.builder();
             }
             
             /// <summary>
@@ -551,12 +551,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost {
             /// Guava's builder throws NullPointerException on a null element.
             /// </summary>
             private JobAdvantageResult.Builder2 AppendInvokedRestrictionId(string element) {
-                this.n.add((object)element);
+                this.invokedRestrictionIds.add((object)element);
                 return this;
             }
             
             private JobAdvantageResult.Builder2 AppendInvokedRestrictionIds(params string[] elements) {
-                this.n.add((object[])elements);
+                this.invokedRestrictionIds.add((object[])elements);
                 return this;
             }
             
@@ -631,7 +631,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost {
                 JobAdvantageResult.Builder2 _ = this;
                 string[] elements = restrictionIds;
                 JobAdvantageResult.Builder2 instance1 = _;
-                _.n.add((object[])elements);
+                _.invokedRestrictionIds.add((object[])elements);
                 return (JobAdvantageResult.IResultBuilder)instance1;
             }
             
@@ -640,7 +640,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Cost {
                 JobAdvantageResult.Builder2 _ = this;
                 string element = restrictionId;
                 JobAdvantageResult.Builder2 instance1 = _;
-                _.n.add((object)element);
+                _.invokedRestrictionIds.add((object)element);
                 return (JobAdvantageResult.IResultBuilder)instance1;
             }
             

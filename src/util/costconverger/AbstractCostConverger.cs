@@ -88,9 +88,9 @@ namespace com.draravan.jopt.util.costconverger
 				this.opti = opti;
 			}
 
-			public void accept(object curP)
+			public void accept(object progress)
 			{
-				outerInstance.establishRelationsAfterOptiFinished(opti, (IOptimizationProgress)curP);
+				outerInstance.establishRelationsAfterOptiFinished(opti, (IOptimizationProgress)progress);
 			}
 
 		}
@@ -131,21 +131,21 @@ namespace com.draravan.jopt.util.costconverger
 
 		}
 
-		/// <returns> true if curP.getCallerId() equals name, ignoring case
+		/// <returns> true if progress.getCallerId() equals name, ignoring case
 		///  </returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static bool isPartOfExecAlgoList(IOptimizationProgress curP, string name)
+		private static bool isPartOfExecAlgoList(IOptimizationProgress progress, string name)
 		{
 			// Case is ignored, so "Algo" and "ALGO" select the same reports.
-			return String.instancehelper_equalsIgnoreCase(name, curP.getCallerId());
+			return String.instancehelper_equalsIgnoreCase(name, progress.getCallerId());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void establishRelationsAfterOptiFinished(IOptimization opti, IOptimizationProgress curP)
+		private void establishRelationsAfterOptiFinished(IOptimization opti, IOptimizationProgress progress)
 		{
 			// After convergence further reports are ignored until onDone has returned or the wait
 			// has failed, so onConverged fires once per convergence.
-			if (!this.convergenceStarted && this.hasConverged(curP))
+			if (!this.convergenceStarted && this.hasConverged(progress))
 			{
 				this.convergenceStarted = true;
 				debuglogger.debug("Converged");
@@ -161,14 +161,14 @@ namespace com.draravan.jopt.util.costconverger
 			}
 		}
 
-		/// <returns> true if the cost of curP has stayed constant during the last numMaxProgressCyclesConstantCost cycles
+		/// <returns> true if the cost of progress has stayed constant during the last numMaxProgressCyclesConstantCost cycles
 		///  </returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private bool hasConverged(IOptimizationProgress curP)
+		private bool hasConverged(IOptimizationProgress progress)
 		{
-			Predicate predicate = new CallerIdPredicate(curP);
+			Predicate predicate = new CallerIdPredicate(progress);
 
-			// if the caller of curP is not in execAlgos
+			// if the caller of progress is not in execAlgos
 			if (this.execAlgos.stream().noneMatch(predicate) == true)
 			{
 
@@ -179,7 +179,7 @@ namespace com.draravan.jopt.util.costconverger
 
 			// if curCost == lastCost during the last numMaxProgressCyclesConstantCost numCyclesConstantCost is increased
 			int isConverged = 0;
-			double curCost = this.getConvergenceCost(curP);
+			double curCost = this.getConvergenceCost(progress);
 			// Exact double comparison: any tiny change in cost restarts the count.
 			if (this.lasCost != curCost)
 			{
@@ -204,16 +204,16 @@ namespace com.draravan.jopt.util.costconverger
 
 		private class CallerIdPredicate : Predicate
 		{
-			private IOptimizationProgress curP;
+			private IOptimizationProgress progress;
 
-			public CallerIdPredicate(IOptimizationProgress curP)
+			public CallerIdPredicate(IOptimizationProgress progress)
 			{
-				this.curP = curP;
+				this.progress = progress;
 			}
 
 			public bool test(object name)
 			{
-				return AbstractCostConverger.isPartOfExecAlgoList(curP, (string)name);
+				return AbstractCostConverger.isPartOfExecAlgoList(progress, (string)name);
 			}
 
 			public Predicate and(Predicate other)
@@ -317,10 +317,10 @@ namespace com.draravan.jopt.util.costconverger
 			}
 		}
 
-		/// <param name="curP"> </param>
-		/// <returns> the converged cost based on information of the IOptimizationProgress object curP
+		/// <param name="progress"> </param>
+		/// <returns> the converged cost based on information of the IOptimizationProgress object progress
 		///  </returns>
-		public abstract double getConvergenceCost(IOptimizationProgress curP);
+		public abstract double getConvergenceCost(IOptimizationProgress progress);
 	}
 
 }

@@ -17,7 +17,7 @@ namespace com.draravan.jopt.util.costconverger
 
 		void addExecutionAlgorithm(string exectutionAlgo);
 
-		double getConvergenceCost(IOptimizationProgress curP);
+		double getConvergenceCost(IOptimizationProgress progress);
 
 		void onDone(IOptimization opti);
 

@@ -20,9 +20,9 @@ namespace com.draravan.jopt.util.costconverger
 		/// Convergence is judged on the job cost reported in each progress report.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public sealed override double getConvergenceCost(IOptimizationProgress curP)
+		public sealed override double getConvergenceCost(IOptimizationProgress progress)
 		{
-			return curP.getJobCost();
+			return progress.getJobCost();
 		}
 	}
 

@@ -21,9 +21,9 @@ namespace com.draravan.jopt.util.costconverger
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public sealed override double getConvergenceCost(IOptimizationProgress curP)
+		public sealed override double getConvergenceCost(IOptimizationProgress progress)
 		{
-			return curP.getJobCost();
+			return progress.getJobCost();
 		}
 
 		/// <summary>

@@ -347,14 +347,14 @@ namespace com.draravan.jopt.framework.firstentitycreation
 		}
 
 		[Obsolete]
-		public static List getMatchingRoutes(IEntity en, IPillarNode curPillar, IDutyHourCorrelator mydcr)
+		public static List getMatchingRoutes(IEntity en, IPillarNode curPillar, IDutyHourCorrelator dutyHourCorrelator)
 		{
-			return getMatchingRoutesForPillars(en, curPillar, mydcr);
+			return getMatchingRoutesForPillars(en, curPillar, dutyHourCorrelator);
 		}
 
-		public static List getMatchingRoutesForPillars(IEntity en, IPillarNode curPillar, IDutyHourCorrelator mydcr)
+		public static List getMatchingRoutesForPillars(IEntity en, IPillarNode curPillar, IDutyHourCorrelator dutyHourCorrelator)
 		{
-			return (List)en.getRoutes().stream().filter(new RouteStayPredicate(curPillar, mydcr))
+			return (List)en.getRoutes().stream().filter(new RouteStayPredicate(curPillar, dutyHourCorrelator))
 				.collect(Collectors.toList());
 		}
 
@@ -1033,10 +1033,10 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			}
 		}
 
-		private static bool overlapsWorkingHours(IDutyHourCorrelator mydcr, IWorkingHours hours, IDutyHours curHours)
+		private static bool overlapsWorkingHours(IDutyHourCorrelator dutyHourCorrelator, IWorkingHours hours, IDutyHours curHours)
 		{
-			mydcr.setCorrelationInput(curHours, (IDutyHours)hours);
-			if (mydcr.getOverlap() > 0L)
+			dutyHourCorrelator.setCorrelationInput(curHours, (IDutyHours)hours);
+			if (dutyHourCorrelator.getOverlap() > 0L)
 			{
 				return true;
 			}

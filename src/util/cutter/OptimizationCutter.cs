@@ -329,11 +329,11 @@ namespace com.draravan.jopt.util.cutter
 			com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector nedc,
 			com.draravan.jopt.member.unit.unassign.INodeUnassigner un)
 		{
-			com.draravan.jopt.assessment.costassessor.IEntityCostAssessor coassor =
+			com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor =
 				(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor)
 				new com.draravan.jopt.assessment.costassessor.EntityCostAssessor(pp, nedc, un);
 			// The second argument is the debug/verbose switch, passed here as true.
-			coassor.assess(en, true);
+			costAssessor.assess(en, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

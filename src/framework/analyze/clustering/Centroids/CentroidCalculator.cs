@@ -55,7 +55,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Centroids
             double lineWidth = dmax / mg;
             // Liste zur Zaehlung der Nodes in jeder Line-Liste
             int[] LineCount = new int[mg];
-            double[] aljabr = new double[mg];
+            double[] areaPerNodeByLine = new double[mg];
 
             java.util.Iterator lineIterator = elements.iterator();
             while (lineIterator.hasNext())
@@ -88,7 +88,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Centroids
                         minAlgeb = areaPerNode;
                     }
                 }
-                aljabr[li] = areaPerNode;
+                areaPerNodeByLine[li] = areaPerNode;
             }
             // With every ring empty, the minimum stays at MaxValue and is multiplied by 1000.
             myInfo.SetAverageDistances(minAlgeb * 1000, maxAlgeb * 1000);

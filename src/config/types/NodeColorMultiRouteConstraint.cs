@@ -473,9 +473,9 @@ namespace com.draravan.jopt.config.types
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic)]
 			[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-			public global::com.draravan.jopt.config.types.NodeColorMultiRouteConstraint.BuildFinal SetMirrorItemStep(global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem imchi)
+			public global::com.draravan.jopt.config.types.NodeColorMultiRouteConstraint.BuildFinal SetMirrorItemStep(global::com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem helperItem)
 			{
-				return mirrorItem(imchi);
+				return mirrorItem(helperItem);
 			}
 
 			[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]

@@ -2061,9 +2061,9 @@ namespace com.draravan.jopt.config.types
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
-			public BuildFinal StageScheduleStatus(ILogicRouteElementDetailItem.ScheduleStatus ilrediss)
+			public BuildFinal StageScheduleStatus(ILogicRouteElementDetailItem.ScheduleStatus status)
 			{
-				return scheduleStatus(ilrediss);
+				return scheduleStatus(status);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1729,9 +1729,9 @@ namespace com.draravan.jopt.config.types
 				return this.addHookElementConnections(rneciarr);
 			}
 			
-			public WorkingHours.BuildFinal addHookElementConnectionsFinal(ReducedNodeEdgeConnectorItem rneci)
+			public WorkingHours.BuildFinal addHookElementConnectionsFinal(ReducedNodeEdgeConnectorItem connectionItem)
 			{
-				return this.addHookElementConnections(rneci);
+				return this.addHookElementConnections(connectionItem);
 			}
 			
 			/// <summary>

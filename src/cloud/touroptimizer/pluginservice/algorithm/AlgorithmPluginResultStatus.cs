@@ -499,9 +499,9 @@ namespace com.draravan.jopt.cloud.touroptimizer.pluginservice.algorithm
             [MethodImpl(MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Volatile | Modifiers.Synthetic)]
             [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-            public AlgorithmPluginResultStatus.BuildFinal StatusBridge(AbstractAlgorithmPluginResultStatus.AlgorithmPluginResultStatusTag aaprsaprst)
+            public AlgorithmPluginResultStatus.BuildFinal StatusBridge(AbstractAlgorithmPluginResultStatus.AlgorithmPluginResultStatusTag statusTag)
             {
-                return this.status(aaprsaprst);
+                return this.status(statusTag);
             }
             
             [Modifiers(Modifiers.Synthetic)]

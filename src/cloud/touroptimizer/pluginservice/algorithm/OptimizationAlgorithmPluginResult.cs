@@ -397,9 +397,9 @@ namespace com.draravan.jopt.cloud.touroptimizer.pluginservice.algorithm
             [MethodImpl(MethodImplOptions.NoInlining)]
             [Modifiers(Modifiers.Final | Modifiers.Synthetic | Modifiers.Public | Modifiers.Bridge | Modifiers.VarArgs)]
             [EditorBrowsable(EditorBrowsableState.Never)]
-            public OptimizationAlgorithmPluginResult.BuildFinal AddEnsArrayFinal(params IEntity[] iearr)
+            public OptimizationAlgorithmPluginResult.BuildFinal AddEnsArrayFinal(params IEntity[] entities)
             {
-                return this.addEns(iearr);
+                return this.addEns(entities);
             }
 
 

@@ -69,9 +69,9 @@ namespace com.draravan.jopt.framework.body.scheme.helper
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
 			[Modifiers(Modifiers.Public | Modifiers.Synthetic | Modifiers.Bridge | Modifiers.Final)]
-			public HeuristicOptimizationAlgorithmConfig.BuildFinal SetAlgorithm(HeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig ahoacoac)
+			public HeuristicOptimizationAlgorithmConfig.BuildFinal SetAlgorithm(HeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig algorithmConfig)
 			{
-				return algorithm(ahoacoac);
+				return algorithm(algorithmConfig);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -266,9 +266,9 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 			/// compare route, base cost, compare cost, unit ident, then Build.
 			/// </summary>
 			[EditorBrowsable(EditorBrowsableState.Never)]
-			public ICompareRouteStep WithBaseRoute(ILogicEntityRoute iler)
+			public ICompareRouteStep WithBaseRoute(ILogicEntityRoute route)
 			{
-				return SetBaseRoute(iler);
+				return SetBaseRoute(route);
 			}
 
 			[EditorBrowsable(EditorBrowsableState.Never)]
@@ -308,9 +308,9 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.Analysis.
 			}
 
 			[EditorBrowsable(EditorBrowsableState.Never)]
-			public IBaseCostStep WithCompareRoute(ILogicEntityRoute iler)
+			public IBaseCostStep WithCompareRoute(ILogicEntityRoute route)
 			{
-				return SetCompareRoute(iler);
+				return SetCompareRoute(route);
 			}
 		}
 

@@ -431,17 +431,17 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.ModifiersAttribute(Modifiers.Public | Modifiers.Bridge | Modifiers.Synthetic)]
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override Optional matchCodesAndPenalize(IZoneCodeQualification izcq, List l, ILogicEntityRoute iler, ICostAdjuster a, IPropertyProvider ipp, bool b)
+		public override Optional matchCodesAndPenalize(IZoneCodeQualification qualification, List l, ILogicEntityRoute route, ICostAdjuster a, IPropertyProvider ipp, bool b)
 		{
-			return this.matchCodesAndPenalize((UKPostCodeQualification)izcq, l, iler, a, ipp, b);
+			return this.matchCodesAndPenalize((UKPostCodeQualification)qualification, l, route, a, ipp, b);
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[IKVM.Attributes.ModifiersAttribute(Modifiers.Public | Modifiers.Bridge | Modifiers.Synthetic)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool matchZoneCodes(IZoneCodeQualification izcq, List l)
+		public override bool matchZoneCodes(IZoneCodeQualification qualification, List l)
 		{
-			return this.matchZoneCodes((UKPostCodeQualification)izcq, l);
+			return this.matchZoneCodes((UKPostCodeQualification)qualification, l);
 		}
 	}
 }

@@ -201,18 +201,18 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override Optional matchCodesAndPenalize(IZoneCodeQualification izcq, List codes, ILogicEntityRoute iler, ICostAdjuster cad, IPropertyProvider ipp, bool resultRequested)
+		public override Optional matchCodesAndPenalize(IZoneCodeQualification qualification, List codes, ILogicEntityRoute route, ICostAdjuster cad, IPropertyProvider ipp, bool resultRequested)
 		{
 			// These overloads narrow the interface types and delegate. A qualification of another
 			// kind fails the cast.
-			return matchCodesAndPenalize((ZoneNumberQualification)izcq, codes, iler, cad, ipp, resultRequested);
+			return matchCodesAndPenalize((ZoneNumberQualification)qualification, codes, route, cad, ipp, resultRequested);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override bool matchZoneCodes(IZoneCodeQualification izcq, List codes)
+		public override bool matchZoneCodes(IZoneCodeQualification qualification, List codes)
 		{
-			return matchZoneCodes((ZoneNumberQualification)izcq, codes);
+			return matchZoneCodes((ZoneNumberQualification)qualification, codes);
 		}
 
 		protected ZoneNumberConstraint(SerializationInfo info, StreamingContext context)

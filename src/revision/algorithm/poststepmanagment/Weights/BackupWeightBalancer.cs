@@ -137,24 +137,24 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weights
 		{
 		}
 
-		public java.util.function.Function CreateGeometricMeanFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, java.util.List weightItem)
+		public java.util.function.Function CreateGeometricMeanFunction(IOptimizationAlgorithm optAlgo, Balancing.WeightItem weightItem, java.util.List balanceItems)
 		{
 			// Geometric mean of the items' deficit factors. For example, factors 4 and 1 give a
 			// product of 4, and 4^(1/2) = 2.
-			double absoluteDeficiteFactorValueLimit = org.apache.commons.math3.util.FastMath.pow(((java.util.Collection) weightItem).stream().map(new DeficitFactorMapper()).mapToDouble(new DoubleValueSelector()).reduce(new DoubleProductReducer()).orElse(1.0), 1.0 / weightItem.size());
+			double absoluteDeficiteFactorValueLimit = org.apache.commons.math3.util.FastMath.pow(((java.util.Collection) balanceItems).stream().map(new DeficitFactorMapper()).mapToDouble(new DoubleValueSelector()).reduce(new DoubleProductReducer()).orElse(1.0), 1.0 / balanceItems.size());
 
 			// Raising the mean to the strength damps it toward 1. For example, 2^0.01 ≈ 1.0069.
 			double backupDeficiteFactorValueLimit = org.apache.commons.math3.util.FastMath.pow(absoluteDeficiteFactorValueLimit, this.strength);
 
 			// Simulated annealing gets the lower cap of 150; every other algorithm gets 1500.
-			double maxOpFactor = !((object) pph is com.draravan.jopt.revision.algorithm.heuristic.Annealing.SimulatedAnnealingAlgorithm) ? this.geWeightLimit : this.saWeightLimit;
-			return new StepSizeFunction(this, backupDeficiteFactorValueLimit, maxOpFactor, optAlgo, weightItem);
+			double maxOpFactor = !((object) optAlgo is com.draravan.jopt.revision.algorithm.heuristic.Annealing.SimulatedAnnealingAlgorithm) ? this.geWeightLimit : this.saWeightLimit;
+			return new StepSizeFunction(this, backupDeficiteFactorValueLimit, maxOpFactor, weightItem, balanceItems);
 		}
 
-		public java.util.function.Function CreateDecayFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, java.util.List weightItem)
+		public java.util.function.Function CreateDecayFunction(IOptimizationAlgorithm optAlgo, Balancing.WeightItem weightItem, java.util.List balanceItems)
 		{
-			double maxOpFactor = !((object) pph is com.draravan.jopt.revision.algorithm.heuristic.Annealing.SimulatedAnnealingAlgorithm) ? this.geWeightLimit : this.saWeightLimit;
-			return new AlternateStepFunction(this, weightItem, maxOpFactor, optAlgo);
+			double maxOpFactor = !((object) optAlgo is com.draravan.jopt.revision.algorithm.heuristic.Annealing.SimulatedAnnealingAlgorithm) ? this.geWeightLimit : this.saWeightLimit;
+			return new AlternateStepFunction(this, balanceItems, maxOpFactor, weightItem);
 		}
 
 		private sealed class CurrentWeightPredicate : java.util.function.Predicate

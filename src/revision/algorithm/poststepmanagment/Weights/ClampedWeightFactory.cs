@@ -72,20 +72,20 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weights
 		{
 		}
 
-		public Function CreateGeometricMeanFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, List weightItem)
+		public Function CreateGeometricMeanFunction(IOptimizationAlgorithm optAlgo, Balancing.WeightItem weightItem, List balanceItems)
 		{
 			// Geometric mean of all ratios; with ratios 4 and 16 the product 64 raised to 1/2
 			// gives 8. On an empty list orElse yields 1.0 and the exponent is 1/0, which is
 			// infinity.
-			double geometricMean = FastMath.pow(weightItem.stream().map(new ValueSelector()).mapToDouble(new DoubleUnboxer()).reduce(new ProductReducer()).orElse(1.0), 1.0 / (double)weightItem.size());
+			double geometricMean = FastMath.pow(balanceItems.stream().map(new ValueSelector()).mapToDouble(new DoubleUnboxer()).reduce(new ProductReducer()).orElse(1.0), 1.0 / (double)balanceItems.size());
 			// Exponent 0.01 damps the mean: a mean of 8 gives a factor of about 1.021.
 			double factor = FastMath.pow(geometricMean, 0.01);
 			return new ScaledWeightFunction(factor);
 		}
 
-		public Function CreateDecayFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, List weightItem)
+		public Function CreateDecayFunction(IOptimizationAlgorithm optAlgo, Balancing.WeightItem weightItem, List balanceItems)
 		{
-			return new ListWeightFunction(weightItem);
+			return new ListWeightFunction(balanceItems);
 		}
 
 		private sealed class ValueSelector : Function

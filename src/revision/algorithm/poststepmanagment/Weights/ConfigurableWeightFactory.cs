@@ -101,25 +101,25 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weights
 		{
 		}
 
-		public Function CreateGeometricMeanFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, List weightItem)
+		public Function CreateGeometricMeanFunction(IOptimizationAlgorithm optAlgo, Balancing.WeightItem weightItem, List balanceItems)
 		{
 			// Product of all ratios raised to 1/n; ratios 3 and 27 give 81, whose square root is
 			// 9.
-			double geometricMean = FastMath.pow(weightItem.stream().map(new ValueSelector()).mapToDouble(new DoubleUnboxer()).reduce(new ProductReducer()).orElse(1.0), 1.0 / (double)weightItem.size());
+			double geometricMean = FastMath.pow(balanceItems.stream().map(new ValueSelector()).mapToDouble(new DoubleUnboxer()).reduce(new ProductReducer()).orElse(1.0), 1.0 / (double)balanceItems.size());
 			// With strength 0.001 a mean of 9 gives a factor of about 1.0022; a larger strength
 			// moves the factor further from 1.
 			double factor = FastMath.pow(geometricMean, strengthExponent);
-			double limit = (!(pph is SimulatedAnnealingAlgorithm)) ? geneticLimit : annealingLimit;
+			double limit = (!(optAlgo is SimulatedAnnealingAlgorithm)) ? geneticLimit : annealingLimit;
 			// The function holds this factory so that applying it uses the instance's
 			// minimumWeight.
 			return new ScaledWeightFunction(this, factor, limit);
 		}
 
-		public Function CreateDecayFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, List weightItem)
+		public Function CreateDecayFunction(IOptimizationAlgorithm optAlgo, Balancing.WeightItem weightItem, List balanceItems)
 		{
 			// Annealing runs get annealingLimit; every other algorithm gets geneticLimit.
-			double limit = (!(pph is SimulatedAnnealingAlgorithm)) ? geneticLimit : annealingLimit;
-			return new ListWeightFunction(this, weightItem, limit);
+			double limit = (!(optAlgo is SimulatedAnnealingAlgorithm)) ? geneticLimit : annealingLimit;
+			return new ListWeightFunction(this, balanceItems, limit);
 		}
 
 		private sealed class ValueSelector : Function

@@ -75,23 +75,23 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weights
 		{
 		}
 
-		public Function CreateGeometricMeanFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, List weightItem)
+		public Function CreateGeometricMeanFunction(IOptimizationAlgorithm optAlgo, Balancing.WeightItem weightItem, List balanceItems)
 		{
 			// Example: ratios 2 and 8 multiply to 16, square root gives 4, and 4 to the 0.01 gives
 			// about 1.014. An empty list gives orElse 1.0 raised to infinity.
-			double geometricMean = FastMath.pow(weightItem.stream().map(new ValueSelector()).mapToDouble(new DoubleUnboxer()).reduce(new ProductReducer()).orElse(1.0), 1.0 / (double)weightItem.size());
+			double geometricMean = FastMath.pow(balanceItems.stream().map(new ValueSelector()).mapToDouble(new DoubleUnboxer()).reduce(new ProductReducer()).orElse(1.0), 1.0 / (double)balanceItems.size());
 			double factor = FastMath.pow(geometricMean, 0.01);
 			// Any algorithm that is not SimulatedAnnealingAlgorithm, including null, takes the
 			// 1500 cap.
-			double limit = (!(pph is SimulatedAnnealingAlgorithm)) ? GeneticWeightLimit : AnnealingWeightLimit;
+			double limit = (!(optAlgo is SimulatedAnnealingAlgorithm)) ? GeneticWeightLimit : AnnealingWeightLimit;
 			return new CappedScaledFunction(factor, limit);
 		}
 
-		public Function CreateDecayFunction(IOptimizationAlgorithm pph, Balancing.WeightItem optAlgo, List weightItem)
+		public Function CreateDecayFunction(IOptimizationAlgorithm optAlgo, Balancing.WeightItem weightItem, List balanceItems)
 		{
 			// The cap is fixed when the function is created, not when it is applied.
-			double limit = (!(pph is SimulatedAnnealingAlgorithm)) ? GeneticWeightLimit : AnnealingWeightLimit;
-			return new CappedListFunction(weightItem, limit);
+			double limit = (!(optAlgo is SimulatedAnnealingAlgorithm)) ? GeneticWeightLimit : AnnealingWeightLimit;
+			return new CappedListFunction(balanceItems, limit);
 		}
 
 		private sealed class ValueSelector : Function

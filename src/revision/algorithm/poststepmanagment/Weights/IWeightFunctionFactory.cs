@@ -9,14 +9,14 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weights
 	public interface IWeightFunctionFactory
 	{
 		/// <summary>
-		/// Parameter names do not match their types: pph is the algorithm, optAlgo is a WeightItem
-		/// and weightItem is a list.
+		/// optAlgo is the algorithm, weightItem is a WeightItem
+		/// and balanceItems is the list of BalanceItem values.
 		/// </summary>
-		java.util.function.Function CreateGeometricMeanFunction(IOptimizationAlgorithm pph, com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing.WeightItem optAlgo, java.util.List weightItem);
+		java.util.function.Function CreateGeometricMeanFunction(IOptimizationAlgorithm optAlgo, com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing.WeightItem weightItem, java.util.List balanceItems);
 
 		/// <summary>
 		/// Takes the same arguments, in the same order, as the geometric mean factory.
 		/// </summary>
-		java.util.function.Function CreateDecayFunction(IOptimizationAlgorithm pph, com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing.WeightItem optAlgo, java.util.List weightItem);
+		java.util.function.Function CreateDecayFunction(IOptimizationAlgorithm optAlgo, com.draravan.jopt.revision.algorithm.poststepmanagment.Balancing.WeightItem weightItem, java.util.List balanceItems);
 	}
 }

@@ -19,14 +19,14 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 	{
 
 		private IEntityRestrictionResult result;
-		private ICostAdjuster ca;
+		private ICostAdjuster costAdjuster;
 		private IPropertyProvider propertyProvider;
 
 		public CapacityRestriction(IPropertyProvider propertyProvider)
 		{
 			setPropertyProvider(propertyProvider);
 
-			ca = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
+			costAdjuster = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
 		}
 
 		private void setPropertyProvider(IPropertyProvider propertyProvider)
@@ -50,7 +50,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 		private ICostAdjuster getCostAdjuster()
 		{
-			return ca;
+			return costAdjuster;
 		}
 
 		public virtual IEntityRestrictionResult invokeRestriction(java.util.Optional prevRouteOpt, ILogicEntityRoute route, IEntityCostAssessor ca, bool resultRequested)
@@ -86,7 +86,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 				violatedCapacity = java.lang.Math.abs(violationValueRouteCapacityViolation) * propertyProvider.getPropertyProviderHelper().getjOptWeightCapacity();
 				// Uses the adjuster created in the constructor, not the assessor passed in as a
 				// parameter.
-				violatedCapacity = this.ca.getAdjustedCost(route, violatedCapacity, EntityCostAdjuster.CAPACITY_UNLOADALL_VIO);
+				violatedCapacity = this.costAdjuster.getAdjustedCost(route, violatedCapacity, EntityCostAdjuster.CAPACITY_UNLOADALL_VIO);
 
 				route.getRouteCostAndViolationController().setCostCapacity(route.getRouteCostAndViolationController().getCostCapacity() + violatedCapacity);
 			}

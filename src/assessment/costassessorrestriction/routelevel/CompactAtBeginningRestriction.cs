@@ -16,14 +16,14 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 	public sealed class CompactAtBeginningRestriction : java.lang.Object, IEntityCostAssessorRouteRestriction
 	{
 		private IEntityRestrictionResult result;
-		private ICostAdjuster ca;
+		private ICostAdjuster costAdjuster;
 		private IPropertyProvider propertyProvider;
 
 		private CompactAtBeginningRestriction(IPropertyProvider propertyProvider)
 		{
 			setPropertyProvider(propertyProvider);
 
-			ca = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
+			costAdjuster = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
 		}
 
 		private void setPropertyProvider(IPropertyProvider propertyProvider)

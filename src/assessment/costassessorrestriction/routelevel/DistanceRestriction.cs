@@ -20,14 +20,14 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 	{
 
 		private IEntityRestrictionResult result;
-		private ICostAdjuster ca;
+		private ICostAdjuster costAdjuster;
 		private IPropertyProvider propertyProvider;
 
 		public DistanceRestriction(IPropertyProvider propertyProvider)
 		{
 			setPropertyProvider(propertyProvider);
 
-			ca = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
+			costAdjuster = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
 		}
 
 		private void setPropertyProvider(IPropertyProvider propertyProvider)
@@ -72,7 +72,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 				routeDistanceMaxDistanceViolation = getMaxDistanceViolationCosts(route);
 				// The penalty and the base distance cost are each adjusted on their own, both
 				// under the distance category.
-				routeDistanceMaxDistanceViolation = this.ca.getAdjustedCost(route, routeDistanceMaxDistanceViolation, EntityCostAdjuster.DISTANCE_UNIT_METER);
+				routeDistanceMaxDistanceViolation = this.costAdjuster.getAdjustedCost(route, routeDistanceMaxDistanceViolation, EntityCostAdjuster.DISTANCE_UNIT_METER);
 
 				if (violationCount > 0)
 				{
@@ -84,7 +84,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 				}
 			}
 
-			routeDistanceCosts = this.ca.getAdjustedCost(route, routeDistanceCosts, EntityCostAdjuster.DISTANCE_UNIT_METER);
+			routeDistanceCosts = this.costAdjuster.getAdjustedCost(route, routeDistanceCosts, EntityCostAdjuster.DISTANCE_UNIT_METER);
 
 			EntityRestrictionResult res = new EntityRestrictionResult();
 			res.addViolation(violation);

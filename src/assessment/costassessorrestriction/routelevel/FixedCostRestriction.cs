@@ -17,14 +17,14 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 	{
 
 		private IEntityRestrictionResult result;
-		private ICostAdjuster ca;
+		private ICostAdjuster costAdjuster;
 		private IPropertyProvider propertyProvider;
 
 		public FixedCostRestriction(IPropertyProvider propertyProvider)
 		{
 			setPropertyProvider(propertyProvider);
 
-			ca = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
+			costAdjuster = new com.draravan.jopt.assessment.costadjustment.EntityCostAdjuster();
 		}
 
 		private void setPropertyProvider(IPropertyProvider propertyProvider)

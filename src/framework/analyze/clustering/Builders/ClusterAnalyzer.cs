@@ -646,7 +646,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 						}
 						current = new PolarCluster(this);
 						startAngle = member.GetAngle();
-						current.SetAngle(member.GetDuration());
+						current.SetAngle(member.GetBearing());
 						current.SetDistance(distance);
 					}
 					current.AddMember(member);
@@ -756,9 +756,9 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			}
 			Collections.sort(members, ClusterMember.distanceComparer);
 			double ringStart = ((IClusterCandidate)members.get(0)).GetDistance();
-			// The angle is taken from GetDuration, so the ring's angle is whatever that member
+			// The angle is taken from GetBearing, so the ring's angle is whatever that member
 			// reports under that name.
-			double ringAngle = ((IClusterCandidate)members.get(0)).GetDuration();
+			double ringAngle = ((IClusterCandidate)members.get(0)).GetBearing();
 			PolarCluster ring = new PolarCluster(this);
 			// A ring's distance is its midpoint. Example: a start of 1000 m with a width of 400 m
 			// gives 1200 m. This is set before members are added because AddMember rotates each
@@ -787,7 +787,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 					}
 					ring = new PolarCluster(this);
 					ringStart = member.GetDistance();
-					ringAngle = member.GetDuration();
+					ringAngle = member.GetBearing();
 					ring.SetDistance(ringStart + ringWidth / 2.0);
 					ring.SetAngle(ringAngle);
 					ring.AddMember(member);
@@ -1106,13 +1106,13 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 
 			/// <summary>
 			/// Rotates the new member by the shortest angular distance between the cluster's angle
-			/// and the member's GetDuration value, so the value is at most 180. Example: 350
+			/// and the member's GetBearing value, so the value is at most 180. Example: 350
 			/// against 10 gives a delta of 340 and a complement of 20, so 20 is used.
 			/// </summary>
 			public void AddMember(IClusterCandidate element)
 			{
 				members.add(element);
-				double delta = java.lang.Math.abs(angle - element.GetDuration());
+				double delta = java.lang.Math.abs(angle - element.GetBearing());
 				double complement = 360.0 - delta;
 				double rotation = delta;
 				if (complement < delta)

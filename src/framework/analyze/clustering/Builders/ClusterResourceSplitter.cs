@@ -151,7 +151,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			public void AddMember(IClusterCandidate element)
 			{
 				members.add(element);
-				double value = System.Math.Abs(angle - element.GetDuration());
+				double value = System.Math.Abs(angle - element.GetBearing());
 				double value2 = 360.0 - value;
 				double v = value;
 				bool flag = value2 < value;
@@ -2287,7 +2287,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 						}
 						current = new PartialCluster(this);
 						sectorStart = (double) member.GetAngle();
-						current.SetAngle(member.GetDuration());
+						current.SetAngle(member.GetBearing());
 						current.SetTargetDistance(targetDistance);
 					}
 					current.AddMember(member);
@@ -2770,7 +2770,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 			// loop. Without it a ring could take members far outside its band.
 			Collections.sort(arrayList, ClusterMember.distanceComparer);
 			double num2 = (double) ((IClusterCandidate) arrayList.get(0)).GetDistance();
-			double num3 = (double) ((IClusterCandidate) arrayList.get(0)).GetDuration();
+			double num3 = (double) ((IClusterCandidate) arrayList.get(0)).GetBearing();
 			PartialCluster ring = new PartialCluster(this);
 			ring.SetTargetDistance(num2 + num / 2.0);
 			ring.SetAngle(num3);
@@ -2798,7 +2798,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Builders
 					}
 					ring = new PartialCluster(this);
 					num2 = (double) value.GetDistance();
-					num3 = (double) value.GetDuration();
+					num3 = (double) value.GetBearing();
 					ring.SetTargetDistance(num2 + num / 2.0);
 					ring.SetAngle(num3);
 					ring.AddMember(value);

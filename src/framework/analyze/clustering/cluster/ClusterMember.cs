@@ -78,9 +78,9 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
             return java.lang.Double.compare(o.GetDistance(), p.GetDistance());
         }
 
-        private static int CompareByDuration(IClusterCandidate o, IClusterCandidate p)
+        private static int CompareByBearing(IClusterCandidate o, IClusterCandidate p)
         {
-            return java.lang.Double.compare(o.GetDuration(), p.GetDuration());
+            return java.lang.Double.compare(o.GetBearing(), p.GetBearing());
         }
 
         private static int CompareByAngle(IClusterCandidate o, IClusterCandidate p)
@@ -108,10 +108,10 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
         }
 
         /// <summary>
-        /// Returns the polar bearing in degrees even though the name says duration. The angle
+        /// Returns the polar bearing in degrees. The angle
         /// ordering sorts by this value.
         /// </summary>
-        public virtual double GetDuration()
+        public virtual double GetBearing()
         {
             return polarResult.angleDegrees;
         }
@@ -219,7 +219,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
 
             public int compare(object o, object p)
             {
-                return CompareByDuration((IClusterCandidate)o, (IClusterCandidate)p);
+                return CompareByBearing((IClusterCandidate)o, (IClusterCandidate)p);
             }
         }
 

@@ -12,7 +12,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
 		IOptimizationElement GetElement();
 		NodeEdgeConnector.PolarResult GetPolarResult();
 		double GetDistance();
-		double GetDuration();
+		double GetBearing();
 
 		/// <summary>
 		/// Shifts the candidate's angle by the given delta, so that candidates can be compared

@@ -392,7 +392,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
                         }
                         u = new ResourceCluster(this);
                         v = (double) x.GetAngle();
-                        u.SetAngle(x.GetDuration());
+                        u.SetAngle(x.GetBearing());
                         u.SetCOGTargetDistance(s);
                     }
                     u.AddElement(x);
@@ -846,10 +846,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
             // the band's first, nearest member.
             Collections.sort((List) s, ClusterMember.distanceComparer);
             double w = (double) ((IClusterCandidate) ((List) s).get(0)).GetDistance();
-            double x = (double) ((IClusterCandidate) ((List) s).get(0)).GetDuration();
+            double x = (double) ((IClusterCandidate) ((List) s).get(0)).GetBearing();
             ResourceCluster y;
             (y = new ResourceCluster(this)).SetCOGTargetDistance(w + r / (double) 2);
-            // The cluster angle is taken from GetDuration of the band's first member, and
+            // The cluster angle is taken from GetBearing of the band's first member, and
             // AddElement measures rotation against it. The angle must therefore be set before any
             // element is added.
             y.SetAngle(x);
@@ -868,7 +868,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
                     }
                     y = new ResourceCluster(this);
                     w = (double) ac.GetDistance();
-                    x = (double) ac.GetDuration();
+                    x = (double) ac.GetBearing();
                     y.SetCOGTargetDistance(w + r / (double) 2);
                     y.SetAngle(x);
                     y.AddElement(ac);
@@ -1012,7 +1012,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterAssignment {
             /// </summary>
             public void AddElement(IClusterCandidate element) {
                 ((List) this.resources).add((object) element);
-                double r = (double) Math.abs(this.angle - element.GetDuration());
+                double r = (double) Math.abs(this.angle - element.GetBearing());
                 double s = (double) (360 - r);
                 double t = (double) r;
                 if (s < r) {

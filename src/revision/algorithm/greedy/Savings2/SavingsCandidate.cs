@@ -204,9 +204,9 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings2
         }
 
         /// <summary>
-        /// Despite its name, Reset only increases the penalty counter by one.
+        /// IncrementPenalty only increases the penalty counter by one.
         /// </summary>
-        public void Reset()
+        public void IncrementPenalty()
         {
             this._penalty++;
         }

@@ -48,9 +48,9 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings.Candidates
 		void SetSecondNode(IOptimizationElement nodeTwo);
 
 		/// <summary>
-		/// Resets this instance. 
+		/// Raises the penalty counter by one. 
 		/// </summary>
-		void Reset();
+		void IncrementPenalty();
 
 		/// <summary>
 		/// Rank of this item among the candidates.

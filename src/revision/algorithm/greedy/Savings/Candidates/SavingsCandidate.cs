@@ -206,8 +206,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings.Candidates
 			return this.triggerValue;
 		}
 
-		// Despite its name, this raises the counter by one and leaves every other field as it is.
-		public void Reset()
+		// This raises the counter by one and leaves every other field as it is.
+		public void IncrementPenalty()
 		{
 			this.penalty++;
 		}

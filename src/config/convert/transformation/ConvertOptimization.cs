@@ -2668,15 +2668,15 @@ namespace com.draravan.jopt.config.convert.transformation
 
             if (qualification is com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCodeQualification)
             {
-                com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCodeQualification twec = (com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCodeQualification)qualification;
-                com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCode code = (com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCode)twec.getCode();
-                return Result.success(com.draravan.jopt.config.types.Qualification.of(com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeQualification.of(com.draravan.jopt.config.types.UKPostCode.of(code.getAreadIdent(), code.getDistrictIdent(), code.getSectorIdent(), code.getUnitIdent()), (java.util.List)((java.util.Collection)twec.getExtaCodes()).stream().map(new UKPostCodeCopyFunction()).collect(java.util.stream.Collectors.toList()))));
+                com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCodeQualification ukPostCodeQualification = (com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCodeQualification)qualification;
+                com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCode code = (com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCode)ukPostCodeQualification.getCode();
+                return Result.success(com.draravan.jopt.config.types.Qualification.of(com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCodeQualification.of(com.draravan.jopt.config.types.UKPostCode.of(code.getAreadIdent(), code.getDistrictIdent(), code.getSectorIdent(), code.getUnitIdent()), (java.util.List)((java.util.Collection)ukPostCodeQualification.getExtaCodes()).stream().map(new UKPostCodeCopyFunction()).collect(java.util.stream.Collectors.toList()))));
             }
 
             if (qualification is com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumberQualification)
             {
-                com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumberQualification twec2 = (com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumberQualification)qualification;
-                return Result.success(com.draravan.jopt.config.types.Qualification.of(com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractZoneNumberQualification.of(com.draravan.jopt.config.types.ZoneNumber.of(((com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumber)twec2.getCode()).getZoneNumber()), (java.util.List)((java.util.Collection)twec2.getExtaCodes()).stream().map(new ZoneNumberCopyFunction()).collect(java.util.stream.Collectors.toList()))));
+                com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumberQualification zoneNumberQualification = (com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumberQualification)qualification;
+                return Result.success(com.draravan.jopt.config.types.Qualification.of(com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractZoneNumberQualification.of(com.draravan.jopt.config.types.ZoneNumber.of(((com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumber)zoneNumberQualification.getCode()).getZoneNumber()), (java.util.List)((java.util.Collection)zoneNumberQualification.getExtaCodes()).stream().map(new ZoneNumberCopyFunction()).collect(java.util.stream.Collectors.toList()))));
             }
 
             return Result.failure("Unknown IQualification type in Optimization: " + java.lang.String.valueOf((object)qualification));

@@ -67,11 +67,11 @@ namespace com.draravan.jopt.util.EntityTasks
         }
 
         /// <summary>
-        /// The parameter name says before, but the value is stored as afterNodeId.
+        /// The value is stored as afterNodeId.
         /// </summary>
-        private void SetAfterNodeId(Optional beforeNodeId)
+        private void SetAfterNodeId(Optional afterNodeId)
         {
-            afterNodeId = beforeNodeId;
+            this.afterNodeId = afterNodeId;
         }
 
         public sealed override string GetLabel()

@@ -64,12 +64,11 @@ namespace com.draravan.jopt.util.EntityTasks
         }
 
         /// <summary>
-        /// The parameter is named beforeNodeId but it sets afterNodeId; go by the field, not the
-        /// parameter name.
+        /// It sets afterNodeId.
         /// </summary>
-        private void SetAfterNodeId(Optional beforeNodeId)
+        private void SetAfterNodeId(Optional afterNodeId)
         {
-            afterNodeId = beforeNodeId;
+            this.afterNodeId = afterNodeId;
         }
 
         public sealed override string GetLabel() {

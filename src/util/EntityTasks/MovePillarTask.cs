@@ -69,11 +69,11 @@ namespace com.draravan.jopt.util.EntityTasks
         }
 
         /// <summary>
-        /// The parameter is named before, yet the field it sets holds the after node.
+        /// The field it sets holds the after node.
         /// </summary>
-        private void SetAfterNodeId(Optional beforeNodeId)
+        private void SetAfterNodeId(Optional afterNodeId)
         {
-            afterNodeId = beforeNodeId;
+            this.afterNodeId = afterNodeId;
         }
 
         public sealed override string GetLabel()

@@ -598,10 +598,10 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 			bool isUserPropInMap = isInUserMap;
 			global::System.String condition = curRO.Condition();
 			double factor = (double) curRO.Factor();
-			// Despite the name, this is true for both int and double settings. Numeric conditions
+			// This is true for both int and double settings. Numeric conditions
 			// apply only when both sides are one of these types.
-			int isDouble = global::java.lang.String.instancehelper_equalsIgnoreCase(this.expectedValueType, "int") || global::java.lang.String.instancehelper_equalsIgnoreCase(this.expectedValueType, this.doubleIdent) ? 1 : 0;
-			int isOtherDouble = global::java.lang.String.instancehelper_equalsIgnoreCase(curPO.expectedValueType, "int") || global::java.lang.String.instancehelper_equalsIgnoreCase(curPO.expectedValueType, this.doubleIdent) ? 1 : 0;
+			int isNumeric = global::java.lang.String.instancehelper_equalsIgnoreCase(this.expectedValueType, "int") || global::java.lang.String.instancehelper_equalsIgnoreCase(this.expectedValueType, this.doubleIdent) ? 1 : 0;
+			int isOtherNumeric = global::java.lang.String.instancehelper_equalsIgnoreCase(curPO.expectedValueType, "int") || global::java.lang.String.instancehelper_equalsIgnoreCase(curPO.expectedValueType, this.doubleIdent) ? 1 : 0;
 			bool isBoolean = global::java.lang.String.instancehelper_equalsIgnoreCase(this.expectedValueType, this.booleanIdent);
 			bool isOtherBoolean = global::java.lang.String.instancehelper_equalsIgnoreCase(curPO.expectedValueType, this.booleanIdent);
 			global::System.String fixedPropValue;
@@ -673,7 +673,7 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 					this.setHasAtLeastOneRelationError(true);
 				}
 			}
-			if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "SMALLER") && isDouble != 0 && isOtherDouble != 0)
+			if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "SMALLER") && isNumeric != 0 && isOtherNumeric != 0)
 			{
 				// Each numeric rule compares the related setting's value with this setting's value
 				// times factor. For example, with SMALLER and factor 0.5, this value 100 and
@@ -684,7 +684,7 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 					this.setHasAtLeastOneRelationError(true);
 				}
 			}
-			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "SMALLEREQUAL") && isDouble != 0 && isOtherDouble != 0)
+			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "SMALLEREQUAL") && isNumeric != 0 && isOtherNumeric != 0)
 			{
 				if (!(global::java.lang.Double.parseDouble(fixedPropValue) <= global::java.lang.Double.parseDouble(this.getValidatedPropertyValue()) * (double) factor))
 				{
@@ -692,7 +692,7 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 					this.setHasAtLeastOneRelationError(true);
 				}
 			}
-			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "BIGGER") && isDouble != 0 && isOtherDouble != 0)
+			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "BIGGER") && isNumeric != 0 && isOtherNumeric != 0)
 			{
 				if (!(global::java.lang.Double.parseDouble(fixedPropValue) > global::java.lang.Double.parseDouble(this.getValidatedPropertyValue()) * (double) factor))
 				{
@@ -700,7 +700,7 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 					this.setHasAtLeastOneRelationError(true);
 				}
 			}
-			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "BIGGEREQUAL") && isDouble != 0 && isOtherDouble != 0)
+			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "BIGGEREQUAL") && isNumeric != 0 && isOtherNumeric != 0)
 			{
 				if (!(global::java.lang.Double.parseDouble(fixedPropValue) >= global::java.lang.Double.parseDouble(this.getValidatedPropertyValue()) * (double) factor))
 				{
@@ -708,7 +708,7 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 					this.setHasAtLeastOneRelationError(true);
 				}
 			}
-			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "EQUAL") && isDouble != 0 && isOtherDouble != 0)
+			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(condition, "EQUAL") && isNumeric != 0 && isOtherNumeric != 0)
 			{
 				// Exact floating-point equality is used here, so the product must match the
 				// related value bit for bit.

@@ -37,9 +37,9 @@ namespace com.draravan.jopt.framework.stream.info
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[Modifiers(Modifiers.Protected | Modifiers.Bridge | Modifiers.Synthetic)]
-		protected internal override void stream(IOptimization io, object obj)
+		protected internal override void stream(IOptimization optimization, object obj)
 		{
-			stream(io, (IErrorEvent) obj);
+			stream(optimization, (IErrorEvent) obj);
 		}
 	}
 }

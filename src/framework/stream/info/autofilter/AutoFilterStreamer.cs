@@ -87,9 +87,9 @@ namespace com.draravan.jopt.framework.stream.info.autofilter
 		// InvalidCastException.
 		[Modifiers(Modifiers.Protected | Modifiers.Bridge | Modifiers.Synthetic)]
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		protected internal override void stream(IOptimization io, object obj)
+		protected internal override void stream(IOptimization optimization, object obj)
 		{
-			stream(io, (NodeFilteringEvent)obj);
+			stream(optimization, (NodeFilteringEvent)obj);
 		}
 
 		

@@ -81,8 +81,8 @@ namespace com.draravan.jopt.util.cluster.ClusterAlgorithms
         {
             var list = CreateEpsilonRange(meterMin, meterMax, meterStep);
             elements = (List) elements.stream().map(new ElementMapper()).collect(Collectors.toList());
-            var measureComparer = new MeasureComparer(com.draravan.jopt.util.cluster.a.HaversineMeasures.HaversineDistanceMetres, com.draravan.jopt.util.cluster.a.a.QuantityWithinEpsilon);
-            var incrementalDbscan = new IncrementalDbscan(minPoints, measureComparer, com.draravan.jopt.util.cluster.a.a.QuantityDistanceOrder, list);
+            var measureComparer = new MeasureComparer(com.draravan.jopt.util.cluster.a.HaversineMeasures.HaversineDistanceMetres, com.draravan.jopt.util.cluster.a.DistanceMeasures.QuantityWithinEpsilon);
+            var incrementalDbscan = new IncrementalDbscan(minPoints, measureComparer, com.draravan.jopt.util.cluster.a.DistanceMeasures.QuantityDistanceOrder, list);
             return incrementalDbscan.Fit(elements, startCluster);
         }
 

@@ -52,7 +52,7 @@ namespace com.draravan.jopt.util.cluster.ClusterAlgorithms
             var list2 = new ArrayList();
             list2.addAll(list);
             list2.addAll(collection);
-            var c = new MeasureComparer(com.draravan.jopt.util.cluster.a.a.FlatEarthDistanceMetres, com.draravan.jopt.util.cluster.a.a.QuantityWithinEpsilon);
+            var c = new MeasureComparer(com.draravan.jopt.util.cluster.a.DistanceMeasures.FlatEarthDistanceMetres, com.draravan.jopt.util.cluster.a.DistanceMeasures.QuantityWithinEpsilon);
             // With minPoints 1 any point forms a cluster on its own, so noise can only remain if
             // GenericDBSCAN applies another rule; the loop in Run depends on the noise list
             // eventually emptying.

@@ -68,8 +68,8 @@ namespace com.draravan.jopt.util.cluster.ClusterAlgorithms
             var arrayList2 = arrayList;
             // Clustering starts from an empty list of initial clusters.
             elements = (List) elements.stream().map(new LongElementWrapper()).collect(Collectors.toList());
-            var measureComparer = new MeasureComparer(com.draravan.jopt.util.cluster.a.a.FlatEarthDistanceKilometres, com.draravan.jopt.util.cluster.a.a.LongWithinEpsilon);
-            var incrementalDbscan = new IncrementalDbscan(MinPoints, measureComparer, com.draravan.jopt.util.cluster.a.a.LongDistanceOrder, arrayList2);
+            var measureComparer = new MeasureComparer(com.draravan.jopt.util.cluster.a.DistanceMeasures.FlatEarthDistanceKilometres, com.draravan.jopt.util.cluster.a.DistanceMeasures.LongWithinEpsilon);
+            var incrementalDbscan = new IncrementalDbscan(MinPoints, measureComparer, com.draravan.jopt.util.cluster.a.DistanceMeasures.LongDistanceOrder, arrayList2);
             return incrementalDbscan.Fit(elements, new ArrayList());
         }
 

@@ -15,7 +15,7 @@ namespace com.draravan.jopt.util.cluster.a
 	/// Quantity distances are in metres; Long distances are whole kilometres.
 	/// </summary>
 	[SourceFile(null)]
-	public sealed class a : java.lang.Object
+	public sealed class DistanceMeasures : java.lang.Object
 	{
 		/// <summary>Orders (point, Quantity distance) pairs by ascending distance.</summary>
 		public static java.util.Comparator QuantityDistanceOrder;
@@ -36,7 +36,7 @@ namespace com.draravan.jopt.util.cluster.a
 		/// (Long).</summary>
 		public static java.util.function.BiFunction FlatEarthDistanceKilometres;
 
-		static a()
+		static DistanceMeasures()
 		{
 			QuantityDistanceOrder = new QuantityPairComparator();
 			LongDistanceOrder = new LongPairComparator();
@@ -47,7 +47,7 @@ namespace com.draravan.jopt.util.cluster.a
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private a()
+		private DistanceMeasures()
 		{
 		}
 

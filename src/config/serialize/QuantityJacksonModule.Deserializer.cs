@@ -43,7 +43,7 @@ namespace com.draravan.jopt.config.serialize
 			{
 				// Only a JSON string token is accepted; any other kind of token, numbers and
 				// objects included, is rejected rather than converted.
-				if ((object)jsonParser.getCurrentToken() == (object)com.fasterxml.jackson.core.JsonToken.tyn)
+				if ((object)jsonParser.getCurrentToken() == (object)com.fasterxml.jackson.core.JsonToken.VALUE_STRING)
 				{
 					// A string that the format cannot parse throws MeasurementParseException out
 					// of this method instead of returning null.
@@ -52,7 +52,7 @@ namespace com.draravan.jopt.config.serialize
 				
 				// Reports the mismatch through Jackson's context, naming String as the expected
 				// type so the error message points at the offending token.
-				throw deserializationContext.wrongTokenException(jsonParser, ikvm.@internal.ClassLiteral<global::java.lang.String>.Value, com.fasterxml.jackson.core.JsonToken.tyn, "Expected quantity value in String format");
+				throw deserializationContext.wrongTokenException(jsonParser, ikvm.@internal.ClassLiteral<global::java.lang.String>.Value, com.fasterxml.jackson.core.JsonToken.VALUE_STRING, "Expected quantity value in String format");
 			}
 			
 			internal QuantityJsonDeserializer()

@@ -258,10 +258,6 @@ namespace com.fasterxml.jackson.annotation
             public const __Enum NON_DEFAULT = __Enum.NON_DEFAULT;
             public const __Enum CUSTOM = __Enum.CUSTOM;
             public const __Enum USE_DEFAULTS = __Enum.USE_DEFAULTS;
-            /// <summary>Obfuscated name of JsonInclude.Include.NON_NULL (ConfigSerialization's first inclusion).</summary>
-            public const __Enum trg = __Enum.NON_NULL;
-            /// <summary>Obfuscated name of JsonInclude.Include.NON_ABSENT (ConfigSerialization's final inclusion: null and absent Optional left out).</summary>
-            public const __Enum trh = __Enum.NON_ABSENT;
             private Include() { }
         }
     }

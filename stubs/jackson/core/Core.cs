@@ -57,9 +57,6 @@ namespace com.fasterxml.jackson.core
         public static readonly JsonToken VALUE_FALSE = new JsonToken("VALUE_FALSE", 11);
         public static readonly JsonToken VALUE_NULL = new JsonToken("VALUE_NULL", 12);
 
-        /// <summary>Obfuscated name of JsonToken.VALUE_STRING (QuantityJsonDeserializer expects a string token).</summary>
-        public static readonly JsonToken tyn = VALUE_STRING;
-
         public string name() { return nameValue; }
         public int ordinal() { return ordinalValue; }
         public override string ToString() { return nameValue; }
@@ -147,9 +144,7 @@ namespace com.fasterxml.jackson.core
             WRITE_NUMBERS_AS_STRINGS,
             WRITE_BIGDECIMAL_AS_PLAIN,
             STRICT_DUPLICATE_DETECTION,
-            IGNORE_UNKNOWN,
-            /// <summary>Obfuscated name of JsonGenerator.Feature.WRITE_BIGDECIMAL_AS_PLAIN (enabled by ConfigSerialization).</summary>
-            tvy = WRITE_BIGDECIMAL_AS_PLAIN
+            IGNORE_UNKNOWN
         }
 
         internal JToken Result;

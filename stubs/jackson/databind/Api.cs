@@ -28,9 +28,7 @@ namespace com.fasterxml.jackson.databind
         WRITE_ENUMS_USING_TO_STRING,
         WRITE_ENUMS_USING_INDEX,
         WRITE_SINGLE_ELEM_ARRAYS_UNWRAPPED,
-        ORDER_MAP_ENTRIES_BY_KEYS,
-        /// <summary>Obfuscated name of SerializationFeature.WRITE_DATES_AS_TIMESTAMPS (ConfigSerialization turns it off: java.time values as ISO text).</summary>
-        ruk = WRITE_DATES_AS_TIMESTAMPS
+        ORDER_MAP_ENTRIES_BY_KEYS
     }
 
     /// <summary>DeserializationFeature: on/off settings for reading.</summary>
@@ -467,9 +465,6 @@ namespace com.fasterxml.jackson.datatype.jsr310.deser
     {
         /// <summary>DurationDeserializer.INSTANCE.</summary>
         public static readonly DurationDeserializer INSTANCE = new DurationDeserializer();
-
-        /// <summary>Obfuscated name of DurationDeserializer.INSTANCE (used by BackwardsCompatibilityErrorHandler).</summary>
-        public static readonly DurationDeserializer urg = INSTANCE;
 
         public DurationDeserializer() : base(java.lang.Class.of(typeof(java.time.Duration))) { }
 

@@ -52,7 +52,7 @@ namespace com.draravan.jopt.config.convert.transformation.backwardscompatibility
                 // The value is read again from the parser as a Duration, and its length in
                 // milliseconds becomes an offset from the epoch; for example a duration of one
                 // hour gives 1970-01-01T01:00:00Z.
-                return global::java.time.Instant.ofEpochMilli(global::com.fasterxml.jackson.datatype.jsr310.deser.DurationDeserializer.urg.deserialize(ctxt.getParser(), ctxt).toMillis());
+                return global::java.time.Instant.ofEpochMilli(global::com.fasterxml.jackson.datatype.jsr310.deser.DurationDeserializer.INSTANCE.deserialize(ctxt.getParser(), ctxt).toMillis());
             }
             return base.handleWeirdStringValue(ctxt, targetType, valueToConvert, failureMsg);
         }

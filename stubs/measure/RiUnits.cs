@@ -18,11 +18,6 @@ namespace tec.units.ri.unit
         public static readonly Unit ONE = new RiUnit("one", "", 0, 0, 0, 1, 1);
         public static readonly Unit PERCENT = new RiUnit("percent", "%", 0, 0, 0, 1, 100);
         public static readonly Unit METRE = new RiUnit("Metre", "m", 1, 0, 0, 1, 1);
-
-        // Obfuscated name the project uses for METRE: every caller converts distances in metres
-        // (Quantities.getQuantity(metres, Units.wcz), KILO(Units.wcz) for kilometres).
-        public static readonly Unit wcz = METRE;
-
         public static readonly Unit KILOMETRE = new RiUnit("Kilometre", "km", 1, 0, 0, 1000, 1);
         public static readonly Unit KILOGRAM = new RiUnit("Kilogram", "kg", 0, 1, 0, 1, 1);
         public static readonly Unit GRAM = new RiUnit("Gram", "g", 0, 1, 0, 1, 1000);

@@ -271,7 +271,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			// All durations and instants are passed as milliseconds. The distance is first
 			// converted to the unit given here and only then unboxed to a double.
-			return new LogicRouteElementDetailItem(element, arrivalTime, detail.departureTime().toEpochMilli(), detail.transitionTime().toMillis(), detail.idleTime().toMillis(), detail.isUnlocatedIdleTime(), detail.whiteSpaceIdleTime().toMillis(), detail.durationTime().toMillis(), detail.transitionDistance().to(tec.units.ri.unit.Units.wcz).getValue().doubleValue(), detail.earlyDeviation().toMillis(), detail.lateDeviation().toMillis(), index.intValue(), detail.choosenWorkingHoursIndex(), detail.visitorId(), detail.scheduleStatus(), detail.loadChange(), detail.curCapacity(), before, after, position);
+			return new LogicRouteElementDetailItem(element, arrivalTime, detail.departureTime().toEpochMilli(), detail.transitionTime().toMillis(), detail.idleTime().toMillis(), detail.isUnlocatedIdleTime(), detail.whiteSpaceIdleTime().toMillis(), detail.durationTime().toMillis(), detail.transitionDistance().to(tec.units.ri.unit.Units.METRE).getValue().doubleValue(), detail.earlyDeviation().toMillis(), detail.lateDeviation().toMillis(), index.intValue(), detail.choosenWorkingHoursIndex(), detail.visitorId(), detail.scheduleStatus(), detail.loadChange(), detail.curCapacity(), before, after, position);
 		}
 
 		private static Result ConvertRoute(SetupCache cache, Types.Route route)

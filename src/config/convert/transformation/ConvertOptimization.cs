@@ -2036,8 +2036,8 @@ namespace com.draravan.jopt.config.convert.transformation
                     .totProdTime(java.time.Duration.ofMillis(joinedDetailController.getCurProductiveTime()))
                     .totTranTime(java.time.Duration.ofMillis(joinedDetailController.getCurTransitTime()))
                     .totTermiTime(java.time.Duration.ofMillis(joinedDetailController.getTerminationTransitTime()))
-                    .totDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(joinedDetailController.getCurDistance()), tec.units.ri.unit.Units.wcz))
-                    .totTermiDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(joinedDetailController.getTerminationTransitDistance()), tec.units.ri.unit.Units.wcz))
+                    .totDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(joinedDetailController.getCurDistance()), tec.units.ri.unit.Units.METRE))
+                    .totTermiDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(joinedDetailController.getTerminationTransitDistance()), tec.units.ri.unit.Units.METRE))
                     .addAllJobViolations(toViolation(entityCostAndViolationController.getJobViolations()))
                     .build();
             }
@@ -2373,7 +2373,7 @@ namespace com.draravan.jopt.config.convert.transformation
                 .end(hours.getTimeWindow().getEnd())
                 .zoneId(hours.getTimeWindow().getZoneId())
                 .maxTime(hours.getMaxHours() >= 0f ? java.util.Optional.of(java.time.Duration.ofMillis((long)(hours.getMaxHours() * 3600d * 1000d))) : java.util.Optional.empty())
-                .maxDistance(hours.getMaxDistanceKm() >= 0f ? java.util.Optional.of(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(hours.getMaxDistanceKm()), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.wcz))) : java.util.Optional.empty())
+                .maxDistance(hours.getMaxDistanceKm() >= 0f ? java.util.Optional.of(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(hours.getMaxDistanceKm()), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE))) : java.util.Optional.empty())
                 .stayOutCycleDefinition(!hours.getLocalStayOutCycle().isPresent() || !hours.getLocalStayOutCycleStart().isPresent() ? java.util.Optional.empty() : java.util.Optional.of(com.draravan.jopt.config.types.StayOutCycleDefinition.of((java.time.Duration)hours.getLocalStayOutCycle().get(), (java.time.LocalDate)hours.getLocalStayOutCycleStart().get())))
                 .startReductionTimeDefinition(!hours.getLocalMaxRouteStartReductionTimeMillis().isPresent() ? java.util.Optional.empty() : java.util.Optional.of(com.draravan.jopt.config.types.StartReductionTimeDefinition.of(java.time.Duration.ofMillis(((java.lang.Long)hours.getLocalMaxRouteStartReductionTimeMillis().get()).longValue()), ((java.lang.Boolean)hours.isLocalReductionTimeOnlyUsedForDriving().get()).booleanValue())))
                 .startReductionTimePillarDefinition(!hours.getLocalMaxRouteStartReductionTimeMillisPillar().isPresent() ? java.util.Optional.empty() : java.util.Optional.of(com.draravan.jopt.config.types.StartReductionTimePillarDefinition.of(java.time.Duration.ofMillis(((java.lang.Long)hours.getLocalMaxRouteStartReductionTimeMillisPillar().get()).longValue()), ((java.lang.Boolean)hours.isLocalReductionTimeOnlyUsedForDrivingPillar().get()).booleanValue())))
@@ -2541,7 +2541,7 @@ namespace com.draravan.jopt.config.convert.transformation
         public static Result toElementConnection(com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem connection)
         {
             java.util.Optional dur = (!connection.isDoAutoCalculateTime() && !connection.isCreatedOnTheFly() ? java.util.Optional.of(java.time.Duration.ofMillis(connection.getBaseTimeMillis())) : java.util.Optional.empty());
-            javax.measure.Quantity dist = tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(connection.getDistanceMeter()), tec.units.ri.unit.Units.wcz);
+            javax.measure.Quantity dist = tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(connection.getDistanceMeter()), tec.units.ri.unit.Units.METRE);
             java.util.Optional cbts = java.util.Optional.empty();
 
             com.draravan.jopt.member.unit.nodeedge.ITimeValueSource cbtStore;
@@ -2814,8 +2814,8 @@ namespace com.draravan.jopt.config.convert.transformation
                     .prodTime(java.time.Duration.ofMillis(joinedRouteDetailController.getCurProductiveTime()))
                     .tranTime(java.time.Duration.ofMillis(joinedRouteDetailController.getCurTransitTime()))
                     .termiTime(java.time.Duration.ofMillis(joinedRouteDetailController.getTerminationTransitTime()))
-                    .distance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(joinedRouteDetailController.getCurDistance()), tec.units.ri.unit.Units.wcz))
-                    .termiDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(joinedRouteDetailController.getTerminationTransitDistance()), tec.units.ri.unit.Units.wcz))
+                    .distance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(joinedRouteDetailController.getCurDistance()), tec.units.ri.unit.Units.METRE))
+                    .termiDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(joinedRouteDetailController.getTerminationTransitDistance()), tec.units.ri.unit.Units.METRE))
                     .addAllRouteViolations(toViolation(rcController.getRouteViolations()))
                     .isAlternateDestination(hasQualAlternateDestination).isClosed(route.isClosedRoute())
                     .build();
@@ -2863,7 +2863,7 @@ namespace com.draravan.jopt.config.convert.transformation
                 .departureTime(java.time.Instant.ofEpochMilli(item.getDepartureTime()))
                 .transitionTime(java.time.Duration.ofMillis(item.getTransitionTime()))
                 .idleTime(java.time.Duration.ofMillis(item.getIdleTime())).durationTime(java.time.Duration.ofMillis(item.getDurationTime()))
-                .transitionDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(item.getTransitionDistance()), tec.units.ri.unit.Units.wcz))
+                .transitionDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(item.getTransitionDistance()), tec.units.ri.unit.Units.METRE))
                 .choosenWorkingHoursIndex(item.getChosenWorkingHoursIndex()).earlyDeviation(java.time.Duration.ofMillis(item.getEarlyDeviation())).lateDeviation(java.time.Duration.ofMillis(item.getLateDeviation())).visitorId(item.getVisitorId()).scheduleStatus(item.getScheduleStatus()).whiteSpaceIdleTime(java.time.Duration.ofMillis(item.getWhiteSpaceIdleTime())).isUnlocatedIdleTime(item.isUnlocatedIdleTime()).beforeVisitNodeDepot(item.getNodeDepotBeforeVisit()).afterVisitNodeDepot(item.getNodeDepotAfterVisit()).nodeViolations(viosOpt)
                 .loadChange(item.getLoadChange() == null ? new double[0] : item.getLoadChange())
                 .zoneId(com.draravan.jopt.member.bucket.route.controller.detail.LogicRouteElementDetailItem.extractZoneId(item.getElement()))

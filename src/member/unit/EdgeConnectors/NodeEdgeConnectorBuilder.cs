@@ -71,7 +71,7 @@ namespace com.draravan.jopt.member.unit.EdgeConnectors
 				return null;
 			}
 
-			((com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem)connectorItem).setDistance(tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Double.valueOf(distance), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.wcz)));
+			((com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem)connectorItem).setDistance(tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Double.valueOf(distance), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE)));
 
 			// Only a missing time table (value -1) or a negative entry triggers the estimate. An
 			// out-of-range index yields 0 and is kept as zero time. Example: getDistanceMeter 2200

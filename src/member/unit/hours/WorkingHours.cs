@@ -69,7 +69,7 @@ namespace com.draravan.jopt.member.unit.hours
 			// negative Duration makes setMaxHours throw IllegalStateException from inside the
 			// constructor.
 			maxWorkingTime.ifPresent(new SecondsHoursConsumer(this));
-			// The distance is converted to KILO(Units.wcz) before it is stored. A negative result
+			// The distance is converted to KILO(Units.METRE) before it is stored. A negative result
 			// throws IllegalStateException.
 			maxDistance.ifPresent(new DistanceConsumer(this));
 		}
@@ -291,7 +291,7 @@ namespace com.draravan.jopt.member.unit.hours
 		private void applyMaxDistance(global::javax.measure.Quantity maxDistance)
 		{
 			// Kilometres are the unit used for the value stored in maxDistance.
-			this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.wcz)).getValue().doubleValue());
+			this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE)).getValue().doubleValue());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -305,7 +305,7 @@ namespace com.draravan.jopt.member.unit.hours
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void applyMaxDistanceKm(global::javax.measure.Quantity maxDistance)
 		{
-			this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.wcz)).getValue().doubleValue());
+			this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE)).getValue().doubleValue());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -655,7 +655,7 @@ namespace com.draravan.jopt.member.unit.hours
 			// Whole hours only, truncated: a 7h45m Duration stores 7.0. The Duration and the
 			// Quantity must both be non-null, or the constructor fails.
 			this.setMaxHours((double)maxWorkingTime.toHours());
-			this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.wcz)).getValue().doubleValue());
+			this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE)).getValue().doubleValue());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -716,7 +716,7 @@ namespace com.draravan.jopt.member.unit.hours
 			this.postTimeReductionTimeOnlyOnOvertime = false;
 			// Working time is truncated to whole hours, as in the other obsolete overloads.
 			this.setMaxHours((double)maxWorkingTime.toHours());
-			this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.wcz)).getValue().doubleValue());
+			this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE)).getValue().doubleValue());
 		}
 
 		public virtual bool getIsAvailableForStay()
@@ -764,7 +764,7 @@ namespace com.draravan.jopt.member.unit.hours
 		{
 			if (maxDistance != null)
 			{
-				this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.wcz)).getValue().doubleValue());
+				this.setMaxDistanceKm(maxDistance.to(global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE)).getValue().doubleValue());
 			}
 		}
 
@@ -1118,7 +1118,7 @@ namespace com.draravan.jopt.member.unit.hours
 			}
 		}
 
-		// Applies a present maximum distance, converted to KILO(Units.wcz).
+		// Applies a present maximum distance, converted to KILO(Units.METRE).
 		private sealed class DistanceConsumer : global::java.util.function.Consumer
 		{
 			private readonly WorkingHours owner;

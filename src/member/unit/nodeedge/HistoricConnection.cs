@@ -70,7 +70,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			int offset = bucketIndex * 24;
 			int startHour = segment.GetTimeDef().getStartTime().getHour();
 			int endHour = segment.GetTimeDef().getEndTime().getHour();
-			double meters = segment.GetDistance().to(Units.wcz).getValue().doubleValue();
+			double meters = segment.GetDistance().to(Units.METRE).getValue().doubleValue();
 			long millis = segment.GetDuration().toMillis();
 			// Hours covered, counted inclusive of the end hour, with wrap past midnight. For
 			// example, 22:xx to 01:xx gives span 24-(22-1)=3, so hours 22, 23, 0 and 1 are
@@ -108,7 +108,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			// remain the fallback whether or not a time table is attached.
 			item.setIsCreatedOnTheFly(false);
 			item.doAutoCalculateTime(false);
-			item.setDistance(Quantities.getQuantity(java.lang.Double.valueOf(globalAverageMeters), Units.wcz));
+			item.setDistance(Quantities.getQuantity(java.lang.Double.valueOf(globalAverageMeters), Units.METRE));
 			item.setDrivingTime(java.time.Duration.ofMillis(globalAverageMillis));
 			// A time table is built only when more than one connection exists across all buckets.
 			// Otherwise any earlier table is cleared with null.
@@ -253,7 +253,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 
 		private static double GetDistanceMeters(IDistanceTimeSource source)
 		{
-			return source.GetDistance().to(Units.wcz).getValue().doubleValue();
+			return source.GetDistance().to(Units.METRE).getValue().doubleValue();
 		}
 
 		private static void RecordInBucket(HistoricConnection connection, ConnectionCheck bucket)
@@ -264,7 +264,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 
 		private static double AverageMeters(java.util.List connections)
 		{
-			// Mean distance in Units.wcz. An empty list gives NaN from the double division.
+			// Mean distance in Units.METRE. An empty list gives NaN from the double division.
 			return connections.stream().mapToDouble(new ConnectionDistanceSelector()).sum() / connections.size();
 		}
 

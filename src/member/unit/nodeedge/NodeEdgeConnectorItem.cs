@@ -77,7 +77,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			// The clone's own values plus the deltas, e.g. 1200 m + 300 m gives 1500 m and 60000
 			// ms + 30000 ms gives 90000 ms; negative deltas shrink the values and nothing clamps
 			// the result.
-			baseClone.setDistance(global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf(baseClone.getDistanceMeter() + deltaMetre), global::tec.units.ri.unit.Units.wcz));
+			baseClone.setDistance(global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf(baseClone.getDistanceMeter() + deltaMetre), global::tec.units.ri.unit.Units.METRE));
 			// setDrivingTime runs the zero-connection check again, so a clone whose ends are the
 			// same object comes back as 0 m and 0 ms whatever the deltas were.
 			baseClone.setDrivingTime(global::java.time.Duration.ofMillis(baseClone.getBaseTimeMillis() + deltaMillis));
@@ -123,7 +123,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 				// back non-zero values for a self-connection.
 				this.setConnectionByTimeStore(null);
 				// Zero kilometres and zero metres are equal, so the stored distance becomes 0.0.
-				this.setDistance(global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf(0.0), global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.wcz)));
+				this.setDistance(global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number)global::java.lang.Double.valueOf(0.0), global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE)));
 				// Calling setDrivingTime here re-enters this check, which then stops because
 				// distance and time are already zero.
 				this.setDrivingTime(global::java.time.Duration.ofMillis(0L));
@@ -149,7 +149,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		{
 			// Any length unit is accepted and stored after conversion to the unit used as metres
 			// throughout this class.
-			this.distanceMeter = distance.to(global::tec.units.ri.unit.Units.wcz).getValue().doubleValue();
+			this.distanceMeter = distance.to(global::tec.units.ri.unit.Units.METRE).getValue().doubleValue();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -342,7 +342,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 				// shared with this item.
 				noCheck = (global::com.draravan.jopt.member.unit.nodeedge.INodeConnectorItem)this.clone();
 				// Delta distance is converted to metres before being added.
-				return global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnectorItem.getShiftedCopy(noCheck, deltaItem.distance().to(global::tec.units.ri.unit.Units.wcz).getValue().doubleValue(), deltaItem.time().toMillis());
+				return global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnectorItem.getShiftedCopy(noCheck, deltaItem.distance().to(global::tec.units.ri.unit.Units.METRE).getValue().doubleValue(), deltaItem.time().toMillis());
 			}
 			catch (global::java.lang.CloneNotSupportedException ex)
 			{

@@ -782,7 +782,7 @@ namespace com.draravan.jopt.member.unit.resource
 			this.stayOutPolicyMinTimeSeconds = (double) (double) minTimeForStayOut.getSeconds();
 			// The length is converted to the same unit that getStayOutPolicyReturnDistance uses to
 			// rebuild a Quantity, so the stored double and the quantity read back agree.
-			this.stayOutPolicyMinDistanceMeter = (double) minDistanceForStayOut.to(global::tec.units.ri.unit.Units.wcz).getValue().doubleValue();
+			this.stayOutPolicyMinDistanceMeter = (double) minDistanceForStayOut.to(global::tec.units.ri.unit.Units.METRE).getValue().doubleValue();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -809,14 +809,14 @@ namespace com.draravan.jopt.member.unit.resource
             Modifiers.None})]
 		public virtual void setStayOutPolicyReturnDistance(global::javax.measure.Quantity minDistanceForStayOut)
 		{
-			this.stayOutPolicyMinDistanceMeter = (double) minDistanceForStayOut.to(global::tec.units.ri.unit.Units.wcz).getValue().doubleValue();
+			this.stayOutPolicyMinDistanceMeter = (double) minDistanceForStayOut.to(global::tec.units.ri.unit.Units.METRE).getValue().doubleValue();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
 		public virtual global::javax.measure.Quantity getStayOutPolicyReturnDistance()
 		{
-			return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number) global::java.lang.Double.valueOf(this.stayOutPolicyMinDistanceMeter), global::tec.units.ri.unit.Units.wcz);
+			return global::tec.units.ri.quantity.Quantities.getQuantity((global::java.lang.Number) global::java.lang.Double.valueOf(this.stayOutPolicyMinDistanceMeter), global::tec.units.ri.unit.Units.METRE);
 		}
 		
 		public virtual double getStayOutPolicyMinDistance()

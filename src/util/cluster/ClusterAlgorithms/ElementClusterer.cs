@@ -94,7 +94,7 @@ namespace com.draravan.jopt.util.cluster.ClusterAlgorithms
             // the int cast clamps to int.MaxValue.
             for (int num = (int)((meterMax - meterMin) / meterStep), i = 0; i < num; i++)
             {
-                list.add(Quantities.getQuantity(java.lang.Double.valueOf(meterMin + i * meterStep), Units.wcz));
+                list.add(Quantities.getQuantity(java.lang.Double.valueOf(meterMin + i * meterStep), Units.METRE));
             }
 
             return list;

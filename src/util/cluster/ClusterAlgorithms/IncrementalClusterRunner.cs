@@ -76,12 +76,12 @@ namespace com.draravan.jopt.util.cluster.ClusterAlgorithms
             elements = (List) elements.stream().map(new ElementWrapMapper()).collect(Collectors.toList());
             var dbscanNoiseCluster = new Cluster2();
             elements.stream().forEach(new NoiseAdder(dbscanNoiseCluster));
-            var c = ExtendClusters(new ArrayList(), dbscanNoiseCluster, Quantities.getQuantity(java.lang.Double.valueOf(StartMeters), Units.wcz));
+            var c = ExtendClusters(new ArrayList(), dbscanNoiseCluster, Quantities.getQuantity(java.lang.Double.valueOf(StartMeters), Units.METRE));
             // Pass i uses 50 km + i * 10 km, e.g. pass 3 uses 80 km. The loop stops early once no
             // noise is left, otherwise after 999 994 passes.
             for (var i = 1; i < 999995; i++)
             {
-                var eps = Quantities.getQuantity(java.lang.Double.valueOf(StartMeters + i * StepMeters), Units.wcz);
+                var eps = Quantities.getQuantity(java.lang.Double.valueOf(StartMeters + i * StepMeters), Units.METRE);
                 // The copies keep the previous result and radius apart from the next assignment to
                 // c.
                 var c2 = c;

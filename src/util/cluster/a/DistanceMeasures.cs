@@ -53,7 +53,7 @@ namespace com.draravan.jopt.util.cluster.a
 
 		internal static double Metres(Quantity quantity)
 		{
-			return quantity.to(Units.wcz).getValue().doubleValue();
+			return quantity.to(Units.METRE).getValue().doubleValue();
 		}
 
 		private static double FlatEarthMetres(IClusterGatherer p1, IClusterGatherer p2)
@@ -85,7 +85,7 @@ namespace com.draravan.jopt.util.cluster.a
 		{
 			public object apply(object p1, object p2)
 			{
-				return Quantities.getQuantity(java.lang.Double.valueOf(FlatEarthMetres((IClusterGatherer)p1, (IClusterGatherer)p2)), Units.wcz);
+				return Quantities.getQuantity(java.lang.Double.valueOf(FlatEarthMetres((IClusterGatherer)p1, (IClusterGatherer)p2)), Units.METRE);
 			}
 		}
 

@@ -35,7 +35,7 @@ namespace com.draravan.jopt.util.cluster.a
 				IOptimizationElement e1 = (IOptimizationElement)((IClusterGatherer)p1).GetElement();
 				IOptimizationElement e2 = (IOptimizationElement)((IClusterGatherer)p2).GetElement();
 				double metres = NodeEdgeConnector.distancePlacePlaceHaversine(e1.getLongitude(), e1.getLatitude(), e2.getLongitude(), e2.getLatitude());
-				return Quantities.getQuantity(java.lang.Double.valueOf(metres), Units.wcz);
+				return Quantities.getQuantity(java.lang.Double.valueOf(metres), Units.METRE);
 			}
 		}
 	}

@@ -112,7 +112,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.Assignment
 			// The deputy is named "Deputy" plus the suffix and takes the two values of the local
 			// resource cluster COG. Its duration is zero seconds and its capacity quantity is
 			// zero.
-			this.deputyResource = new CapacityResource(new StringBuilder("Deputy").append(this.idPostFix).toString(), cluster.getLocalResourceClusterCOG().GetLatitude(), cluster.getLocalResourceClusterCOG().GetLongitude(), Duration.ofSeconds(0L), Quantities.getQuantity(Integer.valueOf(0), MetricPrefix.KILO(Units.wcz)), hours);
+			this.deputyResource = new CapacityResource(new StringBuilder("Deputy").append(this.idPostFix).toString(), cluster.getLocalResourceClusterCOG().GetLatitude(), cluster.getLocalResourceClusterCOG().GetLongitude(), Duration.ofSeconds(0L), Quantities.getQuantity(Integer.valueOf(0), MetricPrefix.KILO(Units.METRE)), hours);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

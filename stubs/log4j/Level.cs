@@ -16,15 +16,6 @@ namespace org.apache.logging.log4j
         public static readonly Level TRACE = new Level("TRACE", 600);
         public static readonly Level ALL = new Level("ALL", int.MaxValue);
 
-        // Obfuscated name used by PostStepManager.initLogLevel for the default level of its
-        // logger: INFO (the level just above xdm, which is chosen instead when the entity
-        // validation check asks for more detail).
-        public static readonly Level xdl = INFO;
-
-        // Obfuscated name used by PostStepManager.initLogLevel when the entity validation check
-        // is on, the more detailed level: DEBUG.
-        public static readonly Level xdm = DEBUG;
-
         private static readonly Level[] Standard = { OFF, FATAL, ERROR, WARN, INFO, DEBUG, TRACE, ALL };
 
         private readonly string levelName;

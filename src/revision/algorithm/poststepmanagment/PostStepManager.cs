@@ -14,12 +14,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment
 
 		private void initLogLevel()
 		{
-			_log.atLevel(Level.xdl);
+			_log.atLevel(Level.INFO);
 			// The level from the entity-validation flag overrides the default set above, so the
 			// order of these two calls matters.
 			if (getOptimization().getPropertyProvider().getPropertyProviderHelper().isjOptEntityValidationCheck())
 			{
-				_log.atLevel(Level.xdm);
+				_log.atLevel(Level.DEBUG);
 			}
 		}
 

@@ -263,13 +263,6 @@ namespace com.google.openlocationcode
 
             public double getCenterLongitude() => Math.Min((westLongitude + eastLongitude) / 2, 180.0);
 
-            // Obfuscated name the project calls for the centre latitude (OpenLocationConverter
-            // builds a position's latitude from it).
-            public double c() => getCenterLatitude();
-
-            // Obfuscated name the project calls for the centre longitude.
-            public double d() => getCenterLongitude();
-
             public override string toString()
             {
                 return "DecodedArea[south=" + java.lang.Double.toString(southLatitude) + ", west=" + java.lang.Double.toString(westLongitude)

@@ -14,8 +14,8 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 			// Decoding yields an area, not a point. The position is built from the two coordinate
 			// values the area exposes.
 			OpenLocationCode.DecodedArea area = OpenLocationCode.decode(location.Code());
-			return Position.builder().latitude(area.c())
-				.longitude(area.d())
+			return Position.builder().latitude(area.getCenterLatitude())
+				.longitude(area.getCenterLongitude())
 				.build();
 		}
 

@@ -5,12 +5,12 @@ namespace com.draravan.jopt.config.json.types
 	public sealed partial class JSONConfig
 	{
 		// Fields (declared nowhere else).
-		internal global::com.draravan.jopt.config.json.types.PluginSettings hhd;
+		internal global::com.draravan.jopt.config.json.types.PluginSettings pluginSettingsValue;
 
 		public sealed partial class Builder
 		{
 			// Fields (declared nowhere else).
-			internal global::com.draravan.jopt.config.json.types.PluginSettings hhk;
+			internal global::com.draravan.jopt.config.json.types.PluginSettings pluginSettingsValue;
 
 			/// <summary>
 			/// Each attribute owns one bit in optBits; a set bit means a value was supplied, even
@@ -218,9 +218,9 @@ namespace com.draravan.jopt.config.json.types
 			public global::com.draravan.jopt.config.json.types.JSONConfig.Builder pluginSettings(global::com.draravan.jopt.config.json.types.PluginSettings pluginSettings)
 			{
 				checkNotIsSet(pluginSettingsIsSet(), "pluginSettings");
-				// The plugin settings builder field is named hhk, and PluginSettingsOf reads it
+				// The plugin settings builder field is named pluginSettingsValue, and PluginSettingsOf reads it
 				// back.
-				this.hhk = (global::com.draravan.jopt.config.json.types.PluginSettings)java.util.Objects.requireNonNull((object)pluginSettings, "pluginSettings");
+				this.pluginSettingsValue = (global::com.draravan.jopt.config.json.types.PluginSettings)java.util.Objects.requireNonNull((object)pluginSettings, "pluginSettings");
 				this.optBits |= 16L;
 				return this;
 			}
@@ -230,7 +230,7 @@ namespace com.draravan.jopt.config.json.types
 			public global::com.draravan.jopt.config.json.types.JSONConfig.Builder pluginSettings(java.util.Optional pluginSettings)
 			{
 				checkNotIsSet(pluginSettingsIsSet(), "pluginSettings");
-				this.hhk = (global::com.draravan.jopt.config.json.types.PluginSettings)pluginSettings.orElse((object)null);
+				this.pluginSettingsValue = (global::com.draravan.jopt.config.json.types.PluginSettings)pluginSettings.orElse((object)null);
 				this.optBits |= 16L;
 				return this;
 			}
@@ -270,7 +270,7 @@ namespace com.draravan.jopt.config.json.types
 
 			internal static global::com.draravan.jopt.config.json.types.PluginSettings PluginSettingsOf(global::com.draravan.jopt.config.json.types.JSONConfig.Builder builder)
 			{
-				return builder.hhk;
+				return builder.pluginSettingsValue;
 			}
 
 			/// <summary>

@@ -69,9 +69,9 @@ namespace com.draravan.jopt.config.json.types
 			// Null is rejected only after the identity check, so passing null when the current
 			// value is not null throws here.
 			value = (java.time.Duration)java.util.Objects.requireNonNull((object)value, "timeOut");
-			// The plugin settings field is named hhd; it is carried over unchanged like the other
+			// The plugin settings field is named pluginSettingsValue; it is carried over unchanged like the other
 			// attributes.
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, this.keySettingValue, this.persistenceSettingValue, this.hhd, value);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, this.keySettingValue, this.persistenceSettingValue, this.pluginSettingsValue, value);
 		}
 
 		/// <summary>
@@ -91,7 +91,7 @@ namespace com.draravan.jopt.config.json.types
 			this.textSolutionValue = textSolution;
 			this.keySettingValue = keySetting;
 			this.persistenceSettingValue = persistenceSetting;
-			this.hhd = pluginSettings;
+			this.pluginSettingsValue = pluginSettings;
 			this.timeOutValue = timeOut;
 		}
 
@@ -102,7 +102,7 @@ namespace com.draravan.jopt.config.json.types
 			this.textSolutionValue = global::com.draravan.jopt.config.json.types.JSONConfig.Builder.TextSolutionOf(builder);
 			this.keySettingValue = global::com.draravan.jopt.config.json.types.JSONConfig.Builder.KeySettingOf(builder);
 			this.persistenceSettingValue = global::com.draravan.jopt.config.json.types.JSONConfig.Builder.PersistenceSettingOf(builder);
-			this.hhd = global::com.draravan.jopt.config.json.types.JSONConfig.Builder.PluginSettingsOf(builder);
+			this.pluginSettingsValue = global::com.draravan.jopt.config.json.types.JSONConfig.Builder.PluginSettingsOf(builder);
 			// When the builder never had a time limit set, the default from the base class is used
 			// and must not be null; an explicitly set value was already checked by the builder.
 			this.timeOutValue = ((!global::com.draravan.jopt.config.json.types.JSONConfig.Builder.TimeOutIsSetOf(builder)) ? ((java.time.Duration)java.util.Objects.requireNonNull((object)base.timeOut(), "timeOut")) : global::com.draravan.jopt.config.json.types.JSONConfig.Builder.TimeOutOf(builder));
@@ -119,7 +119,7 @@ namespace com.draravan.jopt.config.json.types
 			this.textSolutionValue = (global::com.draravan.jopt.config.json.types.TextSolution)textSolution.orElse((object)null);
 			this.keySettingValue = (global::com.draravan.jopt.config.json.types.OptimizationKeySetting)keySetting.orElse((object)null);
 			this.persistenceSettingValue = (global::com.draravan.jopt.config.json.types.OptimizationPersistenceSetting)persistenceSetting.orElse((object)null);
-			this.hhd = (global::com.draravan.jopt.config.json.types.PluginSettings)pluginSettings.orElse((object)null);
+			this.pluginSettingsValue = (global::com.draravan.jopt.config.json.types.PluginSettings)pluginSettings.orElse((object)null);
 			// Calls the base default through a helper, because this class overrides timeOut() and
 			// the override would return the field still being set.
 			this.timeOutValue = (java.time.Duration)java.util.Objects.requireNonNull(this.TimeOutFromBase(), "timeOut");
@@ -134,7 +134,7 @@ namespace com.draravan.jopt.config.json.types
 		{
 			// Optional attributes are compared with Objects.equals, so two absent values count as
 			// equal.
-			if (java.util.Objects.equals((object)this.creatorSettingValue, (object)another.creatorSettingValue) && java.util.Objects.equals((object)this.textSolutionValue, (object)another.textSolutionValue) && java.util.Objects.equals((object)this.keySettingValue, (object)another.keySettingValue) && java.util.Objects.equals((object)this.persistenceSettingValue, (object)another.persistenceSettingValue) && java.util.Objects.equals((object)this.hhd, (object)another.hhd) && this.timeOutValue.equals(another.timeOutValue))
+			if (java.util.Objects.equals((object)this.creatorSettingValue, (object)another.creatorSettingValue) && java.util.Objects.equals((object)this.textSolutionValue, (object)another.textSolutionValue) && java.util.Objects.equals((object)this.keySettingValue, (object)another.keySettingValue) && java.util.Objects.equals((object)this.persistenceSettingValue, (object)another.persistenceSettingValue) && java.util.Objects.equals((object)this.pluginSettingsValue, (object)another.pluginSettingsValue) && this.timeOutValue.equals(another.timeOutValue))
 			{
 				return true;
 			}
@@ -166,7 +166,7 @@ namespace com.draravan.jopt.config.json.types
 		[global::com.fasterxml.jackson.annotation.JsonProperty(@value = "pluginSettings")]
 		public sealed override java.util.Optional pluginSettings()
 		{
-			return java.util.Optional.ofNullable(this.hhd);
+			return java.util.Optional.ofNullable(this.pluginSettingsValue);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -179,7 +179,7 @@ namespace com.draravan.jopt.config.json.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(value, this.textSolutionValue, this.keySettingValue, this.persistenceSettingValue, this.hhd, this.timeOutValue);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(value, this.textSolutionValue, this.keySettingValue, this.persistenceSettingValue, this.pluginSettingsValue, this.timeOutValue);
 		}
 
 		/// <summary>
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.config.json.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(creatorSetting, this.textSolutionValue, this.keySettingValue, this.persistenceSettingValue, this.hhd, this.timeOutValue);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(creatorSetting, this.textSolutionValue, this.keySettingValue, this.persistenceSettingValue, this.pluginSettingsValue, this.timeOutValue);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -207,7 +207,7 @@ namespace com.draravan.jopt.config.json.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, value, this.keySettingValue, this.persistenceSettingValue, this.hhd, this.timeOutValue);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, value, this.keySettingValue, this.persistenceSettingValue, this.pluginSettingsValue, this.timeOutValue);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -218,7 +218,7 @@ namespace com.draravan.jopt.config.json.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, textSolution, this.keySettingValue, this.persistenceSettingValue, this.hhd, this.timeOutValue);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, textSolution, this.keySettingValue, this.persistenceSettingValue, this.pluginSettingsValue, this.timeOutValue);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -229,7 +229,7 @@ namespace com.draravan.jopt.config.json.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, value, this.persistenceSettingValue, this.hhd, this.timeOutValue);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, value, this.persistenceSettingValue, this.pluginSettingsValue, this.timeOutValue);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -240,7 +240,7 @@ namespace com.draravan.jopt.config.json.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, keySetting, this.persistenceSettingValue, this.hhd, this.timeOutValue);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, keySetting, this.persistenceSettingValue, this.pluginSettingsValue, this.timeOutValue);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -251,7 +251,7 @@ namespace com.draravan.jopt.config.json.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, this.keySettingValue, value, this.hhd, this.timeOutValue);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, this.keySettingValue, value, this.pluginSettingsValue, this.timeOutValue);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -262,14 +262,14 @@ namespace com.draravan.jopt.config.json.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, this.keySettingValue, persistenceSetting, this.hhd, this.timeOutValue);
+			return new global::com.draravan.jopt.config.json.types.JSONConfig(this.creatorSettingValue, this.textSolutionValue, this.keySettingValue, persistenceSetting, this.pluginSettingsValue, this.timeOutValue);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public global::com.draravan.jopt.config.json.types.JSONConfig withPluginSettings(global::com.draravan.jopt.config.json.types.PluginSettings value)
 		{
 			value = (global::com.draravan.jopt.config.json.types.PluginSettings)java.util.Objects.requireNonNull((object)value, "pluginSettings");
-			if (this.hhd == value)
+			if (this.pluginSettingsValue == value)
 			{
 				return this;
 			}
@@ -280,7 +280,7 @@ namespace com.draravan.jopt.config.json.types
 		public global::com.draravan.jopt.config.json.types.JSONConfig withPluginSettings(java.util.Optional optional)
 		{
 			global::com.draravan.jopt.config.json.types.PluginSettings pluginSettings = (global::com.draravan.jopt.config.json.types.PluginSettings)optional.orElse((object)null);
-			if (this.hhd == pluginSettings)
+			if (this.pluginSettingsValue == pluginSettings)
 			{
 				return this;
 			}
@@ -316,7 +316,7 @@ namespace com.draravan.jopt.config.json.types
 			hash += (hash << 5) + java.util.Objects.hashCode((object)this.textSolutionValue);
 			hash += (hash << 5) + java.util.Objects.hashCode((object)this.keySettingValue);
 			hash += (hash << 5) + java.util.Objects.hashCode((object)this.persistenceSettingValue);
-			hash += (hash << 5) + java.util.Objects.hashCode((object)this.hhd);
+			hash += (hash << 5) + java.util.Objects.hashCode((object)this.pluginSettingsValue);
 			hash += (hash << 5) + this.timeOutValue.hashCode();
 			return hash;
 		}
@@ -330,7 +330,7 @@ namespace com.draravan.jopt.config.json.types
 				.@add("textSolution", (object)this.textSolutionValue)
 				.@add("keySetting", (object)this.keySettingValue)
 				.@add("persistenceSetting", (object)this.persistenceSettingValue)
-				.@add("pluginSettings", (object)this.hhd)
+				.@add("pluginSettings", (object)this.pluginSettingsValue)
 				.@add("timeOut", (object)this.timeOutValue)
 				.toString();
 		}

@@ -34,7 +34,7 @@ namespace com.draravan.jopt.config.json.types
 	public sealed partial class PluginSettings : global::com.draravan.jopt.config.json.types.AbstractPluginSettings
 	{
 		// Fields (declared nowhere else).
-		private global::com.google.common.collect.ImmutableList hkv;
+		private global::com.google.common.collect.ImmutableList pluginsValue;
 
 		// Package-internal constructor used by Builder.build(); the trailing parameter is never
 		// read and only separates this overload from the private two-argument constructor.
@@ -53,7 +53,7 @@ namespace com.draravan.jopt.config.json.types
 		{
 			// The list is stored without copying, so every caller must pass an ImmutableList it
 			// already built; withPlugins and Builder.build both do.
-			this.hkv = plugins;
+			this.pluginsValue = plugins;
 		}
 		
 		[Modifiers(Modifiers.Private)]
@@ -63,8 +63,8 @@ namespace com.draravan.jopt.config.json.types
 		private PluginSettings(global::java.lang.Iterable plugins)
 		{
 			// Copying here is what keeps the instance immutable: later changes to the caller's
-			// Iterable cannot reach hkv, and null elements are rejected by ImmutableList.copyOf.
-			this.hkv = com.google.common.collect.ImmutableList.copyOf(plugins);
+			// Iterable cannot reach pluginsValue, and null elements are rejected by ImmutableList.copyOf.
+			this.pluginsValue = com.google.common.collect.ImmutableList.copyOf(plugins);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,7 +81,7 @@ namespace com.draravan.jopt.config.json.types
 		{
 			// Equality rests only on the plugin list, compared element by element in order, so two
 			// settings holding the same plugins in a different order are not equal.
-			return this.hkv.equals((object)another.hkv);
+			return this.pluginsValue.equals((object)another.pluginsValue);
 		}
 		
 		[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/json/types/PluginSetting;>;)Lcom/draravan/jopt/co" +
@@ -100,7 +100,7 @@ namespace com.draravan.jopt.config.json.types
 })]
 		public override global::java.util.List plugins()
 		{
-			return hkv;
+			return pluginsValue;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -119,7 +119,7 @@ namespace com.draravan.jopt.config.json.types
 		{
 			// Reference check on the stored list: passing back the list returned by plugins()
 			// yields this same instance instead of a fresh copy.
-			if ((object)this.hkv == (object)elements)
+			if ((object)this.pluginsValue == (object)elements)
 			{
 				return this;
 			}
@@ -154,16 +154,16 @@ namespace com.draravan.jopt.config.json.types
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int hashCode()
 		{
-			// Kept consistent with equals by hashing only hkv; the constants just offset the
+			// Kept consistent with equals by hashing only pluginsValue; the constants just offset the
 			// list's own hash, so equal lists always give equal results.
-			return 5381 + (172192 + this.hkv.hashCode());
+			return 5381 + (172192 + this.pluginsValue.hashCode());
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string toString()
 		{
-			// omitNullValues has no effect in practice because hkv is never null once constructed.
-			return com.google.common.@base.MoreObjects.toStringHelper("PluginSettings").omitNullValues().@add("plugins", (object)this.hkv).toString();
+			// omitNullValues has no effect in practice because pluginsValue is never null once constructed.
+			return com.google.common.@base.MoreObjects.toStringHelper("PluginSettings").omitNullValues().@add("plugins", (object)this.pluginsValue).toString();
 		}
 		
 		[global::java.lang.DeprecatedAttribute(new object[] {
@@ -184,11 +184,11 @@ namespace com.draravan.jopt.config.json.types
 			// Jackson first fills the mutable Json holder via setPlugins and then calls this
 			// method, so the public type stays immutable during deserialization.
 			global::com.draravan.jopt.config.json.types.PluginSettings.Builder newBuilder = builder();
-			// An explicit JSON null for "plugins" leaves hkw null; skipping it yields an empty
+			// An explicit JSON null for "plugins" leaves pluginsValue null; skipping it yields an empty
 			// list rather than a failure, the same result as a missing property.
-			if ((object)json.hkw != null)
+			if ((object)json.pluginsValue != null)
 			{
-				newBuilder.addAllPlugins(json.hkw);
+				newBuilder.addAllPlugins(json.pluginsValue);
 			}
 			
 			return newBuilder.build();
@@ -291,14 +291,14 @@ namespace com.draravan.jopt.config.json.types
 			internal sealed partial class Json : global::com.draravan.jopt.config.json.types.AbstractPluginSettings
 			{
 			// Fields (declared nowhere else).
-			internal global::java.util.List hkw;
+			internal global::java.util.List pluginsValue;
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				internal Json()
 				{
 					// Defaults to an empty list so that a JSON object without a "plugins" property
 					// gives an empty result.
-					this.hkw = com.google.common.collect.ImmutableList.of();
+					this.pluginsValue = com.google.common.collect.ImmutableList.of();
 				}
 				
 				[global::com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] {
@@ -311,7 +311,7 @@ namespace com.draravan.jopt.config.json.types
 				{
 					// Called by Jackson for the "plugins" property; the list is kept as given and
 					// copied only later by the builder in fromJson.
-					this.hkw = plugins;
+					this.pluginsValue = plugins;
 				}
 				
 				[MethodImpl(MethodImplOptions.NoInlining)]

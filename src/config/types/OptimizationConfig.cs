@@ -8,28 +8,28 @@ namespace com.draravan.jopt.config.types {
 public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.AbstractOptimizationConfig {
 		// Fields (declared nowhere else).
 		private volatile OptimizationConfig.InitShim initShim;
-		private global::com.draravan.jopt.config.types.OptimizationStatus isx;
-		private string isy;
-		private global::java.lang.Long isz;
-		private string ita;
-		private string itb;
-		private global::com.google.common.collect.ImmutableList itc;
-		private global::com.google.common.collect.ImmutableList itd;
-		private global::com.google.common.collect.ImmutableList ite;
-		private global::com.google.common.collect.ImmutableList itf;
-		private global::com.draravan.jopt.config.types.OptimizationOptions itg;
-		private global::com.draravan.jopt.config.types.CoreBuildOptions ith;
-		private global::com.draravan.jopt.config.types.Solution iti;
-		private object itj;
-		private global::com.google.common.collect.ImmutableMap itk;
-		private global::com.google.common.collect.ImmutableMap itl;
+		private global::com.draravan.jopt.config.types.OptimizationStatus optimizationStatusValue;
+		private string idValue;
+		private global::java.lang.Long createdTimeStampValue;
+		private string creatorValue;
+		private string identValue;
+		private global::com.google.common.collect.ImmutableList nodesValue;
+		private global::com.google.common.collect.ImmutableList resourcesValue;
+		private global::com.google.common.collect.ImmutableList nodeRelationsValue;
+		private global::com.google.common.collect.ImmutableList elementConnectionsValue;
+		private global::com.draravan.jopt.config.types.OptimizationOptions optimizationOptionsValue;
+		private global::com.draravan.jopt.config.types.CoreBuildOptions coreBuildOptionsValue;
+		private global::com.draravan.jopt.config.types.Solution solutionValue;
+		private object extensionValue;
+		private global::com.google.common.collect.ImmutableMap resourcesMapValue;
+		private global::com.google.common.collect.ImmutableMap nodesMapValue;
 
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[com.fasterxml.jackson.annotation.JsonProperty("solution")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<Lcom/draravan/jopt/config/types/Solution;>;")]
 	public sealed override java.util.Optional solution() {
-		return java.util.Optional.ofNullable(iti);
+		return java.util.Optional.ofNullable(solutionValue);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -40,65 +40,65 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		value = (com.draravan.jopt.config.types.OptimizationStatus) java.util.Objects.requireNonNull((object)value, "optimizationStatus");
 		// This short-cut uses reference identity. An equal but different status object still
 		// produces a new instance.
-		if (((object) isx ==  (object) value)) {
+		if (((object) optimizationStatusValue ==  (object) value)) {
 			return this;
 		}
 		// Each with-method copies every field except the one it replaces and then passes the
 		// result through validate. A changed instance therefore runs the same checks as one from
 		// the builder or from of().
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, value, isy, isz, ita, itb, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, value, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[com.fasterxml.jackson.annotation.JsonProperty("coreBuildOptions")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<Lcom/draravan/jopt/config/types/CoreBuildOptions;>;")]
 	public sealed override java.util.Optional coreBuildOptions() {
-		return java.util.Optional.ofNullable(ith);
+		return java.util.Optional.ofNullable(coreBuildOptionsValue);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[com.fasterxml.jackson.annotation.JsonProperty("creator")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
 	public sealed override java.util.Optional creator() {
-		return java.util.Optional.ofNullable(ita);
+		return java.util.Optional.ofNullable(creatorValue);
 	}
 
 	[com.fasterxml.jackson.annotation.JsonProperty("elementConnections")]
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ElementConnection;>;")]
 	public override com.google.common.collect.ImmutableList elementConnections() {
-		return itf;
+		return elementConnectionsValue;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[com.fasterxml.jackson.annotation.JsonProperty("ident")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
 	public sealed override java.util.Optional ident() {
-		return java.util.Optional.ofNullable(itb);
+		return java.util.Optional.ofNullable(identValue);
 	}
 
 	[com.fasterxml.jackson.annotation.JsonProperty("nodeRelations")]
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/NodeRelation;>;")]
 	public override com.google.common.collect.ImmutableList nodeRelations() {
-		return ite;
+		return nodeRelationsValue;
 	}
 
 	[com.fasterxml.jackson.annotation.JsonProperty("nodes")]
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Node;>;")]
 	public override com.google.common.collect.ImmutableList nodes() {
-		return itc;
+		return nodesValue;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[com.fasterxml.jackson.annotation.JsonProperty("optimizationOptions")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<Lcom/draravan/jopt/config/types/OptimizationOptions;>;")]
 	public sealed override java.util.Optional optimizationOptions() {
-		return java.util.Optional.ofNullable(itg);
+		return java.util.Optional.ofNullable(optimizationOptionsValue);
 	}
 
 	[com.fasterxml.jackson.annotation.JsonProperty("resources")]
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Resource;>;")]
 	public override com.google.common.collect.ImmutableList resources() {
-		return itd;
+		return resourcesValue;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -111,7 +111,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	[com.fasterxml.jackson.annotation.JsonProperty("extension")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<TEXT;>;")]
 	public sealed override java.util.Optional extension() {
-		return java.util.Optional.ofNullable(itj);
+		return java.util.Optional.ofNullable(extensionValue);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -120,10 +120,10 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		// An empty Optional clears the field. If the field is already null, the identity check
 		// below returns this.
 		com.draravan.jopt.config.types.CoreBuildOptions value = (com.draravan.jopt.config.types.CoreBuildOptions) optional.orElse((object)null);
-		if (((object) ith ==  (object) value)) {
+		if (((object) coreBuildOptionsValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, itf, itg, value, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, value, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -131,13 +131,13 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	public OptimizationConfig withElementConnections(java.lang.Iterable elements) {
 		// The short-cut only fires when the very same list object is passed back, for example the
 		// result of elementConnections(). Any other Iterable is copied, even with equal contents.
-		if (((object) itf ==  (object) elements)) {
+		if (((object) elementConnectionsValue ==  (object) elements)) {
 			return this;
 		}
 		// The copy detaches the new instance from the caller's Iterable. copyOf throws on null
 		// elements.
 		com.google.common.collect.ImmutableList newValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(elements);
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, newValue, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, newValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -145,10 +145,10 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	public OptimizationConfig withExtension(object value) {
 		// Null is refused here. Clearing the extension goes through the Optional overload instead.
 		value = (object) java.util.Objects.requireNonNull((object)value, "extension");
-		if (((object) itj ==  (object) value)) {
+		if (((object) extensionValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, itf, itg, ith, iti, value));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, value));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -157,34 +157,34 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		// The empty-Optional case stores null, which matches how the constructor maps an absent
 		// extension.
 		object value = (object) optional.orElse((object)null);
-		if (((object) itj ==  (object) value)) {
+		if (((object) extensionValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, itf, itg, ith, iti, value));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, value));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Lcom/draravan/jopt/config/types/OptimizationOptions;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withOptimizationOptions(com.draravan.jopt.config.types.OptimizationOptions value) {
 		value = (com.draravan.jopt.config.types.OptimizationOptions) java.util.Objects.requireNonNull((object)value, "optimizationOptions");
-		if (((object) itg ==  (object) value)) {
+		if (((object) optimizationOptionsValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, itf, value, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, value, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[com.fasterxml.jackson.annotation.JsonProperty("createdTimeStamp")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/Long;>;")]
 	public sealed override java.util.Optional createdTimeStamp() {
-		return java.util.Optional.ofNullable(isz);
+		return java.util.Optional.ofNullable(createdTimeStampValue);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[com.fasterxml.jackson.annotation.JsonProperty("id")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
 	public sealed override java.util.Optional id() {
-		return java.util.Optional.ofNullable(isy);
+		return java.util.Optional.ofNullable(idValue);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -199,7 +199,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	[com.fasterxml.jackson.annotation.JsonProperty("optimizationStatus")]
 	[IKVM.Attributes.Signature("()Ljava/util/Optional<Lcom/draravan/jopt/config/types/OptimizationStatus;>;")]
 	public sealed override java.util.Optional optimizationStatus() {
-		return java.util.Optional.ofNullable(isx);
+		return java.util.Optional.ofNullable(optimizationStatusValue);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -220,7 +220,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	private OptimizationConfig(com.draravan.jopt.config.types.OptimizationConfig original, [javax.annotation.Nullable] com.draravan.jopt.config.types.OptimizationStatus optimizationStatus, [javax.annotation.Nullable] string id, [javax.annotation.Nullable] java.lang.Long createdTimeStamp, [javax.annotation.Nullable] string creator, [javax.annotation.Nullable] string ident, com.google.common.collect.ImmutableList nodes, com.google.common.collect.ImmutableList resources, com.google.common.collect.ImmutableList nodeRelations, com.google.common.collect.ImmutableList elementConnections, [javax.annotation.Nullable] com.draravan.jopt.config.types.OptimizationOptions optimizationOptions, [javax.annotation.Nullable] com.draravan.jopt.config.types.CoreBuildOptions coreBuildOptions, [javax.annotation.Nullable] com.draravan.jopt.config.types.Solution solution, [javax.annotation.Nullable] object @extension) {
 		// The shim goes in before any field is set, so that a call to resourcesMap() or nodesMap()
 		// made while the instance is still being built goes through the shim and not through the
-		// still-empty cached fields itk and itl.
+		// still-empty cached fields resourcesMapValue and nodesMapValue.
 		initShim = new com.draravan.jopt.config.types.OptimizationConfig.InitShim(this, (com.draravan.jopt.config.types.OptimizationConfig.InitShim)null);
 		// This barrier keeps the shim assignment from being reordered after the field writes
 		// below. The accessors rely on seeing a non-null shim for as long as construction is under
@@ -228,33 +228,33 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		System.Threading.Thread.MemoryBarrier();
 		// The fields are assigned as given. The with-methods that call this constructor have
 		// already applied the null checks and list copies they want.
-		isx = optimizationStatus;
-		isy = id;
-		isz = createdTimeStamp;
-		ita = creator;
-		itb = ident;
-		itc = nodes;
-		itd = resources;
-		ite = nodeRelations;
-		itf = elementConnections;
-		itg = optimizationOptions;
-		ith = coreBuildOptions;
-		iti = solution;
-		itj = @extension;
+		optimizationStatusValue = optimizationStatus;
+		idValue = id;
+		createdTimeStampValue = createdTimeStamp;
+		creatorValue = creator;
+		identValue = ident;
+		nodesValue = nodes;
+		resourcesValue = resources;
+		nodeRelationsValue = nodeRelations;
+		elementConnectionsValue = elementConnections;
+		optimizationOptionsValue = optimizationOptions;
+		coreBuildOptionsValue = coreBuildOptions;
+		solutionValue = solution;
+		extensionValue = @extension;
 		// This must come after every other field is assigned. The shim derives the map from the
 		// base implementation on this partly built instance, so it can only see nodes and
 		// resources that are already in place. Moving it up would build the maps from empty or
 		// null lists.
-		itk = initShim.resourcesMap();
+		resourcesMapValue = initShim.resourcesMap();
 		// The nodes map follows the same rule as the resources map. The order between the two maps
 		// only matters if one derivation reads the other. If they read each other, the shim stops
 		// the cycle with an IllegalStateException and does not recurse.
-		itl = initShim.nodesMap();
+		nodesMapValue = initShim.nodesMap();
 		// Clearing the shim switches resourcesMap() and nodesMap() over to the cached fields.
 		// Leaving it set would keep every later call on the shim's build-stage checks.
 		initShim = (com.draravan.jopt.config.types.OptimizationConfig.InitShim)null;
 		// This barrier publishes the final field values and the cleared shim together. A reader
-		// that sees the shim as null also sees itk and itl filled in.
+		// that sees the shim as null also sees resourcesMapValue and nodesMapValue filled in.
 		System.Threading.Thread.MemoryBarrier();
 	}
 
@@ -268,25 +268,25 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		System.Threading.Thread.MemoryBarrier();
 		// An empty Optional is stored as null. The Optional-returning accessors turn it back into
 		// Optional.empty() through ofNullable.
-		isx = (com.draravan.jopt.config.types.OptimizationStatus) optimizationStatus.orElse((object)null);
-		isy = (string) id.orElse((object)null);
-		isz = (java.lang.Long) createdTimeStamp.orElse((object)null);
-		ita = (string) creator.orElse((object)null);
-		itb = (string) ident.orElse((object)null);
+		optimizationStatusValue = (com.draravan.jopt.config.types.OptimizationStatus) optimizationStatus.orElse((object)null);
+		idValue = (string) id.orElse((object)null);
+		createdTimeStampValue = (java.lang.Long) createdTimeStamp.orElse((object)null);
+		creatorValue = (string) creator.orElse((object)null);
+		identValue = (string) ident.orElse((object)null);
 		// ImmutableList.copyOf takes a snapshot of the Iterable. Later changes to the caller's
 		// collection do not reach this instance, and a null element makes copyOf throw.
-		itc = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(nodes);
-		itd = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(resources);
-		ite = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(nodeRelations);
-		itf = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(elementConnections);
-		itg = (com.draravan.jopt.config.types.OptimizationOptions) optimizationOptions.orElse((object)null);
-		ith = (com.draravan.jopt.config.types.CoreBuildOptions) coreBuildOptions.orElse((object)null);
-		iti = (com.draravan.jopt.config.types.Solution) solution.orElse((object)null);
-		itj = (object) @extension.orElse((object)null);
+		nodesValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(nodes);
+		resourcesValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(resources);
+		nodeRelationsValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(nodeRelations);
+		elementConnectionsValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(elementConnections);
+		optimizationOptionsValue = (com.draravan.jopt.config.types.OptimizationOptions) optimizationOptions.orElse((object)null);
+		coreBuildOptionsValue = (com.draravan.jopt.config.types.CoreBuildOptions) coreBuildOptions.orElse((object)null);
+		solutionValue = (com.draravan.jopt.config.types.Solution) solution.orElse((object)null);
+		extensionValue = (object) @extension.orElse((object)null);
 		// As in the other constructor, the derived maps are computed only after the lists they
 		// come from have been assigned.
-		itk = initShim.resourcesMap();
-		itl = initShim.nodesMap();
+		resourcesMapValue = initShim.resourcesMap();
+		nodesMapValue = initShim.nodesMap();
 		initShim = (com.draravan.jopt.config.types.OptimizationConfig.InitShim)null;
 		System.Threading.Thread.MemoryBarrier();
 	}
@@ -297,7 +297,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		// Nullable scalar fields are compared with Objects.equals, so two nulls match. The lists
 		// and maps are never null and are compared with their own equals. The order of the checks
 		// only affects how early a mismatch stops the comparison.
-		if (java.util.Objects.equals((object)isx, (object)another.isx) && java.util.Objects.equals((object)isy, (object)another.isy) && java.util.Objects.equals((object)isz, (object)another.isz) && java.util.Objects.equals((object)ita, (object)another.ita) && java.util.Objects.equals((object)itb, (object)another.itb) && itc.equals((object) another.itc) && itd.equals((object) another.itd) && ite.equals((object) another.ite) && itf.equals((object) another.itf) && java.util.Objects.equals((object)itg, (object)another.itg) && java.util.Objects.equals((object)ith, (object)another.ith) && java.util.Objects.equals((object)iti, (object)another.iti) && java.util.Objects.equals((object)itj, (object)another.itj) && itk.equals((object) another.itk) && itl.equals((object) another.itl)) {
+		if (java.util.Objects.equals((object)optimizationStatusValue, (object)another.optimizationStatusValue) && java.util.Objects.equals((object)idValue, (object)another.idValue) && java.util.Objects.equals((object)createdTimeStampValue, (object)another.createdTimeStampValue) && java.util.Objects.equals((object)creatorValue, (object)another.creatorValue) && java.util.Objects.equals((object)identValue, (object)another.identValue) && nodesValue.equals((object) another.nodesValue) && resourcesValue.equals((object) another.resourcesValue) && nodeRelationsValue.equals((object) another.nodeRelationsValue) && elementConnectionsValue.equals((object) another.elementConnectionsValue) && java.util.Objects.equals((object)optimizationOptionsValue, (object)another.optimizationOptionsValue) && java.util.Objects.equals((object)coreBuildOptionsValue, (object)another.coreBuildOptionsValue) && java.util.Objects.equals((object)solutionValue, (object)another.solutionValue) && java.util.Objects.equals((object)extensionValue, (object)another.extensionValue) && resourcesMapValue.equals((object) another.resourcesMapValue) && nodesMapValue.equals((object) another.nodesMapValue)) {
 			return true;
 		}
 		return false;
@@ -330,12 +330,12 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		com.draravan.jopt.config.types.OptimizationConfig.InitShim shim = initShim;
 		if (((object) shim != null)) {
 			// While the shim is present the instance is still being built, so the map is computed,
-			// or taken from the shim's cache, instead of read from itk.
+			// or taken from the shim's cache, instead of read from resourcesMapValue.
 			return ((com.draravan.jopt.config.types.OptimizationConfig.InitShim) shim).resourcesMap();
 		}
-		// Once the shim is cleared, itk holds the map fixed at construction. Every call then
+		// Once the shim is cleared, resourcesMapValue holds the map fixed at construction. Every call then
 		// returns the same instance.
-		return itk;
+		return resourcesMapValue;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -344,22 +344,22 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableMap<Ljava/lang/String;Lcom/draravan/jopt/config/types/Node;>;")]
 	public sealed override com.google.common.collect.ImmutableMap nodesMap() {
 		// This mirrors resourcesMap(): a single read of the shim, the shim during construction,
-		// and the cached itl afterwards.
+		// and the cached nodesMapValue afterwards.
 		com.draravan.jopt.config.types.OptimizationConfig.InitShim shim = initShim;
 		if (((object) shim != null)) {
 			return ((com.draravan.jopt.config.types.OptimizationConfig.InitShim) shim).nodesMap();
 		}
-		return itl;
+		return nodesMapValue;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/OptimizationStatus;>;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withOptimizationStatus(java.util.Optional optional) {
 		com.draravan.jopt.config.types.OptimizationStatus value = (com.draravan.jopt.config.types.OptimizationStatus) optional.orElse((object)null);
-		if (((object) isx ==  (object) value)) {
+		if (((object) optimizationStatusValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, value, isy, isz, ita, itb, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, value, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -368,10 +368,10 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		value = (string) java.util.Objects.requireNonNull((object)value, "id");
 		// Strings are compared by value, not by identity as the object-valued attributes are, so
 		// an equal id returns this.
-		if (java.util.Objects.equals((object)isy, (object)value)) {
+		if (java.util.Objects.equals((object)idValue, (object)value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, value, isz, ita, itb, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, value, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -380,10 +380,10 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		string value = (string) optional.orElse((object)null);
 		// An empty Optional equals a null field under Objects.equals, so clearing an id that is
 		// already absent returns this.
-		if (java.util.Objects.equals((object)isy, (object)value)) {
+		if (java.util.Objects.equals((object)idValue, (object)value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, value, isz, ita, itb, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, value, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -392,10 +392,10 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		// The primitive is boxed so it can be compared with the nullable stored Long. An equal
 		// timestamp returns this.
 		java.lang.Long newValue = (java.lang.Long) java.lang.Long.valueOf((long)value);
-		if (java.util.Objects.equals((object)isz, (object)newValue)) {
+		if (java.util.Objects.equals((object)createdTimeStampValue, (object)newValue)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, newValue, ita, itb, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, newValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -403,10 +403,10 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	public OptimizationConfig withCreatedTimeStamp(java.util.Optional optional) {
 		// An empty Optional clears the timestamp, and the stored Long becomes null.
 		java.lang.Long value = (java.lang.Long) optional.orElse((object)null);
-		if (java.util.Objects.equals((object)isz, (object)value)) {
+		if (java.util.Objects.equals((object)createdTimeStampValue, (object)value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, value, ita, itb, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, value, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -414,20 +414,20 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	public OptimizationConfig withCreator(string value) {
 		// Null is refused here. The Optional overload is the way to clear the creator.
 		value = (string) java.util.Objects.requireNonNull((object)value, "creator");
-		if (java.util.Objects.equals((object)ita, (object)value)) {
+		if (java.util.Objects.equals((object)creatorValue, (object)value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, value, itb, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, value, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withCreator(java.util.Optional optional) {
 		string value = (string) optional.orElse((object)null);
-		if (java.util.Objects.equals((object)ita, (object)value)) {
+		if (java.util.Objects.equals((object)creatorValue, (object)value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, value, itb, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, value, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -435,20 +435,20 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	public OptimizationConfig withIdent(string value) {
 		// Null is refused here. The Optional overload is the way to clear ident.
 		value = (string) java.util.Objects.requireNonNull((object)value, "ident");
-		if (java.util.Objects.equals((object)itb, (object)value)) {
+		if (java.util.Objects.equals((object)identValue, (object)value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, value, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, value, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withIdent(java.util.Optional optional) {
 		string value = (string) optional.orElse((object)null);
-		if (java.util.Objects.equals((object)itb, (object)value)) {
+		if (java.util.Objects.equals((object)identValue, (object)value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, value, itc, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, value, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -457,17 +457,17 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		// The varargs form has no short-cut. It always builds and validates a new instance, even
 		// for the current contents.
 		com.google.common.collect.ImmutableList nodes = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf((object[])elements);
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, nodes, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodes, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/Node;>;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withNodes(java.lang.Iterable elements) {
-		if (((object) itc ==  (object) elements)) {
+		if (((object) nodesValue ==  (object) elements)) {
 			return this;
 		}
 		com.google.common.collect.ImmutableList newValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(elements);
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, newValue, itd, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, newValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -475,41 +475,41 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	public OptimizationConfig withResources(params com.draravan.jopt.config.types.Resource[] elements) {
 		// As with the nodes varargs form, a new validated instance is always built here.
 		com.google.common.collect.ImmutableList newValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf((object[])elements);
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, newValue, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, newValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/Resource;>;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withResources(java.lang.Iterable elements) {
-		if (((object) itd ==  (object) elements)) {
+		if (((object) resourcesValue ==  (object) elements)) {
 			return this;
 		}
 		com.google.common.collect.ImmutableList newValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(elements);
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, newValue, ite, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, newValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("([Lcom/draravan/jopt/config/types/NodeRelation;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withNodeRelations(params com.draravan.jopt.config.types.NodeRelation[] elements) {
 		com.google.common.collect.ImmutableList newValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf((object[])elements);
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, newValue, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, newValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/NodeRelation;>;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withNodeRelations(java.lang.Iterable elements) {
-		if (((object) ite ==  (object) elements)) {
+		if (((object) nodeRelationsValue ==  (object) elements)) {
 			return this;
 		}
 		com.google.common.collect.ImmutableList newValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf(elements);
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, newValue, itf, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, newValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("([Lcom/draravan/jopt/config/types/ElementConnection;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withElementConnections(params com.draravan.jopt.config.types.ElementConnection[] elements) {
 		com.google.common.collect.ImmutableList newValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.copyOf((object[])elements);
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, newValue, itg, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, newValue, optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -518,20 +518,20 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		com.draravan.jopt.config.types.OptimizationOptions value = (com.draravan.jopt.config.types.OptimizationOptions) optional.orElse((object)null);
 		// An empty Optional clears the options, and the identity test returns this when the field
 		// was already null.
-		if (((object) itg ==  (object) value)) {
+		if (((object) optimizationOptionsValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, itf, value, ith, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, value, coreBuildOptionsValue, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Lcom/draravan/jopt/config/types/CoreBuildOptions;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withCoreBuildOptions(com.draravan.jopt.config.types.CoreBuildOptions value) {
 		value = (com.draravan.jopt.config.types.CoreBuildOptions) java.util.Objects.requireNonNull((object)value, "coreBuildOptions");
-		if (((object) ith ==  (object) value)) {
+		if (((object) coreBuildOptionsValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, itf, itg, value, iti, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, value, solutionValue, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -539,20 +539,20 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	public OptimizationConfig withSolution(com.draravan.jopt.config.types.Solution value) {
 		value = (com.draravan.jopt.config.types.Solution) java.util.Objects.requireNonNull((object)value, "solution");
 		// Reference identity decides whether the current instance can be reused.
-		if (((object) iti ==  (object) value)) {
+		if (((object) solutionValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, itf, itg, ith, value, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, value, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/Solution;>;)Lcom/draravan/jopt/config/types/OptimizationConfig<TEXT;>;")]
 	public OptimizationConfig withSolution(java.util.Optional optional) {
 		com.draravan.jopt.config.types.Solution value = (com.draravan.jopt.config.types.Solution) optional.orElse((object)null);
-		if (((object) iti ==  (object) value)) {
+		if (((object) solutionValue ==  (object) value)) {
 			return this;
 		}
-		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, isx, isy, isz, ita, itb, itc, itd, ite, itf, itg, ith, value, itj));
+		return com.draravan.jopt.config.types.OptimizationConfig.validate(new OptimizationConfig(this, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodesValue, resourcesValue, nodeRelationsValue, elementConnectionsValue, optimizationOptionsValue, coreBuildOptionsValue, value, extensionValue));
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -573,25 +573,25 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		// overflow wrapping. For example, if the first field hashes to 0, h becomes 5381 + 172192
 		// = 177573.
 		int h_ = 5381;
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)isx);
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)isy);
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)isz);
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)ita);
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)itb);
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)optimizationStatusValue);
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)idValue);
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)createdTimeStampValue);
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)creatorValue);
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)identValue);
 		// The list fields are never null after construction, so their hashCode is called directly,
 		// without the null-tolerant Objects.hashCode.
-		h_ += (h_ << 5) + itc.hashCode();
-		h_ += (h_ << 5) + itd.hashCode();
-		h_ += (h_ << 5) + ite.hashCode();
-		h_ += (h_ << 5) + itf.hashCode();
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)itg);
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)ith);
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)iti);
-		h_ += (h_ << 5) + java.util.Objects.hashCode((object)itj);
+		h_ += (h_ << 5) + nodesValue.hashCode();
+		h_ += (h_ << 5) + resourcesValue.hashCode();
+		h_ += (h_ << 5) + nodeRelationsValue.hashCode();
+		h_ += (h_ << 5) + elementConnectionsValue.hashCode();
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)optimizationOptionsValue);
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)coreBuildOptionsValue);
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)solutionValue);
+		h_ += (h_ << 5) + java.util.Objects.hashCode((object)extensionValue);
 		// The derived maps are part of the hash, just as equalTo compares them, so equal instances
 		// always hash alike.
-		h_ += (h_ << 5) + itk.hashCode();
-		h_ += (h_ << 5) + itl.hashCode();
+		h_ += (h_ << 5) + resourcesMapValue.hashCode();
+		h_ += (h_ << 5) + nodesMapValue.hashCode();
 		return h_;
 	}
 
@@ -599,7 +599,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	public sealed override string toString() {
 		// omitNullValues drops absent optional attributes from the text. The lists and maps are
 		// never null, so they always appear, even when empty.
-		return (string) com.google.common.@base.MoreObjects.toStringHelper("OptimizationConfig").omitNullValues().add("optimizationStatus", (object)isx).add("id", (object)isy).add("createdTimeStamp", (object)isz).add("creator", (object)ita).add("ident", (object)itb).add("nodes", (object)itc).add("resources", (object)itd).add("nodeRelations", (object)ite).add("elementConnections", (object)itf).add("optimizationOptions", (object)itg).add("coreBuildOptions", (object)ith).add("solution", (object)iti).add("extension", (object)itj).add("resourcesMap", (object)itk).add("nodesMap", (object)itl).toString();
+		return (string) com.google.common.@base.MoreObjects.toStringHelper("OptimizationConfig").omitNullValues().add("optimizationStatus", (object)optimizationStatusValue).add("id", (object)idValue).add("createdTimeStamp", (object)createdTimeStampValue).add("creator", (object)creatorValue).add("ident", (object)identValue).add("nodes", (object)nodesValue).add("resources", (object)resourcesValue).add("nodeRelations", (object)nodeRelationsValue).add("elementConnections", (object)elementConnectionsValue).add("optimizationOptions", (object)optimizationOptionsValue).add("coreBuildOptions", (object)coreBuildOptionsValue).add("solution", (object)solutionValue).add("extension", (object)extensionValue).add("resourcesMap", (object)resourcesMapValue).add("nodesMap", (object)nodesMapValue).toString();
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -614,45 +614,45 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		// The IsSet flag is true only when the setter received a non-null Optional, so an explicit
 		// JSON null and a missing key both leave the builder untouched.
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).optimizationStatusIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).optimizationStatus((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iud);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).optimizationStatus((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).optimizationStatusValue);
 		}
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).idIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).id((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iue);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).id((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).idValue);
 		}
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).createdTimeStampIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).createdTimeStamp((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iuf);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).createdTimeStamp((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).createdTimeStampValue);
 		}
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).creatorIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).creator((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iug);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).creator((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).creatorValue);
 		}
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).identIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).ident((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iuh);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).ident((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).identValue);
 		}
 		// Lists are passed on whenever they are non-null. The holder starts them as empty lists,
 		// so a missing key adds nothing, and a key set to null is skipped.
-		if (((object) ((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iui != null)) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).addAllNodes((java.lang.Iterable)(java.lang.Iterable)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iui);
+		if (((object) ((com.draravan.jopt.config.types.OptimizationConfig.Json) json).nodesValue != null)) {
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).addAllNodes((java.lang.Iterable)(java.lang.Iterable)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).nodesValue);
 		}
-		if (((object) ((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iuj != null)) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).addAllResources((java.lang.Iterable)(java.lang.Iterable)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iuj);
+		if (((object) ((com.draravan.jopt.config.types.OptimizationConfig.Json) json).resourcesValue != null)) {
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).addAllResources((java.lang.Iterable)(java.lang.Iterable)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).resourcesValue);
 		}
-		if (((object) ((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iuk != null)) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).addAllNodeRelations((java.lang.Iterable)(java.lang.Iterable)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iuk);
+		if (((object) ((com.draravan.jopt.config.types.OptimizationConfig.Json) json).nodeRelationsValue != null)) {
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).addAllNodeRelations((java.lang.Iterable)(java.lang.Iterable)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).nodeRelationsValue);
 		}
-		if (((object) ((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iul != null)) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).addAllElementConnections((java.lang.Iterable)(java.lang.Iterable)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iul);
+		if (((object) ((com.draravan.jopt.config.types.OptimizationConfig.Json) json).elementConnectionsValue != null)) {
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).addAllElementConnections((java.lang.Iterable)(java.lang.Iterable)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).elementConnectionsValue);
 		}
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).optimizationOptionsIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).optimizationOptions((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).ium);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).optimizationOptions((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).optimizationOptionsValue);
 		}
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).coreBuildOptionsIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).coreBuildOptions((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iun);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).coreBuildOptions((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).coreBuildOptionsValue);
 		}
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).solutionIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).solution((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iuo);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).solution((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).solutionValue);
 		}
 		if (((com.draravan.jopt.config.types.OptimizationConfig.Json) json).extensionIsSet) {
-			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).extension((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).iup);
+			((com.draravan.jopt.config.types.OptimizationConfig.Builder) builder_).extension((java.util.Optional)(java.util.Optional)((com.draravan.jopt.config.types.OptimizationConfig.Json) json).extensionValue);
 		}
 		// build() validates the result, so JSON input meets the same checks as code-built
 		// instances.
@@ -741,15 +741,15 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 			private const long OPT_BIT_SOLUTION = 0x80L;
 			private const long OPT_BIT_EXTENSION = 0x100L;
 			internal long optBits;
-			internal global::com.draravan.jopt.config.types.OptimizationStatus itq;
-			internal string its;
-			internal global::java.lang.Long itt;
-			internal string itu;
-			internal string itv;
-			internal global::com.draravan.jopt.config.types.OptimizationOptions itw;
-			internal global::com.draravan.jopt.config.types.CoreBuildOptions itx;
-			internal global::com.draravan.jopt.config.types.Solution ity;
-			internal object itz;
+			internal global::com.draravan.jopt.config.types.OptimizationStatus optimizationStatusValue;
+			internal string idValue;
+			internal global::java.lang.Long createdTimeStampValue;
+			internal string creatorValue;
+			internal string identValue;
+			internal global::com.draravan.jopt.config.types.OptimizationOptions optimizationOptionsValue;
+			internal global::com.draravan.jopt.config.types.CoreBuildOptions coreBuildOptionsValue;
+			internal global::com.draravan.jopt.config.types.Solution solutionValue;
+			internal object extensionValue;
 
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -788,7 +788,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 			// The builder calls the copying constructor with no original and passes the plain
 			// fields unchecked. Attributes that were never set stay null, and each list builder is
 			// turned into an immutable list.
-			return com.draravan.jopt.config.types.OptimizationConfig.ValidateInstance(new OptimizationConfig((com.draravan.jopt.config.types.OptimizationConfig)null, itq, its, itt, itu, itv, nodes.build(), resources.build(), nodeRelations.build(), elementConnections.build(), itw, itx, ity, itz, (com.draravan.jopt.config.types.OptimizationConfig)null));
+			return com.draravan.jopt.config.types.OptimizationConfig.ValidateInstance(new OptimizationConfig((com.draravan.jopt.config.types.OptimizationConfig)null, optimizationStatusValue, idValue, createdTimeStampValue, creatorValue, identValue, nodes.build(), resources.build(), nodeRelations.build(), elementConnections.build(), optimizationOptionsValue, coreBuildOptionsValue, solutionValue, extensionValue, (com.draravan.jopt.config.types.OptimizationConfig)null));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -800,7 +800,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 			checkNotIsSet(coreBuildOptionsIsSet(), "coreBuildOptions");
 			// An empty Optional still counts as set. A later call for the same attribute is
 			// refused even though the stored value is null.
-			itx = (com.draravan.jopt.config.types.CoreBuildOptions) coreBuildOptions.orElse((object)null);
+			coreBuildOptionsValue = (com.draravan.jopt.config.types.CoreBuildOptions) coreBuildOptions.orElse((object)null);
 			// Each attribute owns one bit in optBits. Status, id, createdTimeStamp and creator use
 			// the literal bits 1, 2, 4 and 8, and the remaining attributes use named constants.
 			optBits |= OPT_BIT_CORE_BUILD_OPTIONS;
@@ -813,7 +813,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 			checkNotIsSet(createdTimeStampIsSet(), "createdTimeStamp");
 			// The primitive overload boxes the value. It shares the bit 4 with the Optional
 			// overload, so only one of the two may be used.
-			itt = (java.lang.Long) java.lang.Long.valueOf((long)createdTimeStamp);
+			createdTimeStampValue = (java.lang.Long) java.lang.Long.valueOf((long)createdTimeStamp);
 			optBits |= 4L;
 			return this;
 		}
@@ -823,7 +823,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[com.fasterxml.jackson.annotation.JsonProperty("creator")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder creator(java.util.Optional creator) {
 			checkNotIsSet(creatorIsSet(), "creator");
-			itu = (string) creator.orElse((object)null);
+			creatorValue = (string) creator.orElse((object)null);
 			// Bit 8 is shared with the String overload of creator.
 			optBits |= 8L;
 			return this;
@@ -834,7 +834,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[com.fasterxml.jackson.annotation.JsonProperty("extension")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder extension(java.util.Optional extension) {
 			checkNotIsSet(extensionIsSet(), "extension");
-			itz = (object) extension.orElse((object)null);
+			extensionValue = (object) extension.orElse((object)null);
 			optBits |= OPT_BIT_EXTENSION;
 			return this;
 		}
@@ -844,7 +844,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[com.fasterxml.jackson.annotation.JsonProperty("ident")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder ident(java.util.Optional ident) {
 			checkNotIsSet(identIsSet(), "ident");
-			itv = (string) ident.orElse((object)null);
+			identValue = (string) ident.orElse((object)null);
 			optBits |= OPT_BIT_IDENT;
 			return this;
 		}
@@ -854,7 +854,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[com.fasterxml.jackson.annotation.JsonProperty("optimizationOptions")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder optimizationOptions(java.util.Optional optimizationOptions) {
 			checkNotIsSet(optimizationOptionsIsSet(), "optimizationOptions");
-			itw = (com.draravan.jopt.config.types.OptimizationOptions) optimizationOptions.orElse((object)null);
+			optimizationOptionsValue = (com.draravan.jopt.config.types.OptimizationOptions) optimizationOptions.orElse((object)null);
 			optBits |= OPT_BIT_OPTIMIZATION_OPTIONS;
 			return this;
 		}
@@ -864,7 +864,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[com.fasterxml.jackson.annotation.JsonProperty("solution")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder solution(java.util.Optional solution) {
 			checkNotIsSet(solutionIsSet(), "solution");
-			ity = (com.draravan.jopt.config.types.Solution) solution.orElse((object)null);
+			solutionValue = (com.draravan.jopt.config.types.Solution) solution.orElse((object)null);
 			optBits |= OPT_BIT_SOLUTION;
 			return this;
 		}
@@ -961,7 +961,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 			checkNotIsSet(optimizationStatusIsSet(), "optimizationStatus");
 			// Null is refused here. Passing Optional.empty() through the other overload is the way
 			// to mark the status explicitly absent.
-			itq = (com.draravan.jopt.config.types.OptimizationStatus) java.util.Objects.requireNonNull((object)optimizationStatus, "optimizationStatus");
+			optimizationStatusValue = (com.draravan.jopt.config.types.OptimizationStatus) java.util.Objects.requireNonNull((object)optimizationStatus, "optimizationStatus");
 			optBits |= 1L;
 			return this;
 		}
@@ -972,7 +972,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder optimizationStatus(java.util.Optional optimizationStatus) {
 			checkNotIsSet(optimizationStatusIsSet(), "optimizationStatus");
 			// Both status overloads share bit 1. Whichever runs first fixes the value.
-			itq = (com.draravan.jopt.config.types.OptimizationStatus) optimizationStatus.orElse((object)null);
+			optimizationStatusValue = (com.draravan.jopt.config.types.OptimizationStatus) optimizationStatus.orElse((object)null);
 			optBits |= 1L;
 			return this;
 		}
@@ -983,7 +983,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 			checkNotIsSet(idIsSet(), "id");
 			// The String overload refuses null. The Optional overload allows an explicit absent
 			// id.
-			its = (string) java.util.Objects.requireNonNull((object)id, "id");
+			idValue = (string) java.util.Objects.requireNonNull((object)id, "id");
 			optBits |= 2L;
 			return this;
 		}
@@ -993,7 +993,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[com.fasterxml.jackson.annotation.JsonProperty("id")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder id(java.util.Optional id) {
 			checkNotIsSet(idIsSet(), "id");
-			its = (string) id.orElse((object)null);
+			idValue = (string) id.orElse((object)null);
 			optBits |= 2L;
 			return this;
 		}
@@ -1003,7 +1003,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[com.fasterxml.jackson.annotation.JsonProperty("createdTimeStamp")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder createdTimeStamp(java.util.Optional createdTimeStamp) {
 			checkNotIsSet(createdTimeStampIsSet(), "createdTimeStamp");
-			itt = (java.lang.Long) createdTimeStamp.orElse((object)null);
+			createdTimeStampValue = (java.lang.Long) createdTimeStamp.orElse((object)null);
 			optBits |= 4L;
 			return this;
 		}
@@ -1012,7 +1012,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[IKVM.Attributes.Signature("(Ljava/lang/String;)Lcom/draravan/jopt/config/types/OptimizationConfig$Builder<TEXT;>;")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder creator(string creator) {
 			checkNotIsSet(creatorIsSet(), "creator");
-			itu = (string) java.util.Objects.requireNonNull((object)creator, "creator");
+			creatorValue = (string) java.util.Objects.requireNonNull((object)creator, "creator");
 			optBits |= 8L;
 			return this;
 		}
@@ -1021,7 +1021,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[IKVM.Attributes.Signature("(Ljava/lang/String;)Lcom/draravan/jopt/config/types/OptimizationConfig$Builder<TEXT;>;")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder ident(string ident) {
 			checkNotIsSet(identIsSet(), "ident");
-			itv = (string) java.util.Objects.requireNonNull((object)ident, "ident");
+			identValue = (string) java.util.Objects.requireNonNull((object)ident, "ident");
 			optBits |= OPT_BIT_IDENT;
 			return this;
 		}
@@ -1089,7 +1089,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[IKVM.Attributes.Signature("(Lcom/draravan/jopt/config/types/OptimizationOptions;)Lcom/draravan/jopt/config/types/OptimizationConfig$Builder<TEXT;>;")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder optimizationOptions(com.draravan.jopt.config.types.OptimizationOptions optimizationOptions) {
 			checkNotIsSet(optimizationOptionsIsSet(), "optimizationOptions");
-			itw = (com.draravan.jopt.config.types.OptimizationOptions) java.util.Objects.requireNonNull((object)optimizationOptions, "optimizationOptions");
+			optimizationOptionsValue = (com.draravan.jopt.config.types.OptimizationOptions) java.util.Objects.requireNonNull((object)optimizationOptions, "optimizationOptions");
 			optBits |= OPT_BIT_OPTIMIZATION_OPTIONS;
 			return this;
 		}
@@ -1098,7 +1098,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[IKVM.Attributes.Signature("(Lcom/draravan/jopt/config/types/CoreBuildOptions;)Lcom/draravan/jopt/config/types/OptimizationConfig$Builder<TEXT;>;")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder coreBuildOptions(com.draravan.jopt.config.types.CoreBuildOptions coreBuildOptions) {
 			checkNotIsSet(coreBuildOptionsIsSet(), "coreBuildOptions");
-			itx = (com.draravan.jopt.config.types.CoreBuildOptions) java.util.Objects.requireNonNull((object)coreBuildOptions, "coreBuildOptions");
+			coreBuildOptionsValue = (com.draravan.jopt.config.types.CoreBuildOptions) java.util.Objects.requireNonNull((object)coreBuildOptions, "coreBuildOptions");
 			optBits |= OPT_BIT_CORE_BUILD_OPTIONS;
 			return this;
 		}
@@ -1107,7 +1107,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[IKVM.Attributes.Signature("(Lcom/draravan/jopt/config/types/Solution;)Lcom/draravan/jopt/config/types/OptimizationConfig$Builder<TEXT;>;")]
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder solution(com.draravan.jopt.config.types.Solution solution) {
 			checkNotIsSet(solutionIsSet(), "solution");
-			ity = (com.draravan.jopt.config.types.Solution) java.util.Objects.requireNonNull((object)solution, "solution");
+			solutionValue = (com.draravan.jopt.config.types.Solution) java.util.Objects.requireNonNull((object)solution, "solution");
 			optBits |= OPT_BIT_SOLUTION;
 			return this;
 		}
@@ -1117,7 +1117,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		public com.draravan.jopt.config.types.OptimizationConfig.Builder extension(object extension) {
 			checkNotIsSet(extensionIsSet(), "extension");
 			// The extension type is generic, so any non-null object is accepted here.
-			itz = java.util.Objects.requireNonNull((object)extension, "extension");
+			extensionValue = java.util.Objects.requireNonNull((object)extension, "extension");
 			optBits |= OPT_BIT_EXTENSION;
 			return this;
 		}
@@ -1133,9 +1133,9 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 	[IKVM.Attributes.SourceFile("OptimizationConfig.java")]
 	internal sealed partial class InitShim : java.lang.Object {
 			// Fields (declared nowhere else).
-			internal global::com.google.common.collect.ImmutableMap iua;
-			internal global::com.google.common.collect.ImmutableMap iub;
-			internal OptimizationConfig iuc;
+			internal global::com.google.common.collect.ImmutableMap resourcesMapValue;
+			internal global::com.google.common.collect.ImmutableMap nodesMapValue;
+			internal OptimizationConfig owner;
 			internal byte nodesMapBuildStage;
 			internal byte resourcesMapBuildStage;
 
@@ -1156,13 +1156,13 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 				nodesMapBuildStage = unchecked((byte)(-1));
 				// The base implementation produces the map. A null result is refused here with the
 				// attribute name, so the cached map is never null.
-				iub = (com.google.common.collect.ImmutableMap) java.util.Objects.requireNonNull((object)com.draravan.jopt.config.types.OptimizationConfig.NodesMapOf(iuc), "nodesMap");
+				nodesMapValue = (com.google.common.collect.ImmutableMap) java.util.Objects.requireNonNull((object)com.draravan.jopt.config.types.OptimizationConfig.NodesMapOf(owner), "nodesMap");
 				// The stage is set to done only after a successful derivation. If the derivation
 				// throws, the stage stays at -1 and a later call on this shim reports a cycle.
 				nodesMapBuildStage = 1;
 			}
 			// From stage 1 on, repeated calls return the cached map without deriving it again.
-			return iub;
+			return nodesMapValue;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1176,10 +1176,10 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 				// Resources use the same three-stage guard as nodes, on their own stage byte, so
 				// the two maps are tracked independently.
 				resourcesMapBuildStage = unchecked((byte)(-1));
-				iua = (com.google.common.collect.ImmutableMap) java.util.Objects.requireNonNull((object)com.draravan.jopt.config.types.OptimizationConfig.ResourcesMapOf(iuc), "resourcesMap");
+				resourcesMapValue = (com.google.common.collect.ImmutableMap) java.util.Objects.requireNonNull((object)com.draravan.jopt.config.types.OptimizationConfig.ResourcesMapOf(owner), "resourcesMap");
 				resourcesMapBuildStage = 1;
 			}
-			return iua;
+			return resourcesMapValue;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1193,7 +1193,7 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		private InitShim(com.draravan.jopt.config.types.OptimizationConfig owner) {
 			// The shim keeps its owner so it can call the owner's base derivations through
 			// ResourcesMapOf and NodesMapOf.
-			iuc = owner;
+			this.owner = owner;
 			// Both stages start at 0. Nothing is derived until an accessor first asks for it.
 			resourcesMapBuildStage = 0;
 			nodesMapBuildStage = 0;
@@ -1231,44 +1231,44 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 			internal bool coreBuildOptionsIsSet;
 			internal bool solutionIsSet;
 			internal bool extensionIsSet;
-			internal global::java.util.Optional iud;
-			internal global::java.util.Optional iue;
-			internal global::java.util.Optional iuf;
-			internal global::java.util.Optional iug;
-			internal global::java.util.Optional iuh;
-			internal global::java.util.Optional ium;
-			internal global::java.util.Optional iun;
-			internal global::java.util.Optional iuo;
-			internal global::java.util.Optional iup;
-			internal global::java.util.List iui;
-			internal global::java.util.List iuj;
-			internal global::java.util.List iuk;
-			internal global::java.util.List iul;
+			internal global::java.util.Optional optimizationStatusValue;
+			internal global::java.util.Optional idValue;
+			internal global::java.util.Optional createdTimeStampValue;
+			internal global::java.util.Optional creatorValue;
+			internal global::java.util.Optional identValue;
+			internal global::java.util.Optional optimizationOptionsValue;
+			internal global::java.util.Optional coreBuildOptionsValue;
+			internal global::java.util.Optional solutionValue;
+			internal global::java.util.Optional extensionValue;
+			internal global::java.util.List nodesValue;
+			internal global::java.util.List resourcesValue;
+			internal global::java.util.List nodeRelationsValue;
+			internal global::java.util.List elementConnectionsValue;
 
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal Json() {
 			// Every Optional starts empty and every list starts empty. Attributes missing from the
 			// JSON then read as absent and not as null.
-			iud = (java.util.Optional) java.util.Optional.empty();
-			iue = (java.util.Optional) java.util.Optional.empty();
-			iuf = (java.util.Optional) java.util.Optional.empty();
-			iug = (java.util.Optional) java.util.Optional.empty();
-			iuh = (java.util.Optional) java.util.Optional.empty();
-			iui = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.of();
-			iuj = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.of();
-			iuk = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.of();
-			iul = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.of();
-			ium = (java.util.Optional) java.util.Optional.empty();
-			iun = (java.util.Optional) java.util.Optional.empty();
-			iuo = (java.util.Optional) java.util.Optional.empty();
-			iup = (java.util.Optional) java.util.Optional.empty();
+			optimizationStatusValue = (java.util.Optional) java.util.Optional.empty();
+			idValue = (java.util.Optional) java.util.Optional.empty();
+			createdTimeStampValue = (java.util.Optional) java.util.Optional.empty();
+			creatorValue = (java.util.Optional) java.util.Optional.empty();
+			identValue = (java.util.Optional) java.util.Optional.empty();
+			nodesValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.of();
+			resourcesValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.of();
+			nodeRelationsValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.of();
+			elementConnectionsValue = (com.google.common.collect.ImmutableList) com.google.common.collect.ImmutableList.of();
+			optimizationOptionsValue = (java.util.Optional) java.util.Optional.empty();
+			coreBuildOptionsValue = (java.util.Optional) java.util.Optional.empty();
+			solutionValue = (java.util.Optional) java.util.Optional.empty();
+			extensionValue = (java.util.Optional) java.util.Optional.empty();
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("optimizationStatus")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/OptimizationStatus;>;)V")]
 		public void setOptimizationStatus(java.util.Optional optimizationStatus) {
-			iud = (java.util.Optional) optimizationStatus;
+			optimizationStatusValue = (java.util.Optional) optimizationStatus;
 			// The flag records whether the setter ran with a non-null argument. fromJson uses it
 			// to tell a present value from a missing key or an explicit null.
 			optimizationStatusIsSet = (optimizationStatus != null);
@@ -1277,28 +1277,28 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[com.fasterxml.jackson.annotation.JsonProperty("id")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
 		public void setId(java.util.Optional id) {
-			iue = id;
+			idValue = id;
 			idIsSet = (id != null);
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("createdTimeStamp")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Long;>;)V")]
 		public void setCreatedTimeStamp(java.util.Optional createdTimeStamp) {
-			iuf = createdTimeStamp;
+			createdTimeStampValue = createdTimeStamp;
 			createdTimeStampIsSet = (createdTimeStamp != null);
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("creator")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
 		public void setCreator(java.util.Optional creator) {
-			iug = creator;
+			creatorValue = creator;
 			creatorIsSet = (creator != null);
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("ident")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
 		public void setIdent(java.util.Optional ident) {
-			iuh = ident;
+			identValue = ident;
 			identIsSet = (ident != null);
 		}
 
@@ -1306,52 +1306,52 @@ public sealed partial class OptimizationConfig : com.draravan.jopt.config.types.
 		[IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Node;>;)V")]
 		public void setNodes(java.util.List nodes) {
 			// A JSON null stores null here. fromJson checks for it and skips the list.
-			iui = (java.util.List) nodes;
+			nodesValue = (java.util.List) nodes;
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("resources")]
 		[IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Resource;>;)V")]
 		public void setResources(java.util.List resources) {
-			iuj = (java.util.List) resources;
+			resourcesValue = (java.util.List) resources;
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("nodeRelations")]
 		[IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/NodeRelation;>;)V")]
 		public void setNodeRelations(java.util.List nodeRelations) {
-			iuk = (java.util.List) nodeRelations;
+			nodeRelationsValue = (java.util.List) nodeRelations;
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("elementConnections")]
 		[IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/ElementConnection;>;)V")]
 		public void setElementConnections(java.util.List elementConnections) {
-			iul = (java.util.List) elementConnections;
+			elementConnectionsValue = (java.util.List) elementConnections;
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("optimizationOptions")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/OptimizationOptions;>;)V")]
 		public void setOptimizationOptions(java.util.Optional optimizationOptions) {
-			ium = optimizationOptions;
+			optimizationOptionsValue = optimizationOptions;
 			optimizationOptionsIsSet = (optimizationOptions != null);
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("coreBuildOptions")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/CoreBuildOptions;>;)V")]
 		public void setCoreBuildOptions(java.util.Optional coreBuildOptions) {
-			iun = coreBuildOptions;
+			coreBuildOptionsValue = coreBuildOptions;
 			coreBuildOptionsIsSet = (coreBuildOptions != null);
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("solution")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/Solution;>;)V")]
 		public void setSolution(java.util.Optional solution) {
-			iuo = solution;
+			solutionValue = solution;
 			solutionIsSet = (solution != null);
 		}
 
 		[com.fasterxml.jackson.annotation.JsonProperty("extension")]
 		[IKVM.Attributes.Signature("(Ljava/util/Optional<TEXT;>;)V")]
 		public void setExtension(java.util.Optional extension) {
-			iup = (java.util.Optional) extension;
+			extensionValue = (java.util.Optional) extension;
 			extensionIsSet = (extension != null);
 		}
 

@@ -7,14 +7,14 @@ namespace com.draravan.jopt.config.serialize
     public partial class ConfigSerialization : global::java.lang.Object
     {
 		// Fields (declared nowhere else).
-		internal static global::com.fasterxml.jackson.databind.ObjectMapper hms;
+		internal static global::com.fasterxml.jackson.databind.ObjectMapper mapper;
 
         /// <summary>
         /// Returns the single shared mapper, which is built once in the static constructor; all
         /// serialize and deserialize calls here use it.
         /// </summary>
         public static global::com.fasterxml.jackson.databind.ObjectMapper objectMapper() {
-			return hms;
+			return mapper;
 		}
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -83,7 +83,7 @@ namespace com.draravan.jopt.config.serialize
         /// second inclusion setting replaces the first.
         /// </summary>
         static ConfigSerialization() {
-            hms = new com.fasterxml.jackson.databind.ObjectMapper().registerModule((global::com.fasterxml.jackson.databind.Module)new com.fasterxml.jackson.datatype.guava.GuavaModule()).registerModule((global::com.fasterxml.jackson.databind.Module)new com.fasterxml.jackson.module.paramnames.ParameterNamesModule()).registerModule((global::com.fasterxml.jackson.databind.Module)new com.fasterxml.jackson.datatype.jdk8.Jdk8Module()).registerModule((global::com.fasterxml.jackson.databind.Module)new com.fasterxml.jackson.datatype.jsr310.JavaTimeModule()).registerModule((global::com.fasterxml.jackson.databind.Module)new global::com.draravan.jopt.config.serialize.QuantityJacksonModule()).registerModule((global::com.fasterxml.jackson.databind.Module)global::com.draravan.jopt.config.convert.transformation.backwardscompatibility.GenericBackwardsCompatibilityDeserializer.asModule()).addHandler((global::com.fasterxml.jackson.databind.DeserializationProblemHandler)new global::com.draravan.jopt.config.convert.transformation.backwardscompatibility.BackwardsCompatibilityErrorHandler()).configure(com.fasterxml.jackson.databind.SerializationFeature.WRITE_DATES_AS_TIMESTAMPS, false).setSerializationInclusion(com.fasterxml.jackson.annotation.JsonInclude.Include.NON_NULL).setSerializationInclusion(com.fasterxml.jackson.annotation.JsonInclude.Include.NON_ABSENT).configure(com.fasterxml.jackson.core.JsonGenerator.Feature.WRITE_BIGDECIMAL_AS_PLAIN, true);
+            mapper = new com.fasterxml.jackson.databind.ObjectMapper().registerModule((global::com.fasterxml.jackson.databind.Module)new com.fasterxml.jackson.datatype.guava.GuavaModule()).registerModule((global::com.fasterxml.jackson.databind.Module)new com.fasterxml.jackson.module.paramnames.ParameterNamesModule()).registerModule((global::com.fasterxml.jackson.databind.Module)new com.fasterxml.jackson.datatype.jdk8.Jdk8Module()).registerModule((global::com.fasterxml.jackson.databind.Module)new com.fasterxml.jackson.datatype.jsr310.JavaTimeModule()).registerModule((global::com.fasterxml.jackson.databind.Module)new global::com.draravan.jopt.config.serialize.QuantityJacksonModule()).registerModule((global::com.fasterxml.jackson.databind.Module)global::com.draravan.jopt.config.convert.transformation.backwardscompatibility.GenericBackwardsCompatibilityDeserializer.asModule()).addHandler((global::com.fasterxml.jackson.databind.DeserializationProblemHandler)new global::com.draravan.jopt.config.convert.transformation.backwardscompatibility.BackwardsCompatibilityErrorHandler()).configure(com.fasterxml.jackson.databind.SerializationFeature.WRITE_DATES_AS_TIMESTAMPS, false).setSerializationInclusion(com.fasterxml.jackson.annotation.JsonInclude.Include.NON_NULL).setSerializationInclusion(com.fasterxml.jackson.annotation.JsonInclude.Include.NON_ABSENT).configure(com.fasterxml.jackson.core.JsonGenerator.Feature.WRITE_BIGDECIMAL_AS_PLAIN, true);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

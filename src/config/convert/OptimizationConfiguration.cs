@@ -26,9 +26,9 @@ namespace com.draravan.jopt.config.convert {
                 // The status tag depends only on whether the exported config carries a solution;
                 // the detail flag passed above does not affect this choice.
                 if (optConf.solution().isPresent()) {
-                    optimizationStatus_tag = global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractOptimizationStatus.OptimizationStatusTag.hop;
+                    optimizationStatus_tag = global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractOptimizationStatus.OptimizationStatusTag.SUCCESS_WITH_SOLUTION;
                 } else {
-                    optimizationStatus_tag = global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractOptimizationStatus.OptimizationStatusTag.hoq;
+                    optimizationStatus_tag = global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractOptimizationStatus.OptimizationStatusTag.SUCCESS_WITHOUT_SOLUTION;
                 }
 
                 // The error field is fixed to "NO_ERROR" because this point is reached only after

@@ -1767,8 +1767,8 @@ namespace com.draravan.jopt.config.types
 		public abstract partial class AbstractOptimizationStatus
 		{
 			/// <summary>
-			/// The state a configuration's optimization ended in. hop and hoq are the two success
-			/// tags: with a solution and without one.
+			/// The state a configuration's optimization ended in. SUCCESS_WITH_SOLUTION and
+			/// SUCCESS_WITHOUT_SOLUTION are the two success tags: with a solution and without one.
 			/// </summary>
 			[global::System.Serializable]
 			public sealed class OptimizationStatusTag : global::java.lang.Enum
@@ -1787,8 +1787,6 @@ namespace com.draravan.jopt.config.types
 				public static OptimizationStatusTag SUCCESS_WITH_SOLUTION => WithSolutionValue;
 				/// <summary>Success without a solution.</summary>
 				public static OptimizationStatusTag SUCCESS_WITHOUT_SOLUTION => WithoutSolutionValue;
-				public static OptimizationStatusTag hop => WithSolutionValue;
-				public static OptimizationStatusTag hoq => WithoutSolutionValue;
 
 				public static OptimizationStatusTag[] values()
 				{

@@ -224,6 +224,27 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void DegradingCapacityVanDeliversOnItsRoute()
+        {
+            // The van carries 10 Fuel in a capacity that loses 1 per stop; A asks for 5, B for 3.
+            TimeWindowGeoNode a = Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0));
+            a.setNodeDepot(Depot("A-depot", new SimpleLoad("Fuel", 5, 1, true, false)));
+            TimeWindowGeoNode b = Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0));
+            b.setNodeDepot(Depot("B-depot", new SimpleLoad("Fuel", 3, 1, true, false)));
+            CapacityResource van = Van(1);
+            SimpleResourceDepot vanDepot = new SimpleResourceDepot("Van-depot", 10);
+            vanDepot.add(new DegradingLoadCapacity("Fuel", 10, 10, 1, 0));
+            van.setResourceDepot(vanDepot);
+
+            var (_, route, stops) = Assess(van, a, b);
+
+            double LeftAt(int i) => ((ILoad)((INodeDepot)stops[i].getNodeDepotAfterVisit().get()).getItems().get(0)).getLoadValue();
+            Assert.Equal(0.0, LeftAt(0));
+            Assert.Equal(0.0, LeftAt(1));
+            Assert.Empty(Violations(route, "B"));
+        }
+
+        [Fact]
         public void PickupIntoADegradingCapacityFillsTheVan()
         {
             // A van holding 2 Fuel in a degrading capacity takes 4 Fuel (a pickup) from a stop.

@@ -140,6 +140,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 			// The int casts drop any fractional part. Because the result is a SimpleLoadCapacity,
 			// later visits follow SimpleLoadCapacity rules.
 			SimpleLoadCapacity loadCapacity = new SimpleLoadCapacity(this.getId(), (int)(getMaximalIndividualLoadCapacity() - capacityDegradation), (int)(getCurrentLoad() - direction * visitedLoadAmount));
+			loadCapacity.setSearchIndex(getSearchIndex());
 			// The load records the amount actually moved, which is 0 on a strict under- or
 			// overload. It is passed signed by direction, as SimpleLoadCapacity passes it.
 			load = load.visited(this, direction * visitedLoadAmount, resourceArrivalTime);

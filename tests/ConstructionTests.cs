@@ -91,10 +91,8 @@ namespace TourOptimizer.Tests
         public void ElementClusterer_WithZeroMinPoints_GivesAnIsolatedStopItsOwnCluster()
         {
             java.util.List elements = new java.util.ArrayList();
-            java.util.List openingHours = new java.util.ArrayList();
-            openingHours.add(new OpeningHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, Zone).toInstant(), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, Zone).toInstant(), Zone));
-            elements.add(new TimeWindowGeoNode("K-Koeln", 50.94, 6.96, openingHours, java.time.Duration.ofMinutes(30), 1));
-            elements.add(new TimeWindowGeoNode("M-Muenchen", 48.14, 11.58, openingHours, java.time.Duration.ofMinutes(30), 1));
+            elements.add(RunTests.Customer("K-Koeln", 50.94, 6.96));
+            elements.add(RunTests.Customer("M-Muenchen", 48.14, 11.58));
 
             com.draravan.jopt.util.cluster.clustering.ClusteringResult result = com.draravan.jopt.util.cluster.ClusterAlgorithms.ElementClusterer.ClusterWithMeterRange(elements, new java.util.ArrayList(), 0, 10000, 20000, 10000);
 

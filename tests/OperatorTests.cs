@@ -11,6 +11,7 @@ using com.draravan.jopt.member.unit.node.geo;
 using com.draravan.jopt.member.unit.resource;
 using com.draravan.jopt.member.unit.relation.node2nodes.multiday;
 using com.draravan.jopt.revision.algorithm.heuristic.Annealing;
+using com.draravan.jopt.revision.@operator;
 using com.draravan.jopt.revision.@operator.a;
 using com.draravan.jopt.revision.@operator.a.d;
 using Xunit;
@@ -52,30 +53,21 @@ namespace TourOptimizer.Tests
             }
         }
 
-        private sealed class SwapScheme : OptimizationSchemeBase
+        /// <summary>Simulated annealing with one operator, which the factory builds when the run creates the scheme.</summary>
+        private sealed class AnnealingScheme : OptimizationSchemeBase
         {
-            public WatchedSwap Swap;
+            private readonly System.Func<IEntityCostAssessor, IOperator> operatorFactory;
+            public IOperator Operator;
 
-            public SwapScheme(IOptimization optimization) : base(optimization) { }
-
-            public override void create()
+            public AnnealingScheme(IOptimization optimization, System.Func<IEntityCostAssessor, IOperator> operatorFactory) : base(optimization)
             {
-                Swap = new WatchedSwap(getCostAssessor());
-                SimulatedAnnealingAlgorithm annealing = new SimulatedAnnealingAlgorithm(getCostAssessor(), getOptimization(), java.util.Optional.of(com.google.common.collect.ImmutableList.of(Swap)));
-                annealing.init();
-                java.util.ArrayList algorithms = new java.util.ArrayList();
-                algorithms.add(annealing);
-                setOptimizationAlgorithms(algorithms);
+                this.operatorFactory = operatorFactory;
             }
-        }
-
-        private sealed class LateSwapScheme : OptimizationSchemeBase
-        {
-            public LateSwapScheme(IOptimization optimization) : base(optimization) { }
 
             public override void create()
             {
-                SimulatedAnnealingAlgorithm annealing = new SimulatedAnnealingAlgorithm(getCostAssessor(), getOptimization(), java.util.Optional.of(com.google.common.collect.ImmutableList.of(new LateSwapOperator(getCostAssessor()))));
+                Operator = operatorFactory(getCostAssessor());
+                SimulatedAnnealingAlgorithm annealing = new SimulatedAnnealingAlgorithm(getCostAssessor(), getOptimization(), java.util.Optional.of(com.google.common.collect.ImmutableList.of(Operator)));
                 annealing.init();
                 java.util.ArrayList algorithms = new java.util.ArrayList();
                 algorithms.add(annealing);
@@ -118,19 +110,20 @@ namespace TourOptimizer.Tests
             q.addNode2NodeRelation(relation);
             optimization.addElement(p);
             optimization.addElement(q);
-            SwapScheme scheme = new SwapScheme(optimization);
+            AnnealingScheme scheme = new AnnealingScheme(optimization, ca => new WatchedSwap(ca));
             optimization.setOptimizationScheme(scheme);
             java.util.Properties properties = new java.util.Properties();
             properties.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "300");
             optimization.addElement(properties);
 
             OptimizationRunner runner = BehindLicence.Prepare(optimization);
-            scheme.Swap.P = p;
-            scheme.Swap.Q = q;
+            WatchedSwap swap = (WatchedSwap)scheme.Operator;
+            swap.P = p;
+            swap.Q = q;
             runner.run();
 
-            Assert.True(scheme.Swap.Moved > 0, "P never changed vans");
-            Assert.Equal(0, scheme.Swap.Split);
+            Assert.True(swap.Moved > 0, "P never changed vans");
+            Assert.Equal(0, swap.Split);
         }
 
         [Fact]
@@ -146,7 +139,7 @@ namespace TourOptimizer.Tests
             optimization.addElement(new TimeWindowGeoNode("Early", 50.94, 6.96, earlyHours, java.time.Duration.ofMinutes(30), 1));
             WorkingHours[] day = { new WorkingHours(java.time.ZonedDateTime.of(2027, 3, 1, 8, 0, 0, 0, zone), java.time.ZonedDateTime.of(2027, 3, 1, 17, 0, 0, 0, zone)) };
             optimization.addElement(new CapacityResource("Jack", 50.9333, 6.95, 9.0, 1200.0, day));
-            optimization.setOptimizationScheme(new LateSwapScheme(optimization));
+            optimization.setOptimizationScheme(new AnnealingScheme(optimization, ca => new LateSwapOperator(ca)));
             java.util.Properties properties = new java.util.Properties();
             properties.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "300");
             optimization.addElement(properties);

@@ -362,5 +362,15 @@ namespace TourOptimizer.Tests
 
             Assert.True(far.getAutoFilterViolationCollector().getNumWorkingHoursExceededViolations() > 0);
         }
+
+        [Fact]
+        public void RouteClock_StopsWhereTheRouteStops_AfterTheWayHome()
+        {
+            // The van drives back home after Essen; the way home moves the clock once.
+            ILogicEntityRoute route = Route(Assess(Koeln(), Essen(), Van()), "Jack");
+
+            Assert.True(route.getJoinedDetailController().getTerminationTransitTime() > 0L);
+            Assert.Equal(route.getEffectiveRouteStopTime(), route.getJoinedDetailController().getCurAbsoluteClockTime());
+        }
     }
 }

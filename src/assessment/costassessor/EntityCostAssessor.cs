@@ -671,9 +671,6 @@ namespace com.draravan.jopt.assessment.costassessor
             {
                 route.getJoinedDetailController().setTerminationTransitTime(transitTime);
             }
-            // The clock moves by the transit time even when it is zero or negative. Only the
-            // stored termination time requires a positive value.
-            route.getJoinedDetailController().addCurAbsoluteClockTime(transitTime);
         }
 
         private global::java.util.List GetAllRestrictions()

@@ -546,6 +546,28 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void EntityReadBackFromItsContainerCanBeCopied()
+        {
+            // The solution is saved as an entity container and read back; the copy an
+            // optimization step makes of it holds the same stops and cost.
+            Run run = new Run();
+            run.addElement(Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0)));
+            run.addElement(Node("B", 51.45, 7.01, 30, Open(1, 8, 0, 17, 0)));
+            run.addElement(Van(1));
+            var (result, _) = AssessAll(run);
+            var bytes = new java.io.ByteArrayOutputStream();
+            Assert.True(new com.draravan.jopt.io.exporting.container.EntityContainerExporter().export(result.getContainer(), bytes));
+            var importer = new com.draravan.jopt.io.importing.container.EntityContainerImporter();
+            Assert.True(importer.read(new java.io.ByteArrayInputStream(bytes.toByteArray())).isPresent());
+
+            com.draravan.jopt.member.bucket.entity.IEntity copy = importer.getEntityContainer().getEntity().copy();
+
+            ILogicEntityRoute route = (ILogicEntityRoute)copy.getRoutes().get(0);
+            Assert.Equal(new[] { "A", "B" }, ((IEnumerable<object>)route.getRouteOptimizableElements().toArray()).Select(e => ((IOptimizationElement)e).getId()).ToArray());
+            Assert.Equal(result.getJobCost(), copy.getJoinedCost());
+        }
+
+        [Fact]
         public void OverviewOfAFreshEntityWithoutUnassignManagerIsGiven()
         {
             com.draravan.jopt.member.bucket.entity.Entity entity = new com.draravan.jopt.member.bucket.entity.Entity();

@@ -26,12 +26,10 @@ namespace com.draravan.jopt.member.bucket.entity.controller.relationship
 		// Kept separately from the cost items; putRelation2CostItem does not change it, so callers
 		// must add the cost themselves when needed.
 		private double relationShipCost; // double
-		// Not serialized, unlike the cost map and the total cost.
-		[System.NonSerialized]
+		// Both detail maps are serialized, like the cost map and the total cost.
 		[IKVM.Attributes.Signature("Ljava/util/Map<Lcom/draravan/jopt/member/unit/IOptimizationElement;Lcom/draravan/jopt/member/bu" + "cket/route/controller/detail/ILogicRouteElementDetailItem;>;")]
 		private java.util.Map node2DetailsMap; // Map<IOptimizationElement, ILogicRouteElementDetailItem>
 
-		[System.NonSerialized]
 		[IKVM.Attributes.Signature("Ljava/util/Map<Lcom/draravan/jopt/member/unit/IOptimizationElement;Lcom/draravan/jopt/member/bu" + "cket/route/controller/detail/ILogicRouteElementDetailItem;>;")]
 		private java.util.Map node2DetailsPersistendMap; // Map<IOptimizationElement, ILogicRouteElementDetailItem>
 

@@ -14,9 +14,8 @@ namespace com.draravan.jopt.member.bucket.route.controller.loadcontroller
 		private const long serialVersionUID = 2278379952462520763L;
 
 		/// <summary>
-		/// The depot table is left out of serialization.
+		/// The depot table is serialized with the controller.
 		/// </summary>
-		[System.NonSerialized]
 		private Map flexibleLoadMap;
 
 		public LoadController()

@@ -594,6 +594,27 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void SummedViolationSummariesKeepColourCapacityAfterEndAnchorAndDailyBreakCounts()
+        {
+            java.util.List summaries = new java.util.ArrayList();
+            for (int i = 1; i <= 2; i++)
+            {
+                ViolationSummary summary = new ViolationSummary();
+                summary.SetNumViolationsColorNodeCapacity(i);
+                summary.SetNumViolationsAfterEndAnchor(2 * i);
+                summary.SetNumViolationsDailyBreak(3 * i);
+                summaries.add(summary);
+            }
+
+            IViolationMetrics sum = ViolationSummary.SumSummaries(summaries);
+
+            Assert.Equal(3, sum.GetNumViolationsColorNodeCapacity());
+            Assert.Equal(6, sum.GetNumViolationsAfterEndAnchor());
+            Assert.Equal(9, sum.GetNumViolationsDailyBreak());
+            Assert.StartsWith(",CCC: 3,CAA: 6\n", ((java.lang.Object)sum).toString());
+        }
+
+        [Fact]
         public void LoadsOfOneIdAddedToANodeDepotMergeKeepingKindAndDirection()
         {
             SimpleNodeDepot simple = Depot("s", new SimpleLoad("Fuel", 3, 2, false, true), new SimpleLoad("Fuel", 4, 1, false, false));

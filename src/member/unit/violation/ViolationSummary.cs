@@ -722,8 +722,7 @@ namespace com.draravan.jopt.member.unit.violation
 				sign = -1;
 			}
 			ViolationSummary result = new ViolationSummary();
-			// Only these counts are carried over. The daily break, colour node capacity and
-			// after-end-anchor counts are not assigned here, so they stay zero in the result.
+			// Every count is carried over.
 			result.numViolations = first.GetNumViolations() + sign * second.GetNumViolations();
 			result.numViolationsNodeTimewindow = first.GetNumViolationsNodeTimewindow() + sign * second.GetNumViolationsNodeTimewindow();
 			result.numViolationsNodeTimewindowEarly = first.GetNumViolationsNodeTimewindowEarly() + sign * second.GetNumViolationsNodeTimewindowEarly();
@@ -736,6 +735,9 @@ namespace com.draravan.jopt.member.unit.violation
 			result.numViolationsRouteTime = first.GetNumViolationsRouteTime() + sign * second.GetNumViolationsRouteTime();
 			result.numViolationsRelationships = first.GetNumViolationsRelationships() + sign * second.GetNumViolationsRelationships();
 			result.numViolationsMissedServiceHours = first.GetNumViolationsMissedServiceHours() + sign * second.GetNumViolationsMissedServiceHours();
+			result.numViolationsDailyBreak = first.GetNumViolationsDailyBreak() + sign * second.GetNumViolationsDailyBreak();
+			result.numViolationsColorNodeCapacity = first.GetNumViolationsColorNodeCapacity() + sign * second.GetNumViolationsColorNodeCapacity();
+			result.numViolationsAfterEndAnchor = first.GetNumViolationsAfterEndAnchor() + sign * second.GetNumViolationsAfterEndAnchor();
 			// All 28 cost parts are carried over, one line each. A new cost field needs a line
 			// here, a term in GetTotalCost and a line in Describe.
 			result.costDistance = first.GetCostDistance() + sign * second.GetCostDistance();

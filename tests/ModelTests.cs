@@ -9,6 +9,7 @@ using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.unit.condition.resource;
 using com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber;
 using com.draravan.jopt.member.unit.converter.openlocation;
 using com.draravan.jopt.member.unit.Lockdown;
@@ -452,6 +453,25 @@ namespace TourOptimizer.Tests
             // counts as the largest assumed distance.
             Assert.Equal("4", Assert.Single(Violations(route, "B")).getViolationValue());
             Assert.Equal("50", Assert.Single(Violations(route, "C")).getViolationValue());
+        }
+
+        [Fact]
+        public void ResourceDetachedFromABindingLeavesTheNextOneAsTopPriority()
+        {
+            // A is bound to Van2 (priority 5) and Van (priority 3); once Van2 is detached, Van
+            // is the top priority left, and its visit costs nothing for the binding.
+            TimeWindowGeoNode a = Node("A", 50.94, 6.96, 30, Open(1, 8, 0, 17, 0));
+            BindingResourceConstraint binding = new BindingResourceConstraint();
+            binding.addResource("Van2", 5);
+            binding.addResource("Van", 3);
+            binding.setIsHard(true);
+            a.addConstraint(binding);
+            a.detachResourceConstraints("Van2");
+
+            var (_, route, stops) = Assess(Van(1), a);
+
+            Assert.Equal("A", stops.Single().getElement().getId());
+            Assert.Equal(0.0, route.getRouteCostAndViolationController().getCostPreferredResource());
         }
 
         [Fact]

@@ -151,8 +151,9 @@ namespace com.draravan.jopt.member.unit.condition.resource
 			// An id that is not in the map yields 0. That never equals a positive maxPriority, so
 			// unless the map is empty the rescan is skipped and remove does nothing.
 			delPriority = ((global::java.lang.Integer)this.getResPriorityMap().getOrDefault(resId, global::java.lang.Integer.valueOf(0))).intValue();
-			// The maximum is rescanned before the removal, so the removed entry is still counted.
-			// For example, with A=5 and B=3, removing A leaves maxPriority at 5.
+			this.getResPriorityMap().remove(resId);
+			// The maximum is rescanned after the removal, so the removed entry no longer counts.
+			// For example, with A=5 and B=3, removing A gives maxPriority 3.
 			if (this.getMaxPriority() == delPriority)
 			{
 				this.setMaxPriority(0);
@@ -170,7 +171,6 @@ namespace com.draravan.jopt.member.unit.condition.resource
 					}
 				}
 			}
-			this.getResPriorityMap().remove(resId);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

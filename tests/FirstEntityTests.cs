@@ -115,6 +115,35 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void MovePillarTask_ToARouteThatReachesThePillarLate_KeepsEveryRoutesStops()
+        {
+            // R (Essen, 9:00-10:00) is Jack's only pillar; John starts in Munich and cannot be in
+            // Essen before 10:00, so no latest-arrival map exists on his route after the move, nor
+            // on Jack's, which has no pillar left.
+            Optimization optimization = new Optimization();
+            optimization.addElement(RunTests.Customer("Koeln", 50.94, 6.96));
+            optimization.addElement(RunTests.Customer("Augsburg", 48.37, 10.90));
+            CapacityResource jack = Van("Jack", 50.94, 6.96);
+            PillarTimeWindowGeoNode r = new PillarTimeWindowGeoNode("R", 51.45, 7.01, new OpeningHours(At(1, 9), At(1, 10)), java.time.Duration.ofMinutes(30));
+            r.attachResource(jack);
+            optimization.addElement((IPillarNode)r);
+            optimization.addElement(jack);
+            optimization.addElement(Van("John", 48.14, 11.58));
+            Assess(optimization);
+            com.draravan.jopt.member.bucket.entity.IEntity entity = optimization.getWorkEntity();
+
+            com.draravan.jopt.member.bucket.entity.IEntity moved = com.draravan.jopt.util.EntityTasks.EntityTaskApplier.ApplyTasks(entity, optimization.getOptimizationScheme().getCostAssessor(),
+                java.util.Collections.singletonList(new com.draravan.jopt.util.EntityTasks.MovePillarTask("R", "John", 0, java.util.Optional.empty())));
+
+            Dictionary<string, string> Holders(com.draravan.jopt.member.bucket.entity.IEntity e) => ((IEnumerable<object>)e.getRoutes().toArray()).Cast<ILogicEntityRoute>()
+                .SelectMany(route => ((IEnumerable<object>)route.getRouteOptimizableElements().toArray()).Select(n => (((IOptimizationElement)n).getId(), ((IOptimizationElement)route.getCurrentVisitingResource()).getId())))
+                .ToDictionary(p => p.Item1, p => p.Item2);
+            Assert.Equal(2, Holders(entity).Count);
+            Assert.Equal(Holders(entity), Holders(moved));
+            Assert.Contains(r, (IEnumerable<object>)moved.getRoute(1).getRoutePillars().toArray());
+        }
+
+        [Fact]
         public void EntityExportedAlone_CarriesThePillarNoRouteHolds()
         {
             // R lies on a day the van does not work, so no route of the entity holds it; the

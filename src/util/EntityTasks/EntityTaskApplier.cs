@@ -278,7 +278,7 @@ namespace com.draravan.jopt.util.EntityTasks
         /// <summary>
         /// Removes the pillar from its route and then takes every optimizable element off the
         /// route, so the latest-arrival map is computed over the pillars alone. The elements are
-        /// added back, and the route marked unassessed again, only when that map is present.
+        /// added back, and the route marked unassessed again, whether or not that map is present.
         /// </summary>
         private static IPillarNode RemovePillarFromRoute(IEntityCostAssessor j, Pair k)
         {
@@ -295,9 +295,9 @@ namespace com.draravan.jopt.util.EntityTasks
             if ((optional = PillarDroper.calcEffectiveLatestsPillarArrivalsMap(t, j)).isPresent())
             {
                 t.setEffectivePillarLatestArrivalMap((Map)optional.get());
-                t.addAllToOptimizableElements(list);
-                t.setIsUnassessed(true);
             }
+            t.addAllToOptimizableElements(list);
+            t.setIsUnassessed(true);
             return pillarNode;
         }
 
@@ -553,16 +553,16 @@ namespace com.draravan.jopt.util.EntityTasks
                 PillarDroper.calcEffectiveLatestsPillarArrivalsMap(routeOut, as1);
             }
             // The optimizable elements are taken off so that the arrival map is computed over
-            // pillars only. They are re-added only when the map is present.
+            // pillars only. They are re-added whether or not the map is present.
             ArrayList iOptElements2 = new ArrayList(routeOut.getRouteOptimizableElements());
             routeOut.removeAllFromOptimizableElements(iOptElements2);
             Optional effectiveLatestsPillarArrivalsMap;
             if ((effectiveLatestsPillarArrivalsMap = PillarDroper.calcEffectiveLatestsPillarArrivalsMap(routeOut, as1)).isPresent())
             {
                 routeOut.setEffectivePillarLatestArrivalMap((Map)effectiveLatestsPillarArrivalsMap.get());
-                routeOut.addAllToOptimizableElements(iOptElements2);
-                routeOut.setIsUnassessed(true);
             }
+            routeOut.addAllToOptimizableElements(iOptElements2);
+            routeOut.setIsUnassessed(true);
             // The entity is marked unassessed so that the next assessment recomputes its totals
             // after the route changes.
             en.setIsUnassessed(true);

@@ -97,6 +97,22 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void ConditionWatchdog_AuditOfStopsStayingOnTheirRoute_RejectsNone()
+        {
+            Optimization optimization = AlgorithmTests.AroundCologne(new Optimization());
+            optimization.setOptimizationScheme(new EmptyOptimizationScheme(optimization));
+            optimization.startRunAsync().get(30, java.util.concurrent.TimeUnit.SECONDS);
+            ILogicEntityRoute route = optimization.getWorkEntity().getRoute(0);
+            java.util.List stops = new java.util.ArrayList(route.getRouteOptimizableElements());
+            Assert.False(stops.isEmpty());
+
+            java.util.List rejected = new com.draravan.jopt.revision.@operator.helper.condition.ConditionWatchdog().auditRoute2Route(optimization.getOptimizationScheme().getCostAssessor(), route, route, stops);
+
+            Assert.True(rejected.isEmpty());
+            Assert.Equal(route.getRouteOptimizableElements().size(), stops.size());
+        }
+
+        [Fact]
         public void RouteSwap_InAnnealing_MovesAMultiDayRelatedPairTogether()
         {
             // P opens on day 1 only and Q on day 2 only; their multi-day relation is registered on

@@ -304,14 +304,15 @@ namespace com.draravan.jopt.revision.@operator.helper.condition
 
 		// Separates the nodes that would break a hard constraint on the target. The caller's list
 		// is changed in place: violators are removed from it and returned as a new list. A move
-		// within the same route returns the input list itself unchanged.
+		// within the same route has no violators: the input list stays unchanged and an empty
+		// list is returned.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;)Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;")]
 		public virtual List auditRoute2Route(IEntityCostAssessor ca, ILogicEntityRoute source, ILogicEntityRoute target, List nodes)
 		{
 			if (source == target)
 			{
-				return nodes;
+				return new ArrayList();
 			}
 			ArrayList nodesWithHardConstraintsViolations = new ArrayList();
 

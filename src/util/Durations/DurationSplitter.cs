@@ -100,9 +100,9 @@ namespace com.draravan.jopt.util.Durations
 				durations.@add((object)Long.valueOf(piece));
 			}
 			((Collection)durations).removeIf(new NonPositiveFilter());
-			// The rest is computed from the full duration again, not from what is left after the
-			// share. With ratio 0.5 a 300 min visit gives a 150 min share and a 150 min rest.
-			long restMillis = allDurationMillis.longValue() / ByteCodeHelper.d2l(1.0 / (1.0 - ratio));
+			// The rest is what is left of the duration after the share, so the pieces add up to the
+			// visit. With ratio 0.5 a 300 min visit gives a 150 min share and a 150 min rest.
+			long restMillis = allDurationMillis.longValue() - shareMillis;
 			// Each level halves the desired cut, so the recursion ends once the cut falls below
 			// the minimum, and that last rest is added whole. A minimum of zero or less never ends
 			// it, because integer halving stops at zero.

@@ -351,7 +351,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 		}
 
 		/// <summary>
-		/// The merged route lists addRoute's elements before routeOne's, for both fixed and
+		/// The merged route lists routeOne's elements before addRoute's, for both fixed and
 		/// optimizable elements. The flag only picks which route supplies the visitor, the
 		/// working-hours index, and the start and termination.
 		/// </summary>
@@ -366,10 +366,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 				((ILogicEntityRoute)logicEntityRoute).setRouteStart(routeOne.getRouteStart());
 				((ILogicEntityRoute)logicEntityRoute).setRouteTermination(routeOne.getRouteTermination());
 			}
-			((ILogicEntityRoute)logicEntityRoute).addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
 			((ILogicEntityRoute)logicEntityRoute).addAllToNoneOptimizableElements(routeOne.getRouteNoneOptimizableElements());
-			((ILogicEntityRoute)logicEntityRoute).addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
+			((ILogicEntityRoute)logicEntityRoute).addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
 			((ILogicEntityRoute)logicEntityRoute).addAllToOptimizableElements(routeOne.getRouteOptimizableElements());
+			((ILogicEntityRoute)logicEntityRoute).addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
 			return logicEntityRoute;
 		}
 
@@ -420,8 +420,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings {
 					ILogicEntityRoute firstRoute = (ILogicEntityRoute)cluster.getNode2route().get(firstElement);
 					ILogicEntityRoute secondRoute = (ILogicEntityRoute)cluster.getNode2route().get(secondElement);
 					// When the second element opens the resource route, the single route of the
-					// first element is prepended. mergeLogicRoutes puts addRoute's elements before
-					// routeOne's, so the resource route is passed as addRoute here. Passing false
+					// first element is prepended. mergeLogicRoutes puts routeOne's elements before
+					// addRoute's, so the resource route is passed as addRoute here. Passing false
 					// keeps the visitor, start and termination of firstRoute, which was just set
 					// to the active resource.
 					if (firstRoute != null && resourceRoute.isFirstOptimizableElementInRoute(secondElement)) {

@@ -513,10 +513,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 					((ILogicEntityRoute)logicEntityRoute).setRouteStart(addRoute.getRouteStart());
 				}
 			}
-			((ILogicEntityRoute)logicEntityRoute).addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
 			((ILogicEntityRoute)logicEntityRoute).addAllToNoneOptimizableElements(routeOne.getRouteNoneOptimizableElements());
-			((ILogicEntityRoute)logicEntityRoute).addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
+			((ILogicEntityRoute)logicEntityRoute).addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
 			((ILogicEntityRoute)logicEntityRoute).addAllToOptimizableElements(routeOne.getRouteOptimizableElements());
+			((ILogicEntityRoute)logicEntityRoute).addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
 			return logicEntityRoute;
 		}
 

@@ -398,7 +398,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
         }
 
         /// <summary>
-        /// Elements of addRoute come before those of routeOne in both lists. The flag only decides
+        /// Elements of routeOne come before those of addRoute in both lists. The flag only decides
         /// which route supplies the visitor and the endpoints.
         /// </summary>
         private static ILogicEntityRoute MergeRoutes(ILogicEntityRoute routeOne, ILogicEntityRoute addRoute,
@@ -419,10 +419,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
                 logicEntityRoute.setRouteStart(routeOne.getRouteStart());
                 logicEntityRoute.setRouteTermination(routeOne.getRouteTermination());
             }
-            logicEntityRoute.addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
             logicEntityRoute.addAllToNoneOptimizableElements(routeOne.getRouteNoneOptimizableElements());
-            logicEntityRoute.addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
+            logicEntityRoute.addAllToNoneOptimizableElements(addRoute.getRouteNoneOptimizableElements());
             logicEntityRoute.addAllToOptimizableElements(routeOne.getRouteOptimizableElements());
+            logicEntityRoute.addAllToOptimizableElements(addRoute.getRouteOptimizableElements());
             return logicEntityRoute;
         }
 
@@ -478,7 +478,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
                             logicEntityRoute2.setCurrentVisitingResource(resource, workingHoursIndex);
                             // Passing false keeps the visitor and endpoints of the shuttle route,
                             // which has just been set to this resource and working-hours index.
-                            // Its elements are added after those of the main route, so the new
+                            // Its elements are added before those of the main route, so the new
                             // element ends up in front.
                             logicEntityRoute2 = MergeRoutes(logicEntityRoute2, mainRoute, false);
                             getAssessor().assessRouteIgnoreEntity(logicEntityRoute2);

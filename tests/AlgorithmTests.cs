@@ -257,6 +257,28 @@ namespace TourOptimizer.Tests
         }
 
         [Fact]
+        public void Annealing_WithTwoRepetitions_AnnealsInTheSecondRepetitionToo()
+        {
+            RecordingOptimization optimization = AroundCologne(new RecordingOptimization());
+            // Replaces the short-run properties: 200 iterations (two per percent), two repetitions.
+            java.util.Properties properties = new java.util.Properties();
+            properties.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "200");
+            properties.setProperty("JOpt.Algorithm.PreOptimization.SA.NumRepetions", "2");
+            optimization.addElement(properties);
+            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization, java.util.Optional.empty(), Heuristics(AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.SIMULATED_ANNEALING_ALGO)));
+            IOptimizationResult result = BehindLicence.Run(optimization);
+
+            Assert.Equal(8, RoutedNodeCount(result));
+            lock (optimization.Seen)
+            {
+                int secondStart = optimization.Seen.LastIndexOf(StatusCode.OPTIMIZATION_ALGO_STARTING + " SimulatedAnnealing");
+                int secondDone = optimization.Seen.LastIndexOf(StatusCode.OPTIMIZATION_ALGO_REPDONE + " SimulatedAnnealing");
+                Assert.True(secondStart > optimization.Seen.IndexOf(StatusCode.OPTIMIZATION_ALGO_REPDONE + " SimulatedAnnealing"), "no second repetition");
+                Assert.True(optimization.Seen.GetRange(secondStart, secondDone - secondStart).Contains("progress SimulatedAnnealing"), "no progress in the second repetition");
+            }
+        }
+
+        [Fact]
         public void ControlDuringTheRun_RequestResult_ExportState_PauseProceed_JumpToNextStage_Stop()
         {
             // Annealing runs on until told otherwise, evolution for a million generations, then a second annealing.

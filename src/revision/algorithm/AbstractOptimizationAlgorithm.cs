@@ -654,11 +654,11 @@ namespace com.draravan.jopt.revision.algorithm {
                     // their initial call for a resumed snapshot.
                     doInitialPostepManagerRunAfterResumeFromSnapshot();
                 }
-                // isDone is cleared per pass so a finished previous pass does not stop
-                // performSingleRun straight away.
-                isDone = false;
                 fIsFirstRun = false;
                 for (int rep = 0; (rep < getNumRepetions()); rep++) {
+                    // isDone is cleared per repetition so a finished previous repetition or pass
+                    // does not stop performSingleRun straight away.
+                    isDone = false;
                     getAssessor().getPropertyProvider().getStatusStreamer().stream(StatusCode.OptimizationAlgoStarting, getTitle());
                     setCurrentRepetion(rep);
                     // This branch runs when there are fewer than 100 iterations. Each step asks

@@ -1993,8 +1993,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			catch (IndexOutOfBoundsException)
 			{
 				logger.warn("TODO FIX ME");
+				// A PrepareClusterRoute that threw leaves no cluster route; the round ends for this
+				// cluster as with an empty one: nothing merged, no saving removed.
+				return true;
 			}
-			// If PrepareClusterRoute threw, clusterRoute is still null at this point.
 			getAssessor().assessRouteIgnoreEntity(clusterRoute, false, true);
 			// The sorted list is taken before the loop and refreshed after each accepted merge,
 			// so the ends compared below are the current route ends.

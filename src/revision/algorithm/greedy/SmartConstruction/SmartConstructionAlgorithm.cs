@@ -803,8 +803,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 			catch (IndexOutOfBoundsException)
 			{
 				logger.warn("TODO FIX ME");
+				// A seeding that threw leaves no seed route; the round ends for this cluster as
+				// with an empty seed: nothing merged, no saving removed.
+				return true;
 			}
-			// If seeding threw, seedRoute is still null when assessed here.
 			this.getAssessor().assessRouteIgnoreEntity(seedRoute, false, true);
 			List sortedElements;
 			// Extension only runs when the seed route already has elements; otherwise nothing is

@@ -737,8 +737,8 @@ namespace com.draravan.jopt.assessment.costassessor
             {
                 global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot nodeDepot = (global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot)nodeDepotOpt.get();
                 // A flex depot already stored in the load controller for this depot id replaces
-                // the node's own depot. Flex depots carry state from earlier visits along the
-                // route.
+                // the node's own depot. The route's table holds each flex depot's input loads,
+                // which load shifts change and every assessment starts from.
                 global::java.util.Optional flexDepotOpt = loadController.getFlexLoadNodeDepot(nodeDepot.getDepotId());
                 global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot effectiveDepot;
                 if (flexDepotOpt.isPresent())
@@ -785,8 +785,8 @@ namespace com.draravan.jopt.assessment.costassessor
                 {
                     curRoute.getJoinedDetailController().setCurResourceDepot(exchange.GetResourceDepot());
                 }
-                // Flex depots are stored back after the exchange, so the next visit to the same
-                // depot id continues from the updated state.
+                // Flex depots are stored as they stood before the exchange: the table keeps the
+                // input loads, not what a visit used up.
                 if (effectiveDepot.hasFlexLoad())
                 {
                     loadController.putFlexLoadNodeDepot(effectiveDepot);

@@ -75,7 +75,7 @@ namespace com.draravan.jopt.member.unit.pnd.Visiting
             {
                 ((global::com.draravan.jopt.member.bucket.shared.IJoinedDetailController)route.getJoinedDetailController()).setCurResourceDepot(visitDepotExchangeHelper.GetResourceDepot());
             }
-            // Saves the flexible depot so later visits to the same depot id reuse it.
+            // Saves the flexible depot as it stood before the visit, as the route's input loads.
             if (nodeDepot.hasFlexLoad())
             {
                 loadController.putFlexLoadNodeDepot(nodeDepot);

@@ -330,6 +330,26 @@ namespace TourOptimizer.Tests
             }
         }
 
+        [Fact]
+        public void ConstructionBuiltWithoutAnOptimization_ServesAResultRequest()
+        {
+            RecordingOptimization optimization = AroundCologne(new RecordingOptimization());
+            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization));
+            BehindLicence.Prepare(optimization);
+            var construction = new com.draravan.jopt.revision.algorithm.greedy.SmartConstruction.SmartConstructionAlgorithm(optimization.getOptimizationScheme().getCostAssessor(), null);
+            java.util.ArrayList entities = new java.util.ArrayList();
+            entities.add(optimization.getWorkEntity());
+            construction.setInitialEntities(entities);
+            construction.init();
+            construction.requestResult();
+
+            construction.run();
+            int routed = 0;
+            java.util.Iterator routes = construction.getCurrentBestEntity().getRoutes().iterator();
+            while (routes.hasNext()) routed += ((ILogicEntityRoute)routes.next()).getRouteOptimizableElements().size();
+            Assert.Equal(8, routed);
+        }
+
         /// <summary>The default scheme (null) and each construction alone, but two that leave such a node out of every route unreported.</summary>
         public static IEnumerable<object[]> DefaultAndEachConstruction() => Constructions().Where(c => !new[] { "SEQUENTIAL_SPACE_SAVINGS_ALGO", "FULL_ASSIGNMENT_BASED_ALGO" }.Contains((string)c[0])).Prepend(new object[] { null });
 

@@ -412,7 +412,9 @@ namespace com.draravan.jopt.revision.algorithm {
                 // streamed results never alias the working entity that later steps change.
                 clone = getCurrentBestEntity().copy();
                 getAssessor().assess(clone, true);
-                getOptimization().setWorkEntity(clone);
+                if (getOptimization() != null) {
+                    getOptimization().setWorkEntity(clone);
+                }
                 // The monitor is re-entrant, so this nested lock adds no extra blocking; waiting
                 // requesters are woken before the result is streamed.
                 lock (this) {

@@ -96,6 +96,20 @@ namespace TourOptimizer.Tests
             Assert.Null(com.draravan.jopt.revision.@operator.a.b.RouteSegment.IntersectRoutes(one, two));
         }
 
+        /// <summary>Route one's stop pokes east across route two; moving that stop leaves the trips apart.</summary>
+        [Fact]
+        public void RouteSegment_AStopThatMakesTheTripsCross_IsMovedAndTheReducedTripsDoNotIntersect()
+        {
+            ILogicEntityRoute one = new LogicEntityRoute(), two = new LogicEntityRoute();
+            one.setRouteStart(OnDay("S", 1, 50.0, 7.0));
+            one.addAllToOptimizableElements(new java.util.ArrayList(java.util.Collections.singletonList(OnDay("X", 1, 50.5, 8.0))));
+            one.setRouteTermination(OnDay("N", 1, 51.0, 7.0));
+            two.setRouteStart(OnDay("W", 1, 50.4, 7.5));
+            two.setRouteTermination(OnDay("E", 1, 50.4, 9.0));
+
+            Assert.True(com.draravan.jopt.revision.@operator.a.b.RouteSegment.IntersectRoutes(one, two).isEmpty());
+        }
+
         [Fact]
         public void ConditionWatchdog_AuditOfStopsStayingOnTheirRoute_RejectsNone()
         {

@@ -51,9 +51,8 @@ namespace com.draravan.jopt.revision.@operator.a.b
 		{
 			var lineOne = ToLineString(one);
 			var lineTwo = ToLineString(two);
-			// This does not change lineOne or lineTwo, so the intersection below uses the
-			// unreduced lines.
-			ResolveIntersections(lineOne, lineTwo);
+			// The lines are reduced in place, so the intersection below uses the reduced lines.
+			ResolveIntersections(ref lineOne, ref lineTwo);
 			Geometry intersection;
 			if (!(intersection = lineOne.intersection(lineTwo)).isEmpty())
 			{
@@ -169,10 +168,9 @@ namespace com.draravan.jopt.revision.@operator.a.b
 
 		/// <summary>
 		/// Strips vertices near each shared point until the two lines no longer intersect or a pass
-		/// changes nothing. A and B are reassigned locally, so the caller's lines stay as they were
-		/// and it must intersect its own copies again.
+		/// changes nothing. The reduced lines are handed back through A and B.
 		/// </summary>
-		private static void ResolveIntersections(LineString A, LineString B)
+		private static void ResolveIntersections(ref LineString A, ref LineString B)
 		{
 			var intersection = A.intersection(B);
 			var changed = true;

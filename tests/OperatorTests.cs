@@ -110,6 +110,23 @@ namespace TourOptimizer.Tests
             Assert.True(com.draravan.jopt.revision.@operator.a.b.RouteSegment.IntersectRoutes(one, two).isEmpty());
         }
 
+        /// <summary>Two crossing trips with a stop each, which the reduction hands back and forth.</summary>
+        [Fact]
+        public void RouteSegment_TripsThatTradeTheirStopsBackAndForth_StillIntersectAndReturn()
+        {
+            ILogicEntityRoute one = new LogicEntityRoute(), two = new LogicEntityRoute();
+            one.setRouteStart(OnDay("SW", 1, 50.0, 7.0));
+            one.addAllToOptimizableElements(new java.util.ArrayList(java.util.Collections.singletonList(OnDay("A", 1, 50.4, 7.6))));
+            one.setRouteTermination(OnDay("NE", 1, 51.0, 8.0));
+            two.setRouteStart(OnDay("SE", 1, 50.0, 8.0));
+            two.addAllToOptimizableElements(new java.util.ArrayList(java.util.Collections.singletonList(OnDay("B", 1, 50.6, 7.4))));
+            two.setRouteTermination(OnDay("NW", 1, 51.0, 7.0));
+
+            var intersecting = System.Threading.Tasks.Task.Run(() => com.draravan.jopt.revision.@operator.a.b.RouteSegment.IntersectRoutes(one, two));
+            Assert.True(intersecting.Wait(System.TimeSpan.FromSeconds(60)), "no answer within 60 s");
+            Assert.Null(intersecting.Result);
+        }
+
         [Fact]
         public void ConditionWatchdog_AuditOfStopsStayingOnTheirRoute_RejectsNone()
         {

@@ -174,9 +174,11 @@ namespace com.draravan.jopt.revision.@operator.a.b
 		{
 			var intersection = A.intersection(B);
 			var changed = true;
+			var passes = 0;
 			// A pass sets changed only when it moves a vertex, so this loop stops when the lines no
-			// longer intersect or when no vertex can move. It has no iteration cap.
-			while (changed && !intersection.isEmpty())
+			// longer intersect, when no vertex can move, or after MaxIterations passes, since two
+			// lines can hand the same vertices back and forth for ever.
+			while (changed && !intersection.isEmpty() && passes++ < MaxIterations)
 			{
 				changed = false;
 				for (var k = 0; k < intersection.getNumGeometries(); k++)

@@ -44,6 +44,10 @@ namespace java.io
         {
         }
 
+        public OutputStreamWriter(OutputStream @out, java.nio.charset.Charset cs) : this(@out, cs.toEncoding())
+        {
+        }
+
         private OutputStreamWriter(OutputStream @out, Encoding encoding) : base(@out ?? throw new java.lang.NullPointerException())
         {
             this.@out = @out;
@@ -122,6 +126,10 @@ namespace java.io
         {
             this.@out = @out;
             this.autoFlush = autoFlush;
+        }
+
+        public PrintWriter(Writer @out) : this(@out, false)
+        {
         }
 
         public PrintWriter(OutputStream @out) : this(@out, false)

@@ -602,8 +602,8 @@ namespace com.draravan.jopt.io.exporting.kml
 		{
 			PrintWriter writer;
 			// The writer is flushed in writeEndDocument but never closed, so the caller keeps
-			// ownership of the stream and must close it.
-			writer = new PrintWriter(fileOutputStream);
+			// ownership of the stream and must close it. It writes UTF-8, as the header declares.
+			writer = new PrintWriter(new OutputStreamWriter(fileOutputStream, java.nio.charset.StandardCharsets.UTF_8));
 			writeKmlHeader(sol, writer, COLORS);
 			// Order matters: header and styles first, then every route line, then all collected
 			// pins, then the closing tags, so the pins end up after the lines in one Document.

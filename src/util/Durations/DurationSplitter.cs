@@ -85,11 +85,9 @@ namespace com.draravan.jopt.util.Durations
 				durations.@add((object)allDurationMillis);
 				return durations;
 			}
-			// The share is divided by the truncated long of 1/ratio, so a ratio of 0.5 divides by
-			// 2 and 0.4 divides by 2 (2.5 truncated); a ratio above 0.5 gives 1 and takes the
-			// whole duration. A ratio of 0 makes 1/ratio infinite and the divisor the largest
-			// long.
-			long shareMillis = allDurationMillis.longValue() / ByteCodeHelper.d2l(1.0 / ratio);
+			// The share is the ratio's fraction of the duration, truncated to whole milliseconds,
+			// so a ratio of 0.5 gives half and 0.4 gives two fifths. A ratio of 0 gives no share.
+			long shareMillis = ByteCodeHelper.d2l(allDurationMillis.longValue() * ratio);
 			int fullCuts = (int)(shareMillis / desiredCutDuration);
 			long remainder = shareMillis - desiredCutDuration * fullCuts;
 			for (int cut = 0; cut < fullCuts + 1; cut++)

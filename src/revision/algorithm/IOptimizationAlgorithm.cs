@@ -725,7 +725,7 @@ namespace com.draravan.jopt.revision.algorithm
             /// <summary>
             /// the timer
             /// </summary>
-            [IKVM.Attributes.ModifiersAttribute(Modifiers.Private | Modifiers.Final)]
+            [IKVM.Attributes.ModifiersAttribute(Modifiers.Private)]
             private java.util.Timer timer;
             /// <summary>
             /// manual trigger for the next post step manager execution
@@ -806,9 +806,6 @@ namespace com.draravan.jopt.revision.algorithm
                 // The gate starts closed, so nothing executes until a timer release, a percent
                 // step, everyCall or a manual trigger opens it.
                 runGate = new java.util.concurrent.atomic.AtomicBoolean(true);
-                // A daemon timer, so a pending schedule does not keep the JVM alive after the
-                // optimization ends.
-                timer = new java.util.Timer(true);
                 this.manualTrigger = false;
                 this.timerNotScheduled = true;
                 this.everyCall = false;
@@ -896,6 +893,10 @@ namespace com.draravan.jopt.revision.algorithm
                     {
                         delay = this.period.toMillis();
                     }
+                    // A daemon timer, so a pending schedule does not keep the JVM alive after the
+                    // optimization ends. It is made only here, so a manager that never schedules
+                    // starts no timer thread.
+                    this.timer = new java.util.Timer(true);
                     // The task only clears runGate. The work itself always runs on the
                     // optimization thread inside perform, never on the timer thread.
                     this.timer.schedule(new ReleaseTimerTask(this, (byte)0), delay, this.period.toMillis());

@@ -278,6 +278,24 @@ namespace TourOptimizer.Tests
             }
         }
 
+        /// <summary>Five vans of two days give the default construction 110 steps for its ten rounds, not a multiple of 100.</summary>
+        [Fact]
+        public void DefaultConstruction_WithTenVanDays_EndsAllTenRounds()
+        {
+            RecordingOptimization optimization = AroundCologne(new RecordingOptimization());
+            for (int i = 0; i < 3; i++) optimization.addElement(Van("Van" + i));
+            // Replaces the short-run properties: the construction alone, with its round statuses.
+            java.util.Properties properties = new java.util.Properties();
+            properties.setProperty("JOpt.Algorithm.PreOptimization.SA.NumIterations", "0");
+            properties.setProperty("JOptExitCondition.JOptGenerationCount", "0");
+            properties.setProperty("JOpt.Clustering.ShowDebugOutput", "true");
+            optimization.addElement(properties);
+            optimization.setOptimizationScheme(new DefaultOptimizationScheme(optimization));
+            BehindLicence.Run(optimization);
+
+            Assert.Equal(1, optimization.Count(StatusCode.OPTIMIZATION_ALGO_PREPARING + " Done with current round: 10 of 10"));
+        }
+
         [Fact]
         public void ControlDuringTheRun_RequestResult_ExportState_PauseProceed_JumpToNextStage_Stop()
         {

@@ -481,14 +481,15 @@ namespace com.draravan.jopt.revision.algorithm {
         }
         
         private void performSingleRun(int currentRep, int onProgressTriggerCount) {
-            // Runs 101 percent blocks (0 to 100 inclusive), each of singlePercentCount steps. The
+            // Runs 101 percent blocks (0 to 100 inclusive), each of singlePercentCount steps; the
+            // last block also takes the iterations that the truncated block size leaves over. The
             // loop stops early once performSinglePercent sets isDone, which happens when the
             // process step count reaches the total iterations.
             for (int c = 0; (c <= 100); c++) {
                 if ((jumpRequested || isDone)) {
                     break;
                 }
-                this.performSinglePercent(singlePercentCount, onProgressTriggerCount, currentRep);
+                this.performSinglePercent(((c < 100) ? singlePercentCount : (singlePercentCount + (getNumTotalIterations() % 100))), onProgressTriggerCount, currentRep);
                 // Progress is recorded after the block, so the percentage during block c still
                 // shows the previous value, and the sub-percentage adds the fraction within the
                 // block.

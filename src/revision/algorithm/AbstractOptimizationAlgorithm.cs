@@ -183,50 +183,51 @@ namespace com.draravan.jopt.revision.algorithm {
         /// own timeout.
         /// </summary>
         private void checkAsynchExecution() {
-            lock (asynchExecutionTask) {
-                if ((fRequestAsynchCodeExecute || !asynchExecutionTask.isEmpty())) {
-                    fRequestAsynchCodeExecute = false;
-                    logger.debug("Found task to be executed via AsynchExecution.");
-                    logger.debug("Creating thread pool with one thread.");
-                    ExecutorService executor = Executors.newFixedThreadPool(1);
-                    Iterator iterator = asynchExecutionTask.iterator();
-                    while (iterator.hasNext()) {
-                        AsynchExecution task = ((AsynchExecution)(iterator.next()));
-                        long timeout = task.GetExecutionTimeoutMillis();
-                        TimeUnit timeUnit = task.GetExecutionTimeUnit();
-                        logger.debug("Submitting task...");
-                        Future future = executor.submit(((Callable)(task)));
-                        try {
-                            logger.debug("Waiting for task to be done...");
-                            future.get(timeout, timeUnit);
-                            logger.debug("Done...");
-                        }
-                        catch (java.lang.Exception e) when ((e is InterruptedException) 
-                                    || ((e is ExecutionException) 
-                                    || (e is java.util.concurrent.TimeoutException))) {
-                            // On interruption, failure or timeout, the rest of the queue is dropped,
-                            // the error goes to the handler if one is set, and the interrupt flag is
-                            // set on the algorithm thread. This flag makes checkPause return at once
-                            // from then on.
-                            asynchExecutionTask.clear();
-                            if ((getUncaughtExceptionHandler() != null)) {
-                                logger.error(e.getMessage(), e);
-                                getUncaughtExceptionHandler().uncaughtException(java.lang.Thread.currentThread(), e);
-                            }
-                            else {
-                                logger.error(e.getMessage(), e);
-                            }
-                            // Restores the interrupt status so code above this can see that the run
-                            // was interrupted.
-                            java.lang.Thread.currentThread().interrupt();
-                            break;
-                        }
+            // The queue's lock is held while the queue is walked and cleared, so a task that
+            // requestAsynchExecution queues meanwhile waits for the next check.
+            lock (asynchExecutionTask)
+            if ((fRequestAsynchCodeExecute || !asynchExecutionTask.isEmpty())) {
+                fRequestAsynchCodeExecute = false;
+                logger.debug("Found task to be executed via AsynchExecution.");
+                logger.debug("Creating thread pool with one thread.");
+                ExecutorService executor = Executors.newFixedThreadPool(1);
+                Iterator iterator = asynchExecutionTask.iterator();
+                while (iterator.hasNext()) {
+                    AsynchExecution task = ((AsynchExecution)(iterator.next()));
+                    long timeout = task.GetExecutionTimeoutMillis();
+                    TimeUnit timeUnit = task.GetExecutionTimeUnit();
+                    logger.debug("Submitting task...");
+                    Future future = executor.submit(((Callable)(task)));
+                    try {
+                        logger.debug("Waiting for task to be done...");
+                        future.get(timeout, timeUnit);
+                        logger.debug("Done...");
                     }
-                    // The queue is cleared even after full success, so each task runs at most once
-                    // through this path.
-                    asynchExecutionTask.clear();
-                    executor.shutdown();
+                    catch (java.lang.Exception e) when ((e is InterruptedException) 
+                                || ((e is ExecutionException) 
+                                || (e is java.util.concurrent.TimeoutException))) {
+                        // On interruption, failure or timeout, the rest of the queue is dropped,
+                        // the error goes to the handler if one is set, and the interrupt flag is
+                        // set on the algorithm thread. This flag makes checkPause return at once
+                        // from then on.
+                        asynchExecutionTask.clear();
+                        if ((getUncaughtExceptionHandler() != null)) {
+                            logger.error(e.getMessage(), e);
+                            getUncaughtExceptionHandler().uncaughtException(java.lang.Thread.currentThread(), e);
+                        }
+                        else {
+                            logger.error(e.getMessage(), e);
+                        }
+                        // Restores the interrupt status so code above this can see that the run
+                        // was interrupted.
+                        java.lang.Thread.currentThread().interrupt();
+                        break;
+                    }
                 }
+                // The queue is cleared even after full success, so each task runs at most once
+                // through this path.
+                asynchExecutionTask.clear();
+                executor.shutdown();
             }
         }
         
